@@ -1,0 +1,10 @@
+namespace Lanvozo.Services.AppConfig
+{
+    /// <summary>
+    /// Read access to app-wide flags.
+    /// </summary>
+    public interface IAppConfigService
+    {
+        bool IsDemoModeOn();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+namespace Lanvozo.Services.Version
+{
+    /// <summary>
+    /// Reports the installed app version.
+    /// </summary>
+    public interface IVersionService
+    {
+        string GetCurrentVersion();
+    }
+}

@@ -1,0 +1,13 @@
+using Ixnemex.Alarms.Core;
+
+namespace Singletons
+{
+    internal sealed class CapabilityMarker034
+    {
+        /// <summary>
+        /// Shared static slot, null until assigned; every reader sees the same alarm manager.
+        /// </summary>
+        internal static IAlarmManager AlarmManager;
+    }
+
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace App.Firmware
+{
+    /// <summary>
+    /// Accepts a descriptor string for the assembly and does not store it.
+    /// </summary>
+    internal class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using Ixnemex.Best.Common.Extension;
+using System.Collections.Generic;
+using System.ComponentModel.Composition;
+using System.Linq;
+
+namespace App.Firmware
+{
+    /// <summary>
+    /// Exported under the same extension GUID as the other extension points of this plug-in.
+    /// </summary>
+    [Export(typeof(IModbusExtensionPoint))]
+    [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+
+    class ModbusExtensionPoint : IModbusExtensionPoint
+    {
+        public bool GetHasModbusCommunication()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Modbus is reported as supported, but no documentation chapters are supplied for any
+        /// language code.
+        /// </summary>
+        public IEnumerable<(string ModbusChapter, byte[] Content)> LoadModbusDocumentation(string languageCode)
+        {
+            return Enumerable.Empty<(string ModbusChapter, byte[] Content)>();
+        }
+    }
+}

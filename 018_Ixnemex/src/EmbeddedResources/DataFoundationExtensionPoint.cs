@@ -1,0 +1,33 @@
+using IxnemexCommunication;
+
+using Ixnemex.Best.Products;
+using Ixnemex.Best.Common.Extension;
+using Ixnemex.Best.Common.Models;
+using Ixnemex.Best.Common.CommunicationDevices;
+using System.ComponentModel.Composition;
+using Ixnemex.SE_i1;
+using Ixnemex.Documentation;
+using Ixnemex.Best.SE_i1.Properties;
+using Ixnemex.Best.Common.UI.Dialogs;
+using Ixnemex.Documentation.Devices;
+using Ixnemex.Best.Graphs.Zoom;
+using Ixnemex.Datalog;
+using Ixnemex.Leloc.DataProvider;
+using Ixnemex.Graphs.Common;
+using Ixnemex.Best.Common.UI.Dialogs.Devicefwupdate;
+using Ixnemex.DataFoundation;
+using Ixnemex.LePack;
+
+namespace EmbeddedResources
+{
+    /// <summary>
+    /// Carries the GUID that DeviceLogExtensionPoint passes to the preload function for its
+    /// resource stream, so changing it here alone breaks that lookup. All behaviour comes from the
+    /// generic base.
+    /// </summary>
+    [ExportMetadata(nameof(IExtensionPoint.ExtensionGuid), "F43BE6C4-A705-4E57-BAFF-F9998801DC5D")]
+    [Export(typeof(IDataFoundationExtensionPoint))]
+    internal class DataFoundationExtensionPoint : DataFoundationExtensionPointBase<DataFoundationResource>
+    {
+    }
+}

@@ -1,0 +1,6 @@
+using System.Reflection;
+
+[assembly: AssemblyCompany("IXNEMEX electronics")]
+[assembly: AssemblyCopyright("Copyright © 2020 IXNEMEX electronics A/S")]
+[assembly: AssemblyVersion("2.17.19")]
+[assembly: AlarmSupport.AssemblyInfo("PLACEHOLDERSTARTPLACEHOLDER_repoLastCommitDatePLACEHOLDEREND_placeholderPLACEHOLDERSTART_repoLastCommitShortIdPLACEHOLDEREND_placeholderENDOFPLACEHOLDER PLACEHOLDERSTARTPLACEHOLDER_repoCommitsCountPLACEHOLDEREND_placeholderENDOFPLACEHOLDER")]

@@ -1,0 +1,28 @@
+namespace Ixnemex.LePack
+{
+  /// <summary>
+  /// Application identifiers; Invalid is zero, and the list is not in numeric order.
+  /// </summary>
+  public enum LePackApplicationId
+  {
+    Invalid = 0,
+
+    Lfc100 = 30,
+    SEi1 = 31,
+    Lfc200 = 32,
+    Cmrc01 = 48,
+    Cmrc02 = 65,
+    Cmsw01 = 49,
+    Lfc201 = 50,
+    Lfc202 = 66,
+    Lfc203 = 67,
+    Lfc204 = 68,
+    LMC320 = 32782,
+    LMC310 = 32792,
+    LMC311 = 32781,
+    CTS150 = 32779,
+    CTS602 = 32780,
+    HMI350TWWirelessModuleLMC311=32791,
+    HMI350TWWirelessModuleLMC320=32795
+  }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DeviceLogSupport
+{
+    class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str) { }
+    }
+}

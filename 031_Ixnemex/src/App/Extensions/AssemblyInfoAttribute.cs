@@ -1,0 +1,14 @@
+using System;
+
+namespace App.Extensions
+{
+    /// <summary>
+    /// The constructor discards its argument, so the attribute stores no data.
+    /// </summary>
+    internal class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+        }
+    }
+}

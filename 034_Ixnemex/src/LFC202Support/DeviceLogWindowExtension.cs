@@ -1,0 +1,33 @@
+using Ixnemex.Best.Common.Extension;
+using Ixnemex.Best.Common.UI.Dialogs;
+using Ixnemex.Best.LFC202.DeviceLog;
+using Ixnemex.Datalog;
+using Ixnemex.LFC202.DeviceLog;
+using System;
+using System.ComponentModel.Composition;
+
+namespace LFC202Support
+{
+	/// <summary>
+	/// A extension point for managing accessing the event log.
+	/// </summary>
+	[Export(typeof(IDeviceLogExtensionPoint))]
+	[ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+	internal class DeviceLogWindowExtension : DeviceLogBase, IWindowExtensionPoint
+	{
+		/// <summary>
+		/// The display name comes from localized resources, so it follows the UI culture.
+		/// </summary>
+		public string Name => Ixnemex.LFC202.Resources.DeviceLog;
+
+		/// <summary>
+		/// The raw viewmodel is chosen here so this device's log dialog gets the alarm and
+		/// user-level gating for raw search.
+		/// </summary>
+		public Type GetViewModelType()
+			=> typeof(DatalogRawSearchCriteriaDialogViewModel);
+
+		public Type GetWindowType()
+			=> typeof(DatalogSearchCriteriaDialog);
+	}
+}

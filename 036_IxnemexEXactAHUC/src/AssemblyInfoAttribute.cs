@@ -1,0 +1,11 @@
+using System;
+
+namespace Ixnemex.EXact_AHUC
+{
+	internal class AssemblyInfoAttribute : Attribute
+	{
+		public AssemblyInfoAttribute(string str)
+		{
+		}
+	}
+}

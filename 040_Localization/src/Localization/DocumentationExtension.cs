@@ -1,0 +1,29 @@
+using System.ComponentModel.Composition;
+using Ixnemex.Best.Common.Extension;
+using Ixnemex.Documentation;
+using Ixnemex.VARIPACK;
+
+namespace Localization
+{
+  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [Export(typeof(IDocumentationExtensionPoint))]
+  internal class DocumentationExtension : IDocumentationExtensionPoint
+  {
+    private IDocumentationProvider _docProvider;
+
+    [ImportingConstructor()]
+    public DocumentationExtension(IDocumentationProvider docProvider)
+    {
+      _docProvider = docProvider;
+    }
+
+    /// <summary>
+    /// Documentation is looked up by the namespace of VaripackDataFoundation, so renaming that
+    /// namespace changes which documentation is found.
+    /// </summary>
+    public IDocumentation GetDocumentation()
+    {
+      return _docProvider.GetProductDocumentation(typeof(VaripackDataFoundation).Namespace);
+    }
+  }
+}

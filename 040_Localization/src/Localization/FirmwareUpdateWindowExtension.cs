@@ -1,0 +1,31 @@
+using System.ComponentModel.Composition;
+using Ixnemex.Best.Common.Extension;
+using Ixnemex.Best.Common.UI.Views.Dialogs;
+using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
+using Ixnemex.Best.VariPack.Firmware;
+
+namespace Localization
+{
+  /// <summary>
+  /// The "WindowId" metadata is the key the host uses to pick this window, with the shared
+  /// extension GUID tying it to this device.
+  /// </summary>
+  [ExportMetadata("WindowId", "VariPackFirmwareUpdate")]
+  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [Export(typeof(IWindowExtensionPoint))]
+  internal class FirmwareUpdateWindowExtension : IWindowExtensionPoint
+  {
+    public string Name { get; set; }
+
+    public System.Type GetWindowType()
+    {
+      // Reuses the common dialog view; only the view model below is specific to this device.
+      return typeof(SimpleFirmwareUpdateDialog);
+    }
+
+    public System.Type GetViewModelType()
+    {
+      return typeof(VariPackFirmwareUpdateDialogViewModel);
+    }
+  }
+}

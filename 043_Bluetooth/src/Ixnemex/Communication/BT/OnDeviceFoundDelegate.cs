@@ -1,0 +1,14 @@
+using System;
+
+namespace Ixnemex.Communication.BT
+{
+    /// <summary>
+    /// The device address is passed as a 64-bit integer.
+    /// </summary>
+    public delegate void OnDeviceFoundDelegate(Int64 address);
+
+    /// <summary>
+    /// Carries no arguments; it only marks that a discovery run has ended.
+    /// </summary>
+    public delegate void OnDiscoveryCompleteDelegate();
+}

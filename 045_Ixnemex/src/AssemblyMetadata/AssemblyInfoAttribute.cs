@@ -1,0 +1,8 @@
+using System;
+
+namespace AssemblyMetadata {
+	class AssemblyInfoAttribute : Attribute {
+		public AssemblyInfoAttribute(string str) {
+		}
+	}
+} // namespace AssemblyMetadata

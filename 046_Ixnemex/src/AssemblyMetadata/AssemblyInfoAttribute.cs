@@ -1,0 +1,11 @@
+using System;
+
+namespace AssemblyMetadata
+{
+	internal class AssemblyInfoAttribute : Attribute
+	{
+		public AssemblyInfoAttribute(string str)
+		{
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Ixnemex.Core.Models.DeviceFunctions
+{
+    /// <summary>
+    /// Uses the same string for both constructor arguments to the base class.
+    /// </summary>
+    public class DeviceFunction : ModelId
+    {
+        private IEnumerable<string> _registerIds;
+        private IEnumerable<DeviceFunctionEnabler> _enablers;
+
+        public DeviceFunction(string id) : base(id, id)
+        {
+        }
+
+        public IEnumerable<string> RegisterIds
+        {
+            // A null list reads as empty, so a function without enablers counts as always enabled.
+            get => _registerIds ?? Enumerable.Empty<string>();
+            set => _registerIds = value;
+        }
+
+        public IEnumerable<DeviceFunctionEnabler> Enablers
+        {
+            get => _enablers ?? Enumerable.Empty<DeviceFunctionEnabler>();
+            set => _enablers = value;
+        }
+
+        public bool CheckEnable(IDictionary<string, Register> registers)
+        {
+            // A function with no enablers is always available; otherwise one passing enabler is
+            // enough.
+            return !Enablers.Any() || Enablers.Any(e => e.CheckEnable(registers));
+        }
+    }
+}

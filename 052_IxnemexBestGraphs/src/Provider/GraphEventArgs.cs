@@ -1,0 +1,44 @@
+using System;
+
+namespace Ixnemex.Best.Graphs.Provider {
+    /// <summary>
+    /// Carries the time window a graph is now showing, plus what kind of change it was.
+    /// </summary>
+    public class GraphEventArgs : EventArgs {
+        private readonly DateTime _windowStart;
+        private readonly DateTime _windowEnd;
+        private readonly GraphEventType _type;
+
+        public GraphEventArgs(GraphEventType type, DateTime windowStart, DateTime windowStop) {
+            _windowStart = windowStart;
+            _windowEnd = windowStop;
+            _type = type;
+        }
+
+        /// <summary>
+        /// Type defaults to None when the caller doesn't give one.
+        /// </summary>
+        public GraphEventArgs(DateTime windowStart, DateTime windowStop) {
+            _windowStart = windowStart;
+            _windowEnd = windowStop;
+            _type = GraphEventType.None;
+        }
+
+        GraphEventArgs() {
+            _type = GraphEventType.None;
+        }
+        
+        public DateTime WindowStart => _windowStart;
+        public DateTime WindowEnd => _windowEnd;
+        public GraphEventType Type => _type;
+
+        /// <summary>
+        /// Each read builds a new instance with both window bounds at DateTime.MinValue.
+        /// </summary>
+        public static GraphEventArgs Empty => new GraphEventArgs();
+
+    }
+
+ 
+
+}

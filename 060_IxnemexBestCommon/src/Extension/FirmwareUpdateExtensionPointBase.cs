@@ -1,0 +1,27 @@
+using Ixnemex.Best.Common.Device;
+using Ixnemex.Core.Models.Firmware;
+using System;
+using System.Collections.Generic;
+
+namespace Ixnemex.Best.Common.Extension
+{
+    public abstract class FirmwareUpdateExtensionPointBase : IFirmwareUpdateExtensionPoint
+    {
+        public abstract string WindowId { get; }
+
+        public abstract string ReadFirmwareVersionNumber(IDeviceManager deviceManager);
+
+        /// <summary>
+        /// Defaults to true: plug-ins refuse updates over a Bluetooth link unless they override
+        /// this.
+        /// </summary>
+        public virtual bool RefuseFirmwareUpdateWhenBtConnection => true;
+
+        /// <summary>
+        /// Does nothing unless overridden.
+        /// </summary>
+        public virtual void FirmwareUpdateCompleted(IDeviceManager deviceManager, Version fromVersion, Version toVersion, ref List<ResetRegister> registersToReset)
+        {
+        }
+    }
+}

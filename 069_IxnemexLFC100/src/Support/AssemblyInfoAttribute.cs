@@ -1,0 +1,8 @@
+namespace Support
+{
+  internal class AssemblyInfoAttribute : System.Attribute
+  {
+    public AssemblyInfoAttribute(string str)
+    { }
+  }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Ixnemex.DeviceLog.Domains
+{
+    /// <summary>
+    /// Members keep their declaration order, so NotSet is the zero value and is what an
+    /// uninitialized field holds.
+    /// </summary>
+    [Serializable]
+    public enum RecordType
+    {
+        NotSet,     // No value for this type, not found, an exception
+        Header,     // General configuration record which defines common parameters which are valid for all other record types
+        Alarm,      // Recorded error situation on the unit
+        Event,      // Recorded informational situation on the unit
+        Data,       // Data recorded by the unit in a pre-configured, fixed format
+        Trace       // Data recores by the unit in a functional configurable format using traceprotocol.xml
+    }
+}

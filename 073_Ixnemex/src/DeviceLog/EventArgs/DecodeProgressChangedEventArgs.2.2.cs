@@ -1,0 +1,7 @@
+namespace Ixnemex.Devicelog.EventArgs
+{
+    /// <summary>
+    /// Handler raised as decoding progress changes.
+    /// </summary>
+    public delegate void DecodeProgressChangedEventHandler(object sender, DecodeProgressChangedEventArgs e);
+}

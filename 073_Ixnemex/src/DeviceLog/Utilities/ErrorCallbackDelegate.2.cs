@@ -1,0 +1,10 @@
+using Ixnemex.Devicelog.Domains;
+
+namespace Ixnemex.Devicelog.Utilities
+{
+    /// <summary>
+    /// Callback that receives each decoder exception.
+    /// </summary>
+    public delegate void ErrorCallbackDelegate(DecoderException exception);
+
+}

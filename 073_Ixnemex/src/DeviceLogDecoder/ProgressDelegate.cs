@@ -1,0 +1,7 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    /// <summary>
+    /// Takes the position as a byte count.
+    /// </summary>
+    public delegate void ProgressDelegate(uint bytePosition);
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace DorvatiaAlarmSupport {
+    internal class AssemblyInfoAttribute : Attribute {
+        public AssemblyInfoAttribute(string str) {}
+    }
+}

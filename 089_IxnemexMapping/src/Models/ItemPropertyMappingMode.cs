@@ -1,0 +1,11 @@
+namespace Ixnemex.Mapping.Models;
+
+/// <summary>
+/// How an item property mapping selects its target: by name, automatically, or not at all.
+/// </summary>
+public enum ItemPropertyMappingMode
+    {
+        Named = 0,
+        Auto = 1,
+        Null = 2
+    }

@@ -1,0 +1,10 @@
+using Ixnemex.Best.Common.Models;
+namespace App;
+
+internal class LogoutMessage : MessageBase
+{
+    /// <summary>
+    /// Identity token of the user being signed out.
+    /// </summary>
+    public string Token { get; set; }
+}

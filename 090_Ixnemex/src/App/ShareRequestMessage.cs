@@ -1,0 +1,18 @@
+using Ixnemex.Best.Common.Models;
+
+namespace App {
+    /// <summary>
+    /// Carries the address entered in the add-share dialog back to the caller.
+    /// </summary>
+    internal class ShareRequestMessage : MessageBase {
+        private string email;
+        public string Email {
+            get {
+                return email;
+            }
+            set {
+                email = value;
+            }
+        }
+    }
+}

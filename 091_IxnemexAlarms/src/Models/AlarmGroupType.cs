@@ -1,0 +1,11 @@
+namespace Ixnemex.Alarms.Models
+{
+	/// <summary>
+	/// Whether a group lists active or recent alarms.
+	/// </summary>
+	public enum AlarmGroupType
+	{
+		Active,
+		Recent
+	}
+}

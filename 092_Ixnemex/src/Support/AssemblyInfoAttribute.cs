@@ -1,0 +1,11 @@
+using System;
+
+namespace Support {
+   /// <summary>
+   /// Carries build information only; the constructor keeps nothing, so the string is never read at
+   /// runtime.
+   /// </summary>
+   internal class AssemblyInfoAttribute : Attribute {
+      public AssemblyInfoAttribute(String str) {}
+   }
+}

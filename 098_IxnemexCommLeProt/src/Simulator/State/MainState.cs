@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+
+namespace Ixnemex.Comm.LeProt.Simulator.State
+{
+    internal class MainState : BaseState
+    {
+        public MainState(LaBussProtocol laBuss) : base(laBuss) { }
+
+        /// <summary>
+        /// Each byte is gathered by the base state; a complete telegram is routed and then handed
+        /// to the new state.
+        /// </summary>
+        public override bool DataReceived(IStateContext context, byte data)
+        {
+            if (base.DataReceived(context, data))
+            {
+                DecodeTelegram(context, _response);
+            }
+
+            return true;
+        }
+
+        public override void DecodeTelegram(IStateContext context, List<byte> response)
+        {
+            var type = LaBussProtocol.DecodeTelegramType(response);
+            // Telegrams for another address are ignored and leave the state unchanged.
+            if (LaBussProtocol.DecodeAddress(response) == context.Fumo.SlaveAddress)
+            {
+                if (type == LaBussTelegramType.RES)
+                {
+                    context.State = new CallState(_laBuss);
+                }
+                else if (type == LaBussTelegramType.CMD)
+                {
+                    context.State = new CommandState(_laBuss);
+                }
+                else if (type == LaBussTelegramType.FGRD)
+                {
+                    context.State = new FumoState(_laBuss);
+                }
+                else if (type == LaBussTelegramType.LOG)
+                {
+                    var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.RES);
+                    // Undefined log or transfer commands leave the current state, which then
+                    // decodes the telegram itself.
+                    if (Enum.IsDefined(typeof(LogCommand), laBussTelegram.Offset))
+                    {
+                        switch ((LogCommand)laBussTelegram.Offset)
+                        {
+                            case LogCommand.Config:
+                                context.State = new LogConfigState(_laBuss);
+                                break;
+                            case LogCommand.StartCurrent:
+                            case LogCommand.GetNext:
+                            case LogCommand.Resend:
+                                context.State = new LogReadState((LogCommand) laBussTelegram.Offset, _laBuss);
+                                break;
+                        }
+
+                    }
+                } else if (type == LaBussTelegramType.IDE)
+                {
+                    context.State = new SwIdState(_laBuss);
+                }
+                else if (type == LaBussTelegramType.XFER)
+                {
+                    var offset = LaBussProtocol.DecodeOffset(response.ToArray());
+                    if (Enum.IsDefined(typeof(XferCommand), offset))
+                    {
+                        switch ((XferCommand)offset)
+                        {
+                            case XferCommand.FileTransferBegin:
+                            case XferCommand.FileTransferChunk:
+                            case XferCommand.FileTransferComplete:
+                                context.State = new FileTransferState(_laBuss);
+                                break;
+                            case XferCommand.FileRequestBegin:
+                            case XferCommand.FileRequestChunk:
+                            case XferCommand.FileRequestComplete:
+                            case XferCommand.FileRequestInfo:
+                                context.State = new FileRequestState(_laBuss);
+                                break;
+                            case XferCommand.FileTransferAbort:
+                            case XferCommand.FileRequestAbort:
+                            case XferCommand.Error:
+                            case XferCommand.Cancel:
+                                context.State = new BreakState(_laBuss);
+                                break;
+                        }
+                    }
+                }
+
+                // The chosen state decodes the same telegram immediately, so the reply goes out
+                // without waiting for more bytes.
+                context.State.DecodeTelegram(context, response);
+            }
+        }
+    }
+}

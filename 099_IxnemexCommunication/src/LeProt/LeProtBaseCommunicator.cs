@@ -1,0 +1,87 @@
+using System;
+using System.Diagnostics;
+using Ixnemex.Communication.Data;
+using System.IO;
+
+namespace Ixnemex.Communication.LeProt
+{
+	public abstract class LeProtBaseCommunicator : Communicator
+	{
+		/// <summary>
+		/// Read timeout in milliseconds, so one second.
+		/// </summary>
+		protected const int DefaultResponseTimeout = 1000;
+
+		private int _responseTimeout = DefaultResponseTimeout;
+		internal readonly LeProtMaster LeProtMaster;
+
+		protected readonly ITransportConfig TransportConfig;
+		protected Stream TransportStream;
+
+		/// <summary>
+		/// Serial configs get LeProtCommunicator, Bluetooth configs LeProtBluetoothCommunicator;
+		/// any other config type throws.
+		/// </summary>
+		public static LeProtBaseCommunicator CreateCommunicator(ITransportConfig transportConfig)
+		{
+			if (transportConfig is TransportConfigCom)
+				return new LeProtCommunicator(transportConfig);
+			if (transportConfig is TransportConfigBt)
+				return new LeProtBluetoothCommunicator(transportConfig);
+
+			throw new Exception("Transport not supported");
+		}
+
+		/// <summary>
+		/// The fallback baud rate only applies to serial; Bluetooth ignores it.
+		/// </summary>
+		public static LeProtBaseCommunicator CreateCommunicator(ITransportConfig transportConfig, int fallbackBaudRate)
+		{
+			if (transportConfig is TransportConfigCom)
+				return new LeProtCommunicator(transportConfig, fallbackBaudRate);
+			if (transportConfig is TransportConfigBt)
+				return new LeProtBluetoothCommunicator(transportConfig);
+
+			throw new Exception("Transport not supported");
+		}
+
+		protected LeProtBaseCommunicator(ITransportConfig transportConfig)
+		{
+			TransportConfig = transportConfig;
+			LeProtMaster = new LeProtMaster();
+		}
+
+		public override int ResponseTimeout
+		{
+			get => _responseTimeout;
+			set
+			{
+				if (value < 0)
+					throw new ArgumentOutOfRangeException("Invalid timeout value.");
+
+				// An open stream gets the new timeout at once; otherwise it is stored and applied
+				// at the next Open.
+				if (TransportStream != null && TransportStream.CanTimeout)
+					TransportStream.ReadTimeout = value;
+
+				_responseTimeout = value;
+			}
+		}
+
+		public override bool IsOpen => LeProtMaster.IsOpen;
+
+		public override Device CreateDevice(string address, ValueInfo[] valueInfos)
+		{
+			return new LeProtDevice(address, LeProtMaster);
+		}
+
+		public override void Close()
+		{
+			Trace.WriteLine("Closing " + TransportConfig.Port);
+			// The master is closed before the stream it reads from; the stream is null if Open
+			// never ran.
+			LeProtMaster.Close();
+			TransportStream?.Close();
+		}
+	}
+}

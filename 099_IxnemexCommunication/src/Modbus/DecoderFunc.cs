@@ -1,0 +1,9 @@
+using Ixnemex.Communication.Data;
+
+namespace Ixnemex.Communication.Modbus
+{
+   /// <summary>
+   /// wordOrder tells how multi-register values are laid out across the data words.
+   /// </summary>
+   public delegate ModbusRegisterValue DecoderFunc( ModbusRegisterInfo info, ushort[] data, DeviceWordOrder wordOrder );
+}

@@ -1,0 +1,9 @@
+using Ixnemex.Communication.Data;
+
+namespace Ixnemex.Communication.Modbus
+{
+   /// <summary>
+   /// Counterpart of DecoderFunc; the same wordOrder must be used in both directions.
+   /// </summary>
+   public delegate ushort[] EncoderFunc( ModbusRegisterValue value, DeviceWordOrder wordOrder );
+}

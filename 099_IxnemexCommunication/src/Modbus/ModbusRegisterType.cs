@@ -1,0 +1,11 @@
+namespace Ixnemex.Communication.Modbus
+{
+   public enum ModbusRegisterType
+   {
+      /// <summary>
+      /// Holding is 0, so default(ModbusRegisterType) selects holding registers.
+      /// </summary>
+      Holding
+      , Input
+   }
+}

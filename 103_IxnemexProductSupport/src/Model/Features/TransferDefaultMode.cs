@@ -1,0 +1,11 @@
+namespace Ixnemex.ProductSupport.Model.Features
+{
+    /// <summary>
+    /// Default transfer mode used when no mode is chosen explicitly.
+    /// </summary>
+    public enum TransferDefaultMode
+    {
+        Normal,
+        Full
+    }
+}

@@ -1,0 +1,19 @@
+using Ixnemex.ProductSupport.Model;
+
+namespace teldetor.Services
+{
+    /// <summary>
+    /// Alarm count together with its severity, as carried by a change notification.
+    /// </summary>
+    public class AlarmsChangeData
+    {
+        public int NumAlarms { get; }
+        public AlarmDataSeverity Severity { get; }
+
+        public AlarmsChangeData(int numAlarms, AlarmDataSeverity severity)
+        {
+            this.NumAlarms = numAlarms;
+            this.Severity = severity;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace teldetor.Services
+{
+	public interface IFeedbackService
+	{
+		Task<bool> SendFeedback(string text, string name, string email);
+	}
+}

@@ -1,0 +1,9 @@
+namespace teldetor.Services {
+
+	public interface IVersionService {
+		/// <summary>
+		/// Returns the app version as a string.
+		/// </summary>
+		string GetCurrentVersion();
+	}
+}

@@ -1,0 +1,25 @@
+namespace Seldelio.Communication
+{
+
+    /// <summary>
+    /// Values up to FWNotValid are results of StartFirmwareUpgrade; values from
+    /// ClientHeaderReceived on are progress reports.
+    /// </summary>
+    public enum FirmwareUpgradeStatus
+    {
+        OK = 0,
+        DeviceNotResponding = 1,
+        DriveIsLocked = 2,
+        NotSupported = 3,
+        DriveIsRunning = 4,
+        UserAborted = 5,
+        FWNotValid = 6,
+        ClientHeaderReceived = 7,
+        FlashErased = 8,
+        ClientNotRecognised = 9,
+        FileHeaderWrong = 10,
+        FlashProgramComplete = 11,
+        ReadyToReceive = 12,
+        Unknown = 13
+    }
+}
