@@ -34,8 +34,8 @@ namespace CALMENO.Mobile.Services
 			{
 				if (connectionWithLock.IsNull())
 				{
-					var connstr = new SQLiteConnectionString(path, false);
-					connectionWithLock = new SQLite.SQLiteConnectionWithLock(connstr, SQLiteOpenFlags.Create);
+					var connstr = new SQLiteConnectionString(path, SQLiteOpenFlags.Create, false);
+					connectionWithLock = new SQLite.SQLiteConnectionWithLock(connstr);
 				}
 				return connectionWithLock;
 			}

@@ -25,7 +25,9 @@ namespace CALMENO.Mobile.Services
     Web,
     Nunit,
     WIN,
-    Xunit
+    Xunit,
+    iOS = IOS,
+    Windows = WIN
   }
 
   public enum MigrationStatus

@@ -37,6 +37,9 @@ namespace Seldelio.DctEthernetComms
         FileHeaderWrong = 9,
         FlashProgramComplete = 10,
         TcpConnectionClosed = 11,
+        // The names FirmwareUpgrade (Seldelio.Communication) waits for: the drive took boot mode, or refused it.
+        In_BootExecute_mode = BootMode,
+        In_BootProgram_mode = BootModeFailed,
     }
 
 

@@ -374,7 +374,7 @@ namespace Seldelio.DctEthernetComms
             }
             if (tcpListenThread != null)
             {
-                tcpListenThread.Abort();
+                tcpListenThread.Interrupt();
                 tcpListenThread = null;
             }
             if (tcpClient != null)

@@ -132,11 +132,11 @@ namespace Seldelio.DctEthernetComms
             }
             if (tcpListenThread != null)
             {
-                tcpListenThread.Abort();
+                tcpListenThread.Interrupt();
             }
             if (tcpSendingThread != null)
             {
-                tcpSendingThread.Abort();
+                tcpSendingThread.Interrupt();
             }
         }
         public bool IsConnected

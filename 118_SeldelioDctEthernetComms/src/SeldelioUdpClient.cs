@@ -110,7 +110,7 @@ namespace Seldelio.DctEthernetComms
 
             try
             {
-                while (true)
+                while (udp != null)
                 {
                     try
                     {
@@ -188,11 +188,12 @@ namespace Seldelio.DctEthernetComms
             if (udp != null)
             {
                 udp.Close();
+                udp = null;
                 Thread.Sleep(500);
             }
             if (listeningThread != null)
             {
-                listeningThread.Abort();
+                listeningThread.Interrupt();
             }
         }
     }

@@ -9,6 +9,14 @@ namespace Ixnemex.Common.Collections
         private readonly Func<T, T, bool> _lambdaComparer;
 
         /// <summary>
+        /// Without a hash function every value hashes alike, so the comparer alone decides.
+        /// </summary>
+        public LambdaEqualityComparer(Func<T, T, bool> lambdaComparer)
+            : this(lambdaComparer, _ => 0)
+        {
+        }
+
+        /// <summary>
         /// The hash function must return equal hashes for values the comparer calls equal.
         /// Otherwise hash-based collections and LINQ set operations miss matches.
         /// </summary>

@@ -18,6 +18,13 @@ namespace Ixnemex.Common.Functional.Internal
             Error = exception ?? throw new NullReferenceException("The exception was null.");
         }
 
+        [MethodImpl(MethodImplOptions.AggressiveInlining)]
+        [DebuggerStepThrough]
+        public ErrorResult(string error)
+            : this(new Exception(error))
+        {
+        }
+
         public Exception Error { get; }
 
         /// <summary>

@@ -1,0 +1,9 @@
+namespace Ixnemex.Common.Communication
+{
+    public interface IValueInfo
+    {
+        string Id { get; }
+
+        ValuePriority Priority { get; }
+    }
+}
