@@ -36,5 +36,7 @@ namespace Ixnemex.DataFoundation
         public abstract IEnumerable<string> GetResourceNames(string identifier);
 
         public abstract List<string> ReleaseNotesVersions { get; }
+
+        public abstract IPackageInfo PackageInfo { get; }
     }
 }

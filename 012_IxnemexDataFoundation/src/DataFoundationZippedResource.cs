@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 
 namespace Ixnemex.DataFoundation
@@ -7,6 +8,10 @@ namespace Ixnemex.DataFoundation
     /// </summary>
     public class DataFoundationZippedResource : DataFoundationZippedStream
     {
+        public DataFoundationZippedResource(Func<Stream> OpenDataStream, IPackageInfo packageInfo = null) : base(OpenDataStream, packageInfo)
+        {
+        }
+
         public Stream DatafoundationArchive() => OpenDataStream();
     }
 }

@@ -6,6 +6,7 @@ namespace Ixnemex.LePack
   public enum LePackApplicationId
   {
     Invalid = 0,
+    None = Invalid,
 
     Lfc100 = 30,
     SEi1 = 31,
@@ -13,6 +14,8 @@ namespace Ixnemex.LePack
     Cmrc01 = 48,
     Cmrc02 = 65,
     Cmsw01 = 49,
+    CM_RC_01 = Cmrc01,
+    CM_SW_01 = Cmsw01,
     Lfc201 = 50,
     Lfc202 = 66,
     Lfc203 = 67,

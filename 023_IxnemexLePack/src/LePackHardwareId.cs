@@ -7,6 +7,8 @@ namespace Ixnemex.LePack
 	public enum LePackHardwareId
 	{
 		Unknown = 0,
+		Invalid = Unknown,
+		None = Unknown,
     SEi1 = 0x31,
 		Cmrc01 = 0x32,
 		Cmrc012 = 0x40,

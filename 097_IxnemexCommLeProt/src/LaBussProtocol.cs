@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using Microsoft.Extensions.Logging;
-using ProtocolBuffers;
 using Ixnemex.Common.Logging;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Comm.Core;
@@ -344,7 +343,7 @@ namespace Ixnemex.Comm.LeProt
         /// <param name="statusCode">FileXferStatus.Working or FileXferStatus.Error.</param>
         /// <param name="fileOffset">0x00000000 to 0xFFFFFFFF</param>
         /// <returns>Byte array containing a valid EncodeTxd telegram.</returns>
-        public static byte[] EncodeFileXferStatus(FileXferStatus statusCode, uint fileOffset)
+        public static byte[] EncodeFileXferStatus(FileXferStatus statusCode, uint fileOffset = 0)
         {
             // BitConverter uses the machine's byte order, so the offset goes out little-endian
             // only on a little-endian host.
@@ -450,7 +449,7 @@ namespace Ixnemex.Comm.LeProt
                 return Error(new CommunicationException("Unable to decode Ack - Invalid response data."));
             }
 
-            return Ok(Nothing);
+            return Ok(F.Nothing);
         }
 
         /// <summary>

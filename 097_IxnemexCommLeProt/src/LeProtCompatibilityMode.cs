@@ -8,6 +8,7 @@ namespace Ixnemex.Comm.LeProt
         None,
         CsvhBufferBug,
         Cim5SmallBuffer,
-        BlePrototype
+        BlePrototype,
+        LeProt2Old
     }
 }

@@ -240,10 +240,9 @@ namespace Ixnemex.Comm.LeProt
             _log.LogInformation("Callup.");
 
             var request = LaBussProtocol.EncodeCall(address);
-            var response = SendAndReceive(address, request, TransmitRetries, true);
             // A missing or bad acknowledge is reported as false rather than thrown, which
             // keep-alive callers depend on.
-            try { LaBuss.DecodeAck(response); return true; } catch (CommunicationException) { return false; }
+            try { var response = SendAndReceive(address, request, TransmitRetries, true); LaBuss.DecodeAck(response); return true; } catch (CommunicationException) { return false; }
         }
 
         public override OperationDelegate<Nothing> KeepAlive(string id)
@@ -933,7 +932,7 @@ namespace Ixnemex.Comm.LeProt
                             $"Download error: Retry {nAttempt}/{TransmitRetries}: Reason ({txEx.Message}).");
                         request = LaBussProtocol.EncodeLog(
                             address,
-                            nnn == 0 ? LogCommand.ReadFirst : LogCommand.ReadRepeat,
+                            nnn == 0 ? LogCommand.ReadFirst : LogCommand.ReadSame,
                             false);
                     }
                 }
@@ -1148,7 +1147,7 @@ namespace Ixnemex.Comm.LeProt
 
                                 switch (status)
                                 {
-                                    case FileXferStatus.Ok:
+                                    case FileXferStatus.Success:
                                         {
                                             // When the slave already holds the full length, the
                                             // transfer is closed with a complete message and then
@@ -1159,7 +1158,7 @@ namespace Ixnemex.Comm.LeProt
                                                 request = LaBussProtocol.EncodeUploadFileComplete(address);
                                                 response = SendAndReceive(address, request, numberOfRetries);
                                                 status = LaBuss.DecodeFileXferStatus(response, out fileTransferredSize);
-                                                if (status != FileXferStatus.Ok)
+                                                if (status != FileXferStatus.Success)
                                                     return new Exception("This wouldn't happen in F#");
                                                 _log.LogInformation("Sending acknowledge.");
                                                 request = LaBussProtocol.MasterEncodeAck(address);

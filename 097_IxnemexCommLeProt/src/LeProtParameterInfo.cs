@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using Ixnemex.Comm.Core;
 using Ixnemex.Comm.Core.Data;
-using Ixnemex.Comm.Core.Devices;
 using Ixnemex.Common.Utilities;
 
 namespace Ixnemex.Comm.LeProt
@@ -543,7 +542,7 @@ namespace Ixnemex.Comm.LeProt
 
             // Only defined formats below FormToggleHex2 are checked for text. Every other numeric
             // case maps to double.
-            if (format < (byte)ParameterFormat.FormToggleHex2 &&  Enum.IsDefined(typeof(ParameterFormat), format))
+            if (format < (byte)ParameterFormat.FormCount &&  Enum.IsDefined(typeof(ParameterFormat), format))
             {
                 var retval = (ParameterFormat)format;
                 if (retval == ParameterFormat.FormText || retval == ParameterFormat.FormText2)

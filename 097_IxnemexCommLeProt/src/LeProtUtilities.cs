@@ -70,17 +70,17 @@ namespace Ixnemex.Comm.LeProt
         {
             var storedParameterInfoDocument = storage?.GetItem(storageKey) ?? F.None;
             return storedParameterInfoDocument.Match(
-                none: () => null,
-                some: xDoc =>
+                () => null,
+                xDoc =>
                     ParameterFile.DeserializeParameterInfo(xDoc)
                         .ToOption()
-                        .Match(none: () =>
+                        .Match(() =>
                             {
                                 // Just delete the file
                                 storage?.RemoveItem(storageKey);
                                 return null;
                             },
-                            some: a => a
+                            a => a
                         ));
         }
 

@@ -17,8 +17,14 @@ namespace Ixnemex.Common.Functional
 
         public static Result<T> Ok<T>(T value) => Nothing2.Ok(value);
 
+        public static Result<Nothing> Ok() => Nothing2.Ok(Nothing2.Nothing);
+
         public static ErrorResult Error(string error) => Nothing2.Error(error);
 
         public static ErrorResult Error(Exception exception) => Nothing2.Error(exception);
+
+        public static Result<T> Error<T>(string error) => Result<T>.Error(error);
+
+        public static Result<T> Error<T>(Exception exception) => Result<T>.Error(exception);
     }
 }

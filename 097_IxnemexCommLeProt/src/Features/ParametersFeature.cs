@@ -61,7 +61,7 @@ namespace Ixnemex.Comm.LeProt.Features
                              // results up by the ValueInfo objects they passed in; two values with
                              // the same Information make ToDictionary throw, which the catch turns
                              // into an error result.
-                             var foo3 = foo2.ToDictionary(v => v.Information as ValueInfo, v => v as Value);
+                             IDictionary<ValueInfo, Value> foo3 = foo2.ToDictionary(v => v.Information as ValueInfo, v => v as Value);
                              return foo3;
                          });
                     var fooo = foo(stream, progress);
@@ -123,7 +123,7 @@ namespace Ixnemex.Comm.LeProt.Features
             }
 
             // In continuous mode, continue to endlessly loop the non-constant variables.
-            if (mode == LoopParametersMode.Continuous)
+            if (mode == LoopParametersMode.InfiniteSequence)
             {
                 // Parameters flagged Const are read once in the first pass and left out of the
                 // repeating loop.

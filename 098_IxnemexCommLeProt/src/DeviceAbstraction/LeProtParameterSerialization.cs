@@ -26,29 +26,29 @@ namespace Ixnemex.Comm.LeProt.DeviceAbstraction
 
 			switch (paramInfo.DataType)
 			{
-				case ParameterType.uInt8:
+				case ParameterType.UChar:
 					return (byte)0;
-				case ParameterType.Int8:
+				case ParameterType.Char:
 					return (sbyte)0;
-				case ParameterType.uInt16:
+				case ParameterType.UShort:
 					return (ushort)0;
-				case ParameterType.Int16:
+				case ParameterType.Short:
 					return (short)0;
-				case ParameterType.uInt32:
+				case ParameterType.UInt:
 					return (uint)0;
-				case ParameterType.Int32:
+				case ParameterType.Int:
 					return (int)0;
-				case ParameterType.Float:
+				case ParameterType.Float32:
 					return (float)0;
-				case ParameterType.Double:
+				case ParameterType.Float64:
 					return (double)0;
-				case ParameterType.uInt64:
+				case ParameterType.ULong64:
 					return (ulong)0;
-				case ParameterType.Int64:
+				case ParameterType.Long64:
 					return (long)0;
-				case ParameterType.ArrayUint8:
+				case ParameterType.Binary:
 					return arrayToString(new byte[paramInfo.Size]);
-				case ParameterType.StringUtf8z:
+				case ParameterType.String:
 					return string.Empty;
 				default:
 					throw new ArgumentException($@"No pseudo default for parameter type {paramInfo.DataType}");

@@ -32,7 +32,7 @@ namespace Ixnemex.Comm.LeProt.Simulator
 			if (stateResetTimeout.TotalMilliseconds > 0)
 			{
 				_stateResetTimeout = stateResetTimeout;
-				_stateMonitorTimer = new Timer(StateMonitorTimerCallback, null, stateResetTimeout, stateResetTimeout).Some();
+				_stateMonitorTimer = F.Some(new Timer(StateMonitorTimerCallback, null, stateResetTimeout, stateResetTimeout));
 			}
 		}
 
@@ -109,6 +109,15 @@ namespace Ixnemex.Comm.LeProt.Simulator
 				_state = value;
 				if (_state is BreakState) { _stateIsBreakState = true; }
 			}
+		}
+
+		/// <summary>
+		/// Replies go out byte by byte to the subscribers of this abstraction.
+		/// </summary>
+		public void Send(byte[] data)
+		{
+			foreach (var b in data)
+				Output.OnNext(b);
 		}
 
 		public FumoSlaveProtocol Fumo { get; }

@@ -53,7 +53,7 @@ namespace Ixnemex.Comm.Core
     public IMaster<IDevice> Master { get; }
     public IOperationDispatcher Dispatcher { get; }
 
-    public IObservable<(DeviceConnectionStatus connectionStatus, IDevice device)> WhenConnectionChange =>
+    public IObservable<(DeviceConnectionStatus Status, IDevice Device)> WhenConnectionChange =>
       ChangeConnection.AsObservable();
 
     /// <summary>

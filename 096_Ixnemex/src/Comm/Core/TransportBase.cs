@@ -13,7 +13,7 @@ namespace Ixnemex.Comm.Core
       = new ReplaySubject<(TransportStatus status, IDataStream dataStream)>();
 
 
-    public IObservable<(TransportStatus status, IDataStream dataStream)> ConnectionChanged =>
+    public IObservable<(TransportStatus connectionStatus, IDataStream dataStream)> ConnectionChanged =>
       _subject.AsObservable();
 
     public TransportInfo ConnectionInfo { get; protected set; }

@@ -4,6 +4,7 @@ namespace Ixnemex.Comm.LeProt.DeviceAbstraction.Default
     using System.Collections.Generic;
     using System.Collections.Immutable;
     using System.Linq;
+    using Ixnemex.Comm.LeProt.Features;
 
     public class DefaultParameterAbstraction : ILeProtParameterAbstraction
 	{

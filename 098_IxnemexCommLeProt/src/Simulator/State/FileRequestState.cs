@@ -14,13 +14,13 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
 		{
 			var resp = response.ToArray();
 			var xferCommand = LaBussProtocol.DecodeOffset(resp);
-			var data = _laBuss.DecodeAnswer(resp, LaBussTelegramType.FileTransfer).Data;
+			var data = _laBuss.DecodeAnswer(resp, LaBussTelegramType.FileXfer).Data;
 
 			if (Enum.IsDefined(typeof(XferCommand), xferCommand))
 			{
 				switch ((XferCommand)xferCommand)
 				{
-					case XferCommand.FileInfoRequest: // Master wants info about a certain file
+					case XferCommand.FileRequest: // Master wants info about a certain file
 						{
 							var fileName = Encoding.UTF8.GetString(data).TrimEnd('\0');
 							data = context.DeviceAbstraction.RequestFile(fileName);
@@ -29,17 +29,17 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
 							context.Send(LaBussProtocol.EncodeFileXferInfo(data));
 						}
 						break;
-					case XferCommand.RequestFileTransferPart:
+					case XferCommand.RequestFilePart:
 						{
 							var fileRequest = FileXferRequestFilePart.Deserialize(data, 0);
 
 							context.Send(LaBussProtocol.EncodeFileXferChunk(context.DeviceAbstraction.TransferFileChunk(fileRequest.FileOffset, fileRequest.NumberOfBytes)));
 						}
 						break;
-					case XferCommand.FileRequestComplete:
+					case XferCommand.RequestComplete:
 						context.DeviceAbstraction.FileRequestComplete();
 						break;
-					case XferCommand.FileRequestAbort:
+					case XferCommand.RequestAbort:
 						context.DeviceAbstraction.FileRequestAbort();
 						break;
 				}

@@ -13,43 +13,43 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
 		{
 			var resp = response.ToArray();
 			var xferCommand = LaBussProtocol.DecodeOffset(resp);
-			var data = _laBuss.DecodeAnswer(resp, LaBussTelegramType.FileTransfer).Data;
+			var data = _laBuss.DecodeAnswer(resp, LaBussTelegramType.FileXfer).Data;
 
 			if (Enum.IsDefined(typeof(XferCommand), xferCommand))
 			{
 				var cmd = (XferCommand)xferCommand;
 				switch (cmd)
 				{
-					case XferCommand.Answer:
+					case XferCommand.TransferFileStatus:
 						break;
-					case XferCommand.InitFileTransfer:
+					case XferCommand.StartFileTransfer:
 						{
 							var fileInfo = FileXferFileInfo.Deserialize(data, 0);
 
-							if (context.DeviceAbstraction.BeginFileTransfer(fileInfo.FileName, fileInfo.FileSize, fileInfo.Crc32)) { data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Succeeded); }
-							else { data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Succeeded, fileInfo.FileSize); }
+							if (context.DeviceAbstraction.BeginFileTransfer(fileInfo.FileName, fileInfo.FileSize, fileInfo.Crc32)) { data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Success); }
+							else { data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Success, fileInfo.FileSize); }
 
 							context.Send(data);
 							break;
 						}
-					case XferCommand.TransferFileChunk:
+					case XferCommand.TransferFilePartData:
 						{
 							data = LaBussProtocol.DecodeFileOffset(data, out uint fileOffset);
 
 							var cnt = context.DeviceAbstraction.ReceiveFileChunk(data, fileOffset);
 
-							data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Succeeded, cnt);
+							data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Success, cnt);
 							context.Send(data);
 							break;
 						}
 					case XferCommand.TransferComplete:
 						context.DeviceAbstraction.FileTransferComplete();
-						data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Succeeded);
+						data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Success);
 						context.Send(data);
 						break;
-					case XferCommand.TransferAborted:
+					case XferCommand.TransferAbort:
 						context.DeviceAbstraction.FileTransferAbort();
-						data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Succeeded);
+						data = LaBussProtocol.EncodeFileXferStatus(FileXferStatus.Success);
 						context.Send(data);
 						break;
 					default:

@@ -19,7 +19,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
         public override void DecodeTelegram(IStateContext context, List<byte> response)
         {
             var abstraction = context.DeviceAbstraction;
-            var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.RES);
+            var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.Call);
             var fumo = laBussTelegram.Data;
             var data = context.Fumo.DecodeFumoGram(fumo, out var header);
             switch (header.Command)
@@ -103,7 +103,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                         var paramValue = abstraction.GetParameterValue(parameterInfo);
                         switch (parameterInfo.DataType)
                         {
-                            case ParameterType.ReadByteArray:
+                            case ParameterType.String:
                                 {
                                     // A byte-array value is cut or zero-padded to the defined
                                     // size, so a 3-byte value with Size 8 gives 3 bytes then 5
@@ -114,7 +114,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                                     itemData.AddRange(strBuffer);
                                     break;
                                 }
-                            case ParameterType.Unknown:
+                            case ParameterType.None:
                                 break;
                             default:
                                 // A value whose length does not fit its type ends the whole read,

@@ -80,26 +80,26 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
         {
             switch (dataType)
             {
-                case ParameterType.Unknown:
-                case ParameterType.Selectable:
+                case ParameterType.None:
+                case ParameterType.Group:
                     return 0;
-                case ParameterType.UnsignedInt8:
-                case ParameterType.SignedInt8:
+                case ParameterType.UChar:
+                case ParameterType.Char:
                     return 1;
-                case ParameterType.UnsignedInt16:
-                case ParameterType.SignedInt16:
+                case ParameterType.UShort:
+                case ParameterType.Short:
                     return 2;
-                case ParameterType.UnsignedInt32:
-                case ParameterType.SignedInt32:
+                case ParameterType.UInt:
+                case ParameterType.Int:
                 case ParameterType.Float32:
                     return 4;
-                case ParameterType.UnsignedInt64:
-                case ParameterType.SignedInt64:
+                case ParameterType.ULong64:
+                case ParameterType.Long64:
                 case ParameterType.Float64:
                     return 8;
-                case ParameterType.ReadByteArray:
+                case ParameterType.String:
                     return definedSize;
-                case ParameterType.WriteByteArray:
+                case ParameterType.Binary:
                     return definedSize;
                 // The 24-bit types reach this branch and throw.
                 default:
@@ -131,34 +131,35 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
         {
             switch (p.DataType)
             {
-                case ParameterType.UnsignedInt8:
+                case ParameterType.UChar:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.UnsignedInt16:
+                case ParameterType.UShort:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.UnsignedInt24:
+                // 24-bit types do not exist in this protocol version.
+                // case ParameterType.UnsignedInt24:
+                    //     return ((int) p.MinValue, (int) p.MaxValue);
+                case ParameterType.UInt:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.UnsignedInt32:
+                case ParameterType.Char:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.SignedInt8:
+                case ParameterType.Short:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.SignedInt16:
+                // case ParameterType.SignedInt24:
+                    //     return ((int) p.MinValue, (int) p.MaxValue);
+                case ParameterType.Int:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.SignedInt24:
+                case ParameterType.ULong64:
                     return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.SignedInt32:
-                    return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.UnsignedInt64:
-                    return ((int) p.MinValue, (int) p.MaxValue);
-                case ParameterType.SignedInt64:
+                case ParameterType.Long64:
                     return ((int) p.MinValue, (int) p.MaxValue);
                 case ParameterType.Float32:
                     return ((int) p.MinValue, (int) p.MaxValue);
                 case ParameterType.Float64:
                     return ((int) p.MinValue, (int) p.MaxValue);
                 // For byte arrays the bounds describe the length, from 0 up to Size.
-                case ParameterType.ReadByteArray:
+                case ParameterType.String:
                     return (0, p.Size);
-                case ParameterType.WriteByteArray:
+                case ParameterType.Binary:
                     return (0, p.Size); 
                 default:
                     return (0, 0);

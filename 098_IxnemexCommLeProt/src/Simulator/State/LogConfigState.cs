@@ -41,7 +41,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                 if (!laBussTelegram.Transmit)
                 {
                     var data = context.DeviceAbstraction.LogFilterSpec.Serialize();
-                    context.Send(LaBussProtocol.EncodeTxd(0, LaBussTelegramType.LOG, (ushort) LogCommand.Config, data, false));
+                    context.Send(LaBussProtocol.EncodeTxd(0, LaBussTelegramType.Log, (ushort) LogCommand.Config, data, false));
                     return;
                 }
             }

@@ -34,16 +34,16 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
             var logLength = abstraction.DeviceLog?.Length ?? 0;
             switch (_command)
             {
-                case LogCommand.StartCurrent:
+                case LogCommand.ReadFirst:
                     abstraction.LogBatchCurrent = 0;
                     abstraction.LogBatchTotal = (ushort)((logLength + BATCH_SIZE - 1) / BATCH_SIZE);
                     break;
-                case LogCommand.GetNext:
+                case LogCommand.ReadNext:
                     // GetNext moves forward and Resend repeats the current batch, so the master
                     // controls paging.
                     abstraction.LogBatchCurrent++;
                     break;
-                case LogCommand.Resend:
+                case LogCommand.ReadSame:
                     break;
                 default:
                     return;
@@ -62,7 +62,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
 
             Array.Copy(abstraction.DeviceLog, abstraction.LogBatchCurrent*BATCH_SIZE, batch, 4, batchSize);
 
-            var ack = LaBussProtocol.EncodeTxd(0, LaBussTelegramType.LOG, (ushort) _command, batch, false);
+            var ack = LaBussProtocol.EncodeTxd(0, LaBussTelegramType.Log, (ushort) _command, batch, false);
             context.Send(ack);
         }
     }

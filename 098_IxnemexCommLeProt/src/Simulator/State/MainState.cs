@@ -27,21 +27,21 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
             // Telegrams for another address are ignored and leave the state unchanged.
             if (LaBussProtocol.DecodeAddress(response) == context.Fumo.SlaveAddress)
             {
-                if (type == LaBussTelegramType.RES)
+                if (type == LaBussTelegramType.Call)
                 {
                     context.State = new CallState(_laBuss);
                 }
-                else if (type == LaBussTelegramType.CMD)
+                else if (type == LaBussTelegramType.Command)
                 {
                     context.State = new CommandState(_laBuss);
                 }
-                else if (type == LaBussTelegramType.FGRD)
+                else if (type == LaBussTelegramType.Fumogram)
                 {
                     context.State = new FumoState(_laBuss);
                 }
-                else if (type == LaBussTelegramType.LOG)
+                else if (type == LaBussTelegramType.Log)
                 {
-                    var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.RES);
+                    var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.Call);
                     // Undefined log or transfer commands leave the current state, which then
                     // decodes the telegram itself.
                     if (Enum.IsDefined(typeof(LogCommand), laBussTelegram.Offset))
@@ -51,40 +51,40 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                             case LogCommand.Config:
                                 context.State = new LogConfigState(_laBuss);
                                 break;
-                            case LogCommand.StartCurrent:
-                            case LogCommand.GetNext:
-                            case LogCommand.Resend:
+                            case LogCommand.ReadFirst:
+                            case LogCommand.ReadNext:
+                            case LogCommand.ReadSame:
                                 context.State = new LogReadState((LogCommand) laBussTelegram.Offset, _laBuss);
                                 break;
                         }
 
                     }
-                } else if (type == LaBussTelegramType.IDE)
+                } else if (type == LaBussTelegramType.SwId)
                 {
                     context.State = new SwIdState(_laBuss);
                 }
-                else if (type == LaBussTelegramType.XFER)
+                else if (type == LaBussTelegramType.FileXfer)
                 {
                     var offset = LaBussProtocol.DecodeOffset(response.ToArray());
                     if (Enum.IsDefined(typeof(XferCommand), offset))
                     {
                         switch ((XferCommand)offset)
                         {
-                            case XferCommand.FileTransferBegin:
-                            case XferCommand.FileTransferChunk:
-                            case XferCommand.FileTransferComplete:
+                            case XferCommand.StartFileTransfer:
+                            case XferCommand.TransferFilePartData:
+                            case XferCommand.TransferComplete:
                                 context.State = new FileTransferState(_laBuss);
                                 break;
-                            case XferCommand.FileRequestBegin:
-                            case XferCommand.FileRequestChunk:
-                            case XferCommand.FileRequestComplete:
-                            case XferCommand.FileRequestInfo:
+                            case XferCommand.FileRequest:
+                            case XferCommand.RequestFilePart:
+                            case XferCommand.RequestComplete:
+                            case XferCommand.FileInfo:
                                 context.State = new FileRequestState(_laBuss);
                                 break;
-                            case XferCommand.FileTransferAbort:
-                            case XferCommand.FileRequestAbort:
-                            case XferCommand.Error:
-                            case XferCommand.Cancel:
+                            case XferCommand.TransferAbort:
+                            case XferCommand.RequestAbort:
+                            // case XferCommand.Error: (no such transfer command in this protocol version)
+                            // case XferCommand.Cancel:
                                 context.State = new BreakState(_laBuss);
                                 break;
                         }

@@ -50,6 +50,6 @@ namespace Ixnemex.Comm.Core.Features
         /// </summary>
         /// <param name="values">The parameter tuples, with content to set.</param>
         /// <returns>A delegate, which when completed has written the parameters.</returns>
-        OperationDelegate<IEnumerable<ValueInfo>> WriteParameters(IEnumerable<(ValueInfo info, object value)> values);
+        OperationDelegate<IEnumerable<ValueInfo>> WriteParameters(IEnumerable<(ValueInfo valueInfo, object value)> values);
     }
 }

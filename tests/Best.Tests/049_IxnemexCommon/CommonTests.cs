@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Ixnemex.Common;
+using Ixnemex.Common.Communication;
+using Ixnemex.Common.Functional;
+using Ixnemex.Common.Observe;
+using Xunit;
+
+namespace Best.Tests.P049_IxnemexCommon
+{
+    public class TrackerTests
+    {
+        private sealed class ValueTracker : TrackerBase<int>
+        {
+            public int Value;
+            public override IDisposable Subscribe(IObserver<int> observer) => Subscribe(observer, SubscribeMode.OneSubject);
+            public override void Next(IObserver<int> observer) => observer.OnNext(Value);
+        }
+
+        [Fact]
+        public void StatefullTracker_GivesStateOnSubscribe_ThenPushes_UntilDisposed()
+        {
+            var tracker = new StatefullTracker<string>("a");
+            var seen = new List<string>();
+            var subscription = tracker.Subscribe(Observer.Create<string>(seen.Add));
+            tracker.OnNext("b");
+            subscription.Dispose();
+            tracker.OnNext("c");
+            Assert.Equal(new[] { "a", "b" }, seen);
+        }
+
+        [Fact]
+        public void OneSubjectMode_GivesNoInitialValue_ButNextReachesSubscriber()
+        {
+            var tracker = new ValueTracker { Value = 1 };
+            var seen = new List<int>();
+            tracker.Subscribe(Observer.Create<int>(seen.Add));
+            tracker.Value = 2;
+            ((ITracker<int>)tracker).Next();
+            Assert.Equal(new[] { 2 }, seen);
+        }
+    }
+
+    public class FunctionalTests
+    {
+        [Fact]
+        public void OptionAndResult_ChainAndCarryTheError()
+        {
+            Assert.Equal("Some(3)", Option.Some(2).Map(x => x + 1).ToString());
+            Assert.Equal("None", new string[0].FirstOrNone().ToString());
+
+            Result<int> parsed = F.Ok("x").Bind(s => int.TryParse(s, out var n) ? F.Ok(n) : (Result<int>)F.Error("not a number"));
+            Assert.Equal("not a number", parsed.Map(n => n * 2).Match(n => n.ToString(), ex => ex.Message));
+            Assert.True(Option<int>.None.ToResult("missing").IsError());
+        }
+
+        [Fact]
+        public void DisposableContainer_DisposesEverythingOnce_AndLateAddsAtOnce()
+        {
+            int released = 0;
+            var container = new DisposableContainer(Disposable.Create(1, _ => released++));
+            container.Add(Disposable.Create(() => 2, _ => released++));
+            container.Dispose();
+            container.Dispose();
+            container.Add(Disposable.Create(3, _ => released++));
+            Assert.Equal(3, released);
+        }
+    }
+
+    public class CachingStrategyTests
+    {
+        private sealed class Info : IValueInfo
+        {
+            public Info(string id, ValuePriority priority) { Id = id; Priority = priority; }
+            public string Id { get; }
+            public ValuePriority Priority { get; }
+        }
+
+        [Fact]
+        public void HighAndLowPriorityValuesAreBothServed_ThenNothing()
+        {
+            foreach (ICachingStrategy strategy in new ICachingStrategy[]
+                     {
+                         new GroupedReadWeightedCachingStrategy(Enumerable.Empty<IValueInfo>()),
+                         new SingleParamWeightedCachingStrategy(Enumerable.Empty<IValueInfo>())
+                     })
+            {
+                strategy.Enqueue(new Info("low", ValuePriority.Low));
+                strategy.Enqueue(new Info("high", ValuePriority.High));
+                Assert.Equal(2, strategy.Count);
+                var order = new[] { strategy.Deque().Single().Id, strategy.Deque().Single().Id };
+                Assert.Contains("high", order);
+                Assert.Contains("low", order);
+                Assert.Null(strategy.Deque());
+            }
+        }
+    }
+
+    public class ResourceTests
+    {
+        [Fact]
+        public void UnitTextsShipWithTheAssembly()
+        {
+            Assert.Equal("bar", Ixnemex.Common.Properties.Resources.UNIT_BAR);
+        }
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using Ixnemex.Comm.Core;
+using Ixnemex.Comm.Core.Data;
+using Ixnemex.Comm.Core.Features;
+using Ixnemex.Comm.LeProt;
+using Ixnemex.Comm.LeProt.DeviceAbstraction.Default;
+using Ixnemex.Comm.LeProt.Simulator;
+using Ixnemex.Common.Functional;
+using Xunit;
+
+namespace Best.Tests.IxnemexCommLeProtSimulator
+{
+    public class SimulatorMasterTests
+    {
+        // Test wiring: a transport whose stream hands written bytes to the simulated slave and
+        // reads its replies; an empty queue is a timeout, as on a serial port.
+        private sealed class SimulatorTransport : TransportBase, IDataStream
+        {
+            private readonly ConcurrentQueue<byte> _replies = new ConcurrentQueue<byte>();
+            private readonly LeProtAbstraction<DefaultDeviceAbstraction> _slave;
+
+            public SimulatorTransport(DefaultDeviceAbstraction device)
+            {
+                _slave = new LeProtAbstraction<DefaultDeviceAbstraction>(device, 1, F.None, TimeSpan.Zero);
+                _slave.Subscribe(b => _replies.Enqueue(b));
+                ConnectionInfo = TransportInfo.Predefined.Simulated_LeProt;
+                ChangeConnection(this);
+            }
+
+            public bool Silent { get; set; }
+
+            public IEnumerable<byte> Read(int numBytes)
+            {
+                var bytes = new List<byte>();
+                while (bytes.Count < numBytes)
+                {
+                    if (!_replies.TryDequeue(out var b))
+                        throw new TimeoutException();
+                    bytes.Add(b);
+                }
+                return bytes;
+            }
+
+            public void Write(IEnumerable<byte> bytes, int? numBytes = null)
+            {
+                if (!Silent)
+                    foreach (var b in numBytes.HasValue ? bytes.Take(numBytes.Value) : bytes)
+                        _slave.OnNext(b);
+            }
+
+            public void Flush()
+            {
+                while (_replies.TryDequeue(out _)) { }
+            }
+        }
+
+        private static LeProtParameterInfo Param(string name, int parameter, ParameterType type)
+            => new LeProtParameterInfo(name, new ParameterIndex(0, parameter), type, (byte)ParameterFormat.Form1,
+                LeProtParameterInfo.ValueSize(type, 0), default(DfFlags), 0, 0, -1000, 1000, 0, null, false);
+
+        private static (LeProtMaster master, SimulatorTransport transport, LeProtDevice device) Connected()
+        {
+            var parameters = new[] { Param("Main.Setp", 0, ParameterType.Short), Param("Main.Mode", 1, ParameterType.UChar) };
+            var info = new Dictionary<int, string> { { 5, "SimDev" }, { 20, "2" } };
+            var transport = new SimulatorTransport(new DefaultDeviceAbstraction(parameters, info));
+            var master = LeProtMaster.Create(transport, null);
+            var device = master.CreateDevice("1");
+            var connected = master.Connect("1")(transport, null);
+            Assert.True(connected.Match(_ => true, e => throw e));
+            return (master, transport, device);
+        }
+
+        [Fact]
+        public void Connect_reads_identity_and_parameters_then_writes_and_reads_back_a_value()
+        {
+            var (_, transport, device) = Connected();
+
+            Assert.Equal("SimDev", device.Name);
+            Assert.True(device.SoftFeatures.SupportsUpload2);
+            var feature = device.GetFeature<IDeviceParametersFeature<LeProtParameterInfo>>();
+            var setp = feature.GetParameterInfos().Single(p => p.Id == "Main.Setp");
+            Assert.Equal(new[] { "Main.Setp", "Main.Mode" }, feature.GetParameterInfos().Select(p => p.Id));
+
+            var written = feature.WriteParameters(new (ValueInfo, object)[] { (setp, -42) })(transport, null);
+            Assert.True(written.Match(_ => true, e => throw e));
+
+            var read = feature.ReadParameters(new ValueInfo[] { setp })(transport, null);
+            Assert.Equal(-42d, Convert.ToDouble(read.Match(values => values[setp].Content, e => throw e)));
+        }
+
+        [Fact]
+        public void A_device_that_does_not_answer_fails_the_keep_alive()
+        {
+            var (master, transport, _) = Connected();
+            transport.Silent = true;
+
+            var result = master.KeepAlive("1")(transport, null);
+
+            Assert.Equal("Device with id=1 did not respond.", result.Match(_ => "ok", e => e.Message));
+        }
+    }
+}
