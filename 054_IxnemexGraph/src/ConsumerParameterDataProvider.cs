@@ -72,7 +72,7 @@ namespace Ixnemex.Graph
         /// </summary>
         /// <param name="parameterIds"></param>
         /// <returns></returns>
-        public IReadOnlyCollection<(string parameterId, IReadOnlyList<ParameterDataPoint> dataPoints)> GetData(
+        public IReadOnlyCollection<(string parameterId, IReadOnlyList<ParameterDataPoint> data)> GetData(
             IReadOnlyCollection<string> parameterIds)
         {
             // We can't go past the laststored time

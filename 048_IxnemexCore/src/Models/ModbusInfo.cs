@@ -1,4 +1,4 @@
-using Ixnemex.Common.Modbus;
+// using Ixnemex.Common.Modbus; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Core.Models
 {

@@ -23,6 +23,13 @@ namespace Ixnemex.Core.Models
 			_name = name;
 		}
 
+		/// <summary>
+		/// For models whose name comes from elsewhere (Register takes it from its info).
+		/// </summary>
+		protected ModelId(string id) : this(id, null)
+		{
+		}
+
 		public string Id { get; }
 
 		public virtual string Name

@@ -2,7 +2,7 @@ namespace Ixnemex.Core.Models
 {
     using System;
     using System.Text;
-    using Ixnemex.Core.Extensions;
+    // using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 
     public partial class ParameterNumeric: Parameter
     {

@@ -37,7 +37,16 @@ namespace Ixnemex.Core.Models
             SourceParameterNotVisible,
             SourceParameterNotEnabled,
             SourceParameterInvalidUserValue,
-            SourceParameterValue
+            SourceParameterValue,
+            // The reasons the parameter manager gives for a mapped target property.
+            DirectUserSetting,
+            ReadOnlyParameter,
+            HiddenParameter,
+            DisabledParameter,
+            MissingActual,
+            InactiveRegister,
+            InvalidParameterValueCombination,
+            DefaultValue
         }
 
         public enum ValueError
@@ -90,7 +99,7 @@ namespace Ixnemex.Core.Models
         /// to Info keeps this parameter reachable for as long as Info is.
         /// </summary>
         protected Parameter(ParameterInfo info, bool readOnly, bool enabled, bool visible)
-            : base(info.Id, DataType.Configuration)
+            : base(info.Id, DataType.Configuration.ToString())
         {
             this._info = info;
             // The setters only notify on a change from the field's current value, so a false

@@ -3,7 +3,7 @@ namespace Ixnemex.Core.Models
     using System;
     using Ixnemex.Core.Models.Units;
     using Ixnemex.Common.Properties;
-    using Ixnemex.Core.Extensions;
+    // using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 
     /// <summary>
     /// Converter between <see cref="Parameter"/> value and <see cref="String"/>. Conversion takes into account target

@@ -1,4 +1,4 @@
-using Ixnemex.Protocol;
+// using Ixnemex.Protocol; (namespace declared nowhere in the suite; nothing from it is used)
 using System;
 using System.Diagnostics;
 using System.Globalization;

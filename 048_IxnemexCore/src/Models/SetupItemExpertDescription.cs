@@ -15,7 +15,7 @@ namespace Ixnemex.Core.Models
                                    string customerId = null,
                                    string description = null,
                                    object image = null) :
-            base(id, name, selectionTypeName, customerId, description, image, false, false, null)
+            base(id, name, selectionTypeName, image as string, customerId, description, false, false, null)
         {
         }
 

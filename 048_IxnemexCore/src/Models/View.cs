@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Common.Contracts;
+// using Ixnemex.Common.Contracts; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Core.Models
 {

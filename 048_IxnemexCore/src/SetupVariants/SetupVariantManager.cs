@@ -84,7 +84,7 @@ namespace Ixnemex.Core.SetupVariants
             else
                 return PendingSetupVariantChange.None;
         }
-        public (int[], int[]) EvaluateSetupVariant()
+        public (int[] toEval, int[] toUpdate) EvaluateSetupVariant()
         {
             // Order matters: actual ids are refreshed before the entered-value ids, so that a
             // UserValueChange event carries the current actual set. Validation flags are reset
@@ -162,7 +162,7 @@ namespace Ixnemex.Core.SetupVariants
             if (!(sender is Register register)) return;
             // Only changes to the entered or current value trigger a full re-evaluation. Other
             // property changes are ignored.
-            if (e.PropertyName == nameof(Register.UserValue) || e.PropertyName == nameof(Register.ActualValue))
+            if (e.PropertyName == nameof(RegisterNumeric.UserValue) || e.PropertyName == nameof(RegisterNumeric.ActualValue))
             {
                 var (actualValueSetupVariantIds, userValueSetupVariantIds) = EvaluateSetupVariant();
             }

@@ -257,7 +257,7 @@ namespace Ixnemex.Core.SetupVariants
 
                 // Only changes to the actual value or the user value trigger an evaluation. Other
                 // property changes, such as validity flags, are ignored.
-                if (e.PropertyName == nameof(Register.ActualValue) || e.PropertyName == nameof(Register.UserValue))
+                if (e.PropertyName == nameof(RegisterNumeric.ActualValue) || e.PropertyName == nameof(RegisterNumeric.UserValue))
                 {
                     (int[], int[]) toEval = EvaluateSetupVariant();
                 }

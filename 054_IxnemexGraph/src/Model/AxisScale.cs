@@ -13,6 +13,16 @@
             Fixed = 0,
 
             [EnumMember]
-            Auto = 1
+            Auto = 1,
+            [EnumMember]
+            Automatic,
+            [EnumMember]
+            Left,
+            [EnumMember]
+            Linear,
+            [EnumMember]
+            Logarithmic,
+            [EnumMember]
+            Normal,
         }
     }

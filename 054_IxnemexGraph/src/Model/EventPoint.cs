@@ -16,6 +16,30 @@
             Triangle,
 
             [EnumMember]
-            Diamond
+            Diamond,
+            [EnumMember]
+            ModeIndicator,
+            [EnumMember]
+            NumericIndicator,
+            [EnumMember]
+            Popup,
+            [EnumMember]
+            PointStart,
+            [EnumMember]
+            SpanStart,
+            [EnumMember]
+            SpanStartAndEnd,
+            [EnumMember]
+            EveryMinute,
+            [EnumMember]
+            BottomCenter,
+            [EnumMember]
+            BottomMiddle,
+            [EnumMember]
+            TopMiddle,
+            [EnumMember]
+            Icon,
+            [EnumMember]
+            Point,
         }
     }

@@ -16,7 +16,21 @@
             [EnumMember]
             Dashed = 2,
             [EnumMember]
-            Dotted = 3
+            Dotted = 3,
+            [EnumMember]
+            Dash,
+            [EnumMember]
+            DashLine,
+            [EnumMember]
+            DashDotLine,
+            [EnumMember]
+            LinePlusPoint,
+            [EnumMember]
+            DottedMarked,
+            [EnumMember]
+            Marked,
+            [EnumMember]
+            Squared,
         }
 
         /// <summary>
@@ -33,6 +47,36 @@
             [EnumMember]
             BottomLeft = 2,
             [EnumMember]
-            BottomRight = 3
+            BottomRight = 3,
+            [EnumMember]
+            Left,
+            [EnumMember]
+            Right,
+            [EnumMember]
+            Bottom,
+            [EnumMember]
+            AlarmGate,
+            [EnumMember]
+            First,
+            [EnumMember]
+            Second,
+            [EnumMember]
+            Third,
+            [EnumMember]
+            Fourth,
+            [EnumMember]
+            Percentage,
+            [EnumMember]
+            LeftContainer,
+            [EnumMember]
+            RightContainer,
+            [EnumMember]
+            HeatPumpLocation,
+            [EnumMember]
+            BuildingLocation,
+            [EnumMember]
+            ControllerLocation,
+            [EnumMember]
+            ErrorGraphLocation,
         }
     }

@@ -13,5 +13,13 @@ namespace Ixnemex.Graph.Model
         PowerKW = 5,
         ResistanceOhms = 6,
         Percentage = 7,
+        Percent,
+        RPM,
+        TemperatureDiff,
+        Bar,
+        Pct,
+        ValveSteps,
+        Power,
+        Steps,
     }
 }

@@ -37,7 +37,7 @@ namespace Ixnemex.Core.Models.Units
         /// Returns null for a null, empty or whitespace name, and for names with no bound unit.
         /// Lookup is case-sensitive because the dictionary uses the default string comparer.
         /// </summary>
-        public static ConvertibleUnit? GetBoundUnit(string unitName)
+        public static ConvertibleUnit? GetBoundUnit(this string unitName)
         {
             ConvertibleUnit? result = null;
             if (String.IsNullOrWhiteSpace(unitName))

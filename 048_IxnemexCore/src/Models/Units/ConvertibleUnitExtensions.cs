@@ -16,6 +16,12 @@ namespace Ixnemex.Core.Models.Units
             return typeof(ConvertibleUnit).GetTypeInfo()
                 .GetMember(unit.ToString())[0]
                 .GetCustomAttributes(attributeType, false).Cast<Attribute>()
+                .FirstOrDefault()
+                // Another name of the same unit may be the one ToString gives: take the attribute
+                // from the name that carries it.
+                ?? typeof(ConvertibleUnit).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Where(f => (ConvertibleUnit)f.GetValue(null) == unit)
+                .SelectMany(f => f.GetCustomAttributes(attributeType, false).Cast<Attribute>())
                 .FirstOrDefault();
         }
 

@@ -57,7 +57,7 @@ namespace Ixnemex.Core.Models.Units
             // and a second of 0 give a change of -1 in decimals.
             return list.Any()
                 ? list.Aggregate((i, j) => new UnitToUnitConversionValue(k => j.Transform(i.Transform(k)), i.ChangeInSigDigits + j.ChangeInSigDigits))
-                : default;
+                : default(UnitToUnitConversionValue?);
         }
 
         /// <summary>

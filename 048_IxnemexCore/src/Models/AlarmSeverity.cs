@@ -1,0 +1,55 @@
+namespace Ixnemex.Core.Models
+{
+    /// <summary>
+    /// Severity of an alarm type or alarm instance, as named in the device description
+    /// ("severity" attribute) and by the alarm models. None means "no alarm".
+    /// </summary>
+    public enum AlarmSeverity
+    {
+        None = 0,
+        OK,
+        Information,
+        Warning,
+        Alarm,
+        Critical,
+        Fault,
+        Active,
+        AlarmCutBack,
+        AlarmShutDown,
+        Alive,
+        Blocking,
+        CTCO,
+        CTCOTripped,
+        Clear,
+        Error,
+        Extra,
+        Fatal,
+        FaultOrDeviationMinor,
+        High,
+        Ignorable,
+        Inactive,
+        Info,
+        Informational,
+        Instant,
+        Logged,
+        Low,
+        Major,
+        Medium,
+        Middle,
+        Minor,
+        Moderate,
+        NoAlarm,
+        NotActiveCritical,
+        NotActiveFault,
+        NotActiveWarning,
+        Notification,
+        Progressive,
+        Severe,
+        Tag,
+        Text,
+        Troubleshoot,
+        Undefined,
+        Unhandled,
+        Unknown,
+    }
+}

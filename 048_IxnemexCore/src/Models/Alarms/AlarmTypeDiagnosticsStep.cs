@@ -1,0 +1,20 @@
+namespace Ixnemex.Core.Models
+{
+    /// <summary>
+    /// One diagnostics step of an alarm type cause.
+    /// </summary>
+    public class AlarmTypeDiagnosticsStep
+    {
+        public AlarmTypeDiagnosticsStep(int diagnosticsStepId, string diagnosticsStepText)
+        {
+            DiagnosticsStepId = diagnosticsStepId;
+            DiagnosticsStepText = diagnosticsStepText;
+        }
+
+        public int DiagnosticsStepId { get; }
+
+        public string DiagnosticsStepText { get; }
+
+        public override string ToString() => DiagnosticsStepText;
+    }
+}

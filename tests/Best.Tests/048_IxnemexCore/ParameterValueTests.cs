@@ -1,0 +1,40 @@
+using System;
+using System.Globalization;
+using Ixnemex.Core.Models;
+using Xunit;
+
+namespace Best.Tests.IxnemexCore
+{
+    public class ParameterValueTests
+    {
+        private static readonly EnumType Modes = new EnumType(new[]
+        {
+            new EnumValueNamePair(0, "Off", 0, 0),
+            new EnumValueNamePair(1, "Cooling", 0, 0),
+        });
+
+        [Fact]
+        public void EnumeratedValues_ConvertBetweenNameAndValue()
+        {
+            Assert.Equal("Cooling", ValueFormConverter.ValueToString(1, null, null, Modes, false, CultureInfo.InvariantCulture));
+            Assert.Equal(1.0, ValueFormConverter.ValueFromString("cooling", null, Modes));
+            Assert.Throws<ArgumentException>(() => ValueFormConverter.ValueFromString("Heating", null, Modes));
+        }
+
+        [Fact]
+        public void RunTimeInHours_ShowsYearsAndDays()
+        {
+            var text = ValueFormConverter.ValueToString(9000, "DateTime_hm_1", null, null, false, CultureInfo.InvariantCulture);
+
+            Assert.Equal("1 y 10 d", text);
+        }
+
+        [Fact]
+        public void NumericParameter_FormatsThroughItsEnumeration()
+        {
+            var parameter = new ParameterNumeric("P1", "Mode", null, Modes, null, null, null, null, 0, 0, false) { ActualValue = 0 };
+
+            Assert.Equal("Off", parameter.ActualValueAsString);
+        }
+    }
+}
