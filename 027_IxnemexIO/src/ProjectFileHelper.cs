@@ -141,7 +141,7 @@ namespace Ixnemex.IO
         {
             foreach (PackagePart part in this.package.GetParts())
             {
-                if (part.Uri.OriginalString.TrimStart('/').Equals(documentUri))
+                if (part.Uri.OriginalString.Equals(documentUri))
                 {
                     return part.GetStream(FileMode.Open, FileAccess.Read);
                 }

@@ -51,6 +51,12 @@ using System.Linq;
              return new BackgroundSourceBuilder<WidgetBuilder<T>>(this, sourceName, verticalOrientation);
          }
 
+         public BackgroundImageBuilder<WidgetBuilder<T>> WithBackgroundImage(string backgroundImage = null,
+             VerticalOrientation verticalOrientation = VerticalOrientation.Center)
+         {
+             return new BackgroundImageBuilder<WidgetBuilder<T>>(this, backgroundImage, verticalOrientation);
+         }
+
          public VisibilityBuilder<WidgetBuilder<T>> WithVisibility()
          {
              return new VisibilityBuilder<WidgetBuilder<T>>(this);
@@ -60,7 +66,7 @@ using System.Linq;
          {
              // A widget needs a visible part: text, icon or background. Visibility, actions and
              // group info alone fail.
-             if (!_widgetItems.Any(itemMeta => itemMeta is TextMeta || itemMeta is IconMeta || itemMeta is BackgroundSourceMeta))
+             if (!_widgetItems.Any(itemMeta => itemMeta is TextMeta || itemMeta is ImageMeta || itemMeta is BackgroundSourceMeta))
                  throw new ArgumentException("Widget must have at least one of the following: Text, Icon, Image, Background.");
              // Checked after the item rule, so a widget lacking both reports the item error first.
              if (_paramsToNotify.Any(string.IsNullOrEmpty))

@@ -33,7 +33,7 @@ namespace Ixnemex.Alarms
         /// </summary>
         /// <param name="alarmType"></param>
         /// <returns>alarm code value. Will be equal to the alarm type ID, null if there is no alarm type</returns>
-        public int? GetAlarmCodeValue(Core.Models.AlarmType alarmType)
+        public int? GetAlarmCodeValue(Ixnemex.Core.Models.AlarmType alarmType)
         {
             if (alarmType == null)
             {
@@ -87,7 +87,7 @@ namespace Ixnemex.Alarms
         /// </summary>
         /// <param name="alarmType"></param>
         /// <returns>alarm code string</returns>
-        public string GetAlarmCodeString(Core.Models.AlarmType alarmType)
+        public string GetAlarmCodeString(Ixnemex.Core.Models.AlarmType alarmType)
         {
             // A null alarm type passes two nulls and so ends in the not-available string rather
             // than throwing.

@@ -31,7 +31,7 @@ namespace Ixnemex.Alarms
         /// </summary>
         /// <param name="alarmType"></param>
         /// <returns>alarm code value. DeviceErrorCode is used rather than alarmTypeId</returns>
-        public int? GetAlarmCodeValue(Core.Models.AlarmType alarmType)
+        public int? GetAlarmCodeValue(Ixnemex.Core.Models.AlarmType alarmType)
         {
             if (alarmType == null)
             {
@@ -81,7 +81,7 @@ namespace Ixnemex.Alarms
         /// </summary>
         /// <param name="alarmType"></param>
         /// <returns>alarm code string. The DeviceErrorCode is used rather than the alarmTypeId</returns>
-        public string GetAlarmCodeString(Core.Models.AlarmType alarmType)
+        public string GetAlarmCodeString(Ixnemex.Core.Models.AlarmType alarmType)
         {
             // A null alarm type falls through to the not-available string.
             return GetAlarmCodeString(

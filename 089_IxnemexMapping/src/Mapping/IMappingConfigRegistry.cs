@@ -1,8 +1,6 @@
 using System.Collections;
 using System.Collections.Concurrent;
 using Ixnemex.Core.Models;
-using Ixnemex.Mapping.CodeGen;
-using Ixnemex.Mapping.Dependency;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -1,4 +1,3 @@
-using Ixnemex.Common.Disposables;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
 
@@ -107,12 +106,12 @@ public interface IParameterManager : IDisposable
 
     /// <param name="onlyDirectlyMapped">WARNING: EXPERIMENTAL, may not get all parameters!</param>
     public IEnumerable<Parameter> GetParametersDependingOnEitherRegister(ItemProperty targetProperty,
-        (string registerId, ItemProperty propertyId)[] sourceRegisterProperties, bool onlyDirectlyMapped = false);
+        (string registerId, ItemProperty registerProperty)[] sourceRegisterProperties, bool onlyDirectlyMapped = false);
 
     /// <summary>
     /// Returns each suggested read-only reason for the parameter with the model id it comes from.
     /// </summary>
-    public IEnumerable<(Parameter.ParameterReadOnlyReason reason, ModelId modelId)> GetSuggestedParameterReadOnlyReasons(Parameter parameter);
+    public IEnumerable<(Parameter.ParameterReadOnlyReason reason, ModelId sourcePropertyId)> GetSuggestedParameterReadOnlyReasons(Parameter parameter);
 
     /// <summary>
     /// Generates Hint Text Ids for every mapping to given <paramref name="parameterId"/>. You can supply an optional <see cref="ItemProperty"/> to search specifically on that property

@@ -266,7 +266,7 @@ namespace Ixnemex.Mapping.Mapping
                         {
                             parameter.IsMapped = false;
                         }
-                        else if (itemProperty == ItemProperty.RegisterValue)
+                        else if (itemProperty == ItemProperty.UserValue)
                         {
                             // The reverse mapping, from parameter value to register value, is
                             // added only for registers that the device can write and that are in
@@ -337,9 +337,9 @@ namespace Ixnemex.Mapping.Mapping
         {
             // Parameters:
 
-            foreach (var parameterMapping in ParameterMappingDictionary.Values
-                .Where(x => x.SourceOptions.Mode != MappingSourceMode.Value
-                    || x.GetSourcePropertyMappings(ItemProperty.ParameterValue).FirstOrDefault()?.MappingMode != ItemPropertyMappingMode.Null))
+            // The mappings of this version carry no source options, so no parameter mapping is
+            // filtered out here.
+            foreach (var parameterMapping in ParameterMappingDictionary.Values)
             {
                 // Parameter mappings are skipped only when their source mode is Value and the
                 // first ParameterValue source mapping has Null mode. Every other mapping gets
@@ -353,11 +353,11 @@ namespace Ixnemex.Mapping.Mapping
                     {
                         // The type is compared for exact equality, so subclasses of these base
                         // types fall through and get no delegate.
-                        if (parameterMapping.TargetParameterType == typeof(ComplexNumericParameterBase))
+                        if (parameterMapping.TargetParameterType == typeof(ParameterNumeric))
                         {
                             switch (propertyMapping.MappingMode)
                             {
-                                case ItemPropertyMappingMode.Null:
+                                case ItemPropertyMappingMode.Named:
                                     {
                                         switch (propertyMapping.TargetProperty)
                                         {
@@ -398,11 +398,11 @@ namespace Ixnemex.Mapping.Mapping
                             }
                         }
                         else
-                        if (parameterMapping.TargetParameterType == typeof(ParameterBase))
+                        if (parameterMapping.TargetParameterType == typeof(ParameterText))
                         {
                             switch (propertyMapping.MappingMode)
                             {
-                                case ItemPropertyMappingMode.Null:
+                                case ItemPropertyMappingMode.Named:
                                     {
                                         propertyMapping.TextMappingDelegate = (Func<string>)Delegate.CreateDelegate(typeof(Func<string>), mappingLibrary, propertyMapping.MappingMethodName);
                                         break;
@@ -424,7 +424,7 @@ namespace Ixnemex.Mapping.Mapping
 
             // Registers:
 
-            foreach (var registerMapping in RegisterMappingDictionary.Values.Where(x => x.SourceOptions.Mode != MappingSourceMode.Value))
+            foreach (var registerMapping in RegisterMappingDictionary.Values)
             {
                 var targetResolutionTypes = registerMapping.TargetProperties;
 
@@ -433,7 +433,7 @@ namespace Ixnemex.Mapping.Mapping
                     var property = targetResolutionTypes[i];
                     foreach (var propertyMapping in registerMapping.GetTargetPropertyMappings(property))
                     {
-                        if (registerMapping.TargetRegisterType == typeof(ComplexNumericRegisterBase))
+                        if (registerMapping.TargetRegisterType == typeof(RegisterNumeric))
                         {
                             switch (propertyMapping.MappingMode)
                             {
@@ -463,7 +463,7 @@ namespace Ixnemex.Mapping.Mapping
                             }
                         }
                         else
-                        if (registerMapping.TargetRegisterType == typeof(RegisterBase))
+                        if (registerMapping.TargetRegisterType == typeof(RegisterText))
                         {
                             switch (propertyMapping.MappingMode)
                             {

@@ -15,7 +15,7 @@ namespace Ixnemex.Mapping.Mapping
         /// <summary>
         /// Logging.
         /// </summary>
-        protected readonly ILogger Log = ApplicationLogging.CreateLogger<MappingRuntime>();
+        protected readonly ILogger Log = ApplicationLogging.CreateLogger<MappingDependencyRegistry>();
         /// <summary>
         /// Each of the four indexes is keyed first by source ID, then by source property. A mapping
         /// is filed once under every (source ID, property) pair it reads, so one mapping can sit in

@@ -52,6 +52,41 @@ namespace Ixnemex.Mapping.Mapping
         private static readonly ItemProperty[] timeGraphProperties;
         private static readonly ItemProperty[] timeUpdateProperties;
 
+        /// <summary>
+        /// Fills the property sets above from the properties this handler reads (the Get... methods) and
+        /// writes (the Update... methods).
+        /// </summary>
+        static MappingHandler()
+        {
+            // Properties a mapping reads from a source parameter.
+            parameterToParameterProperties = new[]
+            {
+                ItemProperty.DefaultValue, ItemProperty.ActualValue, ItemProperty.UserValue, ItemProperty.MinimumValue, ItemProperty.MaximumValue,
+                ItemProperty.ReadOnly, ItemProperty.UserValueCombinationValid, ItemProperty.IgnorePropertyDiffs, ItemProperty.Enabled,
+                ItemProperty.Visible, ItemProperty.FunctionEnabled,
+            };
+            parameterToRegisterProperties = parameterToParameterProperties;
+            // Properties a mapping reads from a source register.
+            registerToParameterProperties = new[]
+            {
+                ItemProperty.DefaultValue, ItemProperty.ActualValue, ItemProperty.UserValue, ItemProperty.MinimumValue, ItemProperty.MaximumValue,
+                ItemProperty.ReadOnly, ItemProperty.UserValueCombinationValid, ItemProperty.Active, ItemProperty.FunctionEnabled,
+            };
+            registerToRegisterProperties = registerToParameterProperties;
+            // A change of any source property starts an update.
+            changeTriggerProperties = parameterToParameterProperties.Union(registerToParameterProperties).ToArray();
+            // Target properties of parameters, recalculated in this order by a full update (limits before values).
+            allMappingProperties = new[]
+            {
+                ItemProperty.DefaultValue, ItemProperty.MinimumValue, ItemProperty.MaximumValue, ItemProperty.ActualValue, ItemProperty.UserValue,
+                ItemProperty.ReadOnly, ItemProperty.UserValueCombinationValid, ItemProperty.IgnorePropertyDiffs, ItemProperty.Enabled,
+                ItemProperty.Visible, ItemProperty.FunctionEnabled, ItemProperty.NameId, ItemProperty.DisplayTextId,
+            };
+            // Live values shown on the time graph, and the only ones a time-only update recalculates.
+            timeGraphProperties = new[] { ItemProperty.ActualValue };
+            timeUpdateProperties = new[] { ItemProperty.ActualValue };
+        }
+
         private readonly ILogger logger = ApplicationLogging.CreateLogger<MappingHandler>();
 
         /// <summary>
@@ -1833,7 +1868,7 @@ namespace Ixnemex.Mapping.Mapping
         /// <summary>
         /// Unknown counts as not connected, the same as None.
         /// </summary>
-        bool IProperty.IsConnected => this.deviceRegisterAccessQuery.DeviceConnectionType == DeviceConnectionType.None ? false : this.deviceRegisterAccessQuery.DeviceConnectionType != DeviceConnectionType.Unknown;
+        bool IProperty.IsConnected => this.deviceRegisterAccessQuery.DeviceConnectionType == DeviceConnectionType.Disconnected ? false : this.deviceRegisterAccessQuery.DeviceConnectionType != DeviceConnectionType.Unknown;
         bool IProperty.IsConnectedCableDirect => this.deviceRegisterAccessQuery.DeviceConnectionType == DeviceConnectionType.CableDirect;
         bool IProperty.IsConnectedNetwork => this.deviceRegisterAccessQuery.DeviceConnectionType == DeviceConnectionType.Network;
         bool IProperty.IsConnectedWirelessDirect => this.deviceRegisterAccessQuery.DeviceConnectionType == DeviceConnectionType.WirelessDirect;

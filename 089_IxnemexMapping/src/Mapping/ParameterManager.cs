@@ -5,7 +5,6 @@ using Ixnemex.Common;
 using Ixnemex.Common.Logging;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Device;
 using Ixnemex.Mapping.Models;
 using Microsoft.Extensions.Logging;
 

@@ -7,5 +7,7 @@ public enum ItemPropertyMappingMode
     {
         Named = 0,
         Auto = 1,
-        Null = 2
+        Null = 2,
+        // The name the dependency helper uses for a mapping given by a method.
+        FromMappingMethod = Named
     }

@@ -121,7 +121,7 @@ namespace Ixnemex.Alarms.Core
 			foreach (var alarmType in AlarmTypes)
 			{
 				// Adds to each type's severity set without clearing it first.
-				alarmType.AlarmSeverities.Add(alarmType.DefaultSeverity);
+				alarmType.SeverityCauses.TryAdd(alarmType.DefaultSeverity, new List<AlarmTypeCause>());
 			}
 		}
 		/// <summary>

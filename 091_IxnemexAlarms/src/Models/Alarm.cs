@@ -53,6 +53,18 @@ namespace Ixnemex.Alarms.Models
             }
         }
 
+        /// <summary>
+        /// Alarm tracking one trip parameter
+        /// </summary>
+        /// <param name="tripParameter"></param>
+        /// <param name="alarmTypeDictionary"></param>
+        protected Alarm(
+            Parameter tripParameter,
+            IDictionary<int, AlarmType> alarmTypeDictionary)
+            : this(new[] { tripParameter }, alarmTypeDictionary)
+        {
+        }
+
         #endregion
 
         #region Properties
@@ -305,7 +317,7 @@ namespace Ixnemex.Alarms.Models
             Update();
             // Update runs before the check, so listeners reading TimeStamp see the newly parsed
             // value; a null PropertyName would throw here.
-            if (e.PropertyName.Equals(nameof(Parameter.ActualValue)))
+            if (e.PropertyName.Equals(nameof(ParameterNumeric.ActualValue)))
             {
                 OnPropertyChanged(nameof(TimeStamp));
             }

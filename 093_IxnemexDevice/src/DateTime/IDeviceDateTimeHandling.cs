@@ -1,7 +1,6 @@
 using Ixnemex.Core.Models;
 using System;
 using System.Collections.Generic;
-using Ixnemex.Device.Support.DateTime;
 
 namespace Ixnemex.Device.DateTime
 {

@@ -10,10 +10,8 @@ namespace Ixnemex.Device.DeviceHandling
     using Ixnemex.Common.Logging;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Core.Models;
-    using Ixnemex.Core.Setup;
     using Ixnemex.Core.SetupVariants;
     using Ixnemex.Core.SetupVariants.Generations;
-    using Ixnemex.Device.Connection;
     using Ixnemex.Mapping.Mapping;
     using Microsoft.Extensions.Logging;
 

@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Ixnemex.Mapping.Serialization.Serialization;
 using Ixnemex.Core.Models;
 using System.Linq;
-using Ixnemex.Device.Support;
-using Ixnemex.Device.Support.DateTime;
-using Ixnemex.Core.Utilities;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Core.SetupVariants;

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Concurrent;
+
+namespace Ixnemex.Core.Models
+{
+    /// <summary>
+    /// Named values shared by the parts that serve one project or device (parameters, registers,
+    /// parameter manager, services).
+    /// </summary>
+    public interface IContextRegistry
+    {
+        /// <summary>The value stored under <paramref name="name"/>; default when there is none.</summary>
+        T GetValue<T>(string name);
+
+        /// <summary>The value stored under the name of <typeparamref name="T"/>.</summary>
+        T GetValue<T>();
+
+        void SetValue<T>(string name, T value);
+
+        void SetValue<T>(T value);
+
+        void AddOrUpdate<T>(string name, T value);
+    }
+
+    /// <summary>
+    /// Thread safe <see cref="IContextRegistry"/> held in memory.
+    /// </summary>
+    public class ContextRegistry : IContextRegistry
+    {
+        private readonly ConcurrentDictionary<string, object> values = new ConcurrentDictionary<string, object>();
+
+        public T GetValue<T>(string name)
+        {
+            return name != null && values.TryGetValue(name, out var value) && value is T typed ? typed : default(T);
+        }
+
+        public T GetValue<T>() => GetValue<T>(typeof(T).Name);
+
+        public void SetValue<T>(string name, T value)
+        {
+            if (name == null) throw new ArgumentNullException(nameof(name));
+            values[name] = value;
+        }
+
+        public void SetValue<T>(T value) => SetValue(typeof(T).Name, value);
+
+        public void AddOrUpdate<T>(string name, T value) => SetValue(name, value);
+    }
+}
