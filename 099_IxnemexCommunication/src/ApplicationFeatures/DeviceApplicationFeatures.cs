@@ -1,4 +1,4 @@
-using Ixnemex.Communication.ApplicationFeatures.Protobuf.ApplicationFeatures;
+using static Ixnemex.Communication.ApplicationFeatures.Protobuf.ApplicationFeatures;
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;

@@ -83,7 +83,7 @@ namespace Ixnemex.Communication.DeviceDecorator
         /// <summary>
         /// Pre-read actions run once per matching id, before the device is read.
         /// </summary>
-        public override Value[] ReadValues(IEnumerable<ValueInfo> valueInfos, bool forceRead, ProgressCallback progressCallback = null)
+        public override Value[] ReadValues(IEnumerable<ValueInfo> valueInfos, bool forceRead, Device.ProgressCallback progressCallback = null)
         {
             RunActions(_preReadActions, valueInfos);
 
@@ -95,7 +95,7 @@ namespace Ixnemex.Communication.DeviceDecorator
             return values;
         }
 
-        public override void WriteValues(Value[] values, ProgressCallback progressCallback)
+        public override void WriteValues(Value[] values, Device.ProgressCallback progressCallback)
         {
             // Pre-write actions get every value, including those with null content that are not
             // written.

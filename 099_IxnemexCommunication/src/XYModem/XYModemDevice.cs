@@ -814,6 +814,8 @@ namespace Ixnemex.Communication.XYModem
                             {
                                 log.LogDebug("ReceiveFileBlock: No file info (XMODEM).");
                                 _fileReceiveInfo.Features &= ~XYModemFeatures.FileInfoBlock;
+                                // XModem starts at data block 1: count it as such, so its data is written and block 2 is expected next.
+                                _fileReceiveInfo.CurrentBlockNumber = 1;
                             }
                             if (string.IsNullOrWhiteSpace(fileName))
                             {
@@ -1093,7 +1095,7 @@ namespace Ixnemex.Communication.XYModem
             {
                 // BeginInvoke runs the handlers asynchronously, so subscribers do not hold up the
                 // device thread.
-                ReceptionProgress?.BeginInvoke(this, args, null, null);
+                { var handler = ReceptionProgress; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
             }
         }
 
@@ -1117,7 +1119,7 @@ namespace Ixnemex.Communication.XYModem
                 }
                 _latestEventArgs = args;
             }
-            ReceptionFinished?.BeginInvoke(this, args, null, null);
+            { var handler = ReceptionFinished; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
         }
 
         private void NotifyReceptionFailed(XYModemReceptionErrorType errorType, string errorDetail)
@@ -1140,7 +1142,7 @@ namespace Ixnemex.Communication.XYModem
                 }
                 _latestEventArgs = args;
             }
-            ReceptionFailed?.BeginInvoke(this, args, null, null);
+            { var handler = ReceptionFailed; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
         }
         #endregion
 
@@ -1687,7 +1689,7 @@ namespace Ixnemex.Communication.XYModem
                 }
                 _latestEventArgs = args;
             }
-            TransmissionProgress?.BeginInvoke(this, args, null, null);
+            { var handler = TransmissionProgress; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
         }
 
         private void NotifyTransmissionFinished()
@@ -1710,7 +1712,7 @@ namespace Ixnemex.Communication.XYModem
                 }
                 _latestEventArgs = args;
             }
-            TransmissionFinished?.BeginInvoke(this, args, null, null);
+            { var handler = TransmissionFinished; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
         }
 
         private void NotifyTransmissionFailed(XYModemTransmissionErrorType errorType, string errorDetail)
@@ -1733,7 +1735,7 @@ namespace Ixnemex.Communication.XYModem
                 }
                 _latestEventArgs = args;
             }
-            TransmissionFailed?.BeginInvoke(this, args, null, null);
+            { var handler = TransmissionFailed; if (handler != null) ThreadPool.QueueUserWorkItem(_ => handler(this, args)); } // Delegate.BeginInvoke is not supported on .NET
         }
         #endregion
     }

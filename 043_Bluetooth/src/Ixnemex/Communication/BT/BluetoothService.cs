@@ -162,7 +162,7 @@ namespace Ixnemex.Communication.BT
         private void Manager_OnAuthenticationCompleted(object Sender, wclBluetoothRadio Radio, long Address, int ErrorCode)
         {
             DebugMessage(Radio, "OnAuthenticationCompleted", "Address: ", Address.ToString("X12"));
-            DebugMessage(null, "", "ErrorCode: ", wclCommon.IntToHex(ErrorCode, 8));
+            DebugMessage(null, "", "ErrorCode: ", wclCommon.wclHelpers.IntToHex(ErrorCode, 8));
         }
 
         public event OnDeviceFoundDelegate OnDeviceFound

@@ -1,0 +1,32 @@
+using Ixnemex.Communication.Data;
+
+namespace Ixnemex.Communication
+{
+    /// <summary>
+    /// Owns the link to the devices of one transport and creates the devices on it.
+    /// </summary>
+    public abstract class Communicator
+    {
+        /// <summary>
+        /// Set to make the communicators use a master that does not communicate.
+        /// </summary>
+        public static bool IsFake { get; set; }
+
+        public abstract bool IsOpen { get; }
+
+        /// <summary>
+        /// Read timeout in milliseconds.
+        /// </summary>
+        public abstract int ResponseTimeout { get; set; }
+
+        public abstract void Open(string port);
+
+        public abstract void Close();
+
+        public abstract Device CreateDevice(string address, ValueInfo[] valueInfos);
+
+        public Device CreateDevice(int address, ValueInfo[] valueInfos) => CreateDevice(address.ToString(), valueInfos);
+
+        public Device CreateDevice(int address) => CreateDevice(address.ToString(), new ValueInfo[0]);
+    }
+}
