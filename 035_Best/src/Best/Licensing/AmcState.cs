@@ -42,7 +42,7 @@ public enum AmcTier
 /// <summary>Where the AMC reminder remembers when it was last shown and last closed.</summary>
 public interface IAmcReminderStore
 {
-    (DateOnly?, DateOnly?) Read();
+    (DateOnly? shown, DateOnly? closed) Read();
     /// <summary>
     /// Either date may be null when the reminder has never been shown or never been closed.
     /// </summary>

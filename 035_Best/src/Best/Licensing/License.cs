@@ -8,9 +8,9 @@ public sealed record LicenseState(
     bool IsLicensed,
     string MachineId,
     LicensePayload? Payload,
-    string Problem,
-    DateTime? ActivatedUtc,
-    string ActivatedBy,
+    string Problem = "",
+    DateTime? ActivatedUtc = null,
+    string ActivatedBy = "",
     TrialInfo Trial = default,
     SurrenderedKey? Surrendered = null)
 {

@@ -93,7 +93,7 @@ public sealed class LicenseService
 
         try
         {
-            var record = await trial.GetAsync(ensure: true);
+            var record = await trial.GetAsync(create: true);
             // A surrendered copy counts as having ended its trial at the surrender moment, even if
             // the trial record itself was never marked ended. Otherwise moving the license away
             // would reopen the trial.
@@ -444,7 +444,7 @@ public sealed class LicenseService
             copiesSaved = false;
 
             if (trial is not null)
-                try { await trial.EndAsync(surrendered: true); } catch (Exception) { }
+                try { await trial.EndAsync(createIfMissing: true); } catch (Exception) { }
 
             return new SurrenderResult(true,
                 "The license was surrendered on this computer. Send the surrender code and the NEW computer's id to customer support.",
@@ -515,7 +515,7 @@ public sealed class LicenseService
                     ? "All the on-call visits of this AMC term have been used."
                     : null;
         return new OnCallSummary(
-            Included: included,
+            Allowed: included,
             Used: used,
             Remaining: remaining,
             CanRecord: reason is null,

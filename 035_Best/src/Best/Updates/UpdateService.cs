@@ -21,7 +21,7 @@ namespace Best.Updates;
 /// <remarks>
 /// A user who may not install is refused in this class, not only in the user interface.
 /// </remarks>
-public sealed class UpdateService
+public sealed partial class UpdateService
 {
     private static readonly JsonSerializerOptions Json = new() { WriteIndented = true };
 
@@ -299,7 +299,7 @@ public sealed class UpdateService
         if (current is not null && intended is not null && current >= intended)
         {
             return new LastInstallInfo(record.FromVersion, record.ToVersion, record.StartedUtc, record.By,
-                logPath, exit, Succeeded: true, RestartRequested: false,
+                logPath, exit, Succeeded: true, Pending: false,
                 Message: $"Updated from {record.FromVersion} to {record.ToVersion} on {record.StartedUtc.ToLocalTime():dd MMM yyyy HH:mm}.",
                 LogLines: Array.Empty<string>());
         }
@@ -309,7 +309,7 @@ public sealed class UpdateService
         if (exit is not null and not 0 and not 3010)
         {
             return new LastInstallInfo(record.FromVersion, record.ToVersion, record.StartedUtc, record.By,
-                logPath, exit, Succeeded: false, RestartRequested: false,
+                logPath, exit, Succeeded: false, Pending: false,
                 Message: $"The update to {record.ToVersion} did not install (installer exit code {exit}). {record.FromVersion} is still running. Details: {logPath}",
                 LogLines: InstallLogSummary.Read(logPath));
         }
@@ -318,13 +318,13 @@ public sealed class UpdateService
         if (exit is null && nowUtc - record.StartedUtc < TimeSpan.FromMinutes(45))
         {
             return new LastInstallInfo(record.FromVersion, record.ToVersion, record.StartedUtc, record.By,
-                logPath, exit, Succeeded: false, RestartRequested: true,
+                logPath, exit, Succeeded: false, Pending: true,
                 Message: $"The update to {record.ToVersion} started at {record.StartedUtc.ToLocalTime():HH:mm} and is still being installed.",
                 LogLines: Array.Empty<string>());
         }
 
         return new LastInstallInfo(record.FromVersion, record.ToVersion, record.StartedUtc, record.By,
-            logPath, exit, Succeeded: false, RestartRequested: false,
+            logPath, exit, Succeeded: false, Pending: false,
             Message: $"The update to {record.ToVersion} did not complete - {record.FromVersion} is still running. Details: {logPath}",
             LogLines: InstallLogSummary.Read(logPath));
     }

@@ -95,7 +95,7 @@ public sealed record SocialResult(bool Succeeded, string Message, string? Remote
 public interface ISocialChannel
 {
     SocialNetwork Kind { get; }
-    IReadOnlyList<(string Name, string Label)> SecretFields { get; }
+    IReadOnlyList<(string Secret, string Caption)> SecretFields { get; }
     string AccountIdCaption { get; }
 
     string? Validate(CampaignChannel channel, SocialSecrets secrets, SocialPost post);
@@ -111,7 +111,7 @@ public interface ISocialChannel
 public abstract class SocialChannelBase : ISocialChannel
 {
     public abstract SocialNetwork Kind { get; }
-    public abstract IReadOnlyList<(string Name, string Label)> SecretFields { get; }
+    public abstract IReadOnlyList<(string Secret, string Caption)> SecretFields { get; }
     public abstract string AccountIdCaption { get; }
 
     public abstract string? Validate(CampaignChannel channel, SocialSecrets secrets, SocialPost post);

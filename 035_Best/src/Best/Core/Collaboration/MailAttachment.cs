@@ -1,5 +1,4 @@
 using System.Net.Mail;
-using Best.Core.Configuration;
 using Best.Core.Identity;
 using Best.Core.Tenancy;
 

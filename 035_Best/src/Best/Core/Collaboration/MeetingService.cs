@@ -102,7 +102,7 @@ public sealed class MeetingService
 			context.MeetingAttendees.Add(new MeetingAttendee
 			{
 				MeetingId = meeting.Id, UserId = added,
-				Status = added == meeting.OrganizerId ? AttendeeStatus.Yes : AttendeeStatus.Pending
+				Status = added == meeting.OrganizerId ? AttendeeStatus.Accepted : AttendeeStatus.Pending
 			});
 		await context.SaveChangesAsync();
 		return await InviteAsync(meeting, baseUrl, cancel: false);

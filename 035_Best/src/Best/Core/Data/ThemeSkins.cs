@@ -219,7 +219,8 @@ public static class ThemeSkins
             };
         }
 
-        var (hh, to255) = (h / 360, (double value) => (int)Math.Round(value * 255));
+        var hh = h / 360;
+        var to255 = (double value) => (int)Math.Round(value * 255);
         return (to255(Channel(p, q, hh + 1 / 3d)), to255(Channel(p, q, hh)), to255(Channel(p, q, hh - 1 / 3d)));
     }
 

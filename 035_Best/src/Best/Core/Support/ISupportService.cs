@@ -1,9 +1,5 @@
 using System.Security.Cryptography;
 using System.Text.Json;
-using Best.Core.Domain;
-using Best.Core.Messaging;
-using Best.Core.Profile;
-using Best.Core.Telemetry;
 using Microsoft.EntityFrameworkCore;
 
 namespace Best.Core.Support;

@@ -101,7 +101,7 @@ public sealed class SupportService(
         await using var context = await dbFactory.CreateDbContextAsync();
         var session = await context.SupportSessions.FirstOrDefaultAsync(s => s.Id == sessionId);
         // Only Pending moves to Active, so StartedUtc keeps the first start time on repeat calls.
-        if (session is not null && session.Status == SupportStatus.Pending)
+        if (session is not null && session.Status == SupportStatus.Requested)
         {
             session.Status = SupportStatus.Active;
             session.StartedUtc = DateTime.UtcNow;

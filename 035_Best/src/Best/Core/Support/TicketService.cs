@@ -94,8 +94,8 @@ public sealed class TicketService
         var row = (await RowsAsync(context, [ticket]))[0];
         var views = comments.Select(c => new TicketCommentView(
             Id: c.Id,
-            Author: authors.TryGetValue(c.AuthorId, out var a) ? ChatService.DisplayName(a) : "?",
-            IsTeam: team.Contains(c.AuthorId),
+            AuthorName: authors.TryGetValue(c.AuthorId, out var a) ? ChatService.DisplayName(a) : "?",
+            IsSupport: team.Contains(c.AuthorId),
             Text: c.Text,
             IsInternal: c.IsInternal,
             CreatedUtc: c.CreatedUtc)).ToList();

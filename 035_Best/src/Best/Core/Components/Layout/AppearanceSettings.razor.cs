@@ -431,7 +431,7 @@ public class AppearanceSettings : ComponentBase, IDisposable
             var amc = license.GetAmc(state);
             // An unknown AMC state hides the row. Otherwise it reads "tier - text", with the text
             // lower-cased.
-            amcLine = amc.State == AmcState.Unknown ? null
+            amcLine = amc.State == AmcState.None ? null
                 : $"{amc.Tier} - {amc.Text.ToLowerInvariant()}";
         }
 

@@ -120,7 +120,7 @@ namespace Best.Core.Components.Pages
 
             // Boxes left untouched come back from Typed as null, and clearCredentials is false.
             // This is how the service keeps a saved secret when its box is left empty.
-            await Channels.SaveAsync(view.Channel, TypedSecrets(kind), await UserNameAsync(), clearCredentials: false);
+            await Channels.SaveAsync(view.Channel, TypedSecrets(kind), await UserNameAsync(), clearSecrets: false);
             await LoadChannelsAsync();
 
             Toast(EnumText(kind) + " saved.", ToastRenderStyle.Success);
@@ -130,7 +130,7 @@ namespace Best.Core.Components.Pages
         {
             var view = channels.Single(c => c.Channel.Kind == kind);
 
-            await Channels.SaveAsync(view.Channel, SocialSecrets.Empty, await UserNameAsync(), clearCredentials: true);
+            await Channels.SaveAsync(view.Channel, SocialSecrets.Empty, await UserNameAsync(), clearSecrets: true);
             await LoadChannelsAsync();
 
             Toast(EnumText(kind) + " credentials removed.", ToastRenderStyle.Warning);

@@ -1,0 +1,5 @@
+// Chat helpers.
+export function scrollToBottom(id) {
+  const e = document.getElementById(id);
+  if (e) e.scrollTop = e.scrollHeight;
+}

@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.Json;
+using System.Threading.Tasks;
+using Best.Core.BusinessRules;
+using Best.Core.Campaigns;
+using Best.Core.Collaboration;
+using Best.Core.Data;
+using Best.Core.DemoRequests;
+using Best.Core.Landing;
+using Best.Core.Models;
+using Best.Core.Modules;
+using Best.Core.Support;
+using Best.Core.Tenancy;
+using Best.Licensing;
+using Best.Updates;
+using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace Best.Tests.BestCore
+{
+    /// <summary>The jobs of the Best.Core web server, through the server Program.cs builds.</summary>
+    [Collection(BestServerCollection.Name)]
+    public sealed class BestServerTests
+    {
+        private readonly BestServerFixture server;
+
+        public BestServerTests(BestServerFixture server)
+        {
+            this.server = server;
+        }
+
+        private T Get<T>() => server.Services.GetRequiredService<T>();
+
+        private async Task<ApplicationUser> NewUserAsync(string role = null)
+        {
+            using var scope = server.Services.CreateScope();
+            var users = scope.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
+            var email = "u" + Guid.NewGuid().ToString("N")[..8] + "@best.local";
+            var user = new ApplicationUser { UserName = email, Email = email, EmailConfirmed = true };
+            Assert.True((await users.CreateAsync(user, BestServerFixture.Password)).Succeeded);
+            if (role != null) await users.AddToRoleAsync(user, role);
+            return user;
+        }
+
+        [Fact]
+        public async Task Start_AnonymousHomeGoesToLogin_SignedInHomeAnswers()
+        {
+            using var client = server.NewClient();
+            var anonymous = await client.GetAsync("/");
+            Assert.Equal(HttpStatusCode.Redirect, anonymous.StatusCode);
+            Assert.Contains("Account/Login", anonymous.Headers.Location!.OriginalString);
+
+            Assert.Equal("/", await BestServerFixture.SignInAsync(client, BestServerFixture.SuperAdmin, BestServerFixture.Password));
+            var home = await client.GetAsync("/");
+            Assert.Equal(HttpStatusCode.OK, home.StatusCode);
+            Assert.Contains("module-landing", await home.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task Login_WrongPasswordRefused_LogoutEndsTheSession()
+        {
+            using var client = server.NewClient();
+            Assert.Equal("/Account/Login?error=invalid", await BestServerFixture.SignInAsync(client, BestServerFixture.Admin, "wrong-password"));
+
+            Assert.Equal("/", await BestServerFixture.SignInAsync(client, BestServerFixture.Admin, BestServerFixture.Password));
+            Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/settings")).StatusCode);
+            // Forgot password sends people to a Super Admin's reset; no mail goes out.
+            Assert.Contains("Reset User Password", await client.GetStringAsync("/Account/ForgotPassword"));
+            var token = System.Text.RegularExpressions.Regex.Match(await client.GetStringAsync("/Account/Login"),
+                "name=\"__RequestVerificationToken\"[^>]*value=\"([^\"]+)\"").Groups[1].Value;
+            var logout = await client.PostAsync("/Account/Logout", new FormUrlEncodedContent(new Dictionary<string, string> { ["__RequestVerificationToken"] = token }));
+            Assert.Equal(HttpStatusCode.Redirect, logout.StatusCode);
+            Assert.Equal(HttpStatusCode.Redirect, (await client.GetAsync("/settings")).StatusCode);
+        }
+
+        [Fact]
+        public async Task Captcha_WhenOn_PictureIsServedAndAWrongAnswerIsRefused()
+        {
+            using var factory = server.Factory.WithWebHostBuilder(b => b.UseSetting("Security:SignInCaptcha", "true"));
+            using var client = factory.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
+            var challenge = JsonDocument.Parse(await client.GetStringAsync("/Account/Captcha/new")).RootElement.GetProperty("id").GetString();
+            var picture = await client.GetAsync("/Account/Captcha/" + challenge);
+            Assert.Equal("image/png", picture.Content.Headers.ContentType!.MediaType);
+
+            var answer = await BestServerFixture.SignInAsync(client, BestServerFixture.Admin, BestServerFixture.Password, challenge, "nope");
+            Assert.Equal("/Account/Login?error=captcha", answer);
+        }
+
+        [Fact]
+        public async Task ChangePassword_NeedsTheCurrentOne_AndTheNewOneSignsIn()
+        {
+            var user = await NewUserAsync();
+            using var scope = server.Services.CreateScope();
+            var passwords = scope.ServiceProvider.GetRequiredService<UserPasswordResetService>();
+            Assert.False((await passwords.ChangeOwnPasswordAsync(user.Id, "not-it", "N3w-Passw0rd!")).Succeeded);
+            Assert.True((await passwords.ChangeOwnPasswordAsync(user.Id, BestServerFixture.Password, "N3w-Passw0rd!")).Succeeded);
+
+            using var client = server.NewClient();
+            Assert.Equal("/", await BestServerFixture.SignInAsync(client, user.Email, "N3w-Passw0rd!"));
+        }
+
+        [Fact]
+        public async Task License_TrialRuns_BadKeyRefused_NothingToSurrender()
+        {
+            using var client = server.NewClient();
+            Assert.Contains("Free trial", await client.GetStringAsync("/license"));
+
+            var license = Get<LicenseService>();
+            var state = await license.GetStateAsync();
+            Assert.False(state.IsLicensed);
+            Assert.True(state.Trial.Active);
+            Assert.False((await license.ActivateAsync("not-a-key", "test")).Succeeded);
+            Assert.False((await license.SurrenderAsync("test")).Succeeded);
+            Assert.False(SurrenderCode.Verify("BSR-NOTACODE", "not-a-key").IsValid);
+        }
+
+        [Fact]
+        public async Task ResetUserPassword_SetsItAndAsksForAChange()
+        {
+            var admin = await NewUserAsync(AppRoles.SuperAdmin);
+            var user = await NewUserAsync();
+            using var scope = server.Services.CreateScope();
+            var passwords = scope.ServiceProvider.GetRequiredService<UserPasswordResetService>();
+            Assert.True((await passwords.ResetAsync(user.Id, "R3set-Passw0rd!", admin.Id)).Succeeded);
+            Assert.True(await passwords.MustChangePasswordAsync(user.Id));
+
+            using var client = server.NewClient();
+            Assert.Equal("/change-password", await BestServerFixture.SignInAsync(client, user.Email, "R3set-Passw0rd!"));
+        }
+
+        [Fact]
+        public async Task PageAccess_ARuleTakesAPageAwayFromARole()
+        {
+            var access = Get<PageAccessService>();
+            var page = Get<ModuleRegistry>().PagesFor("Collaboration").First(p => !p.IsDivider);
+            await access.SetAsync(page, "Admin", false);
+            await access.EnsureLoadedAsync();
+            Assert.False(access.RoleAllows("Admin", page));
+            await access.SetAsync(page, "Admin", true);
+            await access.EnsureLoadedAsync();
+            Assert.True(access.RoleAllows("Admin", page));
+        }
+
+        [Fact]
+        public async Task Modules_MenuOrder_SessionTimeout_AreKept()
+        {
+            var registry = Get<ModuleRegistry>();
+            var pages = registry.PagesFor("Collaboration").Where(p => !p.IsDivider).Select(p => p.Route).ToList();
+            Get<MenuOrderStore>().Save("Collaboration", Enumerable.Reverse(pages));
+            Assert.Equal(Enumerable.Reverse(pages), registry.PagesFor("Collaboration").Where(p => !p.IsDivider).Select(p => p.Route));
+            Get<MenuOrderStore>().Reset("Collaboration");
+
+            var timeout = Get<SessionTimeoutSettingsService>();
+            await timeout.SaveTimeoutMinutesAsync(45);
+            Assert.Equal(45, await timeout.GetTimeoutMinutesAsync());
+
+            using var client = server.NewClient();
+            await BestServerFixture.SignInAsync(client, BestServerFixture.SuperAdmin, BestServerFixture.Password);
+            Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/manage-modules")).StatusCode);
+            // Tenants are managed on the vendor's own door only; elsewhere the page says it is not there.
+            Assert.DoesNotContain("tenantCreate", await client.GetStringAsync("/manage-tenants"));
+        }
+
+        [Fact]
+        public async Task MailSettings_AreSavedWithTheirPasswordProtected()
+        {
+            var mail = Get<MailService>();
+            await mail.SaveAsync(new MailSettings { Host = "127.0.0.1", Port = 2525, UserName = "u", FromAddress = "noreply@best.local", FromName = "Best" }, "secret");
+            var saved = await mail.GetAsync();
+            Assert.Equal("127.0.0.1", saved.Host);
+            Assert.NotNull(saved.ProtectedPassword);
+            Assert.NotEqual("secret", saved.ProtectedPassword);
+        }
+
+        [Fact]
+        public async Task DemoRequest_IsStoredAndManaged_UnknownDownloadLinkIsRefused()
+        {
+            var demo = Get<DemoRequestService>();
+            var form = new DemoRequestForm { Name = "Asha", Company = "Acme", Phone = "9876543210", Email = "asha@acme.example", City = "Pune" };
+            var result = await demo.SubmitAsync(form, "127.0.0.9", TimeSpan.FromSeconds(30), "http://127.0.0.1/");
+            Assert.Equal(DemoSubmitOutcome.Stored, result.Outcome);
+            Assert.Equal(DemoSubmitOutcome.Ignored, (await demo.SubmitAsync(form, "127.0.0.9", TimeSpan.Zero, "http://127.0.0.1/")).Outcome);
+            Assert.True(await demo.UpdateAsync(result.RequestId!.Value, DemoRequestStatus.Confirmed, "called back"));
+            Assert.Contains(await demo.ListAsync(), r => r.Id == result.RequestId && r.Status == DemoRequestStatus.Confirmed);
+
+            using var client = server.NewClient();
+            var link = await client.GetAsync("/download-trial/0123456789abcdef");
+            Assert.Equal("/download-trial-unavailable?why=unknown", link.Headers.Location!.OriginalString);
+        }
+
+        [Fact]
+        public async Task Landing_SlidesAndTestimonialsShowOnTheSignInPage()
+        {
+            var landing = Get<LandingPageService>();
+            Assert.NotEmpty(await landing.SlidesAsync());
+            var testimonial = (await landing.TestimonialsAsync()).First();
+            using var client = server.NewClient();
+            var page = WebUtility.HtmlDecode(await client.GetStringAsync("/Account/Login"));
+            Assert.Contains(testimonial.Quote.Trim()[..20], page);
+        }
+
+        [Fact]
+        public async Task BusinessRules_TheDiscountSampleRuns()
+        {
+            var result = await Get<BusinessRuleService>().TryAsync("discount", "{ \"loyaltyYears\": 6, \"totalSpend\": 75000, \"orderCount\": 3 }");
+            Assert.True(result.Rules.First(r => r.Rule == "GoldCustomer").Passed);
+            Assert.False(result.Rules.First(r => r.Rule == "FirstOrder").Passed);
+            await Assert.ThrowsAsync<BusinessRuleException>(() => Get<BusinessRuleService>().TryAsync("discount", "not json"));
+        }
+
+        [Fact]
+        public async Task Campaign_ExpiredOfferIsNotActive()
+        {
+            var campaigns = Get<CampaignOfferService>();
+            var offer = await campaigns.GetAsync();
+            offer.Enabled = true;
+            offer.Headline = "Launch offer";
+            offer.ValidUntil = DateTime.Today.AddDays(-1);
+            await campaigns.SaveAsync(offer);
+            Assert.False(campaigns.IsActive(await campaigns.GetAsync()));
+            offer.ValidUntil = DateTime.Today.AddDays(10);
+            await campaigns.SaveAsync(offer);
+            Assert.True(campaigns.IsActive(await campaigns.GetAsync()));
+        }
+
+        [Fact]
+        public async Task Chat_MembersReadTheirDirectChat_OthersDoNot()
+        {
+            var a = await NewUserAsync();
+            var b = await NewUserAsync();
+            var c = await NewUserAsync();
+            var chat = Get<ChatService>();
+            var channel = await chat.OpenDirectAsync(a.Id, b.Id);
+            await chat.SendAsync(channel, a.Id, "hello b");
+            Assert.Equal("hello b", (await chat.GetMessagesAsync(channel, b.Id, 10)).Single().Text);
+            Assert.Contains(await chat.ListChannelsAsync(b.Id), v => v.Id == channel && v.Unread == 1);
+            Assert.Empty(await chat.GetMessagesAsync(channel, c.Id, 10));
+        }
+
+        [Fact]
+        public async Task Meetings_AndSupportTickets_AreListedForTheirPeople()
+        {
+            var organizer = await NewUserAsync();
+            var guest = await NewUserAsync();
+            var start = DateTime.UtcNow.AddDays(1);
+            var meeting = new Meeting { Title = "Review", OrganizerId = organizer.Id, StartUtc = start, EndUtc = start.AddHours(1) };
+            await Get<MeetingService>().SaveAsync(meeting, [guest.Id], "http://127.0.0.1/");
+            var listed = await Get<MeetingService>().ListAsync(guest.Id, start.AddDays(-1), start.AddDays(1));
+            Assert.Contains(listed, m => m.Meeting.Id == meeting.Id);
+
+            var tickets = Get<TicketService>();
+            var ticket = await tickets.CreateAsync(guest.Id, "Printer", "It does not print.", TicketPriority.Normal);
+            Assert.Contains(await tickets.ListMineAsync(guest.Id), t => t.Ticket.Id == ticket.Id);
+        }
+
+        [Fact]
+        public async Task Updates_CheckIsOffHere_AndAForgedFeedIsRefused()
+        {
+            var updates = Get<UpdateService>();
+            Assert.False(updates.Options.Enabled);
+            Assert.Equal(updates.Options.DisabledReason, await updates.CheckNowAsync());
+            var forged = "{\"format\":1,\"signed\":\"eyJQcm9kdWN0IjoiQkVTVCJ9.AAAA\"}";
+            Assert.Equal(UpdateFeedFailure.BadSignature, UpdateFeed.Verify(forged, Convert.ToBase64String(System.Security.Cryptography.ECDsa.Create().ExportSubjectPublicKeyInfo()), "BEST", "C1").Failure);
+        }
+
+        [Fact]
+        public void ConnectedUsers_JoinAndLeave()
+        {
+            var connected = Get<ConnectedUsers>();
+            var key = connected.Join("user-x", "User X", "/");
+            Assert.Contains(connected.List(), u => u.UserId == "user-x");
+            connected.Leave(key);
+            Assert.DoesNotContain(connected.List(), u => u.UserId == "user-x");
+        }
+
+        [Fact]
+        public void ServerSync_ABadSyncKeyIsRefused()
+        {
+            var company = new Tenant { Code = "acme", Status = TenantStatus.Active, SyncEnabled = true, SyncKeyHash = SyncRules.HashKey("right-key"), SyncMachineId = "1234-5678-9ABC-DEF0" };
+            Assert.NotNull(SyncRules.AccessProblem(company, "wrong-key", "acme", "1234-5678-9ABC-DEF0"));
+            Assert.Null(SyncRules.AccessProblem(company, "right-key", "acme", "1234-5678-9ABC-DEF0"));
+        }
+    }
+}
