@@ -23,6 +23,17 @@ namespace CALMENO.Mobile.Services
         }
 
         /// <summary>
+        /// Deletes the app root directory with everything in it; an absent directory is left as is.
+        /// </summary>
+        public override void DeleteAppDirectory()
+        {
+            if (Directory.Exists(AppRootDirectory))
+            {
+                Directory.Delete(AppRootDirectory, true);
+            }
+        }
+
+        /// <summary>
         /// Clearing all data deletes the whole app directory, not single entries.
         /// </summary>
         public override void ClearAllData()

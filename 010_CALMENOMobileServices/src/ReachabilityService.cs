@@ -53,11 +53,11 @@ namespace CALMENO.Mobile.Services
             // Wi-Fi is checked first, so when both links are up the result reports Wi-Fi.
             if (IsConnectedOnWifi())
             {
-                return NetworkStatus.ReachableVia_WiFi;
+                return NetworkStatus.ReachableViaWiFiNetwork;
             }
             else if (IsConnectedOnCarrier())
             {
-                return NetworkStatus.ReachableVia_Cellular;
+                return NetworkStatus.ReachableViaCarrierDataNetwork;
             }
             else
             {

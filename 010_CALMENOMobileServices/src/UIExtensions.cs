@@ -19,7 +19,7 @@ namespace CALMENO.Mobile.Services
         /// The parent must be a View or an Activity, and the found control must be a TextView
         /// (including subclasses such as Button); anything else throws InvalidOperationException.
         /// </summary>
-        public static void SetTextToControl(object view, int resourceId, string text)
+        public static void SetTextToControl(this object view, int resourceId, string text)
         {
             View control = null;
             if (view is View)

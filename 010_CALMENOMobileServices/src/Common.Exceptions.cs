@@ -1,0 +1,3 @@
+namespace CALMENO.Mobile.Services.Common.Exceptions
+{
+}
