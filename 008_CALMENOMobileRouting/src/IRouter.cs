@@ -5,7 +5,7 @@ namespace CALMENO.Mobile.Routing
 {
     public enum NavigationType
     {
-        Home, Back, Forward
+        Home, Back, Forward, Push, Pop
     }
 
     /// <summary>

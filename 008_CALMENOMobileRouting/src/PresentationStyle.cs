@@ -11,6 +11,7 @@ namespace CALMENO.Mobile.Routing
         Menu,
         Replace,
         Screenless,
-        ThruSegue
+        ThruSegue,
+        NotAVisibleViewController
     };
 }

@@ -263,7 +263,7 @@ namespace Tordalio.UpdateService
             // More variable pieces of information
             string version = string.Empty;
             string versionUrl = string.Empty;
-            UpdateEventArgs.UpdateResult updateFlag = UpdateEventArgs.UpdateResult.UpToDate;
+            UpdateEventArgs.UpdateResult updateFlag = UpdateEventArgs.UpdateResult.NothingNew;
 
             using (var sr = new StreamReader(stream, Encoding.UTF8))
             {
@@ -392,8 +392,8 @@ namespace Tordalio.UpdateService
                     Version updateVersion = new Version(version);
                     Version localVersion = new Version(ProjectVersion());
                     updateFlag = updateVersion.CompareTo(localVersion) > 0
-                        ? UpdateEventArgs.UpdateResult.UpdateAvailable
-                        : UpdateEventArgs.UpdateResult.UpToDate;
+                        ? UpdateEventArgs.UpdateResult.NewVersionAvailable
+                        : UpdateEventArgs.UpdateResult.NothingNew;
                 }
                 updateType = updateType.Replace("\r\n", string.Empty).Replace("\\n", @"<br>").Replace("\n", @"<br>");
                 updateType = "<br/><br/>(Date: " + updateType + ")";

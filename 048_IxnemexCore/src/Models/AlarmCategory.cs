@@ -16,5 +16,7 @@ namespace Ixnemex.Core.Models
         }
 
         #endregion
+
+        public string AlarmCategoryId => Id;
     }
 }

@@ -30,7 +30,7 @@ namespace Ixnemex.Shared.TORDALIO
             // comparison below only sees valid serials.
             if (!SerialNumber.IsValid(productSerialNumber))
             {
-                return CalibrationDataStatus.Error;
+                return CalibrationDataStatus.SerialOlderOrNotFound;
             }
             if (!CalibrationDataSets.ContainsKey(productSerialNumber))
             {
@@ -39,11 +39,11 @@ namespace Ixnemex.Shared.TORDALIO
                 // Error. An empty set makes Last() throw here.
                 if (!SerialNumber.IsEqualOrOlder(productSerialNumber, CalibrationDataSets.Last().Key))
                 {
-                    return CalibrationDataStatus.Incomplete;
+                    return CalibrationDataStatus.SerialNewer;
                 }
-                return CalibrationDataStatus.Error;
+                return CalibrationDataStatus.SerialOlderOrNotFound;
             }
-            return CalibrationDataStatus.Complete;
+            return CalibrationDataStatus.SerialExist;
         }
 
         private Stream OpenResourceStream()

@@ -194,7 +194,7 @@ namespace Ixnemex.Mapping.Utils
             string type = ((name == ItemProperty.Value)
                               || (name == ItemProperty.DBValue)
                 ? "string"
-                : (parameter is NumericParameter
+                : (parameter is ParameterNumeric
                     ? "decimal"
                     : "string"));
 
@@ -250,7 +250,7 @@ namespace Ixnemex.Mapping.Utils
 
             // Register methods take their type from the register alone. There is no property-based
             // override as there is for parameters.
-            string type = register is NumericRegister ? "decimal" : "string";
+            string type = register is RegisterNumeric ? "decimal" : "string";
             var sb = new StringBuilder();
             // Null or whitespace expression and code are normalized to empty, so the checks below
             // see plain text.
@@ -366,8 +366,8 @@ namespace Ixnemex.Mapping.Utils
 
                     // The collection dependency carries no arguments, so only its presence is
                     // written.
-                    case MappingCollectionDependencyAttribute _:
-                        sb.AppendLine($"{s_indent}{s_indent}[MappingCollectionDependency]");
+                    case MappingConnectionDependencyAttribute _:
+                        sb.AppendLine($"{s_indent}{s_indent}[MappingConnectionDependency]");
 
                         break;
 

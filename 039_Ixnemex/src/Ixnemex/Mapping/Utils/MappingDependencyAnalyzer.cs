@@ -1,12 +1,12 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.RegisterModel;
+// using Ixnemex.Core.RegisterModel; (exists in no part; nothing of it is used)
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Options;
-using ImplMap = Ixnemex.Core.Mapping.Mapping;
+// using Ixnemex.Mapping.Options; (exists in no part; nothing of it is used)
+// using ImplMap = Ixnemex.Core.Mapping.Mapping; (exists in no part; nothing of it is used)
 
 namespace Ixnemex.Mapping.Utils
 {
-    public static class MappingDependencyAnalyzer
+    public static partial class MappingDependencyAnalyzer
     {
         private struct TokenCounter
         {

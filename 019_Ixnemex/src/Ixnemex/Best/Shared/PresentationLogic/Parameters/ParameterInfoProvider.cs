@@ -9,6 +9,8 @@ using Ixnemex.Best.Shared.Resources.Properties;
 
 namespace Ixnemex.Best.Shared.PresentationLogic.Parameters
 {
+    using Resources = global::Ixnemex.Best.Shared.Resources.Properties.Resources;
+
     public class ParameterInfoProvider : IParameterInfoProvider
     {
         private readonly IParameterManager _parameterManager;
@@ -71,28 +73,28 @@ namespace Ixnemex.Best.Shared.PresentationLogic.Parameters
 
                 switch (reason)
                 {
-                    case Parameter.ParameterReadOnlyReason.RegisterDeviceReadOnly:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterDeviceReadOnly:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextRegisterDeviceReadOnly, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.RegisterNotActive:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterNotActive:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextRegisterNotActive, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterReadOnly:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterReadOnly:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterReadOnly, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterNotVisible:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterNotVisible:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterNotVisible, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterDisabled:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterNotEnabled:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterDisabled, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterNotReadFromDevice:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterNotReadFromDevice:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterNotReadFromDevice, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterInvalidUserValue:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterInvalidUserValue:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterInvalidUserValue, relatedParameterDisplayText));
                         break;
-                    case Parameter.ParameterReadOnlyReason.ConnectedSrcParameterValue:
+                    case Parameter.ParameterReadOnlyReason.SourceParameterValue:
                         awesomeLongList.Add(string.Format(Resources.ParamReadOnlyReasonTextSrcParameterValue, relatedParameterDisplayText));
                         break;
                 }
