@@ -1,6 +1,6 @@
 using Ixnemex.DeviceLog.Domains;
 using Ixnemex.Core.Models.Units;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Datalog
 {

@@ -8,6 +8,7 @@ namespace Ixnemex.Datalog
         SetWithoutDuration = 0,
         Set = 1,
         Clear = 2,
-        PresentAtConnect = 3
+        PresentAtConnect = 3,
+        Missing = 4
     }
 }

@@ -1,7 +1,7 @@
 #region Imports
 
 using Ixnemex.Core.Models;
-using Ixnemex.DevicelogDecoder;
+// using Ixnemex.DevicelogDecoder; (namespace declared nowhere in the suite; nothing from it is used)
 
 #endregion
 

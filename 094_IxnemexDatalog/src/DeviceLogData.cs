@@ -1,4 +1,4 @@
-using Ixnemex.Core.Models.InformationNeededToOpen;
+// using Ixnemex.Core.Models.InformationNeededToOpen; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Core.Models.Units;
 using Ixnemex.DeviceLog.Domains;
 using Ixnemex.IO;

@@ -1,15 +1,15 @@
 using Ixnemex.Core.Models.Units;
-using Ixnemex.Device.Common;
-using Ixnemex.Device.Domains;
+// using Ixnemex.Device.Common; (namespace declared nowhere in the suite; nothing from it is used)
+// using Ixnemex.Device.Domains; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.DeviceLog;
 using Ixnemex.DeviceLog.Decoders;
 using Ixnemex.DeviceLog.Domains;
-using Ixnemex.DeviceLog.Domains.RecordData;
+// using Ixnemex.DeviceLog.Domains.RecordData; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.DeviceLog.EventArgs;
 using Ixnemex.DeviceLog.Utilities;
 using Ixnemex.IO;
-using Ixnemex.IO.Common;
-using Ixnemex.Mapping.Domains.Simple;
+// using Ixnemex.IO.Common; (namespace declared nowhere in the suite; nothing from it is used)
+// using Ixnemex.Mapping.Domains.Simple; (namespace declared nowhere in the suite; nothing from it is used)
 using System;
 using System.IO;
 using System.Linq;
@@ -22,20 +22,20 @@ namespace Ixnemex.Datalog
     {
         IDeviceLogProcessor _processor;
 
-        public Devicelog1DecoderHelper(IDeviceLogExtensionPoint exPoint) : base(exPoint, AdoptedExtensions.Devicelog1)
+        public Devicelog1DecoderHelper(IDeviceLogExtensionPoint exPoint) : base(exPoint)
         {
         }
 
         public override bool ClearAlarmsOnPowerCycle => _processor.ClearAlarmsOnPowerCycle;
 
-        public override Task<(bool Success, string ErrorMessage)> ExportToCSVAsync(string filePath, DevicelogFile file, IProgress<int> progress, IUnitSystemService unitSystemService, CancellationToken token = default)
+        public override Task<(bool, string)> ExportToCSVAsync(string filePath, DevicelogFile file, IProgress<int> progress, IUnitSystemService unitSystemService, CancellationToken token = default)
         {
             // The token is not observed here, so an export runs until the decoder completes.
             var @task = Task.Run(() =>
             {
                 var processor = _exPoint.ProcessorFactory.Processor ?? throw new NullReferenceException(MainApp.UnexpectedMessage);
 
-                var decoder = new Decoder(_deviceDescription, AdoptedExtensions.Devicelog1)
+                var decoder = new Decoder(_deviceDescription, null)
                 {
                     ThrowExceptions = false,
                     RecordPostProcessor = processor.RecordPostProcessor
@@ -109,7 +109,7 @@ namespace Ixnemex.Datalog
             // DecodeAsync to have run first.
             _processor = processor;
 
-            var decoder = new Decoder(_deviceDescription, AdoptedExtensions.Devicelog1)
+            var decoder = new Decoder(_deviceDescription, null)
             {
                 ThrowExceptions = false,
                 RecordPostProcessor = _processor.RecordPostProcessor

@@ -12,12 +12,13 @@ using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog.Core;
 using Ixnemex.DeviceLog.Consumers;
 using Ixnemex.DeviceLog.Domains;
-using Ixnemex.DeviceLog.Extensions;
+// using Ixnemex.DeviceLog.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.DeviceLogDecoder;
 using Ixnemex.DeviceLogDecoder.Values;
 using Ixnemex.IO;
 using Microsoft.Extensions.Logging.Abstractions;
 using Record = Ixnemex.DeviceLog.Domains.Record;
+using Column = Ixnemex.DeviceLogDecoder.Column;
 
 namespace Ixnemex.Datalog
 {
@@ -143,7 +144,7 @@ namespace Ixnemex.Datalog
             return record;
         }
 
-        public override Task<(bool processed, string reason)> ExportToCSVAsync(string filePath, DevicelogFile file, IProgress<int> progress,
+        public override Task<(bool, string)> ExportToCSVAsync(string filePath, DevicelogFile file, IProgress<int> progress,
             IUnitSystemService unitSystemService,
             CancellationToken token = new CancellationToken())
         {
@@ -178,7 +179,7 @@ namespace Ixnemex.Datalog
                         var startPosSubStream = individualSubStream.Seek(0, SeekOrigin.Begin);
 
                         var dhf = new DeviceLogFactory();
-                        var def = new DeviceLogDecoder.Nodes.DeviceLogDefinition();
+                        var def = new DeviceLogDecoder.Nodes.DeviceLogDefinition(new FentazaFunctions().Functions);
                         def.DeserializeDefinition(xmlDefinition, dhf);
 
                         // Decoding gets CancellationToken.None, so cancellation only takes effect
@@ -234,7 +235,7 @@ namespace Ixnemex.Datalog
                         _deviceLogCache.Clear();
 
                         var dhf = new DeviceLogFactory();
-                        var def = new DeviceLogDecoder.Nodes.DeviceLogDefinition();
+                        var def = new DeviceLogDecoder.Nodes.DeviceLogDefinition(new FentazaFunctions().Functions);
                         def.DeserializeDefinition(xmlDefinition, dhf);
                         // This instance is the consumer, so decoded rows come back through
                         // Initialize and RecordEvent.
@@ -316,11 +317,11 @@ namespace Ixnemex.Datalog
                     case DeviceLogData logData:
                         // Data values use the parent record's timestamp, while events carry their
                         // own.
-                        var retValue1 = _loggedData.LogValue(LogheaderToRegister(logData.Id), logData.Value, record.TimeStamp, LoggedValueType.Data, Languages.SupportedLanguage.English);
+                        var retValue1 = _loggedData.LogValue(LogheaderToRegister(logData.Id), logData.Value, record.TimeStamp, LoggedValueType.Data, null);
                         break;
                     case DeviceLogEvent logEvent:
                         var retValue2 = _loggedData.LogValue(LogheaderToRegister(logEvent.Id), logEvent.Value, logEvent.TimeStamp.Value,
-                            LoggedValueType.Event, Languages.SupportedLanguage.English);
+                            LoggedValueType.Event, null);
                         break;
                 }
             }

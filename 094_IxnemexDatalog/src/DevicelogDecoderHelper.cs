@@ -115,9 +115,9 @@ case RecordType.ParameterChange:
 case RecordType.ProcessStatus:
 // Undefined items carry no value and are skipped; doubles are logged as numbers, everything else
 // as strings.
-foreach (var item in record.Items.Where(i => i.Type != Ixnemex.DeviceLog.Domains.ValueType.Undefined))
+foreach (var item in record.Items.Where(i => i.Type != Ixnemex.DeviceLog.Domains.ValueType.NotSet))
 {
-object val = item.Type == Ixnemex.DeviceLog.Domains.ValueType.Double ? (object)item.ValueAsDouble : item.ValueAsString;
+object val = item.Type == Ixnemex.DeviceLog.Domains.ValueType.Numeric ? (object)item.ValueAsDouble : item.ValueAsString;
 if (val != null)
 {
 if(!String.IsNullOrWhiteSpace(item.UnitId))

@@ -8,7 +8,7 @@ namespace Ixnemex.Datalog
     /// </summary>
     public enum LoggedValueType
     {
-        NA, Alarm, Event, Data, Trace
+        NA, Alarm, Event, Data, Trace, Measurement, DeviceStatus
     }
 
     public interface ILoggedData : IDisposable

@@ -38,7 +38,7 @@ namespace Ixnemex.Datalog
 				var dbpath = Directory.CreateDirectory(filePath);
 				filePath = Path.Combine(filePath, databaseFileName);
 				// Clear after Open empties the new database so it starts with no values.
-				LoggedData.Open(filePath);
+				((SQLiteLoggedData)LoggedData).Open(filePath);
 				LoggedData.Clear();
 			}
 			catch (Exception e) {
@@ -58,7 +58,7 @@ namespace Ixnemex.Datalog
 		/// <param name="destinationPath">destination file path</param>
 		public void CopyTo(string destinationPath)
 		{
-			LoggedData.CopyTo(destinationPath);
+			((SQLiteLoggedData)LoggedData).CopyTo(destinationPath);
 		}
 		
 		/// <summary>Sends a disconnect event with NaN value of type DOUBLE.</summary>
@@ -93,8 +93,9 @@ namespace Ixnemex.Datalog
 			}
 		}
 		
-		Task ILivelogDecoratee.PostAsync(IEnumerable<(string tag, LoggedValue item)> loggedValueItems, DateTime time)
+		Task ILivelogDecoratee.PostAsync(IEnumerable<(string name, LoggedValue value)> loggedValueItemsByName, DateTime time)
 		{
+			IEnumerable<(string tag, LoggedValue item)> loggedValueItems = loggedValueItemsByName;
 			var task = Task.Run(
 				() => {
 					foreach (var item in loggedValueItems) {

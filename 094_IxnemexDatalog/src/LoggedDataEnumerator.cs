@@ -27,7 +27,7 @@ namespace Ixnemex.Datalog
             
             var pred = channelPredicate ?? (_ => true);
             // A null predicate keeps every channel. Null Channels gives an empty enumeration.
-            _channels = loggedData.Channels?.Where(x => pred(x.Key)).ToDictionary() ?? new Dictionary<string, LoggedValueCollection>();
+            _channels = loggedData.Channels?.Where(x => pred(x.Key)).ToDictionary(x => x.Key, x => x.Value) ?? new Dictionary<string, LoggedValueCollection>();
         }
 
         private IDictionary<string, LoggedValueCollection> Channels => _channels;

@@ -79,9 +79,9 @@ namespace Ixnemex.Datalog
             public static implicit operator MemoryLoggedData(LoggedDataSurrogate surrogate)
             {
                 return new MemoryLoggedData(
-                    start: surrogate.Start,
-                    end: surrogate.End,
-                    additionalSampleTime: 1000L,
+                    windowStartTime: surrogate.Start,
+                    windowEndTime: surrogate.End,
+                    tickGranularity: 1000L,
                     channels: surrogate.Channels
                 );
             }

@@ -14,7 +14,7 @@ namespace Ixnemex.Datalog {
 				// Readings exactly one minute apart stay joined.
 				if( item.Time.Subtract(_previousTime).TotalMinutes > 1.0 ) {
 					// we fill in missing data with a NaN value
-					Values.Add(new LoggedValue(_previousTime.AddSeconds(1), double.NaN, false));
+					Values.Add(new LoggedValue(_previousTime.AddSeconds(1), double.NaN));
 				}
 			}
 			Values.Add(item);

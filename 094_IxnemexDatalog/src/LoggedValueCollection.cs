@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Ixnemex.Core;
-using Ixnemex.Core.IO.SPS;
+// using Ixnemex.Core.IO.SPS; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Core.Models;
-using Ixnemex.Datalog.Model;
+// using Ixnemex.Datalog.Model; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Datalog
 {

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Linq;
-using Ixnemex.Core.IO.SPS;
-using Ixnemex.Datalog.Model;
-using Ixnemex.Datalog.Report.Export;
-using Ixnemex.Device.Logging;
+// using Ixnemex.Core.IO.SPS; (namespace declared nowhere in the suite; nothing from it is used)
+// using Ixnemex.Datalog.Model; (namespace declared nowhere in the suite; nothing from it is used)
+// using Ixnemex.Datalog.Report.Export; (namespace declared nowhere in the suite; nothing from it is used)
+// using Ixnemex.Device.Logging; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Common.Collections;
 using Ixnemex.Common.Observe;
 

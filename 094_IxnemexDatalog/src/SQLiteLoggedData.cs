@@ -8,7 +8,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnemex.Datalog.Core;
-using Ixnemex.Datalog.Core.Raw;
+// using Ixnemex.Datalog.Core.Raw; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.IO;
 using Microsoft.Data.Sqlite;
 using Microsoft.Extensions.Logging;
@@ -1169,8 +1169,9 @@ namespace Ixnemex.Datalog
             return true;
         }
 
-        public bool LogValues(IEnumerable<(string Id, object Value, DateTime DateTime, LoggedValueType type)> values)
+        public bool LogValues(IEnumerable<(string id, object value, DateTime time, LoggedValueType type)> valuesById)
         {
+            IEnumerable<(string Id, object Value, DateTime DateTime, LoggedValueType type)> values = valuesById;
             var logItems = values.Select(x => new LogItem
             {
                 Id = x.Id,

@@ -11,7 +11,7 @@ using Ixnemex.Core;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog.Core;
 using Ixnemex.Datalog.Csv;
-using Ixnemex.Datalog.LoggedData.Protobuf.Serializers;
+// using Ixnemex.Datalog.LoggedData.Protobuf.Serializers; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Datalog
 {

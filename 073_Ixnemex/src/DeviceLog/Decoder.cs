@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using System.Threading;
 using System.Diagnostics;
 using App.RecordDecoding;
+using Ixnemex.DeviceLog.Decoders;
 
 namespace Ixnemex.DeviceLog
 {
@@ -147,6 +148,8 @@ namespace Ixnemex.DeviceLog
 
         private long recordPosition = 0;
 
+        private bool IsPostingEvents => this.PostEvents;
+
         public Decoder()
             : this(null, null)
         {
@@ -261,8 +264,8 @@ namespace Ixnemex.DeviceLog
             this.log = new Domains.Log();
             this.records = new Queue<Domains.Record>(Decoder.eventsPreceeds);
 
-            ColumnMapper decoderDescription = new ColumnMapper();
-            HeaderMapper decoderDevicelog = new HeaderMapper(this.eventErrorChannel);
+            ColumnDecoder decoderDescription = new ColumnDecoder();
+            HeaderDecoder decoderDevicelog = new HeaderDecoder(this.eventErrorChannel);
 
             RecordBuilder decoderRecord = new RecordBuilder(this.eventErrorChannel, this.RecordPostProcessor);
 
@@ -274,14 +277,14 @@ namespace Ixnemex.DeviceLog
 
                 devicelogReader = this.GetDevicelogReader();
 
-                Domains.Column[] columns = decoderDescription.BuildColumns(datalogDescription);
+                Domains.Column[] columns = decoderDescription.Decode(datalogDescription);
 
                 foreach (var column in columns)
                 {
                     this.log.AddColumn(column);
                 }
 
-                Domains.Header[] headers = decoderDevicelog.BuildHeaders(devicelogReader, datalogDescription.header);
+                Domains.Header[] headers = decoderDevicelog.Decode(devicelogReader, datalogDescription.header);
 
                 foreach (var header in headers)
                 {

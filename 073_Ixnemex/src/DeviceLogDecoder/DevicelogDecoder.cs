@@ -3,7 +3,7 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 using System.Threading;
 using Microsoft.Extensions.Logging;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Datalog.Core;
 using Ixnemex.DeviceLogDecoder.Nodes;
 using Ixnemex.DeviceLogDecoder.Values;

@@ -1,4 +1,4 @@
-using Ixnemex.Core.BitDecoding;
+// using Ixnemex.Core.BitDecoding; (namespace declared nowhere in the suite; nothing from it is used)
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;

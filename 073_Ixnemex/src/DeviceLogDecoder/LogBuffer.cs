@@ -52,7 +52,7 @@ namespace Ixnemex.DeviceLogDecoder
           case LogCategory.Data:
             foreach (var val in values)
             {
-              if (Dictionary.ContainsKey(val.Key) && !val.Value.Hidden && (val.Key != Constants.c_timeStampName))
+              if (Dictionary.ContainsKey(val.Key) && !val.Value.Hidden && (val.Key != TimeStampColumnName))
               {
                 // Date-time values are compared by value when both sides are date-times. Otherwise
                 // they fall through to the text comparison.

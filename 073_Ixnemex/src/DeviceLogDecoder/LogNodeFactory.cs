@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Ixnemex.Datalog.Core;
 
 namespace Ixnemex.DeviceLogDecoder
 {

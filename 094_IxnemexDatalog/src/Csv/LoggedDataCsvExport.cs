@@ -9,7 +9,7 @@ namespace Ixnemex.Datalog.Csv
     /// Both dependencies are required. Passing null for either makes the constructor throw
     /// ArgumentNullException.
     /// </summary>
-    public class LoggedDataCsvExport
+    public partial class LoggedDataCsvExport
     {
         private readonly ILoggedData _loggedData;
         private readonly IRegisterAccessInfoProvider _registerAccessInfoProvider;

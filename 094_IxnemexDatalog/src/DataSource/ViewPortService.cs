@@ -5,11 +5,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using App.Obfuscated;
 using Ixnemex.Common;
-using Ixnemex.Common.AssemblyTools;
+// using Ixnemex.Common.AssemblyTools; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Common.Observe;
 using Ixnemex.Common.Tasks;
 using Ixnemex.Device;
-using Ixnemex.Device.Common;
+// using Ixnemex.Device.Common; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Datalog.DataSource
 {

@@ -2,10 +2,10 @@ using Ixnemex.Core.Models;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixnemex.Core.Peak;
+// using Ixnemex.Core.Peak; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Alarms.Models;
 using Microsoft.Extensions.Logging;
-using Ixnemex.Datalog.Events;
+// using Ixnemex.Datalog.Events; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.Datalog.Decorators
 {
@@ -167,8 +167,8 @@ namespace Ixnemex.Datalog.Decorators
                     if (!_activeAlarms.Any(x => x.deviceErrorCode == deviceErrorCode && x.severity == alarmSeverity))
                     {
                         var action = atConnect
-                            ? DatalogAlarmAction.ReRiseAfterConnect
-                            : DatalogAlarmAction.Raise;
+                            ? DatalogAlarmAction.PresentAtConnect
+                            : DatalogAlarmAction.Set;
                         DatalogAlarm newAlarm = new DatalogAlarm(at.AlarmTypeId, deviceErrorCode, alarmSeverity, at.Description, action);
                         alarmsToPost.Add(newAlarm);
                         _activeAlarms.Add((deviceErrorCode, alarmSeverity));

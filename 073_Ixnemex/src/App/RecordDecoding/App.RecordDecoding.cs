@@ -129,7 +129,7 @@ namespace App.RecordDecoding
             {
                 // The default is found by searching the whole node list, so its position among the
                 // cases does not matter; with several defaults only the last one is used.
-                IDeviceLogNode defaultCase = Nodes.LastOrDefault(o => o is DeviceLogDefault);
+                IDeviceLogNode defaultCase = Nodes.LastOrDefault(o => o is DeviceLogDefaultGroup);
                 if (defaultCase != null)
                 {
                     movedBits += defaultCase.Decode(reader, consumer, token);

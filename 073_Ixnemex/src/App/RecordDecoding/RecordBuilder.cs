@@ -14,7 +14,11 @@ namespace App.RecordDecoding {
     internal class RecordBuilder {
         private const double ValueTolerance = 0.0000001;
         private static readonly uint[] BitMasks = new uint[] {
-            4294967168
+            0x00000000, 0x00000001, 0x00000003, 0x00000007, 0x0000000F, 0x0000001F, 0x0000003F, 0x0000007F,
+            0x000000FF, 0x000001FF, 0x000003FF, 0x000007FF, 0x00000FFF, 0x00001FFF, 0x00003FFF, 0x00007FFF,
+            0x0000FFFF, 0x0001FFFF, 0x0003FFFF, 0x0007FFFF, 0x000FFFFF, 0x001FFFFF, 0x003FFFFF, 0x007FFFFF,
+            0x00FFFFFF, 0x01FFFFFF, 0x03FFFFFF, 0x07FFFFFF, 0x0FFFFFFF, 0x1FFFFFFF, 0x3FFFFFFF, 0x7FFFFFFF,
+            0xFFFFFFFF
         };
         /// <summary>
         /// Parsed toggle label maps cached by their raw toggle string, so each distinct description
@@ -58,7 +62,7 @@ namespace App.RecordDecoding {
             // straight from the caller's reader.
             var itemReader = recordDescription.bitsSpecified ? reader.ReadSubReader(recordDescription.bits) : reader;
 
-            foreach(var itemDescription in recordDescription.Items) {
+            foreach(var itemDescription in recordDescription.item) {
                 ReadItem(itemReader, itemDescription, record);
             }
 
@@ -96,7 +100,7 @@ namespace App.RecordDecoding {
             if(!string.IsNullOrEmpty(switchDescription.title)) { record.Title = switchDescription.title; }
             record.Constant = switchDescription.constant;
             if(switchDescription.Item != null) { ReadTimeStamp(switchReader, switchDescription.Item, record); }
-            foreach(var itemDescription in switchDescription.Items) { ReadItem(switchReader, itemDescription, record); }
+            foreach(var itemDescription in switchDescription.item) { ReadItem(switchReader, itemDescription, record); }
         }
 
         /// <summary>
@@ -111,7 +115,7 @@ namespace App.RecordDecoding {
             uint month = 1u;
             uint year = 0u;
             foreach(var partDescription in timeStampDescription.item) {
-                var partValue = _converter.ToUInt32(reader.ReadBits(partDescription.bits));
+                var partValue = _converter.ReadUInt32(reader.ReadBits(partDescription.bits));
                 uint partOffset;
                 if(!string.IsNullOrEmpty(partDescription.offset)) {
                     // Offsets are unsigned; one that fails to parse is reported and the raw part
@@ -186,10 +190,10 @@ namespace App.RecordDecoding {
             double factor = Convert.ToDouble(itemDescription.factor);
             switch(itemDescription.contenttype) {
                 case Ixnemex.DeviceLog.Descriptions.T_itemContenttype.text:
-                return new RecordItem(_converter.ToText(bytes), itemDescription.title, itemDescription.hidden, null, "");
+                return new RecordItem(_converter.ReadAsciiString(bytes), itemDescription.title, itemDescription.hidden, null, "");
 
                 case Ixnemex.DeviceLog.Descriptions.T_itemContenttype.numeric:
-                double value = _converter.ToUInt32(bytes);
+                double value = _converter.ReadUInt32(bytes);
                 if(itemDescription.signedSpecified) {
                     if(itemDescription.signed && value > BitMasks[itemDescription.bits - 1]) { value -= (BitMasks[itemDescription.bits] + 1u); }
                 }

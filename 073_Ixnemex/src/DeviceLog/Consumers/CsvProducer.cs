@@ -14,6 +14,12 @@ namespace Ixnemex.DeviceLog.Consumers {
     public class CsvProducer : DeviceLogConsumerBase, IDisposable {
         protected StreamWriter _outputStreamWriter;
 
+        // Marker lines of the header block: start, the value column of each header line, and the
+        // line before the records.
+        private const string DefCsv = "Header";
+        private const string DefHeaderValueColumnIdentifier = "Value";
+        private const string DefRecordHeader = "Records";
+
         public CsvProducer(IValueValidator valueValidator, Stream outputStream, string timeStampColumnName, CultureInfo outputFormat, bool includeDeveloperEvents = false, ProgressDelegate progress = null) : base(valueValidator, timeStampColumnName, outputFormat, includeDeveloperEvents, progress) {
             // leaveOpen keeps the caller's stream open after Dispose; disposing the writer only
             // flushes it.

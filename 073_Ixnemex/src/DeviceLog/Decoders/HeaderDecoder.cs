@@ -5,6 +5,7 @@ using Ixnemex.DeviceLog.Descriptions;
 using Ixnemex.DeviceLog.Domains;
 using Ixnemex.DeviceLog.Properties;
 using Ixnemex.DeviceLog.Utilities;
+using App.RecordDecoding;
 
 namespace Ixnemex.DeviceLog.Decoders
 {
@@ -13,16 +14,16 @@ namespace Ixnemex.DeviceLog.Decoders
     /// </summary>
     internal class HeaderDecoder
     {
-        private readonly Error _errorHandler;
+        private readonly ErrorHandler _errorHandler;
         private readonly Converter _converter;
 
-        internal HeaderDecoder(Error errorHandler)
+        internal HeaderDecoder(ErrorHandler errorHandler)
         {
             _errorHandler = errorHandler;
             _converter = new Converter(_errorHandler);
         }
 
-        internal Domains.Header[] Decode(BitStream stream, T_header description)
+        internal Domains.Header[] Decode(BitReader stream, T_header description)
         {
             var header = new List<Domains.Header>();
             // repeatcount must parse as an integer or this throws; zero yields an empty array.
@@ -32,7 +33,7 @@ namespace Ixnemex.DeviceLog.Decoders
                 var h = new Domains.Header(description.title);
                 // Each repetition reads its own chunk of description.bits, so items that read
                 // fewer bits still leave the stream at the next header.
-                var chunk = stream.ReadChunk(description.bits);
+                var chunk = stream.ReadSubReader(description.bits);
                 foreach (var item in description.item)
                 {
                     DecodeItem(chunk, item, h);
@@ -44,7 +45,7 @@ namespace Ixnemex.DeviceLog.Decoders
             return header.ToArray();
         }
 
-        private void DecodeItem(BitStream stream, T_headeritem description, Domains.Header header)
+        private void DecodeItem(BitReader stream, T_headeritem description, Domains.Header header)
         {
             var item = DecodeHeaderItem(stream, description);
             header.AddItem(item);
@@ -54,7 +55,7 @@ namespace Ixnemex.DeviceLog.Decoders
         /// Zero or negative bit counts read nothing and yield an Unknown item, so the stream does
         /// not move.
         /// </summary>
-        private HeaderItem DecodeHeaderItem(BitStream stream, T_headeritem description)
+        private HeaderItem DecodeHeaderItem(BitReader stream, T_headeritem description)
         {
             if (description.bits > 0)
             {
@@ -62,10 +63,10 @@ namespace Ixnemex.DeviceLog.Decoders
                 switch (description.contenttype)
                 {
                     case T_headeritemContenttype.text:
-                        return new HeaderItem(_converter.BytesToString(chunk), description.title, description.constant);
+                        return new HeaderItem(_converter.ReadAsciiString(chunk), description.title, description.constant);
 
                     case T_headeritemContenttype.numeric:
-                        var value = _converter.BytesToDouble(chunk);
+                        var value = _converter.ReadDouble(chunk);
                         // Invariant culture keeps the header text the same on every machine.
                         string text = Convert.ToString(value, CultureInfo.InvariantCulture);
                         return new HeaderItem(value, text, description.title, description.constant);
@@ -73,7 +74,7 @@ namespace Ixnemex.DeviceLog.Decoders
                     default:
                         // An unknown content type is reported, but its bits have already been
                         // consumed, so the items after it stay aligned.
-                        _errorHandler.Handle(Resource.ExceptionUnknownHeaderType);
+                        _errorHandler.Report(Resource.ExceptionUnknownHeaderType);
                         return HeaderItem.Unknown(description.title, description.constant);
                 }
             }

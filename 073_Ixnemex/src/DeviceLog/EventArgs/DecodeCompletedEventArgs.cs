@@ -7,7 +7,11 @@ namespace Ixnemex.DeviceLog.EventArgs
     /// </summary>
     public delegate void DecodeCompletedEventHandler(object sender, DecodeCompletedEventArgs e);
     
-    public class DecodeCompletedEventArgs : EventArgs
+    public class DecodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs
     {
+        public DecodeCompletedEventArgs(Exception error, bool cancelled)
+            : base(error, cancelled, null)
+        {
+        }
     }
 }

@@ -203,10 +203,10 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
             }
 
             // Загрузка раздела "Определение структуры файла"
-            XElement xEntries = xmlNode.Element(DeviceLogRecords.ClassNodeName()) ?? throw new Exception("Не могу найти определения данных");
+            XElement xEntries = xmlNode.Element(global::App.RecordDecoding.DeviceLogRecordGroup.ClassNodeName()) ?? throw new Exception("Не могу найти определения данных");
             // The records section is loaded after the header; its node name is taken from the
             // records class so reading and writing agree.
-            Records = Factory.GetInstance(DeviceLogRecords.ClassNodeName(), this) as IDeviceLogRecords;
+            Records = Factory.GetInstance(global::App.RecordDecoding.DeviceLogRecordGroup.ClassNodeName(), this) as IDeviceLogRecords;
             Records.DeserXml(xEntries);
         }
 

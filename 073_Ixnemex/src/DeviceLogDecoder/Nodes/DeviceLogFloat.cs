@@ -2,7 +2,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 {
     using System;
     using System.Xml.Linq;
-    using DeviceLogDecoder.Values;
+    using Ixnemex.DeviceLogDecoder.Values;
     using System.IO;
     using Ixnemex.Core.Models;
     using System.Xml;

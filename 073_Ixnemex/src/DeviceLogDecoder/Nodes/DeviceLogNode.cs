@@ -5,7 +5,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
     using System.Collections.Immutable;
     using System.Globalization;
     using System.Xml.Linq;
-    using DeviceLogDecoder.Values;
+    using Ixnemex.DeviceLogDecoder.Values;
 
     /// <summary>
     /// Base of the configuration tree. Factory, formats, evaluator and variables are looked up
@@ -64,7 +64,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
         /// A node's own column name overrides its parents'. The exception is thrown only when no
         /// node up to the root sets one.
         /// </summary>
-        public string TimeStampColumnName => _timeStampColumnName ?? Parent?.TimeStampColumnName ?? throw new Exception($"Node '{Title}' is missing Time Stamp Column Property and Parent(element being immediate parent container) either starting from itself or any parent node of itself up until reaching the top-most Device Log");
+        public string TimeStampColumnName => _timeStampColumnName ?? Parent?.TimeStampColumnName ?? throw new Exception($"Node '{(this as IDeviceLogTitle)?.Title}' is missing Time Stamp Column Property and Parent(element being immediate parent container) either starting from itself or any parent node of itself up until reaching the top-most Device Log");
         #endregion Properties
 
         #region DeviceLogNode

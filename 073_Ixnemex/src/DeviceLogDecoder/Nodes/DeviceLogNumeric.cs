@@ -1,5 +1,5 @@
 using App.RecordDecoding;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Core.Models;
 using Ixnemex.DeviceLogDecoder.Values;
 using System;
@@ -52,7 +52,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 			{
 				if (FumoUnit != UnitEnum.NotSet)
 				{
-					return FumoUnit.UnitText(CultureHolder.Culture);
+					return Unit.UnitText(FumoUnit);
 				}
 
 				return base.DisplayUnit;

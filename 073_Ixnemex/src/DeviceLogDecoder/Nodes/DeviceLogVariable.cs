@@ -21,12 +21,12 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 		}
 
 		static List<string> validChildNodes = new List<string> {
-			Group.ClassNodeName(),
-			Switch.ClassNodeName(),
-			Case.ClassNodeName(),
-			Formula.ClassNodeName(),
-			Value.ClassNodeName(),
-			StringBuilder.ClassNodeName()
+			DeviceLogGroup.ClassNodeName(),
+			global::App.RecordDecoding.DeviceLogSwitch.ClassNodeName(),
+			DeviceLogCase.ClassNodeName(),
+			DeviceLogFormula.ClassNodeName(),
+			DeviceLogValue.ClassNodeName(),
+			DeviceLogStringBuilder.ClassNodeName()
 		};
 		protected override List<string> ValidChildNodes => validChildNodes;
 		protected override bool TitleIsMandatory => false;

@@ -15,6 +15,11 @@ namespace Ixnemex.DeviceLogDecoder.Values
         Event,
         DevAlarm,
         DevEvent,
-        TraceData
+        TraceData,
+        AlarmAcknowledge,
+        ProductionSummary,
+        Alarm2,
+        AlarmAcknowledge2,
+        AlarmSummary
     }
 }

@@ -55,7 +55,7 @@ namespace App.Obfuscated
                             // On conversion error a text value is returned instead of a number, so
                             // callers must accept either type.
                             return StringTable.GetString(4498);
-                        case UnitConverter.StatusCode.NotConverted:
+                        case UnitConverter.StatusCode.Unsupported:
                             return number;
                     }
                 }

@@ -1,0 +1,6 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    public interface IDeviceLogDefault : IDeviceLogGroup, IDeviceLogConsuming, IDeviceLogTitle, IDeviceLogNode
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    public interface IDeviceLogEnum : IDeviceLogNumeric, IDeviceLogPrefixSuffix, IDeviceLogConsuming, IDeviceLogTitle, IDeviceLogNode
+    {
+    }
+}

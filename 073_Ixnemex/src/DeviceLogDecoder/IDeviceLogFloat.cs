@@ -1,0 +1,6 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    public interface IDeviceLogFloat : IDeviceLogPrefixSuffix, IDeviceLogConsuming, IDeviceLogTitle, IDeviceLogNode
+    {
+    }
+}

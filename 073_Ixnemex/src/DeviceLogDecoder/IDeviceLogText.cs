@@ -1,0 +1,6 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    public interface IDeviceLogText : IDeviceLogPrefixSuffix, IDeviceLogConsuming, IDeviceLogTitle, IDeviceLogNode
+    {
+    }
+}

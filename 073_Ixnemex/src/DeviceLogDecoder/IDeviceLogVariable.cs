@@ -1,0 +1,6 @@
+namespace Ixnemex.DeviceLogDecoder
+{
+    public interface IDeviceLogVariable : IDeviceLogGroup, IDeviceLogConsuming, IDeviceLogTitle, IDeviceLogNode
+    {
+    }
+}
