@@ -4,6 +4,9 @@ namespace Ixnemex.Core {
     public class Constants {
         public const string ParamInfo = "ParamInfo";
         public const string DeviceFunctions = "DeviceFunctions";
+        public static class SetupVariants {
+            public const string Default = "Default";
+        }
     }
 }
 namespace Ixnemex.Core.Utility {

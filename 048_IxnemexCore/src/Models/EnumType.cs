@@ -21,7 +21,18 @@ namespace Ixnemex.Core.Models
             ValueNames = valueNames ?? new EnumValueNamePair[0];
         }
 
+        public EnumType() : this(new EnumValueNamePair[0])
+        {
+        }
+
         public EnumValueNamePair[] ValueNames { get; }
+
+        public string Id { get; set; }
+        public string Class { get; set; }
+        public string Name { get; set; }
+        public string RawName { get; set; }
+        public string Description { get; set; }
+        public int FromGeneration { get; set; }
 
         public EnumValueNamePair[] EnumValueNamePairs => ValueNames;
 

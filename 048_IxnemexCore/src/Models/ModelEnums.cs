@@ -25,6 +25,14 @@ namespace Ixnemex.Core.Models
         UInt16 = uint16,
         Int32 = int32,
         UInt32 = uint32,
+        Float = float32,
+        Int = int32,
+        Mask = Bitmask,
+        Enum = 13,
+        ExtendedEnum = 14,
+        Bool = 15,
+        MultiBitBool = 16,
+        Ident = 17,
     }
 
     /// <summary>

@@ -4,7 +4,7 @@ namespace Ixnemex.Core.Models
     /// A named group of parameters, referred to by id, with help text and an initial collapsed
     /// state for display.
     /// </summary>
-    public class ParameterGroup : ModelId
+    public partial class ParameterGroup : ModelId
     {
         public ParameterGroup(string id, string name, string helpText, string[] parameterIds, bool defaultCollapsed = false)
             : base(id, name)

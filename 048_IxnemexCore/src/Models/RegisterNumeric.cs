@@ -1,5 +1,6 @@
 // using Ixnemex.Protocol; (namespace declared nowhere in the suite; nothing from it is used)
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 
@@ -17,6 +18,31 @@ namespace Ixnemex.Core.Models
         private double? _defaultValue;
         private double? _minValue;
         private double? _maxValue;
+
+        /// <summary>
+        /// Builds a numeric register from its description, limits, default and Modbus items; the
+        /// flag arguments make up the register flags.
+        /// </summary>
+        public RegisterNumeric(string id, string name, DataType dataType, int? arrayIndex, double scalingfactor,
+            bool deviceReadOnly, bool artificial, bool notUsed, bool allowedActive, bool commissioningRegister,
+            bool resetAtSetupVariantChange, double? minValue, double? maxValue, double? defaultValue, Unit unit,
+            string dataFormat, List<ModbusInfo> modbusItems, WriteConditionType writeCondition)
+            : this(new RegisterInfoNumeric(id, name,
+                (deviceReadOnly ? RegisterFlags.DeviceReadOnly : RegisterFlags.None)
+                | (artificial ? RegisterFlags.Artificial : RegisterFlags.None)
+                | (notUsed ? RegisterFlags.NotUsed : RegisterFlags.None)
+                | (commissioningRegister ? RegisterFlags.CommissioningRegister : RegisterFlags.None)
+                | (resetAtSetupVariantChange ? RegisterFlags.ResetAtSetupVariantChange : RegisterFlags.None),
+                dataType, modbusItems, arrayIndex, scalingfactor, dataFormat, writeCondition, unit),
+                allowedActive, null, false, null, null, null, null, null)
+        {
+            NumericInfo.DeviceMinValue = minValue;
+            NumericInfo.DeviceMaxValue = maxValue;
+            NumericInfo.DeviceDefaultValue = defaultValue;
+        }
+
+        /// <summary>The register type this register refers to in the product database, if any.</summary>
+        public string RegisterTypeRef { get; set; }
 
         public RegisterNumeric(RegisterNumeric reg) : this(reg.NumericInfo, reg.AllowedActive, reg.ActualValueUpdatedTimeStamp,
             reg.UserValueCombinationValid, reg.DefaultValue, reg.ActualValue, reg.UserValue, reg._minValue, reg._maxValue)

@@ -106,9 +106,14 @@ namespace Ixnemex.Core.Models
         public const string UNIT_S_50HZ = "UNIT_S_50HZ";
         public const string UNIT_PCT_RH = "UNIT_PCT_RH";
 
+        public static readonly Unit Undefined = new Unit(string.Empty, null);
+
         public Unit(string id, string name) : base(id, name)
         {
         }
+
+        public string TextId { get; set; }
+        public string Text { get; set; }
 
         /// <summary>
         /// Name is overridden only to raise PropertyChanged after the base stores the value. The

@@ -3,7 +3,7 @@ using System;
 
 namespace Ixnemex.Core.Models
 {
-    public class View : ModelId
+    public partial class View : ModelId
     {
         /// <summary>
         /// Groups keeps the passed array itself, so later changes to that array show through the

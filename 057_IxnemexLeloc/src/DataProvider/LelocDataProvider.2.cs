@@ -8,7 +8,7 @@ using Ixnemex.Common.Extensions;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.DeviceFunctions;
 using Ixnemex.Core.Models.Firmware;
-using Ixnemex.Core.Models.PeriodicDataSet;
+// using Ixnemex.Core.Models.PeriodicDataSet; (namespace exists in no part; nothing of it is used)
 
 namespace Ixnemex.Leloc.DataProvider
 {
@@ -44,17 +44,15 @@ namespace Ixnemex.Leloc.DataProvider
                                   // way in both cases.
                                   if (keepTextIds)
                                   {
-                                      return new Core.Models.Unit
+                                      return new Core.Models.Unit(string.Empty, null)
                                       {
-                                          Id = null,
                                           TextId = unitId,
                                           Text = enumTypeNodes.ContainsKey(xpath) ? enumTypeNodes[xpath].Value : unitId
                                       };
                                   }
 
-                                  return new Core.Models.Unit
+                                  return new Core.Models.Unit(unitId, null)
                                   {
-                                      Id = unitId,
                                       TextId = null,
                                       Text = enumTypeNodes.ContainsKey(xpath) ? enumTypeNodes[xpath].Value : unitId
                                   };
@@ -260,7 +258,7 @@ namespace Ixnemex.Leloc.DataProvider
                                                                              RawName = GetAttributeOrDefault(node, "name", string.Empty),
                                                                              Description = GetAttributeOrDefault(node, "descr", string.Empty),
                                                                              FromGeneration = FromGenerationFunc(node)
-                                                                         })).ToDictionary();
+                                                                         })).ToDictionary(pair => pair.Key, pair => pair.Value);
         }
 
         /// <summary>
@@ -287,7 +285,7 @@ namespace Ixnemex.Leloc.DataProvider
             {
                 foreach (var hardware in document.Select("/Root/Firmware/Hardware").OfType<XPathNavigator>().Select(x => new Hardware
                 {
-                    Id = x.GetAttribute("id", string.Empty),
+                    Id = Convert.ToInt32(x.GetAttribute("id", string.Empty)),
                     HardwareId = Convert.ToUInt32(x.GetAttribute("hardId", string.Empty)),
                     Assembly = Convert.ToUInt32(x.GetAttribute("hardHWMUid", string.Empty))
                 }))
@@ -298,7 +296,7 @@ namespace Ixnemex.Leloc.DataProvider
 
                 foreach (var versionReset in document.Select("/Root/Firmware/VersionReset").OfType<XPathNavigator>().Select(x => new VersionReset
                 {
-                    Version = x.GetAttribute("name", string.Empty),
+                    Version = Version.Parse(x.GetAttribute("name", string.Empty)),
                     Design = x.GetAttribute("design", string.Empty),
                     From = Convert.ToUInt64(x.GetAttribute("fromEnergy", string.Empty)),
                     To = Convert.ToUInt64(x.GetAttribute("toEnergy", string.Empty)),

@@ -32,7 +32,7 @@ namespace Ixnemex.Leloc.DataProvider
                     applicationId,
                     new List<LeLocParameterMapping>());
                 var explicitSimpleParamMappings =
-                    document.Select($"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
+                    SelectLeloc($"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
                             .OfType<XPathNavigator>()
                             .Select(x => ReadParameterSimpleMapping(x, parameters, deviceFunctions))
                             .Where(x => x != null)
@@ -44,7 +44,7 @@ namespace Ixnemex.Leloc.DataProvider
                 // links. It must run after the explicit pass because it takes that pass's results
                 // to skip properties that are already linked.
                 var explicitParamCollectionMappings =
-                    document.Select($"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
+                    SelectLeloc($"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
                             .OfType<XPathNavigator>()
                             .Select(x => ReadParameterMappings(x, parameters, deviceFunctions, explicitSimpleParamMappings))
                             .Where(x => x != null)
@@ -53,7 +53,7 @@ namespace Ixnemex.Leloc.DataProvider
                 mappings[applicationId].AddRange(explicitParamCollectionMappings);
 
                 var explicitParamReadonlyMappings =
-                    document.Select($"/lel:LeLoc{applicationId}/lel:Mapping/lel:ReadonlyMapping")
+                    SelectLeloc($"/lel:LeLoc{applicationId}/lel:Mapping/lel:ReadonlyMapping")
                             .OfType<XPathNavigator>()
                             .Select(x => ReadParameterReadonlyMapping(x, parameters, deviceFunctions))
                             .Where(x => x != null)
@@ -79,8 +79,7 @@ namespace Ixnemex.Leloc.DataProvider
                 mappings.Add(
                     applicationId,
                     new List<LeLocRegisterMapping>());
-                var explicitSimpleParamMappings = document
-                                                  .Select(
+                var explicitSimpleParamMappings = SelectLeloc(
                                                       $"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
                                                   .OfType<XPathNavigator>()
                                                   .Select(x => ReadRegisterSimpleMapping(x, registers))
@@ -91,7 +90,7 @@ namespace Ixnemex.Leloc.DataProvider
 
                 // Like the parameter pass, this runs after the explicit register pass and receives
                 // its results, so it can avoid producing a second link for the same property.
-                var explicitParamMappings = document.Select(
+                var explicitParamMappings = SelectLeloc(
                                                         $"/lel:LeLoc{applicationId}/lel:Mapping/lel:SimpleMapping")
                                                     .OfType<XPathNavigator>()
                                                     .Select(x => ReadRegisterSpecialParameterMapping(x, registers, explicitSimpleParamMappings))
@@ -101,7 +100,7 @@ namespace Ixnemex.Leloc.DataProvider
                 mappings[applicationId].AddRange(explicitParamMappings);
 
                 var explicitParamReadonlyMappings =
-                    document.Select($"/lel:LeLoc{applicationId}/lel:Mapping/lel:ReadonlyMapping")
+                    SelectLeloc($"/lel:LeLoc{applicationId}/lel:Mapping/lel:ReadonlyMapping")
                             .OfType<XPathNavigator>()
                             .Select(x => ReadRegisterReadOnlyMapping(x, registers))
                             .Where(x => x != null)

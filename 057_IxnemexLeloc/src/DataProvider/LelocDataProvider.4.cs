@@ -1,7 +1,7 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.RefTo;
+// using Ixnemex.Core.RefTo; (namespace exists in no part; nothing of it is used)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -268,7 +268,7 @@ namespace Ixnemex.Leloc.DataProvider
                     }
                     return true;
                 })
-                .Select(e => new Parameter(e, languageId, enumTypes, units, userLevelRead, userLevelWrite, keepTextIds: keepTextIds))
+                .Select(e => CreateRdbParameter(e, languageId, enumTypes, units, userLevelRead, userLevelWrite, keepTextIds: keepTextIds))
                 .ToList();
 
             return parameters;
@@ -308,7 +308,7 @@ namespace Ixnemex.Leloc.DataProvider
                             writeLevel = writeLevelPg;
                     // The levels worked out from the group are passed on here, and the
                     // userLevelRead and userLevelWrite arguments are not used.
-                    return new Parameter(p.nav, languageId, enumTypes: enumTypes, units: units, userLevelRead: readLevel, userLevelWrite: writeLevel, keepTextIds: keepTextIds);
+                    return CreateRdbParameter(p.nav, languageId, enumTypes: enumTypes, units: units, userLevelRead: readLevel, userLevelWrite: writeLevel, keepTextIds: keepTextIds);
                 })
                 .ToList();
 
@@ -322,7 +322,7 @@ namespace Ixnemex.Leloc.DataProvider
             var parameters = this.document
                 .Select($"//RdbIndex//parameter[@qualified-limit='{qualifiedLimit}' and @item]")
                 .OfType<XPathNavigator>()
-                .Select(e => new Parameter(e, languageId, enumTypes: enumTypes, units: units, keepTextIds: keepTextIds))
+                .Select(e => CreateRdbParameter(e, languageId, enumTypes: enumTypes, units: units, keepTextIds: keepTextIds))
                 .ToList();
 
             return parameters;

@@ -38,7 +38,7 @@ namespace Ixnemex.Leloc.DataProvider
             // Get a list of all sensor specific registers
             var setupRegisters = variants != null
                 ? variants
-                      .SelectMany(x => x)
+                      .SelectMany(x => x.RegisterSetups)
                       .Distinct()
                       .ToDictionary(x => x.RegisterId)
                 : null;
@@ -394,14 +394,14 @@ namespace Ixnemex.Leloc.DataProvider
 
                     // Use generator value if Setup is not null and Min is not null,
                     // otherwise set to max or min set in the defxml file
-                    if (setup == null || !setup.TryGetMin(ref min))
+                    if (setup == null || !setup.TryGetMin(out min))
                     {
                         min = registerElement.ToDouble("Min");
                     }
 
                     // Use generator value if Setup is not null and Max is not null,
                     // otherwise set to max or min set in the defxml file
-                    if (setup == null || !setup.TryGetMax(ref max))
+                    if (setup == null || !setup.TryGetMax(out max))
                     {
                         max = registerElement.ToDouble("Max");
                     }
@@ -410,7 +410,7 @@ namespace Ixnemex.Leloc.DataProvider
                     // otherwise set to default or min or max in that order set in the defxml file
                     if (isSetupRegister)
                     {
-                        if (setup == null || !setup.TryGetDefault(ref dbl))
+                        if (setup == null || !setup.TryGetDefault(out dbl))
                         {
                             dbl = null;
                         }

@@ -128,14 +128,14 @@ namespace Ixnemex.Leloc.DataProvider
 				lelocSetupVariantRefs = setupElement.Select("Collections/SetupVariants/SetupVariant")
 					.OfType<XPathNavigator>()
 					.Where(v => v.ToInt("@SetupVariantId").HasValue)
-					.Select((v, index) => new LelocSetupVariant
-					{
-						Bundle = setupVariantBundles[v.ToInt("@SetupVariantId").Value.ToString(CultureInfo.InvariantCulture)],
-						TriggerItems = GetTriggerItems(
+					.Select((v, index) => new LelocSetupVariant(
+						v.ToInt("@SetupVariantId").Value,
+						GetTriggerItems(
 							registers,
 							fallbackItems,
 							v.SelectSingleNode("SetupVariantTriggerItems")),
-						SetupVariantId = v.ToInt("@SetupVariantId").Value,
+						setupVariantBundles[v.ToInt("@SetupVariantId").Value.ToString(CultureInfo.InvariantCulture)])
+					{
 						SetupVariantName = (v.GetAttribute("SetupVariantName", string.Empty) ?? Ixnemex.Core.Constants.SetupVariants.Default),
 					})
 					.ToDictionary(v => v.SetupVariantId);
@@ -204,11 +204,10 @@ namespace Ixnemex.Leloc.DataProvider
 				(from XPathNavigator bundle in document.Select(string.Format("/Database/Collections/Databases/Database[@DatabaseId='{0}']/Collections/FallbackItems/FallbackItem", setupId))
 				 select bundle).ToList();
 
-			List<FallbackItem> items = bundles.Select(x => new FallbackItem
-				{
-					DefaultValue = x.GetAttribute("DefaultValue", string.Empty),
-					Name = x.GetAttribute("Name", string.Empty)
-				})
+			List<FallbackItem> items = bundles.Select(x => new FallbackItem(
+					x.GetAttribute("Name", string.Empty),
+					x.GetAttribute("DefaultValue", string.Empty)
+				))
 				.ToList();
 
 			return items;
@@ -236,8 +235,8 @@ namespace Ixnemex.Leloc.DataProvider
 					if (string.IsNullOrWhiteSpace(value))
 					{
 						value = fallbackItems
-							.Where(i => i.Name == registerName)
-							.Select(i => i.DefaultValue)
+							.Where(i => i.RegisterId == registerName)
+							.Select(i => i.FallbackValue)
 							.FirstOrDefault();
 					}
 
@@ -248,7 +247,7 @@ namespace Ixnemex.Leloc.DataProvider
 						? parsedValue
 						: (double?)null;
 
-					return new SetupVariantTriggerItem(registerRef, null, convertedValue);
+					return new SetupVariantTriggerItem(registerRef, null, convertedValue?.ToString(CultureInfo.InvariantCulture));
 				})
 				.ToList();
 

@@ -8,8 +8,8 @@ namespace Ixnemex.Leloc.DataProvider
     using Parameter = Ixnemex.Core.Models.Parameter;
     using System.Collections.Immutable;
     using Ixnemex.Core.SetupVariants;
-    using Ixnemex.Core.Macros;
-    using static Ixnemex.Common.Extensions.GeneralExtensions;
+    // using Ixnemex.Core.Macros; (namespace exists in no part; nothing of it is used)
+    // using static Ixnemex.Common.Extensions.GeneralExtensions; (namespace exists in no part; nothing of it is used)
 
     public partial class LelocDataProvider
     {
@@ -282,6 +282,17 @@ namespace Ixnemex.Leloc.DataProvider
             public LelocSetupVariant(int setupVariantId, List<SetupVariantTriggerItem> items, IEnumerable<SetupVariantBundleRef> setupVariantItemsBundles) : base(setupVariantId, items, setupVariantItemsBundles)
             {
             }
+
+            /// <summary>The register setups of the variant's own bundle.</summary>
+            public LelocSetupVariant(int setupVariantId, List<SetupVariantTriggerItem> items, List<RegisterSetup> bundle)
+                : this(setupVariantId, items, new[] { new SetupVariantBundleRef(setupVariantId.ToString(System.Globalization.CultureInfo.InvariantCulture), null, bundle) })
+            {
+                Bundle = bundle;
+            }
+
+            public List<RegisterSetup> Bundle { get; }
+
+            public string SetupVariantName { get; set; }
         }
 
         public class ViewParameter

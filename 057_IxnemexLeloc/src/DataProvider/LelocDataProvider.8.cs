@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.XPath;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace exists in no part; nothing of it is used)
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.DeviceFunctions;
 using Ixnemex.Core.Models.Firmware;

@@ -9,7 +9,7 @@ using Ixnemex.Common.Functional;
 using Ixnemex.Core;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Leloc.DataProvider.ResourceTranslation;
+// using Ixnemex.Leloc.DataProvider.ResourceTranslation; (namespace exists in no part; nothing of it is used)
 using Ixnemex.Leloc.Helpers;
 
 namespace Ixnemex.Leloc.DataProvider

@@ -7,14 +7,14 @@ using System.Text;
 using System.Xml;
 using System.Xml.XPath;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.DataExchange.DeviceData;
-using Ixnemex.Leloc.Core;
+// using Ixnemex.Core.Models.DataExchange.DeviceData; (namespace exists in no part; nothing of it is used)
+// using Ixnemex.Leloc.Core; (namespace exists in no part; nothing of it is used)
 using Ixnemex.Common;
-using Ixnemex.Leloc.Properties;
-using Core.Extensions;
-using Core.Strings;
-using Core.Uom;
-using Ixnemex.Core.Models.Constraints;
+// using Ixnemex.Leloc.Properties; (namespace exists in no part; nothing of it is used)
+// using Core.Extensions; (namespace exists in no part; nothing of it is used)
+// using Core.Strings; (namespace exists in no part; nothing of it is used)
+// using Core.Uom; (namespace exists in no part; nothing of it is used)
+// using Ixnemex.Core.Models.Constraints; (namespace exists in no part; nothing of it is used)
 
 namespace Ixnemex.Leloc.DataProvider
 {

@@ -41,6 +41,16 @@ namespace Ixnemex.Leloc.DataProvider
             // missing attribute, gives false.
             return (bool.TryParse(element.GetAttribute(attrbuteName, string.Empty), out value)) ? value : false;
         }
+        public static int? ToInt(this string text)
+        {
+            int value;
+            return int.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? value : (int?)null;
+        }
+        public static bool? ToBool(this string text)
+        {
+            bool value;
+            return bool.TryParse(text, out value) ? value : (bool?)null;
+        }
         public static bool StringEquals(this XPathNavigator a, string attributeName, string b)
         {
             // A missing attribute reads as an empty string, so it equals an empty b. Case is

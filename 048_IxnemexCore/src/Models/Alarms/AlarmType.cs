@@ -50,6 +50,9 @@ namespace Ixnemex.Core.Models
 
         public IDictionary<AlarmSeverity, List<AlarmTypeCause>> SeverityCauses { get; }
 
+        /// <summary>Tells listeners that the causes and their diagnostics steps were reloaded.</summary>
+        public void NotifyCausesAndDiagnosticsStepsChanged() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SeverityCauses)));
+
         public IDictionary<AlarmSeverity, AlarmResetType[]> ResetTypes { get; }
 
         /// <summary>

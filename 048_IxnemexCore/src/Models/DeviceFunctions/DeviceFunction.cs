@@ -22,6 +22,8 @@ namespace Ixnemex.Core.Models.DeviceFunctions
             set => _registerIds = value;
         }
 
+        public IEnumerable<string> UnmappedProperties { get; set; } = Enumerable.Empty<string>();
+
         public IEnumerable<DeviceFunctionEnabler> Enablers
         {
             get => _enablers ?? Enumerable.Empty<DeviceFunctionEnabler>();

@@ -1,29 +1,31 @@
 using Ixnemex.Common.Extensions;
 using Ixnemex.Core;
-using Ixnemex.Core.Language;
+// using Ixnemex.Core.Language; (namespace exists in no part; nothing of it is used)
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.AppConfiguration;
+// using Ixnemex.Core.Models.AppConfiguration; (namespace exists in no part; nothing of it is used)
 using Ixnemex.Core.Models.CalibrationData;
 using Ixnemex.Core.Models.DeviceFunctions;
 using Ixnemex.Core.Models.Firmware;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Core.SetupVariants.Generations;
-using Ixnemex.Core.Tracing;
-using Ixnemex.Core.XML;
+// using Ixnemex.Core.Tracing; (namespace exists in no part; nothing of it is used)
+// using Ixnemex.Core.XML; (namespace exists in no part; nothing of it is used)
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
+using Ixnemex.Leloc;
+using PelberexDataProvider = Ixnemex.Leloc.DataProvider.LelocDataProvider;
 
-namespace Ixnemex.Pelberex.DataProvider
+namespace Ixnemex.Leloc.DataProvider
 {
-    public class PelberexProductConfig : IProductConfig, System.IDisposable
+    public partial class LelocProductConfig : IProductConfig, System.IDisposable
     {
         private readonly PelberexDataProvider _pelberexDataProvider;
         private ImmutableDictionary<int, EnumType> enumTypes;
         private string languageId;
         private ImmutableDictionary<string, Unit> units;
 
-        public PelberexProductConfig(string productName, PelberexDataProvider pelberexDataProvider, string languageId, int setupId,
+        public LelocProductConfig(string productName, PelberexDataProvider pelberexDataProvider, string languageId, int setupId,
             System.Func<string> getProductTypeFunc, System.Func<IEnumerable<Parameter>, string> getProductSerialFunc, System.Func<IEnumerable<Parameter>, string> getDeviceSerialFunc,
             System.Func<System.Func<string, Ixnemex.Core.Models.Register>, System.Func<string, Ixnemex.Core.Models.Parameter>, Ixnemex.Core.SetupVariants.Generations.ITriggerInputResolver> triggerInputResolverFactory,
             Ixnemex.Core.SetupVariants.ISetupVariantGenerationService setupVariantGenerationService,
@@ -142,7 +144,7 @@ namespace Ixnemex.Pelberex.DataProvider
 
         public IDictionary<string, Parameter> Parameters => parameters;
         public IDictionary<string, Register> Registers => registers;
-        public IDictionary<int, PelberexDataProvider.PelberexSetupVariant> SetupVariants => pelberexSetupVariants;
+        public IDictionary<int, PelberexDataProvider.LelocSetupVariant> SetupVariants => pelberexSetupVariants;
 
         public IEnumerable<DeviceFunction> DeviceFunctions => deviceFunctions;
         public IEnumerable<AlarmCategory> AlarmCategories => alarmCategories;
@@ -179,9 +181,9 @@ namespace Ixnemex.Pelberex.DataProvider
         {
             // A Data change counts only while the enabler has no user value, because a user value
             // takes precedence over device data for enabling.
-            if (propertyName == nameof(Register.UserValue) ||
+            if (propertyName == nameof(RegisterNumeric.UserValue) ||
                 propertyName == nameof(Register.HasUserValue) ||
-                (propertyName == nameof(Register.Data) && !enablerRegister.HasUserValue))
+                (propertyName == nameof(RegisterNumeric.ActualValue) && !enablerRegister.HasUserValue))
             {
                 // Save current status of device functions and check which we affect
                 Dictionary<Register, List<DeviceFunction>> registerFunctionMapping = new Dictionary<Register, List<DeviceFunction>>();
@@ -234,7 +236,7 @@ namespace Ixnemex.Pelberex.DataProvider
             // The internal constructor copies each numeric and text register and parameter, so
             // value changes on the clone do not reach this instance. Enum types, units, variants,
             // views, alarms and firmware are passed by reference and shared.
-            PelberexProductConfig clonedConfig = new PelberexProductConfig(this.ProductName, _pelberexDataProvider, languageId, this.registers.Values, this.parameters.Values,
+            LelocProductConfig clonedConfig = new LelocProductConfig(this.ProductName, _pelberexDataProvider, languageId, this.registers.Values, this.parameters.Values,
                 enumTypes, units, this.defaultSetup, this.pelberexSetupVariants, this.DeviceFunctions, AlarmCategories, AlarmTypes, this.views, this.Firmware, this.setupVariantGenerationService,
                 this.setupVariantTriggerInputResolver, this._triggerInputResolverFactory, customSerialNumberComparer: this._customSerialNumberComparer, keepTextIds: this._keepTextIds)
             {
@@ -274,7 +276,7 @@ namespace Ixnemex.Pelberex.DataProvider
         /// </summary>
         /// <param name="setupVariantIds">The ids for the setup variants whose values should be applied.</param>
         /// <returns>True if the default setup and all specified setup variants could be applied.</returns>
-        public static bool SelectSetupVariant(IEnumerable<int> setupVariantIds, IDictionary<int, PelberexDataProvider.PelberexSetupVariant> setupVariants,
+        public static bool SelectSetupVariant(IEnumerable<int> setupVariantIds, IDictionary<int, PelberexDataProvider.LelocSetupVariant> setupVariants,
             SetupVariantBundleRef[] defaultSetup, IDictionary<string, Register> registers,
             IEnumerable<(string name, IEnumerable<int> ids)> featureGenerations, out List<int> invalidSetupVariantIds)
         {
@@ -351,7 +353,7 @@ namespace Ixnemex.Pelberex.DataProvider
             return false;
         }
 
-        public bool AreCalibrationDataMissing(bool transferringAllDefaultValues, out (string desktopErrorMessage, string desktopWarningMessage) missingCalibrationDataDesktopMessage, out (string mobileErrorMessage, string mobileWarningMessage) missingCalibrationDataMobileMessage)
+        public bool AreCalibrationDataMissing(bool transferringAllDefaultValues, out (string Desktop, string Mobile) missingCalibrationDataDesktopMessage, out (string Desktop, string Mobile) missingCalibrationDataMobileMessage)
         {
             // The check runs when all default values are transferred, or when any register listed
             // as a product-serial-change register has a user value. A null list counts as no
@@ -366,7 +368,7 @@ namespace Ixnemex.Pelberex.DataProvider
                     if (calibrationDataConsumer.ShouldCheckCalibrationDataStatus(this.parameters))
                     {
                         var calibrationDataStatus = calibrationDataConsumer.DetermineCalibrationDataStatus(productSerial);
-                        if (calibrationDataStatus != CalibrationDataStatus.Ok)
+                        if (calibrationDataStatus != CalibrationDataStatus.SerialExist)
                         {
                             missingCalibrationDataDesktopMessage = calibrationDataConsumer.GetDesktopMessage(calibrationDataStatus);
                             missingCalibrationDataMobileMessage = calibrationDataConsumer.GetMobileMessage(calibrationDataStatus);
@@ -610,7 +612,7 @@ namespace Ixnemex.Pelberex.DataProvider
         private readonly string _productName;
         private readonly SetupVariantBundleRef[] defaultSetup;
         private readonly IDictionary<string, Register> registers;
-        private readonly IDictionary<int, PelberexDataProvider.PelberexSetupVariant> pelberexSetupVariants;
+        private readonly IDictionary<int, PelberexDataProvider.LelocSetupVariant> pelberexSetupVariants;
         private readonly IDictionary<string, Parameter> parameters;
         private readonly IEnumerable<View> views;
         public readonly Firmware _firmware;
@@ -626,14 +628,14 @@ namespace Ixnemex.Pelberex.DataProvider
 
         private ICalibrationDataConsumer calibrationDataConsumer = null;
 
-        internal PelberexProductConfig(string productName, PelberexDataProvider pelberexDataProvider,
+        internal LelocProductConfig(string productName, PelberexDataProvider pelberexDataProvider,
             string languageId,
             IEnumerable<Register> registers,
             IEnumerable<Parameter> parameters,
             ImmutableDictionary<int, EnumType> enumTypes,
             ImmutableDictionary<string, Unit> units,
             SetupVariantBundleRef[] defaultSetup,
-            IDictionary<int, PelberexDataProvider.PelberexSetupVariant> pelberexSetupVariants,
+            IDictionary<int, PelberexDataProvider.LelocSetupVariant> pelberexSetupVariants,
             IEnumerable<DeviceFunction> deviceFunctions,
             IEnumerable<AlarmCategory> alarmCategories,
             IEnumerable<AlarmType> alarmTypes,

@@ -1,0 +1,84 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Ixnemex.Core.Mapping;
+using Ixnemex.Core.Models;
+using Ixnemex.Core.SetupVariants.Generations;
+using Ixnemex.Leloc.DataProvider;
+using Xunit;
+
+namespace Best.Tests.P057_IxnemexLeloc
+{
+    public class LelocDataProviderMappingTests
+    {
+        // The plainest LeLoc database: one two-way mapping, one with an explicit item, one read-only.
+        private const string Database =
+            "<lel:LeLoc xmlns:lel=\"urn:leloc\">" +
+            "<RdbIndex><parameter ref-id=\"Speed\" name=\"Speed\" /><parameter ref-id=\"Mode\" name=\"Mode\" /><parameter ref-id=\"Temp\" name=\"Temp\" /></RdbIndex>" +
+            "<lel:Mapping>" +
+            "<lel:SimpleMapping Name=\"Speed\" RegNr=\"R40\" RegNrOffset=\"0\">" +
+            "<lel:Item Property=\"MaximumValue\" Expression=\"100\" /></lel:SimpleMapping>" +
+            "<lel:SimpleMapping Name=\"Mode\" RegNr=\"R41\" RegNrOffset=\"1\" RegisterExpression=\"get(Mode).Value * 2\" />" +
+            "<lel:ReadonlyMapping Name=\"Temp\" RegNr=\"R42\" RegNrOffset=\"0\" />" +
+            "</lel:Mapping></lel:LeLoc>";
+
+        private static LelocDataProvider Load(string database)
+        {
+            // As the product configs load it: an XmlReader over the database, no application ids.
+            IEnumerable<string> applications = null;
+            return new LelocDataProvider(XmlReader.Create(new StringReader(database)), false, applications)
+            {
+                IsReadOnlyFunc = x => false,
+                IsArtificialFunc = x => false,
+                IsNotUsedFunc = x => false,
+                IsActiveFunc = x => true,
+                IsCommissioningFunc = x => false,
+                IsResetAtVariantChangeFunc = x => false,
+            };
+        }
+
+        private static Dictionary<string, Parameter> Parameters() =>
+            new[] { "Speed", "Mode", "Temp" }.ToDictionary(id => id, id => (Parameter)new ParameterNumeric(id, id, null, null, null, null, null, null, 0, 0, false));
+
+        private static Dictionary<string, Register> Registers() =>
+            new[] { "R40", "R41", "R42" }.ToDictionary(id => id, id => (Register)new RegisterNumeric(id, id, DataType.int16, null, 1, false, false, false, true, false, false,
+                0, 100, 0, Unit.Undefined, null, new List<ModbusInfo> { new ModbusInfo(40, AddressType.Holding, 1, 1) }, WriteConditionType.IfChanged));
+
+        [Fact]
+        public void MapsRegistersToParametersAndBack()
+        {
+            // As a product config loads it: the parameters come from the database's register index.
+            var provider = Load(Database);
+            var config = new LelocProductConfig("Test", provider, "en", 1, () => string.Empty, p => string.Empty, p => string.Empty, null, new DefaultSetupVariantGenerationService());
+            var parameters = config.Parameters;
+            var registers = Registers();
+
+            var parameterMappings = provider.GetParameterMappings(parameters, config.DeviceFunctions).ToList();
+            var registerMappings = provider.GetRegisterMappings(registers).ToList();
+
+            // Register to parameter: the explicit item wins, the other direct properties come from the register.
+            var speed = parameterMappings.Where(m => m.Parameter == parameters["Speed"]).ToList();
+            Assert.Equal("100", speed.Single(m => m.Property == ItemProperty.MaximumValue).Expression);
+            Assert.Equal(ItemPropertySupport.RegisterToParameterAutoDirectMapping.Length, speed.Count);
+            Assert.Equal("_[R40[0]]", speed.Single(m => m.Property == ItemProperty.ActualValue).Expression);
+            Assert.Equal("_[R41[1]]", parameterMappings.Single(m => m.Parameter == parameters["Mode"] && m.Property == ItemProperty.UserValue).Expression);
+            Assert.Equal(new[] { ItemProperty.ActualValue, ItemProperty.ReadOnly }, parameterMappings.Where(m => m.Parameter == parameters["Temp"]).Select(m => m.Property));
+
+            // Parameter back to register; the read-only register R42 is never written.
+            Assert.Equal(new[] { "R41:get(Mode).Value * 2", "R40:get(Speed).Value" }, registerMappings.Select(m => m.Register.Id + ":" + m.Expression));
+        }
+
+        [Theory]
+        [InlineData("<lel:SimpleMapping Name=\"Missing\" RegNr=\"R40\" RegNrOffset=\"0\" />", typeof(LelocDataProviderException))]
+        [InlineData("<lel:SimpleMapping Name=\"Speed\" RegNr=\"R40\" RegNrOffset=\"0\"><lel:Item Property=\"NoSuchProperty\" Expression=\"1\" /></lel:SimpleMapping>", typeof(LelocDataProviderException))]
+        [InlineData("<lel:SimpleMapping Name=\"Speed\" RegNr=\"R40\" RegNrOffset=\"\" />", typeof(InvalidDataException))]
+        public void RejectsMappingsOutsideTheDatabase(string mapping, Type exceptionType)
+        {
+            var provider = Load("<lel:LeLoc xmlns:lel=\"urn:leloc\"><lel:Mapping>" + mapping + "</lel:Mapping></lel:LeLoc>");
+
+            Assert.Throws(exceptionType, () => provider.GetParameterMappings(Parameters()));
+        }
+    }
+}
