@@ -1,6 +1,6 @@
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Core.Models;
-using Ixnemex.PageBuilder.Extensions;
+// using Ixnemex.PageBuilder.Extensions; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.PageBuilder.Models.Widgets;
 using System;
 using System.Collections.Generic;

@@ -79,7 +79,7 @@ namespace Ixnemex.IoC.Core.Models
                 parameter.PropertyChanged += Parameter_PropertyChanged;
                 // Raising the handler once per parameter sets the icon and ConditionValue from
                 // current values before any change arrives.
-                Parameter_PropertyChanged(parameter, new System.ComponentModel.PropertyChangedEventArgs(_bindToUserValue ? nameof(Parameter.UserValue) : nameof(Parameter.Value)));
+                Parameter_PropertyChanged(parameter, new System.ComponentModel.PropertyChangedEventArgs(_bindToUserValue ? nameof(Parameter.UserValueAsString) : nameof(Parameter.ActualValueAsString)));
             }
         }
 
@@ -114,8 +114,8 @@ namespace Ixnemex.IoC.Core.Models
         {
             // Only the value side chosen by bindToUserValue triggers re-evaluation; other property
             // changes are ignored.
-            if ((!_bindToUserValue && e.PropertyName == nameof(Parameter.Value))
-                || (_bindToUserValue && e.PropertyName == nameof(Parameter.UserValue)))
+            if ((!_bindToUserValue && e.PropertyName == nameof(Parameter.ActualValueAsString))
+                || (_bindToUserValue && e.PropertyName == nameof(Parameter.UserValueAsString)))
             {
                 // The loop runs over every condition in list order, so the first condition met
                 // wins; conditions tied to another parameter yield no match on this event and are

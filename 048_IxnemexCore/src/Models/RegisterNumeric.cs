@@ -11,7 +11,7 @@ namespace Ixnemex.Core.Models
     /// Min and Max combine these with device and data-type limits.
     /// </summary>
     [DebuggerDisplay("Id = {Id}: Actual={_actualValue}, User={_userValue}, Default={_defaultValue}")]
-    public class RegisterNumeric : Register
+    public partial class RegisterNumeric : Register
     {
         private double? _actualValue;
         private double? _userValue;

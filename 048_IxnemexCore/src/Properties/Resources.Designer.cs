@@ -4,7 +4,7 @@ namespace Ixnemex.Core.Properties {
     /// <summary>
     /// Strongly typed access to the texts of Ixnemex.Core (Resources.resx).
     /// </summary>
-    internal class Resources {
+    public class Resources {
 
         private static global::System.Resources.ResourceManager resourceMan;
 
@@ -13,7 +13,7 @@ namespace Ixnemex.Core.Properties {
         internal Resources() {
         }
 
-        internal static global::System.Resources.ResourceManager ResourceManager {
+        public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
                     global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Ixnemex.Core.Properties.Resources", typeof(Resources).Assembly);
@@ -23,7 +23,7 @@ namespace Ixnemex.Core.Properties {
             }
         }
 
-        internal static global::System.Globalization.CultureInfo Culture {
+        public static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
             }
@@ -32,45 +32,50 @@ namespace Ixnemex.Core.Properties {
             }
         }
 
-        internal static string DurationDaySymbol {
+        public static string DurationDaySymbol {
             get {
                 return ResourceManager.GetString("DurationDaySymbol", resourceCulture);
             }
         }
 
-        internal static string RunTimeDaysAndHours {
+        public static string RunTimeDaysAndHours {
             get {
                 return ResourceManager.GetString("RunTimeDaysAndHours", resourceCulture);
             }
         }
 
-        internal static string RunTimeHoursAndMinutes {
+        public static string RunTimeHoursAndMinutes {
             get {
                 return ResourceManager.GetString("RunTimeHoursAndMinutes", resourceCulture);
             }
         }
 
-        internal static string RunTimeYearsAndDays {
+        public static string RunTimeYearsAndDays {
             get {
                 return ResourceManager.GetString("RunTimeYearsAndDays", resourceCulture);
             }
         }
 
-        internal static string ValueException_DeserializeError {
+        public static string ValueException_DeserializeError {
             get {
                 return ResourceManager.GetString("ValueException_DeserializeError", resourceCulture);
             }
         }
 
-        internal static string ValueException_NoInformationSet {
+        public static string ValueException_NoInformationSet {
             get {
                 return ResourceManager.GetString("ValueException_NoInformationSet", resourceCulture);
             }
         }
 
-        internal static string ValueException_WrongContentType {
+        public static string ValueException_WrongContentType {
             get {
                 return ResourceManager.GetString("ValueException_WrongContentType", resourceCulture);
+            }
+        }
+        public static string ParamTranscriticalShortIndicationText {
+            get {
+                return ResourceManager.GetString("ParamTranscriticalShortIndicationText", resourceCulture);
             }
         }
     }

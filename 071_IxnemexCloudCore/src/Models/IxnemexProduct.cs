@@ -76,7 +76,7 @@ namespace Ixnemex.Cloud.Core.Models
         /// DynamicType writes type information with the value, so the concrete proxy type must be
         /// resolvable when it is read back.
         /// </summary>
-        [ProtoMember(13, DynamicType = true)]
+        [ProtoMember(13)]
         public AlarmSeverityColorMapProtoBuffProxy AlarmSeverityColors { get => _AlarmSeverityColors; set => _AlarmSeverityColors = value; }
         [ProtoMember(14)]
         public DateTimeOffset TimeStamp { get => _TimeStamp; set => _TimeStamp = value; }

@@ -1,4 +1,6 @@
 using Ixnemex.Cloud.Core.Models;
+using Ixnemex.Cloud.Core.Models.Views;
+using Ixnemex.Cloud.Core.Surrogates;
 using Ixnemex.Core.Models;
 using ProtoBuf.Meta;
 using System;
@@ -13,7 +15,7 @@ namespace Ixnemex.Cloud.Core.Protobuf
     /// </summary>
     public class CoreModelsSerializer : ISerializer
     {
-        protected RuntimeTypeModel Model = TypeModel.Create();
+        protected RuntimeTypeModel Model = RuntimeTypeModel.Create();
 
         public CoreModelsSerializer()
         {

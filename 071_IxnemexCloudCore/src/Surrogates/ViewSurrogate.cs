@@ -1,5 +1,6 @@
 using ProtoBuf;
 using Ixnemex.Core.Models;
+using Ixnemex.Cloud.Core.Models.Views;
 
 namespace Ixnemex.Cloud.Core.Surrogates
 {

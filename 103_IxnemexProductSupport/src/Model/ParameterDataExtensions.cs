@@ -7,7 +7,7 @@ namespace Ixnemex.ProductSupport.Model {
 		/// Builds a snapshot from a parameter; with no converter the raw user or actual value is
 		/// shown and the parameter's own unit applies.
 		/// </summary>
-		public static ParameterData Create(Core.Models.Parameter parameter,
+		public static ParameterData Create(this Core.Models.Parameter parameter,
 			bool isValueChangeAllowedWhileDeviceRunning,
 			Common.Functional.Option<Core.Models.ParameterValueConverter> converter,
 			Mapping.Mapping.IParameterManager parameterManager,
@@ -31,7 +31,7 @@ namespace Ixnemex.ProductSupport.Model {
 					.OrDefault(parameter.Unit)
 				: null,
 			parameter.UserValueCombinationValid
-			   && parameter.UserValueError == Core.Models.Parameter.ValueError.ValueOk,
+			   && parameter.UserValueError == Core.Models.Parameter.ValueError.Ok,
 			parameter.IsUserValueNotActual,
 			!parameter.ReadOnly,
 			parameter.Visible,
@@ -95,8 +95,8 @@ namespace Ixnemex.ProductSupport.Model {
 				return parameterValueConverter.Convert(
 				   num,
 				   num.HasUserValue
-				   ? Core.Models.ParameterFormattingExtension.ValueEntry.UserValue
-				   : Core.Models.ParameterFormattingExtension.ValueEntry.ActualValue);
+				   ? Core.Models.ParameterFormattingExtension.ValueEntry.User
+				   : Core.Models.ParameterFormattingExtension.ValueEntry.Actual);
 			} else {
 				return parameter.GetValueWithoutConversion();
 			}
@@ -145,13 +145,13 @@ namespace Ixnemex.ProductSupport.Model {
 			Mapping.Mapping.IParameterManager parameterManager,
 			System.Func<string, string> localize) {
 			switch (parameter.UserValueError) {
-				case Core.Models.Parameter.ValueError.ValueOk:
+				case Core.Models.Parameter.ValueError.Ok:
 					return Common.Functional.F.None;
-				case Core.Models.Parameter.ValueError.InvalidNumber:
+				case Core.Models.Parameter.ValueError.OutOfRangeNoPossibleValues:
 				{
 						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberNoValidString, new object[0]));
 				}
-				case Core.Models.Parameter.ValueError.InvalidCombination:
+				case Core.Models.Parameter.ValueError.OutOfRangeNoValidCombination:
 				{
 						// Conflict hints are localized one by one and joined with CRLF; a null
 						// hint list counts as none.
@@ -172,7 +172,7 @@ namespace Ixnemex.ProductSupport.Model {
 						case Core.Models.ParameterNumeric num:
 							return GetErrorMessage(num);
 						case Core.Models.ParameterText text:
-							return GetErrorMessage(text);
+							return GetTextErrorMessage(text);
 						default:
 							return Common.Functional.F.None;
 					}
@@ -180,8 +180,8 @@ namespace Ixnemex.ProductSupport.Model {
 
 			// Only the protocol restriction gives a message for text parameters; other errors give
 			// none.
-			Common.Functional.Option<(string Format, object[] Params)> GetErrorMessage(Core.Models.ParameterText text)
-				=> text.UserValueError == Core.Models.Parameter.ValueError.ProtocolRestriction
+			Common.Functional.Option<(string Format, object[] Params)> GetTextErrorMessage(Core.Models.ParameterText text)
+				=> text.UserValueError == Core.Models.Parameter.ValueError.TextNotAsciiCompliant
 					? Common.Functional.F.Some(("TextInvalidNotAsciiCompliant", new object[0]))
 					: Common.Functional.F.None;
 
@@ -189,20 +189,20 @@ namespace Ixnemex.ProductSupport.Model {
 				// Without a converter, limits are formatted in SI units as absolute pressure.
 				var converter = parameterValueConverterOpt.OrDefault(new Core.Models.ParameterValueConverter(null, Core.Models.Units.UnitSystems.SI, Core.Models.PressureRelationType.Absolute));
 				switch (num.UserValueError) {
-					case Core.Models.Parameter.ValueError.InvalidStepSize:
+					case Core.Models.Parameter.ValueError.OutOfRangeOnePossibleValue:
 						// For a step size error only the minimum is reported.
-						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOneValidString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.MinValue) }));
+						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOneValidString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.Min) }));
 
-					case Core.Models.Parameter.ValueError.BelowMinimumValue:
-						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOnlyMinString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.MinValue) }));
+					case Core.Models.Parameter.ValueError.OutOfRangeOnlyMin:
+						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOnlyMinString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.Min) }));
 
-					case Core.Models.Parameter.ValueError.AboveMaximumValue:
-						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOnlyMaxString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.MaxValue) }));
+					case Core.Models.Parameter.ValueError.OutOfRangeOnlyMax:
+						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberOnlyMaxString, new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.Max) }));
 
-					case Core.Models.Parameter.ValueError.MinMaxVsStepSize:
+					case Core.Models.Parameter.ValueError.OutOfRangeMinMax:
 						return Common.Functional.F.Some((Properties.Resources.TextInvalidNumberString,
-							new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.MinValue),
-							converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.MaxValue) }));
+							new object[] { converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.Min),
+							converter.Convert(num, Core.Models.ParameterFormattingExtension.ValueEntry.Max) }));
 
 					default:
 						return Common.Functional.F.None;

@@ -23,6 +23,11 @@ namespace Ixnemex.ProductSupport.Product
         void UpdateRegisters(IEnumerable<Value> updatedValues, IEnumerable<ValueInfo> deviceValueInfos);
 
         /// <summary>
+        /// Update current value information from device, without the device's register list.
+        /// </summary>
+        void UpdateRegisters(IEnumerable<Value> updatedValues) => UpdateRegisters(updatedValues, null);
+
+        /// <summary>
         /// Invoked when the product is released and inactive.
         /// </summary>
         void MarkRegistersInactive();

@@ -35,7 +35,7 @@ using ParameterDictionary = System.Collections.Immutable.IImmutableDictionary<st
 namespace Ixnemex.ProductSupport.Product
 {
     public abstract class ProductBase<TMappingLibraryExtPoint> : AbstractProductBase
-        where TMappingLibraryExtPoint : IMappingLibraryExtensionPoint
+        where TMappingLibraryExtPoint : IMappingLibraryProvisioning
     {
         /// <summary>
         /// Grace period after all registers are read before parameters are declared mapped
@@ -94,7 +94,7 @@ namespace Ixnemex.ProductSupport.Product
             logicDevice.ChangeLocalizer.OnNext(Localizer);
             var mappingLibraryExtPoint = (TMappingLibraryExtPoint)Activator.CreateInstance(typeof(TMappingLibraryExtPoint), ContextRegistry);
             Func<string> currentLanguageIsoId = () => CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
-            ParameterManager = new ParameterManager(views, parameters, registers, mappingLibraryExtPoint, Localizer, currentLanguageIsoId, UserLevel, new ErrorReporter());
+            ParameterManager = new ParameterManager(new MappingConfig(name, ContextRegistry, mappingLibraryExtPoint, parameters, registers), views, parameters, registers, Localizer, currentLanguageIsoId, UserLevel, new ErrorReporter(), null);
 
             // Temporary invoker solution as part of moving towards non-ui products.
             ParameterManager.Invoker = f => f();
@@ -117,7 +117,7 @@ namespace Ixnemex.ProductSupport.Product
                 );
 
             // Examples of additional triggers.  Used until next version of ProductConfig is available.
-            var additional = setupVariantGenerationService.AdditionalTriggers(ProductConfig.SetupVariantTriggerInputResolver);
+            var additional = setupVariantGenerationService.AdditionalTriggerRegisterIds(ProductConfig.SetupVariantTriggerInputResolver);
             // Only parameters named as additional triggers re-evaluate the setup variant when
             // their values change; each subscription is undone when DisposableContainer is
             // disposed.
@@ -149,7 +149,7 @@ namespace Ixnemex.ProductSupport.Product
         private void AdditionalParam_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Other property changes, such as text or unit, do not trigger re-evaluation.
-            if (e.PropertyName == nameof(Parameter.ActualValue) || e.PropertyName == nameof(Parameter.UserValue))
+            if (e.PropertyName == nameof(ParameterNumeric.ActualValue) || e.PropertyName == nameof(ParameterNumeric.UserValue))
             {
                 SetupVariantManager.EvaluateSetupVariant();
             }
@@ -175,8 +175,8 @@ namespace Ixnemex.ProductSupport.Product
                     return (p.Id, widget,
                         () =>
                         {
-                            widget.Set(value: pn.ActualValueAsString);
-                            widget.Set(text: pn.TextId);
+                            widget.Set(Value: pn.ActualValueAsString);
+                            widget.Set(Description: pn.TextId);
                         }
                     );
                 }
@@ -189,7 +189,7 @@ namespace Ixnemex.ProductSupport.Product
                             // Converter is built on each refresh so unit system or pressure
                             // relation changes made after creation are picked up.
                             var converter = new ParameterValueConverter(p.Unit, unitSystemService.UnitSystem, unitSystemService.PressureRelation);
-                            var (value, unit) = (converter.Convert(p, ParameterFormattingExtension.ValueEntry.SystemValue), converter.Unit);
+                            var (value, unit) = (converter.Convert(p, ParameterFormattingExtension.ValueEntry.Actual), converter.Unit);
                             widget.Value = value;
                             widget.Unit = unit;
                         }
@@ -205,8 +205,8 @@ namespace Ixnemex.ProductSupport.Product
                 return (p.Id, widget,
                     () =>
                     {
-                        widget.Set(value: text?.ActualValue ?? p.ActualValueAsString);
-                        widget.Set(text: text?.TextId ?? p.TextId);
+                        widget.Set(Value: text?.ActualValue ?? p.ActualValueAsString);
+                        widget.Set(Description: text?.TextId ?? p.TextId);
                     }
                 );
             }
@@ -219,13 +219,13 @@ namespace Ixnemex.ProductSupport.Product
             // Groups with no parameter readable at the given level are dropped entirely, and
             // remaining groups keep only readable parameters.
             IImmutableList<ImmutableGroup<RxParameterInfo>> GetParameterGroups(View view, int level) =>
-                view.Groups.Where(vg => vg.Parameters.Any(p => p.UserLevelRead <= level))
+                view.Groups.Where(vg => vg.ParameterIds.Where(Parameters.ContainsKey).Select(id => Parameters[id]).Any(p => p.UserLevelRead <= level))
                     .Select(vg =>
                         new ImmutableGroup<RxParameterInfo>(
                             vg.Id,
                             vg.HelpText,
-                            vg.DefaultCollapsed ? ImmutableGroup.Mode.OnlyTitle : ImmutableGroup.Mode.Expanded,
-                            vg.Parameters
+                            vg.DefaultCollapsed ? ImmutableGroup.Mode.Collapsed : ImmutableGroup.Mode.Expanded,
+                            vg.ParameterIds.Where(Parameters.ContainsKey).Select(id => Parameters[id])
                                 .Where(p => p.UserLevelRead <= level)
                                 .Select(p =>
                                     new ParameterInfoService(p,
@@ -350,6 +350,11 @@ namespace Ixnemex.ProductSupport.Product
         public List<IWidget> TileWidgets { get; } = new List<IWidget>();
 
         /// <summary>
+        /// Update registers from a poll without the device's register list.
+        /// </summary>
+        public void UpdateRegisters(IEnumerable<Value> updatedValues) => UpdateRegisters(updatedValues, null);
+
+        /// <summary>
         /// Assigns the values read from the device during the last poll to the matching registers and marks them active.
         /// Records when all registers have been read for the first time and signals when all parameters have been mapped.
         /// </summary>
@@ -451,6 +456,8 @@ namespace Ixnemex.ProductSupport.Product
         {
             Registers.Values.Iterate(r => r.Active = false);
         }
+
+        protected override void OnFeaturesUpdated(FeatureRegistry<ILogicFeature> registry) => UpdateDisposableFeatures(registry);
 
         public void UpdateDisposableFeatures(FeatureRegistry<ILogicFeature> registry)
         {

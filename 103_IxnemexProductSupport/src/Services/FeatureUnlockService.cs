@@ -23,7 +23,7 @@ namespace Ixnemex.ProductSupport.Services
                 return _unlockedFeatures.Contains(subject);
         }
 
-        Option<(string subject, string description)> IFeatureUnlockService.Unlock(string passphrase)
+        Option<(string hint, string description)> IFeatureUnlockService.Unlock(string passphrase)
         {
             var passHash = _vault.ComputeHash(passphrase);
 
@@ -60,7 +60,7 @@ namespace Ixnemex.ProductSupport.Services
             return false;
         }
 
-        IEnumerable<(string subject, string description)> IFeatureUnlockService.UnlockedFeatures()
+        IEnumerable<(string hint, string description)> IFeatureUnlockService.UnlockedFeatures()
         {
             // The list is built while the lock is held, so callers get a copy that later unlocks
             // cannot change.

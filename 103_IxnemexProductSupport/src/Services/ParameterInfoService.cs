@@ -82,7 +82,7 @@ namespace Ixnemex.ProductSupport.Services
                        _parameterManager,
                        LocalizeText))
               .Apply(pd => pd.With(
-                         isWritable: pd.IsWritable && !_writeProtected));
+                         IsWritable: pd.IsWritable && !_writeProtected));
         }
 
         private void Parameter_PropertyChanged(object sender, PropertyChangedEventArgs e)

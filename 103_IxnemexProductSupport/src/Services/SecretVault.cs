@@ -6,7 +6,7 @@ namespace Ixnemex.ProductSupport.Services
 {
     public class SecretVault : ISecretVault
     {
-        public IImmutableDictionary<string, (byte[] secret, string description)> Vault { get; private set; }
+        public IImmutableDictionary<string, (byte[] secret, string description)> Vault { get; private set; } = ImmutableDictionary<string, (byte[] secret, string description)>.Empty;
 
         public byte[] ComputeHash(string passphrase)
         {
@@ -30,6 +30,6 @@ namespace Ixnemex.ProductSupport.Services
             return this;
         }
 
-        object _root;
+        object _root = new object();
     }
 }

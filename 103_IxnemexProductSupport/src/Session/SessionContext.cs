@@ -19,7 +19,7 @@ using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Functional;
 using Ixnemex.Common.Observe;
 using Ixnemex.Common.Tasks;
-using ValueExtension = Ixnemex.Comm.Core.Data.ValueExtension;
+// using ValueExtension = Ixnemex.Comm.Core.Data.ValueExtension; (declared nowhere in the suite; not used in this file)
 
 namespace Ixnemex.ProductSupport.Session
 {
@@ -37,7 +37,7 @@ namespace Ixnemex.ProductSupport.Session
             _connection = connection;
             _productBinder = productBinder ?? throw new ArgumentNullException(nameof(productBinder));
 
-            var observer = Observer.Create<(TransportStatus, IDataStream)>(OnConnectionChanged);
+            var observer = System.Reactive.Observer.Create<(TransportStatus, IDataStream)>(OnConnectionChanged);
             var connectionChangedSubscription = connection.Transport.ConnectionChanged.Subscribe(observer);
             _disposableContainer.Add(connectionChangedSubscription);
             _disposableContainer.Add(masterRef);
@@ -117,7 +117,7 @@ namespace Ixnemex.ProductSupport.Session
             // below only disposes it if it was ever created, which avoids building one just to
             // tear it down.
             var dispatcher = new Lazy<IOperationDispatcher>(() => new OperationDispatcher(() => _master.DataStream, operationScheduler), true);
-            Disposable.AddNew(_disposableContainer, () => { }, () =>
+            _disposableContainer.AddNew(() => { }, () =>
             {
                 if (dispatcher.IsValueCreated)
                     dispatcher.Value.Dispose();
@@ -159,7 +159,7 @@ namespace Ixnemex.ProductSupport.Session
             // Auto-detected products are keyed by device id and disposed with the context. This
             // lookup is only consulted when no predefined product exists.
             var deviceLookup = new Dictionary<string, IProduct>();
-            Disposable.AddNew(_disposableContainer, () => { }, () => deviceLookup.Values.Iterate(v => v?.Dispose()));
+            _disposableContainer.AddNew(() => { }, () => deviceLookup.Values.Iterate(v => v?.Dispose()));
 
             Option<Exception> extraFailureDetail = F.None;
 
@@ -216,9 +216,9 @@ namespace Ixnemex.ProductSupport.Session
                                                // than Authenticated is treated as a wrong PIN.
                                                return optionalPinCode
                                                    .ToResult(new BluetoothUnlockException("ID_PINCODE_MISSING"))
-                                                   .Do(_ => _sessionStatusSubject.OnNext((SessionState.Unlocking, F.None)))
-                                                   .Bind(pinCode => dispatcher.Value.DispatchAndWait(unlockFeature.UnlockOperation(pinCode)))
-                                                   .Bind(paramAccess => paramAccess == BluetoothParamAccess.Authenticated ? F.Ok(F.Nothing) : F.Error<Nothing>(new BluetoothUnlockException("ID_INCORRECT_PINCODE")))
+                                                   .Do<BluetoothPinCode>(_ => _sessionStatusSubject.OnNext((SessionState.Unlocking, F.None)))
+                                                   .Bind(pinCode => dispatcher.Value.DispatchAndWait(unlockFeature.UnlockOperation(pinCode), null))
+                                                   .Bind(paramAccess => paramAccess == BluetoothParamAccess.ReadWrite ? F.Ok(F.Nothing) : F.Error<Nothing>(new BluetoothUnlockException("ID_INCORRECT_PINCODE")))
                                                    .MapError(ex =>
                                                    {
                                                        _sessionStatusSubject.OnNext((SessionState.UnlockFailed, F.None));
@@ -319,7 +319,7 @@ namespace Ixnemex.ProductSupport.Session
             TransportStatus = e.Item1;
             switch (e.Item1)
             {
-                case TransportStatus.Connected:
+                case TransportStatus.Open:
                     var dataStream = e.Item2;
                     break;
             }

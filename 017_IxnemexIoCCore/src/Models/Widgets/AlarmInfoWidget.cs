@@ -35,7 +35,7 @@ namespace Ixnemex.IoC.Core.Models.Widgets
         {
             // Any change on any alarm is reported as an Active change, so the panel refreshes
             // regardless of which property changed.
-            OnPropertyChanged(nameof(GenericAlarm.Active));
+            OnPropertyChanged(nameof(GenericAlarm.IsActive));
         }
 
         protected override void Dispose(bool disposing)

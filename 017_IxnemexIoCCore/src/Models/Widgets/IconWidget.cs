@@ -30,10 +30,10 @@ namespace Ixnemex.IoC.Core.Models.Widgets
             {
                 throw new ArgumentException("No ImageMeta for IconWidget");
             }
-            if(meta.ItemMetas.Any(m => m is ImageMetaGroup))
+            if(meta.ItemMetas.Any(m => m is WidgetGroupInfoMeta))
             {
                 SupportGrouping = true;
-                GroupOnIconName = (meta.ItemMetas.First(m => m is ImageMetaGroup) as ImageMetaGroup).GroupInfoOnIconName;
+                GroupOnIconName = (meta.ItemMetas.First(m => m is WidgetGroupInfoMeta) as WidgetGroupInfoMeta).GroupInfoOnIconName;
             }
 
             // A sorted set drops duplicate ids, so a parameter named both in ParamsNotify and in a

@@ -148,7 +148,7 @@ namespace Ixnemex.IoC.Core.Models.Widgets
             {
                 var param = sender as Parameter;
 
-                foreach (var item in meta.Conditions)
+                foreach (var item in meta?.Conditions ?? new List<ConditionMeta>())
                 {
                     (bool, ValueParam) test = (false, null);
                     // With watched condition parameters, only conditions on the changed parameter
@@ -179,8 +179,9 @@ namespace Ixnemex.IoC.Core.Models.Widgets
             }
         }
 
-        public WidgetVisibility(IDevice device, WidgetMeta meta, string?
+        public WidgetVisibility(IDevice device, ItemMeta meta, string?
             paramId, bool bindToUserValue = false)
+            : base(meta.Name, meta.Name, meta.Description)
         {
             // A null parameter id skips the direct subscription; conditions can still subscribe
             // below.
@@ -193,9 +194,10 @@ namespace Ixnemex.IoC.Core.Models.Widgets
                 }
             }
 
-            this.meta = meta as VisibilityMeta;
+            // The visibility conditions are the widget's VisibilityMeta item.
+            this.meta = meta as VisibilityMeta ?? meta.ItemMetas.OfType<VisibilityMeta>().FirstOrDefault();
             _bindToUserValue = bindToUserValue;
-            foreach (var item in meta.Conditions)
+            foreach (var item in this.meta?.Conditions ?? new List<ConditionMeta>())
             {
                 // Skips parameters already subscribed so each one raises the handler only once.
                 if (Params.Any(p => p.Id == item.ParamProperty))
@@ -239,7 +241,7 @@ namespace Ixnemex.IoC.Core.Models.Widgets
 
                 switch (oper.ConditionOperand)
                 {
-                    case ConditionOperatorMeta.Operand.EQUALS:
+                    case ConditionOperatorMeta.Operand.Equal:
                         // Only EQUALS applies to non-numeric parameters; the other operators leave
                         // the result false for them.
                         if (parm is ParameterNumeric)
@@ -259,31 +261,31 @@ namespace Ixnemex.IoC.Core.Models.Widgets
                         }
 
                         break;
-                    case ConditionOperatorMeta.Operand.LESS:
+                    case ConditionOperatorMeta.Operand.Less:
                         if (parm is ParameterNumeric)
                         {
                             test = (value < oper.Value, oper.Value);
                         }
                         break;
-                    case ConditionOperatorMeta.Operand.GREATER:
+                    case ConditionOperatorMeta.Operand.Greater:
                         if (parm is ParameterNumeric)
                         {
                             test = (value > oper.Value, oper.Value);
                         }
                         break;
-                    case ConditionOperatorMeta.Operand.NOT:
+                    case ConditionOperatorMeta.Operand.NotEqual:
                         if (parm is ParameterNumeric)
                         {
                             test = (value != oper.Value, oper.Value);
                         }
                         break;
-                    case ConditionOperatorMeta.Operand.LEQ:
+                    case ConditionOperatorMeta.Operand.LessEqual:
                         if (parm is ParameterNumeric)
                         {
                             test = (value <= oper.Value, oper.Value);
                         }
                         break;
-                    case ConditionOperatorMeta.Operand.GEQ:
+                    case ConditionOperatorMeta.Operand.GreaterEqual:
                         if (parm is ParameterNumeric)
                         {
                             test = (value >= oper.Value, oper.Value);

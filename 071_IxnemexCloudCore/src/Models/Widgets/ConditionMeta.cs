@@ -1,3 +1,4 @@
+using Ixnemex.Core.Models;
 using System.Collections.Generic;
 using ProtoBuf;
 

@@ -192,6 +192,9 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
         [ProtoMember(2)]
         public string TextKey;
 
+        [ProtoMember(3)]
+        public List<ConditionMeta> Conditions { get; set; } = new List<ConditionMeta>();
+
         /// <summary>
         /// Member order fixes the stored numbers: TextKey 0, ParameterValue 1, ParameterToggle 2;
         /// inserting or reordering changes how stored text metas are read.

@@ -30,11 +30,11 @@ namespace Ixnemex.ProductSupport.Data.Processing
     public static class GraphDataProcessor
     {
         public static Task<Result<IParameterDataProvider>> TransformAsync<TMappingLibraryExtPoint>(
-            IEnumerable<LoggedData> loggedDatas,
+            IEnumerable<ILoggedData> loggedDatas,
             CreateProductConfig createProductConfig,
             string parameterResetEventName,
             int userLevel,
-            CancellationToken token) where TMappingLibraryExtPoint : IMappingLibraryExtensionPoint
+            CancellationToken token) where TMappingLibraryExtPoint : IMappingLibraryProvisioning
         {
             Parameter[] parameters;
             View[] views;
@@ -55,10 +55,10 @@ namespace Ixnemex.ProductSupport.Data.Processing
             return Task.Run(() =>
             {
                 using (var mm = new ParameterManager(
+                    new MappingConfig(null, registry, mapLibExtPnt, parameters, registers),
                     views,
                     parameters,
                     registers,
-                    mapLibExtPnt,
                     null,
                     null,
                     userLevel,
@@ -129,7 +129,7 @@ namespace Ixnemex.ProductSupport.Data.Processing
                             {
                                 // Must be set before values are applied, because the subscription
                                 // reads it when stamping points.
-                                localTicks = coincidingValues.Time.Ticks;
+                                localTicks = coincidingValues.LoggedValue.Time.Ticks;
 
                                 if (token.IsCancellationRequested)
                                 {
@@ -139,23 +139,23 @@ namespace Ixnemex.ProductSupport.Data.Processing
                                         "TransformAsync(...) cancelled.", token));
                                 }
 
-                                if (coincidingValues.Id.StartsWith("___EVENT___"))
+                                if (coincidingValues.Name.StartsWith("___EVENT___"))
                                 {
                                     // Caches the derived name. For example, "___EVENT___:Defrost"
                                     // becomes "EVENT:Defrost", and an id with no colon becomes
                                     // "EVENT:Unknown".
-                                    var id = nameMap.GetValue(coincidingValues.Id);
+                                    var id = nameMap.GetValue(coincidingValues.Name);
                                     if (id is null)
                                     {
-                                        var x = coincidingValues.Id.Split(':');
+                                        var x = coincidingValues.Name.Split(':');
                                         id = $"EVENT:{(x.Length > 1 ? x[1] : "Unknown")}";
-                                        nameMap[coincidingValues.Id] = id;
+                                        nameMap[coincidingValues.Name] = id;
                                     }
 
                                     try
                                     {
-                                        var time = new DateTime(coincidingValues.Time.Ticks, DateTimeKind.Utc);
-                                        dataProvider.Append(id, new ParameterDataPoint(time, Convert.ToDouble(coincidingValues.Value)));
+                                        var time = new DateTime(coincidingValues.LoggedValue.Time.Ticks, DateTimeKind.Utc);
+                                        dataProvider.Append(id, new ParameterDataPoint(time, Convert.ToDouble(coincidingValues.LoggedValue.Value)));
 
                                         // On a reset event, current values are written 0.1 s
                                         // before the event, and then those parameters are set to
@@ -169,7 +169,7 @@ namespace Ixnemex.ProductSupport.Data.Processing
 
                                             // A little hack to see default values at the instance of reset event instead of drectly before the next event
                                             resetParameters
-                                                .Select(p => (p: p, time: (coincidingValues.Time - TimeSpan.FromSeconds(0.1)).Ticks))
+                                                .Select(p => (p: p, time: (coincidingValues.LoggedValue.Time - TimeSpan.FromSeconds(0.1)).Ticks))
                                                 .Iterate(x => dataProvider.Append(x.p.Id, new ParameterDataPoint(new DateTime(x.time, DateTimeKind.Utc), x.p.ActualValue is null ? double.NaN : x.p.ActualValue.Value)));
 
                                             // Setting a value to null fires PropertyChanged, which
@@ -182,19 +182,19 @@ namespace Ixnemex.ProductSupport.Data.Processing
                                         // ignored
                                     }
                                 }
-                                else if (coincidingValues.Id.StartsWith("___ALARM___") && coincidingValues.Value is DeviceLogAlarm dla)
+                                else if (coincidingValues.Name.StartsWith("___ALARM___") && coincidingValues.LoggedValue.Value is DeviceLogAlarm dla)
                                 {
                                     // Alarm set and clear states are both encoded into one numeric
                                     // series per alarm id.
                                     var alarmValue = AlarmHelper.EncodeAlarmValue(dla.Id, dla.Severity, dla.Set == true);
-                                    dataProvider.Append($"ALARM:{dla.Id}", new ParameterDataPoint(new DateTime(coincidingValues.Time.Ticks, DateTimeKind.Utc), alarmValue));
+                                    dataProvider.Append($"ALARM:{dla.Id}", new ParameterDataPoint(new DateTime(coincidingValues.LoggedValue.Time.Ticks, DateTimeKind.Utc), alarmValue));
                                 }
                                 else
                                 {
                                     // Values for ids with no matching register are dropped
                                     // silently.
-                                    var register = registersDictionary.GetValue(coincidingValues.Id);
-                                    register?.SetActualValue(coincidingValues.Value);
+                                    var register = registersDictionary.GetValue(coincidingValues.Name);
+                                    register?.SetActualValue(coincidingValues.LoggedValue.Value);
                                 }
                             }
                         }

@@ -22,7 +22,7 @@ namespace Ixnemex.ProductSupport.Model.Features
         /// Writes the given id and value pairs. The outcome is reported in the returned
         /// TransferResult.
         /// </summary>
-        Task<TransferResult> TransferValuesAsync(IEnumerable<(string Id, object Value)> writeSet, OperationProgress progress);
+        Task<TransferResult> TransferValuesAsync(IEnumerable<(string Id, object Content)> writeSet, OperationProgress progress);
         
         bool DefaultValuesAreDifferent();
 

@@ -14,10 +14,10 @@ namespace Ixnemex.ProductSupport.Model.Features
     /// </summary>
     public interface ILogicDeviceLogDecodeFeature : ILogicFeature
     {
-        Task<Result<LoggedData>> DecodeAsync(Stream stream, IProgress<int> progress, CancellationToken token = default);
+        Task<Result<ILoggedData>> DecodeAsync(Stream stream, IProgress<int> progress, CancellationToken token = default);
         /// <summary>
         /// Several decoded logs can be merged into one data provider.
         /// </summary>
-        Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<LoggedData> loggedDatas, CancellationToken cancellationToken = default);
+        Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<ILoggedData> loggedDatas, CancellationToken cancellationToken = default);
     }
 }

@@ -2,7 +2,7 @@ using Ixnemex.Comm;
 using Ixnemex.Comm.Core.Data;
 using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
-using Ixnemex.Comm.LeProt.LogicFeatures;
+// using Ixnemex.Comm.LeProt.LogicFeatures; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Common;
 using Ixnemex.Common.Collections;
 using Ixnemex.Common.Extensions;
@@ -97,7 +97,7 @@ namespace Ixnemex.ProductSupport.Model.Features
             // A pending setup configuration change means this transfer recommissions the device.
             // The filtered mode refuses outright, and the unfiltered mode is still refused while
             // the system runs.
-            if (_setupVariantManager.PendingSetupVariantChanges() == PendingSetupVariantChange.SetupConfiguration)
+            if (_setupVariantManager.PendingSetupVariantChanges() == PendingSetupVariantChange.PendingCommissionChange)
             {
                 if (transferMode == TransferMode.IfValuesChangedFilter)
                     return TransferResult.RequiresRecommissioning;
@@ -106,7 +106,7 @@ namespace Ixnemex.ProductSupport.Model.Features
                     return TransferResult.RecommissioningNotAllowedWhileSystemIsInOperation;
             }
 
-            var writeSets1 = _deviceHandling.GetUserValueTransferWriteSets(true);
+            var writeSets1 = _deviceHandling.GetUserValueTransferWriteSets(TransferHiddenOption.VisibleAndHidden);
             // The write sets are materialized once so that enumerating them twice in the
             // aggregation does not query the device handling twice.
             var writeSets2 = writeSets1.ToList();
@@ -117,7 +117,7 @@ namespace Ixnemex.ProductSupport.Model.Features
         public async Task<TransferResult> TransferDefaultValuesToDevice(TransferDefaultMode mode, OperationProgress progress)
         {
             var writeSets =
-                _deviceHandling.GetDefaultValueTransferWriteSets(mode == TransferDefaultMode.Full, null);
+                _deviceHandling.GetDefaultValueTransferWriteSets(mode == TransferDefaultMode.Full ? TransferHiddenOption.VisibleAndHidden : TransferHiddenOption.VisibleOnly, null);
 
             return await TransferWriteSetsAsync(writeSets, progress);
         }
@@ -176,7 +176,7 @@ namespace Ixnemex.ProductSupport.Model.Features
         public bool DefaultValuesAreDifferent()
         {
             // Full default sets are compared; any non-empty set means at least one value differs.
-            var writeSets = _deviceHandling.GetDefaultValueTransferWriteSets(true, null);
+            var writeSets = _deviceHandling.GetDefaultValueTransferWriteSets(TransferHiddenOption.VisibleAndHidden, null);
             return writeSets?.Any(ws => ws.Any()) == true;
         }
 

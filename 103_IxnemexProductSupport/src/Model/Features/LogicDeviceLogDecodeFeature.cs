@@ -23,13 +23,13 @@ namespace Ixnemex.ProductSupport.Model.Features
     /// Exceptions from decoding are turned into an error Result instead of being thrown to the
     /// caller.
     /// </summary>
-    public async Task<Common.Functional.Result<LoggedData>> DecodeAsync(Stream stream, IProgress<int> progress, System.Threading.CancellationToken token = default)
+    public async Task<Common.Functional.Result<ILoggedData>> DecodeAsync(Stream stream, IProgress<int> progress, System.Threading.CancellationToken token = default)
     {
       // A fresh helper is created on every call, so no decode state is shared between calls.
       var dlHelper = new DeviceLogHelper(_deviceLogExPoint);
       try
       {
-        return Common.Functional.F.Ok(await dlHelper.DecodeAsync(stream, progress, token));
+        return Common.Functional.F.Ok(await dlHelper.DecodeAsync(Ixnemex.IO.DevicelogFile.Create(stream), progress, token));
       }
       catch (Exception e) { return Common.Functional.F.Error(e); }
     }
@@ -44,7 +44,7 @@ namespace Ixnemex.ProductSupport.Model.Features
     /// here.
     /// </summary>
     public Task<Common.Functional.Result<IParameterDataProvider>> TransformAsync(
-      IEnumerable<LoggedData> loggedDatas, System.Threading.CancellationToken token = default) =>
+      IEnumerable<ILoggedData> loggedDatas, System.Threading.CancellationToken token = default) =>
       _transformAsync(loggedDatas, token);
   }
 }

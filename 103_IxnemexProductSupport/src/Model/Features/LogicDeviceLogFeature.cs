@@ -3,7 +3,7 @@ using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Common.Functional;
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Datalog;
+// using Ixnemex.Device.Datalog; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.IO;
 using System;

@@ -13,7 +13,7 @@ namespace Ixnemex.ProductSupport.Model.Features
     /// <param name="loggedDatas">Will be given to PackageManager.Inject</param>
     /// <param name="token">The cancellation token given to PackageManager.Inject</param>
     public delegate Task<Result<IParameterDataProvider>> TransformAsyncDelegate(
-        IEnumerable<LoggedData> loggedDatas,
+        IEnumerable<ILoggedData> loggedDatas,
         CancellationToken token = default
     );
 }

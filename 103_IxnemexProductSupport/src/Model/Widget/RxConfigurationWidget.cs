@@ -6,9 +6,9 @@ using System.Reactive.Disposables;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Functional;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Conversion;
+// using Ixnemex.Core.Models.Conversion; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Core.Models.Units;
-using Ixnemex.ProductSupport.Comm;
+// using Ixnemex.ProductSupport.Comm; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.ProductSupport.Model.Features;
 using Ixnemex.ProductSupport.Services;
 using Ixnemex.Comm.Core.Operation;
@@ -132,7 +132,7 @@ namespace Ixnemex.ProductSupport.Model.Widget
         }
 
         public Task<TransferResult> TransferValuesToDevice(
-            TransferMode transferMode = TransferMode.Normal,
+            TransferMode transferMode = TransferMode.IfValuesChangedFilter,
             OperationProgress progress = null)
         {
             // Without a configuration feature this completes at once with Failed instead of
@@ -143,7 +143,7 @@ namespace Ixnemex.ProductSupport.Model.Widget
         }
 
         public Task<TransferResult> TransferDefaultValuesToDevice(
-            TransferDefaultMode mode = TransferDefaultMode.Normal,
+            TransferDefaultMode mode = TransferDefaultMode.CommissioningOnly,
             OperationProgress progress = null)
         {
             return _configurationFeature.Match(

@@ -1,6 +1,6 @@
 using System.Collections.Immutable;
 using System.Linq;
-using Ixnemex.ProductSupport.Model.Widget.Presentation;
+// using Ixnemex.ProductSupport.Model.Widget.Presentation; (namespace declared nowhere in the suite; nothing from it is used)
 
 namespace Ixnemex.ProductSupport.Model.Widget
 {

@@ -1,0 +1,43 @@
+using System;
+using Ixnemex.Cloud.Core.Models;
+using Ixnemex.Cloud.Core.Protobuf;
+using Ixnemex.Core.Models;
+using Xunit;
+
+namespace Best.Tests.CloudCore
+{
+    public class CoreModelsSerializerTests
+    {
+        [Fact]
+        public void Cloud_value_round_trips_as_its_cache_object()
+        {
+            var serializer = new CoreModelsSerializer();
+            var stamp = new DateTimeOffset(2020, 5, 1, 12, 0, 0, TimeSpan.Zero);
+
+            ValueParam bytes = serializer.Serialize(new Value("TEMP", 21.5, stamp));
+            var copy = Assert.IsType<Value>(serializer.Deserialize(bytes));
+
+            Assert.Equal("TEMP", copy.Id);
+            Assert.Equal(21.5, (double)copy.Content);
+            Assert.Equal(stamp, copy.TSOffset);
+        }
+
+        [Fact]
+        public void Models_round_trip_through_their_surrogates()
+        {
+            var serializer = new CoreModelsSerializer();
+            var alarm = new GenericAlarm("A1") { IsActive = true, AlarmId = "17", AlarmTypeId = 4 };
+            var register = new RegisterNumeric("R1", "Pressure", 1, DataType.int16, 40001, null, 10, false, false, false, true,
+                true, false, -50, 50, 5, null, AddressType.HoldingRegister) { ActualValue = 12.5 };
+
+            var alarmCopy = serializer.DeepClone(alarm);
+            var registerCopy = Assert.IsType<RegisterNumeric>(serializer.DeepClone<Register>(register));
+
+            Assert.NotSame(alarm, alarmCopy);
+            Assert.Equal(("A1", true, "17", (int?)4), (alarmCopy.Id, alarmCopy.IsActive, alarmCopy.AlarmId, alarmCopy.AlarmTypeId));
+            Assert.Equal(("R1", 40001, AddressType.HoldingRegister, 10.0), (registerCopy.Id, registerCopy.Address, registerCopy.AddressType, registerCopy.ScalingFactor));
+            Assert.True(registerCopy.CommissioningRegister);
+            Assert.Equal((-50.0, 50.0, 5.0, 12.5), (registerCopy.DeviceMinValue, registerCopy.DeviceMaxValue, registerCopy.DeviceDefaultValue, registerCopy.ActualValue));
+        }
+    }
+}
