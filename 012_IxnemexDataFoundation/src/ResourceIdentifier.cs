@@ -9,6 +9,26 @@ namespace Ixnemex.DataFoundation
         Firmware,
         LeLoc,
         Modbus,
-        ReleaseNote
+        ReleaseNote,
+
+        // Folder names the product packages use; each reaches the archive as its own name.
+        Leloc,
+        ReleaseNotes,
+        ReleaseNotesPdf,
+        Images,
+        Choices,
+        Lelocs,
+        Firmwares,
+        FirmwareRelease,
+        Devicelog,
+        DevicelogDecoder,
+        DeviceLogDecode,
+        DeviceMetaData,
+        ModbusDocumentation,
+        ModbusRegisterList,
+        Parameters,
+        Localization,
+        Specifics,
+        KsiDataFile
     }
 }

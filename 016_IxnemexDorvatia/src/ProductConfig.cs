@@ -53,7 +53,7 @@ namespace Ixnemex.Dorvatia
             // Matches a register node against an "addr:word" key built from its attributes.
             Func<XPathNavigator, string, bool> isRegisterId = (r, s) => $"{r.GetAttribute("addr", String.Empty)}:{r.GetAttribute("word", String.Empty)}".Equals(s);
 
-            LelocDataProvider xml = new LelocDataProvider(xmlReader, keepTextIds: keepTextIds, applications: applications, resources: new[] { Ixnemex.Common.Properties.Resources.ResourceManager })
+            LelocDataProvider xml = new LelocDataProvider(xmlReader, keepTextIds, applications, Ixnemex.Common.Properties.Resources.ResourceManager)
             {
                 ExpertParameterFlagRequired = false,
                 IsNotUsedFunc = r => r.GetAttribute("plausibilitycheck", String.Empty) == "false",
@@ -70,15 +70,16 @@ namespace Ixnemex.Dorvatia
             // SetupId is passed as 1 here, not the setupId argument.
             LelocProductConfig db = new LelocProductConfig(
                 $"Ixnemex.Dorvatia.Configuration.LELOC.xml",
-                xml: xml,
-                forcedLanguageId: forcedLanguageId,
-                SetupId: 1,
-                GetProductType: () => Ixnemex.Core.Properties.Resources.ProductTypeCondensingUnit,
-                GetProductBaseName: GetParameterUserText,
-                GetModelName: GetParameterDescription,
-                setupVariantGenerationService: setupVariantGenerationService,
-                keepTextIds: keepTextIds,
-                SerialNumberComparerDelegate: (s1, s2) => SerialNumber.Compare(s1, s2, false))
+                xml,
+                forcedLanguageId,
+                1,
+                () => Ixnemex.Core.Properties.Resources.ProductTypeCondensingUnit,
+                GetParameterUserText,
+                GetParameterDescription,
+                null,
+                setupVariantGenerationService,
+                keepTextIds,
+                (s1, s2) => SerialNumber.Compare(s1, s2, false))
             { OverviewConfiguration = overviewConfiguration };
 
             Parameter[] parameters;
@@ -113,7 +114,7 @@ namespace Ixnemex.Dorvatia
             // Ids that are missing or not numeric are filtered out; each remaining parameter gets
             // its differences compared with a 130 second date-time tolerance.
             new[] { "xf1_0099", "xf2_0099" }.Select(x => db.Parameters.GetValue(x) as ParameterNumeric).Where(x => x is ParameterNumeric).ToList().ForEach(x => x.CustomParameterDifferencesFunction =
-                y => y.UpdateDifferencesDateTime(TimeSpan.FromSeconds(130).Ticks));
+                y => ((ParameterNumeric)y).UpdateDifferencesDateTime(TimeSpan.FromSeconds(130).Ticks));
             #endregion
             // These two parameters are never copied between configurations.
             db.ParametersExcludedForCopy = new string[] {
@@ -181,7 +182,7 @@ namespace Ixnemex.Dorvatia
         {
             #region compressor status
             // Read as a 32-bit value from addr 10, word 101, in a group marked as not used.
-            ParameterNumeric ppCompressorStatus = new ParameterNumeric(id: CompressorStatus.ID_FOR_UPDATE_PROPERTIES, groupId: LelocUtilityConsts.NotUsedGroupId, GetIndexFunc: null, enumerationType: CompressorStatus.CreateEnumType(), descriptionFormat: "{0}", GetTextIdsDelegate: null, GetValueFunc: null, unit: null, addr: 10, word: 101, uint32: true);
+            ParameterNumeric ppCompressorStatus = new ParameterNumeric(CompressorStatus.ID_FOR_UPDATE_PROPERTIES, CompressorStatus.ID_FOR_UPDATE_PROPERTIES, null, CompressorStatus.CreateEnumType(), null, null, null, null, 0, 0, true);
             db.Parameters.Add(ppCompressorStatus.Id, ppCompressorStatus);
             #endregion
         }

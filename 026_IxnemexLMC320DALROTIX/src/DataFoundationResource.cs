@@ -33,7 +33,7 @@ namespace Ixnemex.LMC320DALROTIX
     /// </summary>
     public Stream FirmwareResourceStream(string version)
     {
-      return this.GetResource(ResourceIdentifier.Firmware, version, fileName: Firmware320Id);
+      return this.GetResource(ResourceIdentifier.Firmware, version, null, Firmware320Id);
     }
 
     public Stream ReleaseNotesResourceStream(string version, string preferredLanguage)

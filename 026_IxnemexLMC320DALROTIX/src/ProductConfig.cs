@@ -98,7 +98,7 @@ namespace Ixnemex.LMC320DALROTIX
       View[] views = null;
       // Parameters and views must be built before the registry is filled, since the mappings and
       // alarm types below read from them.
-      productConfig.GetParametersAndViews(ref parameters, ref views);
+      productConfig.GetParametersAndViews(out parameters, out views);
 
       // SupportedApplications is only written when a filter is given; otherwise any existing value
       // is left untouched.

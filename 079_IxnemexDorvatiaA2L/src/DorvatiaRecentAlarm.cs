@@ -14,6 +14,15 @@ namespace Ixnemex.DorvatiaA2L {
         string prevAlarmDates;
         string prevAlarmTimes;
 
+        public DorvatiaRecentAlarm(ParameterNumeric alarmIds, ParameterNumeric alarmDates, ParameterNumeric alarmTimes, System.Collections.Generic.IDictionary<int, AlarmType> alarmTypeDictionary)
+            : base(new Parameter[] { alarmIds, alarmDates, alarmTimes }, alarmTypeDictionary) {
+            this.alarmIds = alarmIds;
+            this.alarmDates = alarmDates;
+            this.alarmTimes = alarmTimes;
+            // Empty until the first update, which then reads all three registers.
+            prevAlarmIds = prevAlarmDates = prevAlarmTimes = string.Empty;
+        }
+
         public override void Update() {
             // Reloads only when one of the three registers changed, so the alarm is not rebuilt on
             // every poll.

@@ -10,6 +10,9 @@ namespace Ixnemex.Datalog
 		this.Value = value;
 		this.AdditionalData = additional;}
 
+		/// <summary>No event: the decoder logs nothing for it (it skips a null event).</summary>
+		public static readonly DeviceLogEvent Empty = null;
+
 		public bool Active { get; set; }
 		public object Value { get; }
 		public AdditionalData AdditionalData { get; }

@@ -6,6 +6,7 @@ namespace Ixnemex.Datalog
     public enum DeviceLogType
     {
         Type1,
-        Type2
+        Type2,
+        Text
     }
 }

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Resources;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Core.Models;
+using Ixnemex.DorvatiaA2L.Alarms;
 
 namespace Ixnemex.Dorvatia.Alarms
 {

@@ -15,8 +15,8 @@ using Ixnemex.Mapping.Models;
 /// MapRegisterValueNumericDirect. The "BEST" tag in the identity attribute repeats the class name
 /// prefix.
 /// </summary>
-[MappingLibraryIdentity("77903fd9a197605fbb0ca514400ff5d828412a12", default(CodeGenTime), new[] { "BEST" })]
-public class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
+// (identity declared once, on the half with the constructor) [MappingLibraryIdentity("77903fd9a197605fbb0ca514400ff5d828412a12", default(CodeGenTime), new[] { "BEST" })]
+public partial class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
 {
 
     // The register key "Dorvatia.8192" and the parameter key "_USER2.Dorvatia.8192" share the number

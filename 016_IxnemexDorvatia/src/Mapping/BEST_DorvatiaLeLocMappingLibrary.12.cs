@@ -1,8 +1,8 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Math;
+// using Ixnemex.Core.Math;
 using Ixnemex.DataFoundation;
-using Ixnemex.DataFoundation.Common;
+// using Ixnemex.DataFoundation.Common;
 using Ixnemex.Dorvatia;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

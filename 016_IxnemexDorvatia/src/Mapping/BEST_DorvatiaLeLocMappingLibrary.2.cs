@@ -3,7 +3,7 @@ using Ixnemex.DataFoundation;
 using Ixnemex.Leloc;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Mapping.Helpers;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -6,9 +6,9 @@ namespace Ixnemex.Dorvatia.Mapping {
     /// generation mode and the "BEST" tag. Leave the string as it stands; tooling that matches on
     /// it may stop recognising the library if it is altered.
     /// </summary>
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("77903fd9a197605fbb0ca514400ff5d828412a12", Ixnemex.Mapping.Mapping.CodeGenTime.AtDesignTime, new string[] {
-            "BEST"})]
-    public class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary {
+    // (identity declared once, on the half with the constructor) [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("77903fd9a197605fbb0ca514400ff5d828412a12", Ixnemex.Mapping.Mapping.CodeGenTime.AtDesignTime, new string[] {
+//            "BEST"})]
+    public partial class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary {
         
         // Every entry follows one pattern, and three strings must agree. The register named in
         // MappingRegisterDependencyAttribute, the suffix of the "_USER.Dorvatia.N" mapping

@@ -1,6 +1,6 @@
 namespace Ixnemex.Dorvatia.Mapping
 {
-    using Ixnemex.Datalog.Logging;
+    // using Ixnemex.Datalog.Logging;
     using Ixnemex.Datalog;
     using Ixnemex.Shared;
     using Ixnemex.Core;

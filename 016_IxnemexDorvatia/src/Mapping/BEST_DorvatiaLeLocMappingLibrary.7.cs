@@ -2,10 +2,10 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Dorvatia.Mapping;
-using Ixnemex.Dorvatia.Mapping.Extension;
-using IxnemexUnicvalLeLocMethods.Methods;
-using Ixnemex.Modifications;
-using Ixnemex.Core.Shared;
+// using Ixnemex.Dorvatia.Mapping.Extension;
+// using IxnemexUnicvalLeLocMethods.Methods;
+// using Ixnemex.Modifications;
+// using Ixnemex.Core.Shared;
 using Ixnemex.Core;
 
 namespace Ixnemex.Dorvatia.Mapping

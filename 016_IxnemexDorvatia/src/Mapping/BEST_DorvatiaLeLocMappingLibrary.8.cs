@@ -1,34 +1,34 @@
 #region using
 
-using Ixnemex.ALARMS;
+// using Ixnemex.ALARMS;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.CoreLib;
-using Ixnemex.DataFoundation.POCO;
-using Ixnemex.DataLog;
-using Ixnemex.DataLog.Models;
-using Ixnemex.DataLog.View;
+// using Ixnemex.CoreLib;
+// using Ixnemex.DataFoundation.POCO;
+// using Ixnemex.DataLog;
+// using Ixnemex.DataLog.Models;
+// using Ixnemex.DataLog.View;
 using Ixnemex.Leloc;
-using Ixnemex.Mapping.Interface;
-using Ixnemex.Mapping.MappingEngine;
-using Ixnemex.Models.POCO.DataFoundation;
+// using Ixnemex.Mapping.Interface;
+// using Ixnemex.Mapping.MappingEngine;
+// using Ixnemex.Models.POCO.DataFoundation;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Models.POCO;
-using Ixnemex.ALARMS.Helper;
-using Ixnemex.ALARMS.Logic;
+// using Ixnemex.Models.POCO;
+// using Ixnemex.ALARMS.Helper;
+// using Ixnemex.ALARMS.Logic;
 using Ixnemex.Common;
-using Ixnemex.DataCollect.Logic;
-using Ixnemex.DataCollect.Model;
-using Ixnemex.DataCollect.DLL;
-using Ixnemex.DataCollect.DLL.Interfaces;
+// using Ixnemex.DataCollect.Logic;
+// using Ixnemex.DataCollect.Model;
+// using Ixnemex.DataCollect.DLL;
+// using Ixnemex.DataCollect.DLL.Interfaces;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.TORDALIO.Config;
-using Ixnemex.Shared.TORDALIO.Interface;
+// using Ixnemex.Shared.TORDALIO.Config;
+// using Ixnemex.Shared.TORDALIO.Interface;
 using Newtonsoft.Json;
-using Ixnemex.Shared.TORDALIO.MIDDLEWARE_SERVICES;
-using Ixnemex.Shared.TORDALIO.BusinessLogic.Interfaces;
-using BusinessLayer.Interfaces;
-using BusinessLayer.BusinessLogic;
+// using Ixnemex.Shared.TORDALIO.MIDDLEWARE_SERVICES;
+// using Ixnemex.Shared.TORDALIO.BusinessLogic.Interfaces;
+// using BusinessLayer.Interfaces;
+// using BusinessLayer.BusinessLogic;
 
 #endregion
 

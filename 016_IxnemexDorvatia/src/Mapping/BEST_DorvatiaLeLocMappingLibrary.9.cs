@@ -1,4 +1,4 @@
-using Ixnemex.Leloc.Mapping;
+// using Ixnemex.Leloc.Mapping;
 using System;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

@@ -1,6 +1,6 @@
 using System;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.DataModels;
+// using Ixnemex.Datalog.DataModels;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System.Linq;
@@ -17,7 +17,7 @@ namespace Ixnemex.Dorvatia.Mapping
         , CodeGenTime.Runtime
         , new[] { "BEST" }
     )]
-    public class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
+    public partial class BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
     {
         // The property, register and parameter sources are passed to the base class. This class
         // only reads them through Register and Parameter.
@@ -336,7 +336,7 @@ namespace Ixnemex.Dorvatia.Mapping
         #region MapParameter_ from direct register
         [ParameterMapping("_USER.Dorvatia.16385", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.16385", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.16385", ItemProperty.ActiveProcess)]
         public double NumericDirectValue() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.16385")));
 
         // Each direct mapping passes one register value straight through as the parameter of the
@@ -344,44 +344,44 @@ namespace Ixnemex.Dorvatia.Mapping
         // the mapping to that register's process state.
         [ParameterMapping("_USER.Dorvatia.16384", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.16384", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.16384", ItemProperty.ActiveProcess)]
         public double NumericDirectValueB() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.16384")));
 
         // 16443 is passed straight through here, and EvapLowerThanColdTemp reads this parameter as
         // its control mode.
         [ParameterMapping("_USER.Dorvatia.16443", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.16443", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.16443", ItemProperty.ActiveProcess)]
         public double NumericDirectValueC() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.16443")));
 
         [ParameterMapping("_USER.Dorvatia.16467", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.16467", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.16467", ItemProperty.ActiveProcess)]
         public double NumericDirectValueD() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.16467")));
 
         [ParameterMapping("_USER.Dorvatia.9051", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.9051", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.9051", ItemProperty.ActiveProcess)]
         public double NumericDirectValueE() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.9051")));
 
         [ParameterMapping("_USER.Dorvatia.9052", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.9052", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.9052", ItemProperty.ActiveProcess)]
         public double NumericDirectValueF() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.9052")));
 
         [ParameterMapping("_USER.Dorvatia.9053", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.9053", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.9053", ItemProperty.ActiveProcess)]
         public double NumericDirectValueG() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.9053")));
 
         [ParameterMapping("_USER.Dorvatia.9049", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.9049", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.9049", ItemProperty.ActiveProcess)]
         public double NumericDirectValueH() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.9049")));
 
         [ParameterMapping("_USER.Dorvatia.9050", MappingAttrFlags.Direct, null, new[] { ItemProperty.Default, ItemProperty.Actual, ItemProperty.User, ItemProperty.Minimum, ItemProperty.Maximum, ItemProperty.Unit, ItemProperty.Validity })]
         [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
-        [MappingRegisterDependency("Dorvatia.9050", forItemProp: ItemProperty.ActiveProcess)]
+        [MappingRegisterDependency("Dorvatia.9050", ItemProperty.ActiveProcess)]
         public double NumericDirectValueI() => this.ToDouble(this.MapParameterValueNumericDirect(Register.Get("Dorvatia.9050")));
 
         #endregion //MapParameter_ from direct register

@@ -7,10 +7,10 @@ namespace Ixnemex.Dorvatia.Mapping
     /// The string array lists "SOLDETIX" and "BEST" as the identifiers this library is registered under.
     /// The first argument is an opaque identity value. Keep both as they are.
     /// </summary>
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("77903fd9a197605fbb0ca514400ff5d828412a12", Ixnemex.Mapping.Mapping.CodeGenTime.DevelopmentTime, new string[] {
-    "SOLDETIX",
-    "BEST"})]
-    public class SOLDETIX_BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
+    // (identity declared once, on the half with the constructor) [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("77903fd9a197605fbb0ca514400ff5d828412a12", Ixnemex.Mapping.Mapping.CodeGenTime.DevelopmentTime, new string[] {
+//    "SOLDETIX",
+//    "BEST"})]
+    public partial class SOLDETIX_BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary
     {
         // Each ParameterMapping attribute names the user parameter a method produces. Each
         // MappingRegisterDependency attribute must name every register the method body reads, so

@@ -1,7 +1,7 @@
 using System.Timers;
-using Ixnemex.DataFoundation.Services;
-using Ixnemex.DataFoundation.Service;
-using Ixnemex.Leloc.Service;
+// using Ixnemex.DataFoundation.Services;
+// using Ixnemex.DataFoundation.Service;
+// using Ixnemex.Leloc.Service;
 using Ixnemex.Dorvatia.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

@@ -3,12 +3,12 @@ using Ixnemex;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Interfaces;
-using Ixnemex.Mapping.LeLoc;
+// using Ixnemex.Mapping.Interfaces;
+// using Ixnemex.Mapping.LeLoc;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.TORDALIO.Constants;
-using Ixnemex.Shared.TORDALIO.Constants.SourceIds;
+// using Ixnemex.Shared.TORDALIO.Constants;
+// using Ixnemex.Shared.TORDALIO.Constants.SourceIds;
 
 namespace Ixnemex.Dorvatia.Mapping
 {

@@ -2,22 +2,22 @@ namespace Ixnemex.Dorvatia.Mapping
 {
    using Ixnemex.Mapping.Mapping;
    using Ixnemex.Mapping.Models;
-   using Ixnemex.Mapping.Constants;
+   // using Ixnemex.Mapping.Constants;
    using Ixnemex.Core.Mapping;
    using Ixnemex.Alarms;
-   using Ixnemex.Mapping.Context;
-   using Ixnemex.Mapping.Models.Base;
+   // using Ixnemex.Mapping.Context;
+   // using Ixnemex.Mapping.Models.Base;
    using Ixnemex.Datalog;
-   using Ixnemex.Common.Constants;
-   using Ixnemex.Common.Models;
-   using Ixnemex.DataFoundation.Constants;
-   using Ixnemex.DataFoundation.Models;
+   // using Ixnemex.Common.Constants;
+   // using Ixnemex.Common.Models;
+   // using Ixnemex.DataFoundation.Constants;
+   // using Ixnemex.DataFoundation.Models;
    using Ixnemex.Core;
-   using Ixnemex.Mapping.Models.TLLMeasurement;
-   using Ixnemex.Mapping.Models.DataExchange;
-   using Ixnemex.Mapping.Models.ImportCSV;
-   using Ixnemex.Shared.TORDALIO.Mapping;
-   using static Ixnemex.Shared.TORDALIO.Mapping.TORDALIO_MappingLibrary;
+   // using Ixnemex.Mapping.Models.TLLMeasurement;
+   // using Ixnemex.Mapping.Models.DataExchange;
+   // using Ixnemex.Mapping.Models.ImportCSV;
+   // using Ixnemex.Shared.TORDALIO.Mapping;
+   // using static Ixnemex.Shared.TORDALIO.Mapping.TORDALIO_MappingLibrary;
    using static Ixnemex.Dorvatia.Mapping.DORVATIA_MappingLibrary;
 
    public partial class SOLDETIX_BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary

@@ -13,7 +13,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// and the value actually read refer to different parameters.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.EvapTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8966", MappingAttrFlags.ReadOnly)]
         public double MapEvaporatorTemperature()
         {
@@ -26,7 +26,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// of the suction gas parameter appears there.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.SuctGasTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8961", MappingAttrFlags.ReadOnly)]
         public double MapSuctGasTemperature()
         {
@@ -39,7 +39,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// spellings onto different registers.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.SuctionGasTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8961", MappingAttrFlags.ReadOnly)]
         public double MapSuctionGasTemperature()
         {
@@ -51,7 +51,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// SOLDETIX.TempAux. Both parameters lead to this one register.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.ColdStoreTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8965", MappingAttrFlags.ReadOnly)]
         public double MapColdStoreTemperature()
         {
@@ -64,7 +64,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// that parameter's name.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.AmbientTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8964", MappingAttrFlags.ReadOnly)]
         public double MapAmbientTemperature()
         {
@@ -72,7 +72,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("SOLDETIX.CondTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8967", MappingAttrFlags.ReadOnly)]
         public double MapCondenserTemperature()
         {
@@ -80,7 +80,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("SOLDETIX.OilDiscGasTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8963", MappingAttrFlags.ReadOnly)]
         public double MapOilDischargeGasTemperature()
         {
@@ -93,7 +93,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// converts the value.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.ComprRunTime", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9016", MappingAttrFlags.ReadOnly)]
         public double MapCompressorRunTime()
         {
@@ -105,7 +105,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// register numbers paired if either one is renumbered.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.Fan1Speed", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8450", MappingAttrFlags.ReadOnly)]
         public double MapFan1Speed()
         {
@@ -113,7 +113,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("SOLDETIX.Fan2Speed", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8451", MappingAttrFlags.ReadOnly)]
         public double MapFan2Speed()
         {
@@ -125,7 +125,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// of SOLDETIX.ColdStoreTemp.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.TempAux", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8965", MappingAttrFlags.ReadOnly)]
         public double MapAuxiliaryTemperature()
         {
@@ -138,7 +138,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// MapAmbientTemperature.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.AbientTemp", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8964", MappingAttrFlags.ReadOnly)]
         public double MapAbientTemperature()
         {
@@ -151,7 +151,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// same numeric path as the readings.
         /// </summary>
         [MappingParameterDependency("SOLDETIX.SolinoidValveStatus", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.8529", MappingAttrFlags.ReadOnly)]
         public double MapSolenoidValveStatus()
         {
@@ -159,7 +159,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("SOLDETIX.FirmwareVersion", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16521", MappingAttrFlags.ReadOnly)]
         public double MapFirmwareVersion()
         {
@@ -173,7 +173,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// the same number: the dependency, Get, DisplayFormat and the register string.
         /// </summary>
         [MappingParameterDependency("_USER.Dorvatia.16385", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16385", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16385()
         {
@@ -181,7 +181,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16384", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16384", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16384()
         {
@@ -189,7 +189,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16443", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16443", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16443()
         {
@@ -197,7 +197,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16467", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16467", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16467()
         {
@@ -209,7 +209,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// the parameter name and the register string.
         /// </summary>
         [MappingParameterDependency("_USER.Dorvatia.9051", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9051", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter9051()
         {
@@ -217,7 +217,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.9052", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9052", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter9052()
         {
@@ -225,7 +225,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.9053", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9053", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter9053()
         {
@@ -233,7 +233,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.9049", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9049", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter9049()
         {
@@ -241,7 +241,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.9050", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.9050", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter9050()
         {
@@ -249,7 +249,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16386", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16386", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16386()
         {
@@ -257,7 +257,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16424", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16424", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16424()
         {
@@ -265,7 +265,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16425", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16425", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16425()
         {
@@ -273,7 +273,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16525", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16525", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16525()
         {
@@ -281,7 +281,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16388", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16388", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16388()
         {
@@ -289,7 +289,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16393", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16393", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16393()
         {
@@ -297,7 +297,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16390", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16390", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16390()
         {
@@ -305,7 +305,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16391", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16391", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16391()
         {
@@ -313,7 +313,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16428", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16428", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16428()
         {
@@ -321,7 +321,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16429", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16429", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16429()
         {
@@ -329,7 +329,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16498", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16498", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16498()
         {
@@ -337,7 +337,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16407", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16407", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16407()
         {
@@ -345,7 +345,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16420", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16420", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16420()
         {
@@ -353,7 +353,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16408", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16408", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16408()
         {
@@ -361,7 +361,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16426", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16426", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16426()
         {
@@ -369,7 +369,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16427", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16427", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16427()
         {
@@ -377,7 +377,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16401", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16401", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16401()
         {
@@ -385,7 +385,7 @@ namespace Ixnemex.Dorvatia.Mapping
         }
 
         [MappingParameterDependency("_USER.Dorvatia.16399", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16399", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16399()
         {
@@ -397,7 +397,7 @@ namespace Ixnemex.Dorvatia.Mapping
         /// readable but offers no way to write a value back to the parameter.
         /// </summary>
         [MappingParameterDependency("_USER.Dorvatia.16513", new ItemProperty[] { ItemProperty.Value })]
-        [MappingHelperMethodDependency(new string[] { "MapRegisterValueNumericDirect" })]
+        [MappingHelperMethodDependency("MapRegisterValueNumericDirect")]
         [RegisterMapping("Dorvatia.16513", MappingAttrFlags.ReadOnly)]
         public double MapUserParameter16513()
         {

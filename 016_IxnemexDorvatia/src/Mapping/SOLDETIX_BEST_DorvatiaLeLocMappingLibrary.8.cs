@@ -1,9 +1,9 @@
 namespace Ixnemex.Dorvatia.Mapping
 {
-    using Ixnemex.Core.Interface.Device.OnlineView;
+    // using Ixnemex.Core.Interface.Device.OnlineView;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Mapping.Mapping;
-    using Ixnemex.Mapping.Mapping.Functions;
+    // using Ixnemex.Mapping.Mapping.Functions;
     using Ixnemex.Mapping.Models;
 
     public partial class SOLDETIX_BEST_DorvatiaLeLocMappingLibrary : DORVATIA_MappingLibrary

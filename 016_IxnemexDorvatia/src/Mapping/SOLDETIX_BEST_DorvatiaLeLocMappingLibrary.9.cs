@@ -1,22 +1,22 @@
-using Ixnemex.Compression;
+// using Ixnemex.Compression;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Domain;
+// using Ixnemex.Core.Mapping.Domain;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Converts;
+// using Ixnemex.Mapping.Converts;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Additions;
-using Ixnemex.Logger;
-using Ixnemex.Core.Mapping.IxneMexLib;
+// using Ixnemex.Mapping.Additions;
+// using Ixnemex.Logger;
+// using Ixnemex.Core.Mapping.IxneMexLib;
 using System;
-using static Ixnemex.Core.Extensions.Object.Extensions.ObjectExtensions;
-using static Ixnemex.Core.Extensions.Array.Extensions.ArrayExtensions;
-using static Ixnemex.Mapping.Additions.Helper;
-using static Ixnemex.Mapping.Additions.IpAddress;
-using static Ixnemex.Core.Extensions.Node.Extensions.NodeExtensions;
-using static Ixnemex.Core.Extensions.String.Extensions.StringExtensions;
-using static Ixnemex.Core.Keys;
+// using static Ixnemex.Core.Extensions.Object.Extensions.ObjectExtensions;
+// using static Ixnemex.Core.Extensions.Array.Extensions.ArrayExtensions;
+// using static Ixnemex.Mapping.Additions.Helper;
+// using static Ixnemex.Mapping.Additions.IpAddress;
+// using static Ixnemex.Core.Extensions.Node.Extensions.NodeExtensions;
+// using static Ixnemex.Core.Extensions.String.Extensions.StringExtensions;
+// using static Ixnemex.Core.Keys;
 namespace Ixnemex.Dorvatia.Mapping
 {
     /// <summary>

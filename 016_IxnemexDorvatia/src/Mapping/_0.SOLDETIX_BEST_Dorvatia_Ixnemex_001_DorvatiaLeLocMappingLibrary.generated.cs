@@ -1,10 +1,10 @@
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
-using Ixnemex.Leloc.Core.Base;
+// using Ixnemex.Leloc.Core.Base;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.DataFoundation;
-using Ixnemex.DataFoundation.Helpers;
+// using Ixnemex.DataFoundation.Helpers;
 
 namespace Ixnemex.Dorvatia.Mapping
 {

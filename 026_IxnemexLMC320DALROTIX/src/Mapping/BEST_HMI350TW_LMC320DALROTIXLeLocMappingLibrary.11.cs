@@ -1,7 +1,7 @@
 namespace Ixnemex.LMC320DALROTIX.Mapping {
     using Ixnemex.Core.Mapping;
     using Ixnemex.Datalog;
-    using Ixnemex.DevicelogDecoder;
+    // using Ixnemex.DevicelogDecoder;
     using Ixnemex.Mapping;
     using Ixnemex.Mapping.Mapping;
 

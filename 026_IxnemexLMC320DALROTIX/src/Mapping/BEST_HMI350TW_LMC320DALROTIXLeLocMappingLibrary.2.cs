@@ -1,4 +1,4 @@
-using Ixnemex.Core.Enums;
+// using Ixnemex.Core.Enums;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

@@ -1,9 +1,9 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.DomainObjects.LoadData;
+// using Ixnemex.Mapping.DomainObjects.LoadData;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Variables;
-using Ixnemex.Mapping.Extensions;
+// using Ixnemex.Mapping.Variables;
+// using Ixnemex.Mapping.Extensions;
 
 namespace Ixnemex.LMC320DALROTIX.Mapping
 {
@@ -12,8 +12,8 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
     /// CodeGenTime.Never and the two trailing strings pin the library to its device pairing, so
     /// derived classes and lookups by this identity depend on them being unchanged.
     /// </summary>
-    [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Never, "BEST", "HMI350TW")]
-    public class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Never, "BEST", "HMI350TW")]
+    public partial class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
     {
         #region Misc parameters
 
@@ -24,7 +24,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// MappingHelperMethodDependency must be the helper the body calls. If an attribute and the
         /// body drift apart, the declared dependencies no longer describe what the method reads.
         /// </summary>
-        [ParameterMapping("_GRAPH.Output.Compressor1", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.Output.Compressor1", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Output.Compressor1", ItemProperty.Value)]
         public double MapCompressor1Output2()
@@ -39,7 +39,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// not in the matching _USER or _GRAPH entry would give the two views of one register
         /// different access.
         /// </summary>
-        [ParameterMapping("_GRAPH.Output.Compressor2", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.Output.Compressor2", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Output.Compressor2", ItemProperty.Value)]
         public double MapCompressor2Output2()
@@ -54,7 +54,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// helper. Keep both in step when the register name or conversion changes, or the graph and
         /// the user screen will show different values for one reading.
         /// </summary>
-        [ParameterMapping("_GRAPH.EEVCtrl.SuperHeatAct", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.EEVCtrl.SuperHeatAct", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.SuperHeatAct", ItemProperty.Value)]
         public double MapGraphSuperHeatActual()
@@ -64,7 +64,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion Graph
 
         #region Graph
-        [ParameterMapping("_GRAPH.EEVCtrl.Tdew", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.EEVCtrl.Tdew", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tdew", ItemProperty.Value)]
         public double MapGraphDewTemperature()
@@ -74,7 +74,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion Graph
 
         #region Graph
-        [ParameterMapping("_GRAPH.EEVCtrl.Tsuc", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.EEVCtrl.Tsuc", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tsuc", ItemProperty.Value)]
         public double MapGraphSuctionTemperature()
@@ -84,7 +84,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion Graph
 
         #region Graph
-        [ParameterMapping("_GRAPH.EEVCtrl.Tdis", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.EEVCtrl.Tdis", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tdis", ItemProperty.Value)]
         public double MapGraphDischargeTemperature()
@@ -94,7 +94,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion Graph
 
         #region Graph
-        [ParameterMapping("_GRAPH.EEVCtrl.EEVSetp", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.EEVCtrl.EEVSetp", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.EEVSetp", ItemProperty.Value)]
         public double MapGraphEevSetpoint()
@@ -108,7 +108,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// This is the user-screen twin of the _GRAPH.EEVCtrl.SuperHeatAct mapping and must read
         /// the same register.
         /// </summary>
-        [ParameterMapping("_USER.EEVCtrl.SuperHeatAct", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.EEVCtrl.SuperHeatAct", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.SuperHeatAct", ItemProperty.Value)]
         public double MapUserSuperHeatActual()
@@ -121,7 +121,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.EEVCtrl.Tdew.
         /// </summary>
-        [ParameterMapping("_USER.EEVCtrl.Tdew", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.EEVCtrl.Tdew", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tdew", ItemProperty.Value)]
         public double MapUserDewTemperature()
@@ -134,7 +134,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.EEVCtrl.Tsuc.
         /// </summary>
-        [ParameterMapping("_USER.EEVCtrl.Tsuc", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.EEVCtrl.Tsuc", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tsuc", ItemProperty.Value)]
         public double MapUserSuctionTemperature()
@@ -147,7 +147,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.EEVCtrl.Tdis.
         /// </summary>
-        [ParameterMapping("_USER.EEVCtrl.Tdis", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.EEVCtrl.Tdis", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.Tdis", ItemProperty.Value)]
         public double MapUserDischargeTemperature()
@@ -160,7 +160,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.EEVCtrl.EEVSetp.
         /// </summary>
-        [ParameterMapping("_USER.EEVCtrl.EEVSetp", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.EEVCtrl.EEVSetp", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.EEVSetp", ItemProperty.Value)]
         public double MapUserEevSetpoint()
@@ -174,7 +174,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// Only the region label differs from the other graph entries. The mapping itself is the
         /// same direct numeric read.
         /// </summary>
-        [ParameterMapping("_GRAPH.Pressure.Psuc", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.Pressure.Psuc", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Pressure.Psuc", ItemProperty.Value)]
         public double MapGraphSuctionPressure()
@@ -184,7 +184,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion Graph_IXNEMEX_Parameter
 
         #region Graph
-        [ParameterMapping("_GRAPH.Pressure.Pdis", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_GRAPH.Pressure.Pdis", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Pressure.Pdis", ItemProperty.Value)]
         public double MapGraphDischargePressure()
@@ -197,7 +197,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.Pressure.Psuc and must read the same register.
         /// </summary>
-        [ParameterMapping("_USER.Pressure.Psuc", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Pressure.Psuc", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Pressure.Psuc", ItemProperty.Value)]
         public double MapUserSuctionPressure()
@@ -210,7 +210,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// This is the user-screen twin of _GRAPH.Pressure.Pdis.
         /// </summary>
-        [ParameterMapping("_USER.Pressure.Pdis", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Pressure.Pdis", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Pressure.Pdis", ItemProperty.Value)]
         public double MapUserDischargePressure()
@@ -225,7 +225,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// path. Swapping either one to the numeric form would also require changing the dependency
         /// attribute and the double return type.
         /// </summary>
-        [ParameterMapping("_USER.Info.Serial", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Info.Serial", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("Info.Serial", ItemProperty.Value)]
         public string MapSerialNumber()
@@ -241,7 +241,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// The application version is kept as text, so version strings are passed through as read
         /// and never parsed into numbers.
         /// </summary>
-        [ParameterMapping("_USER.Info.AppVersion", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Info.AppVersion", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("Info.AppVersion", ItemProperty.Value)]
         public string MapAppVersion()
@@ -255,7 +255,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// This register is mapped as text, unlike the two update registers that follow, which use
         /// the numeric helper.
         /// </summary>
-        [ParameterMapping("_USER.Misc.HMI350SWVer", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Misc.HMI350SWVer", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("Misc.HMI350SWVer", ItemProperty.Value)]
         public string MapHmiSoftwareVersion()
@@ -269,7 +269,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// Update progress is read as a plain number. Any range or unit is whatever the register
         /// holds, because the direct helper applies no scaling here.
         /// </summary>
-        [ParameterMapping("_USER.Misc.UpdProgress", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Misc.UpdProgress", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Misc.UpdProgress", ItemProperty.Value)]
         public double MapUpdateProgress()
@@ -283,7 +283,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// This update state is a numeric code passed through as a double. Its meaning is not
         /// interpreted in this class.
         /// </summary>
-        [ParameterMapping("_USER.Misc.HMI350TUpd", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Misc.HMI350TUpd", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Misc.HMI350TUpd", ItemProperty.Value)]
         public double MapHmiUpdateState()
@@ -298,7 +298,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// the same flag every mapping in this class carries, so it does not mark them as counters
         /// specifically.
         /// </summary>
-        [ParameterMapping("_USER.HeatPump.HSPRunTime", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.HeatPump.HSPRunTime", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("HeatPump.HSPRunTime", ItemProperty.Value)]
         public double MapHeatPumpRunTime()
@@ -311,7 +311,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// <summary>
         /// The cold pump run time follows the same direct numeric read as the other counters.
         /// </summary>
-        [ParameterMapping("_USER.ColdPump.CPRunTime", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.ColdPump.CPRunTime", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ColdPump.CPRunTime", ItemProperty.Value)]
         public double MapColdPumpRunTime()
@@ -321,7 +321,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         #endregion LoDash_Nodash_IXNEMEX_Parameter
 
         #region LoDash_Nodash_IXNEMEX_Parameter
-        [ParameterMapping("_USER.Heating.HeatRunTime", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Heating.HeatRunTime", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Heating.HeatRunTime", ItemProperty.Value)]
         public double MapHeatingRunTime()
@@ -335,7 +335,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// The compressor run time is a single counter, separate from the two per-compressor output
         /// graphs at the top of the class.
         /// </summary>
-        [ParameterMapping("_USER.Compressor.CompRunTime", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Compressor.CompRunTime", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Compressor.CompRunTime", ItemProperty.Value)]
         public double MapCompressorRunTime()
@@ -349,7 +349,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// The customer name is passed through as register text and is not validated or trimmed
         /// here.
         /// </summary>
-        [ParameterMapping("_USER.Info.Customer", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Info.Customer", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("Info.Customer", ItemProperty.Value)]
         public string MapCustomer()
@@ -363,7 +363,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// The install date stays a string. It is not parsed into a date type, so its format is
         /// whatever the controller stores.
         /// </summary>
-        [ParameterMapping("_USER.Info.Date", MappingAttrFlags.Cumulative, acl: new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
+        [ParameterMapping("_USER.Info.Date", MappingAttrFlags.Cumulative, null, new[] { (ItemProperty)2, (ItemProperty)3, (ItemProperty)4, (ItemProperty)5, (ItemProperty)6, (ItemProperty)7, (ItemProperty)9 })]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("Info.Date", ItemProperty.Value)]
         public string MapInstallDate()

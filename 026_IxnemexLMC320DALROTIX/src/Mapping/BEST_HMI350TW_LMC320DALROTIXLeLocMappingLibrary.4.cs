@@ -2,7 +2,7 @@ using System;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Mapping.Helpers;
 using Ixnemex.LMC320DALROTIX.Mapping;
 using Ixnemex.Mapping.Models;
 using ItemProperty = Ixnemex.Core.Mapping.ItemProperty;
@@ -12,11 +12,11 @@ using ItemProperty = Ixnemex.Core.Mapping.ItemProperty;
 
 namespace Ixnemex.LMC320DALROTIX.Mapping
 {
-    [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.AtDesignTime
-        , "BEST" // Customer
-        , "HMI350TW" // Product
-        )]
-    public class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.AtDesignTime
+//        , "BEST" // Customer
+//        , "HMI350TW" // Product
+//        )]
+    public partial class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
     {
         /// <summary>
         /// Direct numeric mappings: each parameter passes its single register through
@@ -25,7 +25,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// through the mixing voltage, and the alarm methods, follow this pattern.
         /// </summary>
         [ParameterMapping("_USER.Modbus.Address", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Modbus.Address"
             , ItemProperty.Value
@@ -36,7 +36,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Defrost.Mode", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Defrost.Mode"
             , ItemProperty.Value
@@ -47,7 +47,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.CprControl.CprMode", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CprControl.CprMode"
             , ItemProperty.Value
@@ -58,7 +58,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.EEVCtrl.OnOff", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("EEVCtrl.OnOff"
             , ItemProperty.Value
@@ -73,7 +73,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// register is also read by the heating animation flag, so renaming it affects both.
         /// </summary>
         [ParameterMapping("_USER.Heating.Source2", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Heating.Source"
             , ItemProperty.Value
@@ -87,7 +87,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// The parameter name ends in Source2 but reads the register HotWater.Source.
         /// </summary>
         [ParameterMapping("_USER.HotWater.Source2", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("HotWater.Source"
             , ItemProperty.Value
@@ -98,7 +98,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.CprControl.Cpr1Cap", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CprControl.Cpr1Cap"
             , ItemProperty.Value
@@ -109,7 +109,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.CprControl.Cpr2Cap", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CprControl.Cpr2Cap"
             , ItemProperty.Value
@@ -120,7 +120,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Output.HotSidePump", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Output.HotSidePump"
             , ItemProperty.Value
@@ -131,7 +131,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.LPSwitch", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.LPSwitch"
             , ItemProperty.Value
@@ -142,7 +142,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.HPSwitch", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.HPSwitch"
             , ItemProperty.Value
@@ -153,7 +153,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Output.ColdPump", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Output.ColdPump"
             , ItemProperty.Value
@@ -164,7 +164,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.BPSwitch", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.BPSwitch"
             , ItemProperty.Value
@@ -175,7 +175,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.Tsuc", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.Tsuc"
             , ItemProperty.Value
@@ -186,7 +186,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.Tdis", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.Tdis"
             , ItemProperty.Value
@@ -197,7 +197,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Input.Tmixing", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Input.Tmixing"
             , ItemProperty.Value
@@ -208,7 +208,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Output.MixingVolt", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Output.MixingVolt"
             , ItemProperty.Value
@@ -219,7 +219,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Animate.Heating"
-            , dependency: new[] { ItemProperty.ActualValueValid })]
+            , null, new[] { ItemProperty.ActualValueValid })]
         [MappingRegisterDependency("HeatSPCtrl.Type"
             , ItemProperty.ActualValueValid
         )]
@@ -250,7 +250,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt1"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -263,7 +263,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt2"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -274,7 +274,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt3"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -285,7 +285,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt4"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -296,7 +296,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt5"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -307,7 +307,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt6"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -318,7 +318,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.HeatSPCtrl.CurPnt7"
-            , dependency: new[] { ItemProperty.CategorySample30min })]
+            , null, new[] { ItemProperty.CategorySample30min })]
         [MappingRegisterDependency("HeatSPCtrl.Curve"
             , ItemProperty.ActualValueValid
             , ItemProperty.UserValueValid
@@ -329,7 +329,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Misc.UpdProgress"
-            , dependency: new[] { ItemProperty.SubCategory })]
+            , null, new[] { ItemProperty.SubCategory })]
         [MappingRegisterDependency("Misc.HMI350TUpd"
             , ItemProperty.ActualValueValid
         )]
@@ -342,7 +342,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// Alarm registers are mapped directly with the same pattern, one parameter per register.
         /// </summary>
         [ParameterMapping("_USER.Alarm.Count", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Alarm.Count"
             , ItemProperty.Value
@@ -353,7 +353,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Alarm.CountActive", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Alarm.CountActive"
             , ItemProperty.Value
@@ -364,7 +364,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Alarm.Level", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Alarm.Level"
             , ItemProperty.Value
@@ -379,7 +379,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         /// written, passes through unchanged.
         /// </summary>
         [ParameterMapping("_USER.Alarm.Reset", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Alarm.Reset"
             , ItemProperty.Value
@@ -390,7 +390,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
         }
 
         [ParameterMapping("_USER.Alarm.Code1", MappingAttrFlags.NVMOnly
-            , dependency: new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
+            , null, new[] { ItemProperty.DefaultValue, ItemProperty.ActualValueValid, ItemProperty.UserValueValid, ItemProperty.MinValue, ItemProperty.MaxValue, ItemProperty.CategorySample30min, ItemProperty.Unit })]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Alarm.Code1"
             , ItemProperty.Value

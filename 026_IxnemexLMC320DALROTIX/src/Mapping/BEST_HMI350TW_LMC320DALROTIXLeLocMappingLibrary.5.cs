@@ -14,11 +14,11 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
     /// needs a unit conversion or an enum translation should get its own helper rather than a
     /// change to this direct path.
     /// </summary>
-    [MappingLibraryIdentityAttribute("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Unknown, "BEST", "HMI350TW")]
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentityAttribute("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Unknown, "BEST", "HMI350TW")]
     // <summary>
     // LeLoc parameter mappings for BEST/HMI350TW, read-only for the user and mobile views.
     // </summary>
-    public class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
+    public partial class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
     {
         #region Parameter mappings
 

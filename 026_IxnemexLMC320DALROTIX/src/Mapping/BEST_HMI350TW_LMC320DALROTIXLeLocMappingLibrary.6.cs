@@ -9,8 +9,8 @@ namespace Ixnemex.LMC320DALROTIX.Mapping {
     /// and returns the result as a double with no scaling, offset or clamping. The identity string
     /// is kept exactly as written.
     /// </summary>
-    [MappingLibraryIdentityAttribute("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.AtCompileTime, "BEST", "HMI350TW")]
-    public class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary {
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentityAttribute("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.AtCompileTime, "BEST", "HMI350TW")]
+    public partial class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary {
         
         /// <summary>
         /// The first argument is the parameter path this method fills, and the property list names

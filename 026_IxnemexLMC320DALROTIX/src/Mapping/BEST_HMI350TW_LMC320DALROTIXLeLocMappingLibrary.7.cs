@@ -1,21 +1,21 @@
-using Ixnemex.Mapping.BoolText;
+// using Ixnemex.Mapping.BoolText;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System.CodeDom.Compiler;
-using Ixnemex.Mapping.Attributes;
-using Ixnemex.Devicelog;
+// using Ixnemex.Mapping.Attributes;
+// using Ixnemex.Devicelog;
 using Ixnemex.DataFoundation;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.Mapping.Mapping.Common;
+// using Ixnemex.DevicelogDecoder;
+// using Ixnemex.Mapping.Mapping.Common;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
-using Ixnemex.Leloc.IO;
-using Ixnemex.Mapping.Mapping.UserValue;
-using Ixnemex.Mapping.Mapping.BoolText;
-using static Ixnemex.Mapping.Mapping.BoolText.DerivedBoolTextMapping;
-using static Ixnemex.Mapping.Mapping.DerivedMapping;
-using static Ixnemex.Mapping.Mapping.PrimitiveMapping;
-using static Ixnemex.Mapping.Mapping.UserValue.UVPrimitiveMapping;
+// using Ixnemex.Leloc.IO;
+// using Ixnemex.Mapping.Mapping.UserValue;
+// using Ixnemex.Mapping.Mapping.BoolText;
+// using static Ixnemex.Mapping.Mapping.BoolText.DerivedBoolTextMapping;
+// using static Ixnemex.Mapping.Mapping.DerivedMapping;
+// using static Ixnemex.Mapping.Mapping.PrimitiveMapping;
+// using static Ixnemex.Mapping.Mapping.UserValue.UVPrimitiveMapping;
 namespace Ixnemex.LMC320DALROTIX.Mapping
 {
     public partial class BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary

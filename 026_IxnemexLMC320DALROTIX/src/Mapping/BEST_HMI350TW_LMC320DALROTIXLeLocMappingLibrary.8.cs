@@ -2,8 +2,8 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
 {
     using System;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Mapping.Leloc;
-    using Ixnemex.DataFoundation.Types;
+    // using Ixnemex.Core.Mapping.Leloc;
+    // using Ixnemex.DataFoundation.Types;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     using Ixnemex.Leloc;

@@ -3,7 +3,7 @@ using Ixnemex.LMC320DALROTIX.Mapping;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Models;
 

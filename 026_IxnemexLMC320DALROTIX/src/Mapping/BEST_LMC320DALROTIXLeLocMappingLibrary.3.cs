@@ -1,7 +1,7 @@
-using Ixnemex.Core.Domain;
+// using Ixnemex.Core.Domain;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.BusinessInterface;
-using Ixnemex.LMC320DALROTIX.BusinessInterface;
+// using Ixnemex.Datalog.BusinessInterface;
+// using Ixnemex.LMC320DALROTIX.BusinessInterface;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

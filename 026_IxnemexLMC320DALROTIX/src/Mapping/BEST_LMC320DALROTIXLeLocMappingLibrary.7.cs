@@ -1,14 +1,15 @@
 using System.CodeDom.Compiler;
 using Ixnemex.Leloc;
 using Ixnemex.Core;
-using Ixnemex.Core.Leloc;
+// using Ixnemex.Core.Leloc;
 using Ixnemex.Core.Mapping;
-using static Ixnemex.Core.Mapping.Mapper;
+// using static Ixnemex.Core.Mapping.Mapper;
+using JetBrains.Annotations;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Compiler;
-using Ixnemex.Core.DeviceLogDecoder;
+// using Ixnemex.Mapping.Compiler;
+// using Ixnemex.Core.DeviceLogDecoder;
 
 namespace Ixnemex.LMC320DALROTIX.Mapping
 {

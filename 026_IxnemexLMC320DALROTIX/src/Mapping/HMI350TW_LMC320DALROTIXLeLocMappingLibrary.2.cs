@@ -3,16 +3,16 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
 {
     using System;
     using Ixnemex.Mapping.Mapping;
-    using Ixnemex.Core.DeviceInfo.Model;
-    using Ixnemex.Core.Leloc.Access;
+    // using Ixnemex.Core.DeviceInfo.Model;
+    // using Ixnemex.Core.Leloc.Access;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Leloc;
     using Ixnemex.LMC320DALROTIX;
-    using Ixnemex.Mapping.Leloc;
+    // using Ixnemex.Mapping.Leloc;
     using Ixnemex.Mapping.Models;
 
-    [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Unknown, new string[] { "HMI350TW" })]
-    public class HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e5188efbffde2fdc5d16252b21d42cb782c52527", CodeGenTime.Unknown, new string[] { "HMI350TW" })]
+    public partial class HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary
     {
 
       // The register name in MappingRegisterDependency must equal the string passed to

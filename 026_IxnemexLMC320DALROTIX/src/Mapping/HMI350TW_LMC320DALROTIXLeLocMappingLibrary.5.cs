@@ -8,7 +8,7 @@ namespace Ixnemex.LMC320DALROTIX.Mapping
     using Ixnemex.Core;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Datalog;
-    using Ixnemex.DevicelogDecoder;
+    // using Ixnemex.DevicelogDecoder;
     using Ixnemex.Alarms;
 
     public partial class HMI350TW_LMC320DALROTIXLeLocMappingLibrary : LMC320DALROTIXMappingLibrary

@@ -1,11 +1,11 @@
-using Ixnemex.Core.Contracts;
+// using Ixnemex.Core.Contracts;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core;
-using Ixnemex.Core.Units;
-using Ixnemex.LMC320DALROTIX.Functions;
-using Ixnemex.LMC320DALROTIX.Common;
+// using Ixnemex.Core.Units;
+// using Ixnemex.LMC320DALROTIX.Functions;
+// using Ixnemex.LMC320DALROTIX.Common;
 
 namespace Ixnemex.LMC320DALROTIX.Mapping
 {

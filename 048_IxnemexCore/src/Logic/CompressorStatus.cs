@@ -8,7 +8,7 @@ namespace Ixnemex.Core.Logic
     /// The compressor state shown by the products: the internal parameter that carries it, its
     /// states, and the enumeration type that names them.
     /// </summary>
-    public static class CompressorStatus
+    public class CompressorStatus
     {
         /// <summary>
         /// Id of the internal parameter that the mapping libraries fill with the compressor state.

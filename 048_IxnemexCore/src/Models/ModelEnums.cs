@@ -33,6 +33,8 @@ namespace Ixnemex.Core.Models
         Bool = 15,
         MultiBitBool = 16,
         Ident = 17,
+        // 64-bit register value (date and time ticks); no packed display format.
+        LONG = 18,
     }
 
     /// <summary>

@@ -13,5 +13,15 @@ namespace Ixnemex.Core.Models
                 : this(new ParameterInfoNumeric(id, name) { NameTextId = textId, Enum = enumType, DisplayFormat = displayFormat, DisplayMask = displayMask, HelpText = helpText, Unit = unit, UserLevelRead = userLevelRead, UserLevelWrite = userLevelWrite }, readOnly, true, true)
         {
         }
+
+        /// <summary>
+        /// The id of the context setup the parameter belongs to (e.g. "00011000"); null when none is set.
+        /// </summary>
+        public string ContextSetupId { get; set; }
+
+        /// <summary>
+        /// Whether the numeric parameter is backed by a (numeric) device register: it is mapped.
+        /// </summary>
+        public bool IsRegisterNumeric => IsMapped;
     }
 }

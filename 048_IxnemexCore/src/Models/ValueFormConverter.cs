@@ -327,6 +327,10 @@ namespace Ixnemex.Core.Models
         /// The reverse of DecodeRegister for the packed formats. Other formats pass through
         /// unchanged, and NaN stays NaN.
         /// </summary>
+        public static double? DecodeRegister(double? registerValue, DataType dataType) => DecodeRegister(registerValue, dataType.ToString());
+
+        public static double? EncodeRegister(double? parameterValue, DataType dataType) => EncodeRegister(parameterValue, dataType.ToString());
+
         public static double? EncodeRegister(double? parameterValue, string displayFormat)
         {
             double? doubleValue;

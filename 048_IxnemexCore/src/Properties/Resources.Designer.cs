@@ -78,5 +78,45 @@ namespace Ixnemex.Core.Properties {
                 return ResourceManager.GetString("ParamTranscriticalShortIndicationText", resourceCulture);
             }
         }
+        public static string ProductTypeCompressor {
+            get {
+                return ResourceManager.GetString("ProductTypeCompressor", resourceCulture);
+            }
+        }
+        public static string ProductTypeController {
+            get {
+                return ResourceManager.GetString("ProductTypeController", resourceCulture);
+            }
+        }
+        public static string ProductTypeCondensingUnit {
+            get {
+                return ResourceManager.GetString("ProductTypeCondensingUnit", resourceCulture);
+            }
+        }
+        public static string ProductTypeInverter {
+            get {
+                return ResourceManager.GetString("ProductTypeInverter", resourceCulture);
+            }
+        }
+        public static string MissingSliderCalibrationDataDesktopText {
+            get {
+                return ResourceManager.GetString("MissingSliderCalibrationDataDesktopText", resourceCulture);
+            }
+        }
+        public static string MissingSliderCalibrationDataMobileText {
+            get {
+                return ResourceManager.GetString("MissingSliderCalibrationDataMobileText", resourceCulture);
+            }
+        }
+        public static string MissingSliderCalibrationIfOlderDataDesktopText {
+            get {
+                return ResourceManager.GetString("MissingSliderCalibrationIfOlderDataDesktopText", resourceCulture);
+            }
+        }
+        public static string MissingSliderCalibrationIfOlderDataMobileText {
+            get {
+                return ResourceManager.GetString("MissingSliderCalibrationIfOlderDataMobileText", resourceCulture);
+            }
+        }
     }
 }

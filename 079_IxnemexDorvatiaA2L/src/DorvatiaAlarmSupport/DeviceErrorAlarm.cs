@@ -13,6 +13,12 @@ namespace DorvatiaAlarmSupport {
         CultureInfo cultureInfo;
         readonly Parameter em9028;
 
+        public DeviceErrorAlarm(Parameter em9028, System.Collections.Generic.IDictionary<int, AlarmType> alarmTypeDictionary)
+            : base(em9028, alarmTypeDictionary) {
+            this.em9028 = em9028;
+            cultureInfo = CultureInfo.InvariantCulture;
+        }
+
         public override void Update() {
             Value = StringHolder.EmptyString;
 

@@ -1,22 +1,22 @@
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Helpers;
-using Ixnemex.Mapping.Interfaces;
+// using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Mapping.Interfaces;
 
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Services;
-using Ixnemex.Core.Providers;
-using Ixnemex.Core.Resources;
+// using Ixnemex.Core.Services;
+// using Ixnemex.Core.Providers;
+// using Ixnemex.Core.Resources;
 
 using Ixnemex.Leloc;
-using Ixnemex.Leloc.Interfaces;
+// using Ixnemex.Leloc.Interfaces;
 
-using Ixnemex.Shared.Tordalio;
-using Ixnemex.Shared.Tordalio.Mapping;
-using Ixnemex.Shared.Tordalio.Models;
-using Ixnemex.Shared.Tordalio.Providers;
+// using Ixnemex.Shared.Tordalio;
+// using Ixnemex.Shared.Tordalio.Mapping;
+// using Ixnemex.Shared.Tordalio.Models;
+// using Ixnemex.Shared.Tordalio.Providers;
 
 namespace Ixnemex.DorvatiaA2L.Mapping
 {

@@ -3,12 +3,12 @@ using System.Linq;
 
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Utils;
-using Ixnemex.DataFoundation.Literals;
-using Ixnemex.DataFoundation.Metadata;
+// using Ixnemex.Core.Utils;
+// using Ixnemex.DataFoundation.Literals;
+// using Ixnemex.DataFoundation.Metadata;
 using Ixnemex.Leloc.Helpers;
-using Ixnemex.Leloc.Literals;
-using Ixnemex.Leloc.Utils;
+// using Ixnemex.Leloc.Literals;
+// using Ixnemex.Leloc.Utils;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -1,15 +1,15 @@
 namespace Ixnemex.DorvatiaA2L.Mapping
 {
     #region Using Directives
-    using Ixnemex.Alarms.Configuration;
-    using Ixnemex.Core.Alarms;
-    using Ixnemex.Core.Datalog;
+    // using Ixnemex.Alarms.Configuration;
+    // using Ixnemex.Core.Alarms;
+    // using Ixnemex.Core.Datalog;
     using Ixnemex.Core.Mapping;
     using Ixnemex.DataFoundation;
-    using Ixnemex.Leloc.Parameters;
-    using Ixnemex.Leloc.Common;
-    using Ixnemex.Mapping.Extensions;
-    using Ixnemex.Mapping.Helpers;
+    // using Ixnemex.Leloc.Parameters;
+    // using Ixnemex.Leloc.Common;
+    // using Ixnemex.Mapping.Extensions;
+    // using Ixnemex.Mapping.Helpers;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     using Ixnemex.Shared.TORDALIO;

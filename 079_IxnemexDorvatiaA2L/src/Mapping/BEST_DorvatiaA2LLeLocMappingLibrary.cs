@@ -2,17 +2,17 @@ using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Utilities;
+// using Ixnemex.Mapping.Utilities;
 using System;
 using System.Linq;
-using Ixnemex.Common.Constants;
+// using Ixnemex.Common.Constants;
 using Ixnemex.Common.Extensions;
-using Ixnemex.Shared.TORDALIO.Mapping;
+// using Ixnemex.Shared.TORDALIO.Mapping;
 
 namespace Ixnemex.DorvatiaA2L.Mapping
 {
     [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.ReleaseBuild, "BEST")]
-    public class BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
+    public partial class BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
     {
         #region constructor
 
@@ -57,7 +57,7 @@ namespace Ixnemex.DorvatiaA2L.Mapping
         }
 
         //_USER.Dorvatia.16388  parameter	
-        [ParameterMapping( "_USER.Dorvatia.16388", ItemProperty.Valid, "TXT_COLDROOMMODE_EVAP_LOWEP_THAN_COLDTEMP" )]
+        [ParameterMapping( "_USER.Dorvatia.16388", "TXT_COLDROOMMODE_EVAP_LOWEP_THAN_COLDTEMP", ItemProperty.Valid )]
         [MappingParameterDependency( "_USER.Dorvatia.16443", ItemProperty.Silenced , ItemProperty.ReadOnly, ItemProperty.Hidden  )]
         [MappingParameterDependency( "_USER.Dorvatia.16388", ItemProperty.ReadOnly, ItemProperty.Hidden  )]
         [MappingParameterDependency( "_USER.Dorvatia.16424", ItemProperty.Silenced , ItemProperty.ReadOnly, ItemProperty.Hidden  )]

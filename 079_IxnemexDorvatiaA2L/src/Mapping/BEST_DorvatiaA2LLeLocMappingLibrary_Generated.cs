@@ -1,6 +1,6 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Modes;
+// using Ixnemex.Core.Modes;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -5,8 +5,8 @@ namespace Ixnemex.DorvatiaA2L.Mapping
 {
   using Ixnemex.Mapping.Models;
   using Ixnemex.Mapping.Mapping;
-  using Ixnemex.Core.Lib;
-  using Mapping;
+  // using Ixnemex.Core.Lib;
+  // using Mapping;
   using Ixnemex.Core.Mapping;
 
   public partial class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary

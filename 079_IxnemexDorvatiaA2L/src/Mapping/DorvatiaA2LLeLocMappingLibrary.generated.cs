@@ -1,7 +1,7 @@
 namespace Ixnemex.DorvatiaA2L.Mapping
 {
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Leloc.Models;
+    // using Ixnemex.Leloc.Models;
     using Ixnemex.Mapping;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
@@ -12,10 +12,10 @@ namespace Ixnemex.DorvatiaA2L.Mapping
     /// mappings come from DORVATIA_A2L_MappingLibrary, and this class adds only read mappings. Every
     /// member here follows one pattern: one register, one user parameter, one numeric read.
     /// </summary>
-    [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.Development, new string[] {
-            "SOLDETIX",
-            "BEST"})]
-    public class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.Development, new string[] {
+//            "SOLDETIX",
+//            "BEST"})]
+    public partial class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
     {
 
         // Each read mapping keeps three strings in step. The register id "Dorvatia.N" in

@@ -2,22 +2,22 @@ using System;
 using System.Xml.Serialization;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Execution;
+// using Ixnemex.Mapping.Execution;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Util;
+// using Ixnemex.Mapping.Util;
 using Ixnemex.Common;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Log;
-using Ixnemex.Core.Util;
-using UniLOG;
-using SharedComponents.Interfaces;
+// using Ixnemex.Core.Log;
+// using Ixnemex.Core.Util;
+// using UniLOG;
+// using SharedComponents.Interfaces;
 using RegisterProperty = Ixnemex.Core.Mapping.ItemProperty;
-using Operator = Ixnemex.Mapping.Execution.LeLocOperator;
-using Ixnemex.Shared.TORDALIO.Communication;
-using Ixnemex.Core.Alarm;
-using Ixnemex.Shared.Common.Log;
-using static Ixnemex.Mapping.Mapping.MappingHelper;
-using static Ixnemex.Mapping.Mapping.CustomMappingHelper;
+// using Operator = Ixnemex.Mapping.Execution.LeLocOperator;
+// using Ixnemex.Shared.TORDALIO.Communication;
+// using Ixnemex.Core.Alarm;
+// using Ixnemex.Shared.Common.Log;
+// using static Ixnemex.Mapping.Mapping.MappingHelper;
+// using static Ixnemex.Mapping.Mapping.CustomMappingHelper;
 
 namespace Ixnemex.DorvatiaA2L.Mapping
 {

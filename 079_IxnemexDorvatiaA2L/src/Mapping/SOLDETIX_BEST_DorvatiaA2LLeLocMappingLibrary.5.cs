@@ -2,10 +2,10 @@ using System;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Datalog.Mapping;
-using Ixnemex.Common.Mapping;
-using Ixnemex.Leloc.Mapping;
-using Ixnemex.Core.Mapping.LeLocMsgLib;
+// using Ixnemex.Datalog.Mapping;
+// using Ixnemex.Common.Mapping;
+// using Ixnemex.Leloc.Mapping;
+// using Ixnemex.Core.Mapping.LeLocMsgLib;
 
 namespace Ixnemex.DorvatiaA2L.Mapping
 {

@@ -4,24 +4,24 @@
 
 using Ixnemex.Alarms.Models;
 using Ixnemex.Core;
-using Ixnemex.Core.Devices;
+// using Ixnemex.Core.Devices;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Releases;
+// using Ixnemex.Core.Releases;
 using Ixnemex.Datalog;
-using Ixnemex.Datalog.Models;
-using Ixnemex.Datalog.Utility;
+// using Ixnemex.Datalog.Models;
+// using Ixnemex.Datalog.Utility;
 using Ixnemex.DataFoundation;
-using Ixnemex.Leloc.Core.Events;
-using Ixnemex.Leloc.Core.Services;
-using Ixnemex.Leloc.DataAggregation.Create;
-using Ixnemex.Leloc.DataTypes;
-using Ixnemex.Leloc.Server;
-using Ixnemex.Leloc.Serviceware.Store;
-using Ixnemex.Mapping.AttributeProvider;
-using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Leloc.Core.Events;
+// using Ixnemex.Leloc.Core.Services;
+// using Ixnemex.Leloc.DataAggregation.Create;
+// using Ixnemex.Leloc.DataTypes;
+// using Ixnemex.Leloc.Server;
+// using Ixnemex.Leloc.Serviceware.Store;
+// using Ixnemex.Mapping.AttributeProvider;
+// using Ixnemex.Mapping.Helpers;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.Fulfilment;
+// using Ixnemex.Shared.Fulfilment;
 
 namespace Ixnemex.DorvatiaA2L.Mapping
 {

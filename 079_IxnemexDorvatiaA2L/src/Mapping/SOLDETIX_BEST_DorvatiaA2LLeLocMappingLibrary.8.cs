@@ -10,8 +10,8 @@ namespace Ixnemex.DorvatiaA2L.Mapping
     /// CodeGenTime.AtThirdPartySourceCodeChange ties the library to regeneration when third-party
     /// source changes, so hand edits to these methods may not survive regeneration.
     /// </summary>
-    [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.AtThirdPartySourceCodeChange, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.AtThirdPartySourceCodeChange, "SOLDETIX", "BEST")]
+    public partial class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
     {
         /// <summary>
         /// Every mapping in this class follows one pattern. The parameter key "_USER.Dorvatia.N",

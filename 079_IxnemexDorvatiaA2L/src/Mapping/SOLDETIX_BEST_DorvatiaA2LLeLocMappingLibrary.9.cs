@@ -9,8 +9,8 @@ namespace Ixnemex.DorvatiaA2L.Mapping
     /// in this class runs with AlwaysExecuted, so each value is recomputed on every pass rather
     /// than only when its inputs change.
     /// </summary>
-    [MappingLibraryIdentityAttribute("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.SINGLE_CELL, new[] { "SOLDETIX", "BEST" })]
-    public class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentityAttribute("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.SINGLE_CELL, new[] { "SOLDETIX", "BEST" })]
+    public partial class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
     {
         #region WN07072020 Parameters
         // Each user parameter is a one-to-one copy of the controller register with the same

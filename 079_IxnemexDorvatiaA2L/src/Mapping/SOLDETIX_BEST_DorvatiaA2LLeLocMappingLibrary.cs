@@ -9,7 +9,7 @@ namespace Ixnemex.DorvatiaA2L.Mapping
     /// plain mapping and one exportable numeric mapping further down.
     /// </summary>
     [MappingLibraryIdentity("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", CodeGenTime.Execution, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
+    public partial class SOLDETIX_BEST_DorvatiaA2LLeLocMappingLibrary : DORVATIA_A2L_MappingLibrary
     {
         /// <summary>
         /// Adds no logic. The three sources are handed to the base class and read through its
@@ -330,6 +330,12 @@ namespace Ixnemex.DorvatiaA2L.Mapping
         private double ToDouble(double value)
         {
             return (double)value;
+        }
+
+        // The mapping results that some methods hold as object are numeric.
+        private double ToDouble(object value)
+        {
+            return System.Convert.ToDouble(value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private string ToStr(bool value)

@@ -2,7 +2,7 @@ namespace Ixnemex.DorvatiaA2L.Mapping
 {
     using System;
     using global::Ixnemex.Core;
-    using global::Ixnemex.Core.Common;
+    // using global::Ixnemex.Core.Common;
     using global::Ixnemex.Mapping.Models;
     using global::Ixnemex.Mapping.Mapping;
     using global::Ixnemex.Core.Mapping; 

@@ -20,6 +20,9 @@ namespace Ixnemex.Core.Models
         void SetValue<T>(T value);
 
         void AddOrUpdate<T>(string name, T value);
+
+        /// <summary>The value stored under <paramref name="name"/>; null when there is none.</summary>
+        object this[string name] { get; set; }
     }
 
     /// <summary>
@@ -45,5 +48,11 @@ namespace Ixnemex.Core.Models
         public void SetValue<T>(T value) => SetValue(typeof(T).Name, value);
 
         public void AddOrUpdate<T>(string name, T value) => SetValue(name, value);
+
+        public object this[string name]
+        {
+            get => GetValue<object>(name);
+            set => SetValue(name, value);
+        }
     }
 }

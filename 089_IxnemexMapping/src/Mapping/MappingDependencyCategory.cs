@@ -37,6 +37,32 @@ namespace Ixnemex.Mapping.Mapping
         /// <summary>
         /// A dependency to a paramater.
         /// </summary>
-        RegisterParameter
+        RegisterParameter,
+
+        // Named by the product mapping libraries and the code generator; only shown in debugging.
+        ATMaster,
+        ActualAndDefault,
+        ActualValue,
+        Custom,
+        DependentOnParameter,
+        DependentOnUserOrActual,
+        FromDeviceRAM,
+        Limit,
+        Parameter,
+        ParameterDependency,
+        ParameterMapping,
+        ParameterParameterInterface,
+        ParameterRegisterInterface,
+        ParameterUpdate,
+        Pre,
+        Property,
+        Register,
+        RegisterDependency,
+        RegisterParameterInterface,
+        RegisterRegisterInterface,
+        User,
+        UserLevelContinousRead,
+        Value,
+        Visibility
     }
 }

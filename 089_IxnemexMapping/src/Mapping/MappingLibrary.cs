@@ -115,10 +115,19 @@ namespace Ixnemex.Mapping.Mapping
         /// Passes a register value unconverted to a parameter.
         /// </summary>
         [MappingHelperMethod]
-        protected double MapParameterValueNumericDirect(double value) => value;
+        public double MapParameterValueNumericDirect(double value) => value;
 
         [MappingHelperMethod]
-        protected string MapParameterValueTextDirect(string value) => value;
+        public string MapParameterValueTextDirect(string value) => value;
+
+        /// <summary>
+        /// Converts a parameter value back to its register form with the parameter's display format.
+        /// </summary>
+        [MappingHelperMethod]
+        public double MapRegisterValueNumericDirect(double value, string displayFormat) => Ixnemex.Core.Models.ValueFormConverter.EncodeRegister(value, displayFormat) ?? double.NaN;
+
+        [MappingHelperMethod]
+        public string MapRegisterValueTextDirect(string value) => value;
 
         #endregion
 

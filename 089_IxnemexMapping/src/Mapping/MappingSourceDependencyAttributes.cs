@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Ixnemex.Core.Mapping;
 
@@ -88,6 +89,21 @@ namespace Ixnemex.Mapping.Mapping
         {
             if (applicationIds == null || applicationIds.Length == 0) return string.Empty;
             return string.Join("_", applicationIds) + "_";
+        }
+
+        /// <summary>
+        /// The identity of a LeLoc file: the SHA-1 of its bytes as 40 lowercase hex digits. A seekable
+        /// stream is put back where it was, so the caller can read the file from it afterwards.
+        /// </summary>
+        public static string CreateHash(System.IO.Stream stream)
+        {
+            var position = stream.CanSeek ? stream.Position : 0;
+            using (var sha1 = System.Security.Cryptography.SHA1.Create())
+            {
+                var hash = sha1.ComputeHash(stream);
+                if (stream.CanSeek) stream.Position = position;
+                return string.Concat(hash.Select(b => b.ToString("x2")));
+            }
         }
     }
 }

@@ -48,6 +48,7 @@ public enum MappingAttrFlags
     CanRead = None,
     ChannelToggle = None,
     CheckWritable = None,
+    Combined = None,
     Checksum = None,
     CircularReferencing = None,
     Compiled = None,

@@ -6,6 +6,16 @@ namespace Ixnemex.Alarms.Models
 	public enum AlarmGroupType
 	{
 		Active,
-		Recent
+		Recent,
+		// Named by the product alarm managers.
+		None,
+		Temperature,
+		Analog,
+		Binary,
+		Digital,
+		FaultLog,
+		Group,
+		Internal,
+		Other
 	}
 }

@@ -2,13 +2,13 @@ namespace Ixnemex.Dorvatia._CodeGen.Mapping
 {
     using System;
     using System.CodeDom.Compiler;
-    using Ixnemex.Alarms.AlarmGroupItem;
-    using Ixnemex.Core.Alarm;
-    using Ixnemex.Core.Link;
+    // using Ixnemex.Alarms.AlarmGroupItem;
+    // using Ixnemex.Core.Alarm;
+    // using Ixnemex.Core.Link;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Measure;
+    // using Ixnemex.Core.Measure;
     using Ixnemex.Dorvatia.Mapping;
-    using Ixnemex.Leloc.Tcp.Client;
+    // using Ixnemex.Leloc.Tcp.Client;
     using P = Ixnemex.Mapping.Mapping;
     
     

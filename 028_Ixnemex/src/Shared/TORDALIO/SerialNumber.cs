@@ -25,6 +25,15 @@ namespace Ixnemex.Shared.TORDALIO
         private const ulong COUNTER_OFFSET = 40100000UL;
 
         /// <summary>
+        /// Whether a register or parameter id names the unit's serial number: its last dotted part is
+        /// "Serial" (e.g. "Info.Serial", "_USER.Info.Serial").
+        /// </summary>
+        public static bool IsSerialNumberRegister(string id)
+        {
+            return id != null && string.Equals(id.Split('.').Last(), "Serial", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// Returns whether the given serial number belongs to the defined range of serial numbers.
         /// </summary>
         public static bool IsValid(string serialNumber)

@@ -38,7 +38,20 @@ namespace Ixnemex.Core.Models
         /// <summary>
         /// The alarm type number as text.
         /// </summary>
-        public string Id => AlarmTypeId.ToString();
+        public string Id
+        {
+            get => _id ?? AlarmTypeId.ToString();
+            set
+            {
+                if (_id != value)
+                {
+                    _id = value;
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Id)));
+                }
+            }
+        }
+
+        private string _id;
 
         public int AlarmTypeId { get; }
 

@@ -17,7 +17,7 @@ namespace Ixnemex.Core.Models
 
         public int Id => CauseId;
 
-        public string CauseText { get; }
+        public string CauseText { get; set; }
 
         /// <summary>
         /// The diagnostics steps of the cause, in the order they were read.

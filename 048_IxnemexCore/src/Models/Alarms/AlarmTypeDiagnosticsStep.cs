@@ -13,7 +13,7 @@ namespace Ixnemex.Core.Models
 
         public int DiagnosticsStepId { get; }
 
-        public string DiagnosticsStepText { get; }
+        public string DiagnosticsStepText { get; set; }
 
         public override string ToString() => DiagnosticsStepText;
     }

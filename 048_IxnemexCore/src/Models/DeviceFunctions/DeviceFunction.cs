@@ -8,6 +8,10 @@ namespace Ixnemex.Core.Models.DeviceFunctions
     /// </summary>
     public class DeviceFunction : ModelId
     {
+        // Device function ids of the LMC bus and MCC functions (parameter id prefixes for direct automapping).
+        public const string LMC_BUS = "LMC_BUS";
+        public const string LMC_MCC = "LMC_MCC";
+
         private IEnumerable<string> _registerIds;
         private IEnumerable<DeviceFunctionEnabler> _enablers;
 

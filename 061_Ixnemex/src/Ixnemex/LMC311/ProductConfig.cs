@@ -10,7 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.Resources;
+// using Ixnemex.Core.Resources;
 
 namespace Ixnemex.LMC311
 {

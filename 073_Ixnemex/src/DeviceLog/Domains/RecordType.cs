@@ -22,6 +22,12 @@ namespace Ixnemex.DeviceLog.Domains
         AlarmAcknowledge,   // Recorded acknowledge of an alarm
         State,              // Recorded state of the unit
         Summary,            // Recorded summary (production or alarms)
-        Address             // Recorded address information of the unit
+        Address,            // Recorded address information of the unit
+        // Record kinds the product device-log processors name.
+        Commissioning,
+        Trend,
+        TrendSample,
+        LastEvent,
+        FaultCode
     }
 }

@@ -10,6 +10,10 @@ namespace Ixnemex.DeviceLog.Domains
     {
         NotSet,     // No value for this type, not found, an exception
         Text,       // An ASCII string terminated by a '0' byte
-        Numeric     // A 16 bit unsigned integer
+        Numeric,    // A 16 bit unsigned integer
+        // Value kinds the product device-log processors name.
+        Real,
+        Double,
+        Unknown
     }
 }

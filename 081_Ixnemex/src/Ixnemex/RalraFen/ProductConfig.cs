@@ -3,8 +3,8 @@ using Ixnemex.Core.Models.CalibrationData;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Leloc.DataProvider;
 using Ixnemex.Datalog.Core;
-using Ixnemex.Datalog.Mapping.KAP.Devicelog;
-using Ixnemex.Datalog.Mapping.Legacy.Devicelog;
+// using Ixnemex.Datalog.Mapping.KAP.Devicelog;
+// using Ixnemex.Datalog.Mapping.Legacy.Devicelog;
 using Ixnemex.Mapping;
 using System;
 using System.Collections.Generic;
@@ -14,7 +14,8 @@ using System.Text;
 using Ixnemex.Core.SetupVariants.Generations;
 using System.IO;
 using System.Xml;
-using Ixnemex.RalraFen.Devicelog;
+// using Ixnemex.RalraFen.Devicelog;
+using FentazaFunctions = Ixnemex.DeviceLogDecoder.FentazaFunctions;
 
 namespace Ixnemex.RalraFen
 {
@@ -96,10 +97,10 @@ namespace Ixnemex.RalraFen
                 lDataProvider,
                 forcedLanguageId,
                 setupId,
-                getGenerationId: () => null,
-                getParameterVisible: parameters => null,
-                getParameterEditable: parameters => null,
-                getTriggerInputResolver: null,
+                () => null,
+                parameters => null,
+                parameters => null,
+                null,
                 setupVariantGenerationService,
                 keepTextIds: keepTextIds);
 #pragma warning restore CA2000 // LelocProductConfig should not be disposed on its own
@@ -235,10 +236,10 @@ namespace Ixnemex.RalraFen
                 const string CalibrationDatumControllerSn = "_USER.Calibration.CtrID";
                 var ctrIdParameter = parameters.FirstOrDefault(p => p.Id == CalibrationDatumControllerSn);
                 // An empty id counts as not calibrated, so no trailing underscore is added.
-                if (!string.IsNullOrEmpty(ctrIdParameter?.TextValue?.ActualValue))
+                if (!string.IsNullOrEmpty((ctrIdParameter as ParameterText)?.ActualValue))
                 {
                     // device is calibrated -> add calibrationDatumControllerSn
-                    _ = sb.AppendFormat("_{0}", ctrIdParameter.TextValue.ActualValue);
+                    _ = sb.AppendFormat("_{0}", ((ParameterText)ctrIdParameter).ActualValue);
                 }
             }
             return sb.ToString();

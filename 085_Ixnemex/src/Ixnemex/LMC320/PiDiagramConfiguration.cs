@@ -81,7 +81,7 @@ namespace Ixnemex.LMC320
 			// it adds comes after the diagram widgets.
 			ConfigurePIGeneral(builder);
 
-			config.ConfigurationType = ConfigurationType.General;
+			config.ConfigurationType = ConfigurationType.PiDiagram;
 			// The first Build finishes the page builder and the second produces the widget
 			// configuration that is stored in the list.
 			config.WidgetConfigurations.Add(builder.Build().Build());

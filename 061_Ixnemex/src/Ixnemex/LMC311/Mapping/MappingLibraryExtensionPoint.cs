@@ -34,7 +34,7 @@ namespace Ixnemex.LMC311.Mapping
             string[] applications = _contextRegistry.GetValue<string[]>(nameof(applications));
             var id = _contextRegistry.GetValue<string>("identity");
             var mappingLibraryType = MappingLibraryLocator.FindMappingLibrary(id, applications);
-            if (mappingLibraryType != typeof(LMC311MappingLibrary))
+            if (mappingLibraryType == null || !typeof(LMC311MappingLibrary).IsAssignableFrom(mappingLibraryType))
             {
                 return null;
             }

@@ -2,7 +2,7 @@ using Ixnemex.Datalog;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.RalraFen.Main;
+// using Ixnemex.RalraFen.Main;
 using Ixnemex.Datalog.Core;
 using Ixnemex.DataFoundation;
 using Ixnemex.Leloc;

@@ -1,13 +1,13 @@
 using System;
 
-using Ixnemex.Core.Converter;
+// using Ixnemex.Core.Converter;
 
-using Ixnemex.Mapping.Equipment;
+// using Ixnemex.Mapping.Equipment;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
 
-using Ixnemex.LMC320.PageBuilder.Pages;
+// using Ixnemex.LMC320.PageBuilder.Pages;
 
 namespace Ixnemex.LMC320.Mapping
 {
@@ -20,7 +20,7 @@ namespace Ixnemex.LMC320.Mapping
         /// a body reads another register without updating its attribute, the declared dependencies
         /// no longer describe what the method reads.
         /// </summary>
-        [ParameterMapping("_USER.Alarm.Code2", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Alarm.Code2", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Alarm.Code2")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_144()
@@ -29,7 +29,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Alarm.Code3", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Alarm.Code3", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Alarm.Code3")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_145()
@@ -38,7 +38,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Alarm.Code4", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Alarm.Code4", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Alarm.Code4")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_146()
@@ -47,7 +47,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Alarm.Code5", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Alarm.Code5", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Alarm.Code5")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_147()
@@ -56,7 +56,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Alarm.Code6", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Alarm.Code6", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Alarm.Code6")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_148()
@@ -70,7 +70,7 @@ namespace Ixnemex.LMC320.Mapping
         /// parameters. Each one is read on its own, so a caller that combines them reads five
         /// registers independently.
         /// </summary>
-        [ParameterMapping("_USER.Time.Year", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Time.Year", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Time.Year")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_149()
@@ -79,7 +79,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Time.Month", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Time.Month", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Time.Month")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_150()
@@ -88,7 +88,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Time.Day", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Time.Day", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Time.Day")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_151()
@@ -97,7 +97,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Time.Hour", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Time.Hour", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Time.Hour")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_152()
@@ -106,7 +106,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Time.Minute", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Time.Minute", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Time.Minute")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_153()
@@ -121,7 +121,7 @@ namespace Ixnemex.LMC320.Mapping
         /// needs a unique name string, and its method number should not clash within the partial
         /// class.
         /// </summary>
-        [ParameterMapping("_USER.Parameters.MainSwitch", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Parameters.MainSwitch", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Parameters.MainSwitch")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_154()
@@ -135,7 +135,7 @@ namespace Ixnemex.LMC320.Mapping
         /// it. If the register name or the helper changes, change both methods so the two views
         /// keep showing the same value.
         /// </summary>
-        [ParameterMapping("_MOBILE.Parameters.MainSwitch", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_MOBILE.Parameters.MainSwitch", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Parameters.MainSwitch")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_155()
@@ -144,7 +144,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.Parameters.SeasonMode", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.Parameters.SeasonMode", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("Parameters.SeasonMode")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_156()
@@ -153,7 +153,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatPump.SeasonState", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatPump.SeasonState", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatPump.SeasonState")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_157()
@@ -166,7 +166,7 @@ namespace Ixnemex.LMC320.Mapping
         /// The mobile SeasonState mapping reads the same register as the user one above it. Keep
         /// the register name, dependency attribute and helper call the same in both.
         /// </summary>
-        [ParameterMapping("_MOBILE.HeatPump.SeasonState", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_MOBILE.HeatPump.SeasonState", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatPump.SeasonState")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_158()
@@ -179,7 +179,7 @@ namespace Ixnemex.LMC320.Mapping
         /// RunTime is passed through as a plain number, like every other field here. No unit
         /// conversion is applied in this method.
         /// </summary>
-        [ParameterMapping("_USER.HeatPump.RunTime", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatPump.RunTime", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatPump.RunTime")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_159()
@@ -188,7 +188,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatPump.State", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatPump.State", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatPump.State")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_160()
@@ -197,7 +197,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatPump.CapacityAct", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatPump.CapacityAct", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatPump.CapacityAct")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_161()
@@ -210,7 +210,7 @@ namespace Ixnemex.LMC320.Mapping
         /// The heating setpoint is taken straight from the register. Any offset from ToffSet is a
         /// separate parameter and is not added here.
         /// </summary>
-        [ParameterMapping("_USER.HeatSPCtrl.TsetAct", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.TsetAct", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.TsetAct")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_162()
@@ -223,7 +223,7 @@ namespace Ixnemex.LMC320.Mapping
         /// The mobile TsetAct mapping reads the same HeatSPCtrl.TsetAct register as the user
         /// mapping. An edit to one should be made to the other, or the two views will disagree.
         /// </summary>
-        [ParameterMapping("_MOBILE.HeatSPCtrl.TsetAct", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_MOBILE.HeatSPCtrl.TsetAct", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.TsetAct")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_163()
@@ -232,7 +232,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatSPCtrl.ToffSet", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.ToffSet", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.ToffSet")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_164()
@@ -245,7 +245,7 @@ namespace Ixnemex.LMC320.Mapping
         /// The mobile ToffSet mapping reads the same register as the user mapping above and must
         /// stay in step with it.
         /// </summary>
-        [ParameterMapping("_MOBILE.HeatSPCtrl.ToffSet", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_MOBILE.HeatSPCtrl.ToffSet", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.ToffSet")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_165()
@@ -254,7 +254,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatSPCtrl.Type", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.Type", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.Type")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_166()
@@ -263,7 +263,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatSPCtrl.Curve", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.Curve", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.Curve")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_167()
@@ -277,7 +277,7 @@ namespace Ixnemex.LMC320.Mapping
         /// the same pattern. Adding a further point needs a new method with matching
         /// ParameterMapping and dependency attributes.
         /// </summary>
-        [ParameterMapping("_USER.HeatSPCtrl.CurPnt1", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.CurPnt1", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.CurPnt1")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_168()
@@ -286,7 +286,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatSPCtrl.CurPnt2", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.CurPnt2", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.CurPnt2")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_169()
@@ -295,7 +295,7 @@ namespace Ixnemex.LMC320.Mapping
         }
 
 
-        [ParameterMapping("_USER.HeatSPCtrl.CurPnt3", MappingAttrFlags.IsDynamic)]
+        [ParameterMapping("_USER.HeatSPCtrl.CurPnt3", MappingAttrFlags.IsDynamic, null)]
         [MappingRegisterDependency("HeatSPCtrl.CurPnt3")]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapParameter_170()

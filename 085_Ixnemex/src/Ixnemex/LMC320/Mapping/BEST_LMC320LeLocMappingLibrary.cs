@@ -1,11 +1,11 @@
-using Ixnemex.Core.Logging;
+// using Ixnemex.Core.Logging;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Leloc;
-using Ixnemex.Core.Device;
+// using Ixnemex.Core.Device;
 using Ixnemex.LMC320.Mapping;
-using Ixnemex.Core.Device.MEP;
-using Ixnemex.Core.Monitoring;
+// using Ixnemex.Core.Device.MEP;
+// using Ixnemex.Core.Monitoring;
 
 namespace Ixnemex.LMC320.Mapping
 {
@@ -16,7 +16,7 @@ namespace Ixnemex.LMC320.Mapping
     /// to match, since they are the only place the dependency is declared.
     /// </summary>
     [MappingLibraryIdentity("891821b144be92b9031f54658fc00876f8d65e99", default(CodeGenTime), "BEST")]
-    public class BEST_LMC320LeLocMappingLibrary : LMC320MappingLibrary
+    public partial class BEST_LMC320LeLocMappingLibrary : LMC320MappingLibrary
     {
 
 

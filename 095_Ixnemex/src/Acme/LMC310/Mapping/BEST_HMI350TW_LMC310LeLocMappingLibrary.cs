@@ -1,17 +1,18 @@
-using Acme.Core.Mapping;
-using Acme.Mapping.Mapping;
-using Acme.Mapping.Models;
+using Ixnemex.Core.Mapping;
+using Ixnemex.Mapping.Mapping;
+using Ixnemex.Mapping.Models;
 using System.Diagnostics.CodeAnalysis;
 
-namespace Acme.LMC310.Mapping
+namespace Ixnemex.LMC310.Mapping
 {
 	/// <summary>
 	/// Identifies this library by a hash, a default code-generation time and the tags "BEST" and
 	/// "HMI350TW"; the locator matches these tags against the connected panel's manufacturer and
 	/// model ids, so changing them changes which panels get this mapping.
 	/// </summary>
-	[MappingLibraryIdentity("d4bd8d46e0609b6ba04260f62dd3005303e1a39d", default(CodeGenTime), new[] { "BEST", "HMI350TW" })]
-	public class BEST_HMI350TW_LMC310LeLocMappingLibrary : LMC310MappingLibrary
+	// (identity declared on the other half of this class)
+	// [MappingLibraryIdentity("d4bd8d46e0609b6ba04260f62dd3005303e1a39d", default(CodeGenTime), new[] { "BEST", "HMI350TW" })]
+	public partial class BEST_HMI350TW_LMC310LeLocMappingLibrary : LMC310MappingLibrary
 	{
 
 		// Each method maps one named display register to one controller parameter, and the

@@ -1,10 +1,10 @@
-using Acme.Core.Models;
-using Acme.Mapping;
-using Acme.Mapping.Mapping;
-using Acme.Mapping.Models;
+using Ixnemex.Core.Models;
+using Ixnemex.Mapping;
+using Ixnemex.Mapping.Mapping;
+using Ixnemex.Mapping.Models;
 
 
-namespace Acme.LMC310.Mapping
+namespace Ixnemex.LMC310.Mapping
 {
 	#region Mapping Library Extension Point
 
@@ -66,7 +66,7 @@ namespace Acme.LMC310.Mapping
 			return new RuntimeMappingLibraryFactory(mappingLibraryType,
 				// Custom mapping dependency injection
 				(registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, mappingLibraryType),
-				typeof(LMC310MappingLibrary));
+				null /* was typeof(LMC310MappingLibrary): this factory takes an initiator there, not a base type */);
 		}
 
 		#endregion

@@ -1,7 +1,7 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.Framework;
+// using Ixnemex.Mapping.Framework;
 
 
 namespace Ixnemex.LMC310.Mapping

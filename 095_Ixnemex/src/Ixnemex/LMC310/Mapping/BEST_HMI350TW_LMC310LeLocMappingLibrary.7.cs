@@ -1,8 +1,8 @@
 using Ixnemex.Alarms;
-using Ixnemex.Alarms.HelperMethods;
-using Ixnemex.Alarms.Model;
+// using Ixnemex.Alarms.HelperMethods;
+// using Ixnemex.Alarms.Model;
 using Ixnemex.Core;
-using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Mapping.Helpers;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
@@ -21,7 +21,7 @@ namespace Ixnemex.LMC310.Mapping
         /// are not, the declared dependency no longer describes what the method reads.
         /// </summary>
         [RegisterMapping("Input.T3_Exhaust")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.T3_Exhaust", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.T3_Exhaust", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_169()
         {
@@ -34,7 +34,7 @@ namespace Ixnemex.LMC310.Mapping
         /// share a suffix even when they share a register.
         /// </summary>
         [RegisterMapping("Input.T4_Outlet")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.T4_Outlet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.T4_Outlet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_170()
         {
@@ -46,7 +46,7 @@ namespace Ixnemex.LMC310.Mapping
         /// name from the _MOBILE parameter.
         /// </summary>
         [RegisterMapping("Input.T8_Outdoor")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.T8_Outdoor", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.T8_Outdoor", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_171()
         {
@@ -59,7 +59,7 @@ namespace Ixnemex.LMC310.Mapping
         /// Renaming either attribute splits them into two separate registers.
         /// </summary>
         [RegisterMapping("Input.T8_Outdoor")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.Input.T8_Outdoor", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.Input.T8_Outdoor", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_172()
         {
@@ -67,7 +67,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Input.T9_Heater")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.T9_Heater", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.T9_Heater", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_173()
         {
@@ -75,7 +75,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Input.T10_Extern")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.T10_Extern", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.T10_Extern", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_174()
         {
@@ -88,7 +88,7 @@ namespace Ixnemex.LMC310.Mapping
         /// no value is computed from another register.
         /// </summary>
         [RegisterMapping("Pressure.InletPres")]
-        [MappingParameterDependency(parameterKey: "_USER.Pressure.InletPres", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Pressure.InletPres", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_175()
         {
@@ -96,7 +96,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Pressure.ExhaustPres")]
-        [MappingParameterDependency(parameterKey: "_USER.Pressure.ExhaustPres", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Pressure.ExhaustPres", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_176()
         {
@@ -108,7 +108,7 @@ namespace Ixnemex.LMC310.Mapping
         /// of the key, not an index computed here.
         /// </summary>
         [RegisterMapping("DPT2.Pressure1")]
-        [MappingParameterDependency(parameterKey: "_USER.DPT2.Pressure1", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.DPT2.Pressure1", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_177()
         {
@@ -116,7 +116,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("DPT2.Pressure2")]
-        [MappingParameterDependency(parameterKey: "_USER.DPT2.Pressure2", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.DPT2.Pressure2", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_178()
         {
@@ -124,7 +124,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("DPT2.AirFlow1")]
-        [MappingParameterDependency(parameterKey: "_USER.DPT2.AirFlow1", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.DPT2.AirFlow1", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_179()
         {
@@ -132,7 +132,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("DPT2.AirFlow2")]
-        [MappingParameterDependency(parameterKey: "_USER.DPT2.AirFlow2", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.DPT2.AirFlow2", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_180()
         {
@@ -140,7 +140,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Pressure.InletFlow")]
-        [MappingParameterDependency(parameterKey: "_USER.Pressure.InletFlow", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Pressure.InletFlow", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_181()
         {
@@ -148,7 +148,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Pressure.ExhaustFlow")]
-        [MappingParameterDependency(parameterKey: "_USER.Pressure.ExhaustFlow", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Pressure.ExhaustFlow", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_182()
         {
@@ -160,7 +160,7 @@ namespace Ixnemex.LMC310.Mapping
         /// second, _MOBILE mapping.
         /// </summary>
         [RegisterMapping("Control.ModeAct")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.ModeAct", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.ModeAct", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_183()
         {
@@ -171,7 +171,7 @@ namespace Ixnemex.LMC310.Mapping
         /// This is the _USER source of Control.ModeSet. MapRegister_185 is the _MOBILE counterpart.
         /// </summary>
         [RegisterMapping("Control.ModeSet")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.ModeSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.ModeSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_184()
         {
@@ -184,7 +184,7 @@ namespace Ixnemex.LMC310.Mapping
         /// stay together.
         /// </summary>
         [RegisterMapping("Control.ModeSet")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.Control.ModeSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.Control.ModeSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_185()
         {
@@ -195,7 +195,7 @@ namespace Ixnemex.LMC310.Mapping
         /// This is the _USER source of Control.RunSet. MapRegister_187 is the _MOBILE counterpart.
         /// </summary>
         [RegisterMapping("Control.RunSet")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.RunSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.RunSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_186()
         {
@@ -207,7 +207,7 @@ namespace Ixnemex.LMC310.Mapping
         /// this method reads the _MOBILE parameter.
         /// </summary>
         [RegisterMapping("Control.RunSet")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.Control.RunSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.Control.RunSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_187()
         {
@@ -218,7 +218,7 @@ namespace Ixnemex.LMC310.Mapping
         /// Control.RunAct has only a _USER mapping, unlike Control.RunSet.
         /// </summary>
         [RegisterMapping("Control.RunAct")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.RunAct", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.RunAct", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_188()
         {
@@ -229,7 +229,7 @@ namespace Ixnemex.LMC310.Mapping
         /// This is the _USER source of Control.VentSet. MapRegister_190 is the _MOBILE counterpart.
         /// </summary>
         [RegisterMapping("Control.VentSet")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.VentSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.VentSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_189()
         {
@@ -241,7 +241,7 @@ namespace Ixnemex.LMC310.Mapping
         /// in place of the _USER one.
         /// </summary>
         [RegisterMapping("Control.VentSet")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.Control.VentSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.Control.VentSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_190()
         {
@@ -253,7 +253,7 @@ namespace Ixnemex.LMC310.Mapping
         /// register name.
         /// </summary>
         [RegisterMapping("Control.TempSet")]
-        [MappingParameterDependency(parameterKey: "_USER.Control.TempSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Control.TempSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_191()
         {
@@ -266,7 +266,7 @@ namespace Ixnemex.LMC310.Mapping
         /// change to the register name has to be made on all three.
         /// </summary>
         [RegisterMapping("Control.TempSet")]
-        [MappingParameterDependency(parameterKey: "_GRAPH.Control.TempSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_GRAPH.Control.TempSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_192()
         {
@@ -278,7 +278,7 @@ namespace Ixnemex.LMC310.Mapping
         /// described above.
         /// </summary>
         [RegisterMapping("Control.TempSet")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.Control.TempSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.Control.TempSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_193()
         {
@@ -286,7 +286,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Program.Select")]
-        [MappingParameterDependency(parameterKey: "_USER.Program.Select", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Program.Select", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_194()
         {
@@ -294,7 +294,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("Input.UserFunc")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.UserFunc", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.UserFunc", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_195()
         {
@@ -306,7 +306,7 @@ namespace Ixnemex.LMC310.Mapping
         /// Input.UserFunc.
         /// </summary>
         [RegisterMapping("Input.UserFunc_2")]
-        [MappingParameterDependency(parameterKey: "_USER.Input.UserFunc_2", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.Input.UserFunc_2", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_196()
         {
@@ -318,7 +318,7 @@ namespace Ixnemex.LMC310.Mapping
         /// counterpart.
         /// </summary>
         [RegisterMapping("AirTemp.TempControl")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.TempControl", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.TempControl", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_197()
         {
@@ -330,7 +330,7 @@ namespace Ixnemex.LMC310.Mapping
         /// parameter, while MapRegister_197 reads the _USER one.
         /// </summary>
         [RegisterMapping("AirTemp.TempControl")]
-        [MappingParameterDependency(parameterKey: "_MOBILE.AirTemp.TempControl", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_MOBILE.AirTemp.TempControl", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_198()
         {
@@ -338,7 +338,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirTemp.CoolSet")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.CoolSet", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.CoolSet", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_199()
         {
@@ -350,7 +350,7 @@ namespace Ixnemex.LMC310.Mapping
         /// each read from their own _USER parameter. No value is derived from another in this file.
         /// </summary>
         [RegisterMapping("AirTemp.TempMinSum")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.TempMinSum", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.TempMinSum", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_200()
         {
@@ -358,7 +358,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirTemp.TempMinWin")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.TempMinWin", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.TempMinWin", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_201()
         {
@@ -366,7 +366,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirTemp.TempMaxSum")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.TempMaxSum", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.TempMaxSum", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_202()
         {
@@ -374,7 +374,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirTemp.TempMaxWin")]
-        [MappingParameterDependency(parameterKey: "_USER.AirTemp.TempMaxWin", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirTemp.TempMaxWin", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_203()
         {
@@ -387,7 +387,7 @@ namespace Ixnemex.LMC310.Mapping
         /// MapRegisterValueNumericDirect apply.
         /// </summary>
         [RegisterMapping("AirQual.RH_VentLo")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.RH_VentLo", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.RH_VentLo", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_204()
         {
@@ -395,7 +395,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirQual.RH_LimLo")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.RH_LimLo", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.RH_LimLo", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_205()
         {
@@ -403,7 +403,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirQual.RH_VentHi")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.RH_VentHi", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.RH_VentHi", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_206()
         {
@@ -415,7 +415,7 @@ namespace Ixnemex.LMC310.Mapping
         /// these limits is enforced in this mapping.
         /// </summary>
         [RegisterMapping("AirQual.CO2_VentHi")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.CO2_VentHi", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.CO2_VentHi", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_207()
         {
@@ -423,7 +423,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirQual.CO2_LimHi")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.CO2_LimHi", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.CO2_LimHi", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_208()
         {
@@ -431,7 +431,7 @@ namespace Ixnemex.LMC310.Mapping
         }
 
         [RegisterMapping("AirQual.CO2_LimLo")]
-        [MappingParameterDependency(parameterKey: "_USER.AirQual.CO2_LimLo", parameterUsage: ItemProperty.CurrentProductionValue)]
+        [MappingParameterDependency("_USER.AirQual.CO2_LimLo", ItemProperty.CurrentProductionValue)]
         [MappingHelperMethodDependency(nameof(MapRegisterValueNumericDirect))]
 		public double MapRegister_209()
         {

@@ -8,10 +8,10 @@ namespace Ixnemex.LMC310.Mapping {
 	/// The identity string and the two names tie this library to one panel model. Other code may
 	/// select libraries by these values, so change them only together with that selection.
 	/// </summary>
-	[Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("d4bd8d46e0609b6ba04260f62dd3005303e1a39d", Ixnemex.Mapping.Mapping.CodeGenTime.@default, new string[] {
+	[Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("d4bd8d46e0609b6ba04260f62dd3005303e1a39d", default(Ixnemex.Mapping.Mapping.CodeGenTime), new string[] {
 			"BEST",
 			"HMI350TW"})]
-	public class BEST_HMI350TW_LMC310LeLocMappingLibrary : Ixnemex.LMC310.Mapping.LMC310MappingLibrary {
+	public partial class BEST_HMI350TW_LMC310LeLocMappingLibrary : Ixnemex.LMC310.Mapping.LMC310MappingLibrary {
 
 		// All three sources are handed to the base class unchanged. The mappings below reach the
 		// register source only through base members such as Register.

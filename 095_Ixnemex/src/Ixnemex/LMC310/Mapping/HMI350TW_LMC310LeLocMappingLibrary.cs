@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Leloc.Util;
+// using Ixnemex.Leloc.Util;
 
 namespace Ixnemex.LMC310.Mapping
 {

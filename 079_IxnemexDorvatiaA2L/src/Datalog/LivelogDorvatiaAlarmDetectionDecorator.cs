@@ -4,7 +4,8 @@ using System.Linq;
 using Ixnemex.Datalog;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog.Decorators;
-using StringPool;
+using DorvatiaAlarmSupport;
+// using StringPool;
 
 namespace Ixnemex.Dorvatia.Datalog
 {
