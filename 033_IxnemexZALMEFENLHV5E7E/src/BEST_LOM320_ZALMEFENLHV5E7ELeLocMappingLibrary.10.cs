@@ -3,7 +3,6 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Device.Device;
 
     public partial class BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {

@@ -1,7 +1,6 @@
 using System;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Core.Basic;
 using Ixnemex.Core.Mapping;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

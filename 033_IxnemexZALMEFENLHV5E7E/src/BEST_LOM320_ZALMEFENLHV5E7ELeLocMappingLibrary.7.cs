@@ -1,9 +1,7 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.NumeriKernel;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using static Ixnemex.Mapping.Framework.RawUtils;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

@@ -1,29 +1,11 @@
 #region Imports
 using Ixnemex.Core;
-using Ixnemex.Core.Device;
-using Ixnemex.Core.DeviceInformation;
-using Ixnemex.Core.Tooling;
-using Ixnemex.Core.Tooling.LeLoc;
-using Ixnemex.Core.Tooling.Models;
-using Ixnemex.Core.Tooling.Models.Enums;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Formatting;
-using Ixnemex.Core.Mapping.MappingLibraries;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Abstractions.Attributes;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Enumerations;
 using Ixnemex.Alarms;
 using Ixnemex.Alarms.Models;
 using Ixnemex.DataFoundation;
-using Ixnemex.DataFoundation.Models.DataStructure;
-using Ixnemex.DataFoundation.Models.DataStructureBase;
-using Ixnemex.DataFoundation.Models.DataValue;
-using Ixnemex.DataFoundation.Models.DataValue.Devicelog;
-using Ixnemex.DataFoundation.Models.DataValue.LeLoc;
-using Ixnemex.DataFoundation.Models.Enums;
-using Ixnemex.DataFoundation.Models.Query;
-using Ixnemex.DataFoundation.Query;
 #endregion
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E

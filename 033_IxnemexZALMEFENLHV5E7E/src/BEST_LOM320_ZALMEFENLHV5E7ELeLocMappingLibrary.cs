@@ -5,7 +5,7 @@ using System;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Unknown, new[] { "BEST", "LOM320" })]
-    public class BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+    public partial class BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         public BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter) : base(property, register, parameter)
         {

@@ -1,7 +1,6 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Extensions;
 using ItemProperty = Ixnemex.Core.Mapping.ItemProperty;
 
 

@@ -1,33 +1,7 @@
-using Ixnemex.Mapping.Factories;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Core.Device.Enums;
-using Ixnemex.Core.Enums;
-using Ixnemex.Core.Enums.Leloc;
-using Ixnemex.Core.Enums.System;
-using Ixnemex.Core.Graph;
-using Ixnemex.Core.Interfaces;
-using Ixnemex.Core.Interfaces.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Parameters.Models;
-using Ixnemex.Core.Parameters.Models.Device;
-using Ixnemex.Core.Parameters.Models.Device.Hardware;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.Converter;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.Converter.Inverter;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.CoolingFan;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.IO.DigitalInput;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.IO.DigitalOutput;
-using Ixnemex.Core.Parameters.Models.Device.Hardware.Motor;
-using Ixnemex.Core.Parameters.Models.Device.Leloc;
-using Ixnemex.Core.Parameters.Models.Device.Sensors.Pressure;
-using Ixnemex.Core.Parameters.Models.Device.Sensors.RefrigerantTemperature;
-using Ixnemex.Core.Parameters.Models.Eco;
-using Ixnemex.Core.Parameters.Models.Leloc;
-using Ixnemex.Core.Utilities.Parsers.Leloc;
-using Ixnemex.Core.Utilities.Pipeline.Leloc;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Main;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Factories.Leloc;
 
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E

@@ -1,15 +1,11 @@
 using Ixnemex.Alarms;
-using Ixnemex.Core.Base;
-using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Graph.DataSource;
-using Ixnemex.Graph.DataSourceIntegration;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
-    [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.BuildTime, new[] { "BEST" })]
+    // (the identity is given once, in BEST_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.BuildTime, new[] { "BEST" })]
     public partial class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         // Each method here publishes one read-only register whose value is the text of the

@@ -6,20 +6,13 @@ using Ixnemex.Alarms;
 using Ixnemex.Common;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Modularity;
 using Ixnemex.Datalog;
 using Ixnemex.DataFoundation;
 using Ixnemex.Device;
-using Ixnemex.DevicelogDecoder;
 using Ixnemex.Graph;
-using Ixnemex.Leloc.MessageProcessing;
-using Ixnemex.Leloc.Services.DeviceTime;
-using Ixnemex.Leloc.Services.Remote;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.CompilationFeedback;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Shared.TORDALIO;
-using Ixnemex.SoftwareConfigurations;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

@@ -1,5 +1,4 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.Communication;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -1,13 +1,11 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using static Ixnemex.Mapping.Mapping.MappingDataType;
-using static Ixnemex.Mapping.Mapping.MappingHelpers;
 using static Ixnemex.Core.Mapping.ItemProperty;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
-    [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Fixed, "BEST")]
-    public class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+    // (the identity is given once, in BEST_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Fixed, "BEST")]
+    public partial class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         #region MapParameter
 

@@ -6,16 +6,16 @@ using Ixnemex.Mapping.Mapping;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     /// <summary>LeLoc mapping for LHV5E7E.</summary>
-    [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", default(CodeGenTime), new[] { "BEST" })]
-    public class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+    // (the identity is given once, in BEST_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", default(CodeGenTime), new[] { "BEST" })]
+    public partial class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         #region Parameters
 
         /// <summary> R4 : OLC SE </summary>
         /// <returns> Mapped value for OLC SE </returns>
-        [ParameterMapping("_USER.Manual.R4_OLC_SE", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R4_OLC_SE", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R4_OLC_SE", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R4_OLC_SE", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR4OlcSe()
         {
             return ToDouble(MapParameterValueNumericDirect(Register.Get("Manual.R4_OLC_SE")));
@@ -23,9 +23,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> R5 : CTS </summary>
         /// <returns> Mapped value for CTS </returns>
-        [ParameterMapping("_USER.Manual.R5_CTS", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R5_CTS", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R5_CTS", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R5_CTS", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR5Cts()
         {
             // This follows the same direct numeric pattern as R4. The register name
@@ -36,9 +36,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> R6 : CIC </summary>
         /// <returns> Mapped value for CIC </returns>
-        [ParameterMapping("_USER.Manual.R6_CIC", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R6_CIC", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R6_CIC", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R6_CIC", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR6Cic()
         {
             // This is the same direct numeric read as the other manual outputs. Keep
@@ -48,9 +48,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> R7 : Fan1 </summary>
         /// <returns> Mapped value for Fan1 </returns>
-        [ParameterMapping("_USER.Manual.R7_Fan1", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R7_Fan1", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R7_Fan1", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R7_Fan1", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR7Fan1()
         {
             // This is the same direct numeric read. Keep "Manual.R7_Fan1" identical here and in
@@ -60,9 +60,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> R8 : Fan2 </summary>
         /// <returns> Mapped value for Fan2 </returns>
-        [ParameterMapping("_USER.Manual.R8_Fan2", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R8_Fan2", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R8_Fan2", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R8_Fan2", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR8Fan2()
         {
             // This is the same direct numeric read. Keep "Manual.R8_Fan2" identical here and in
@@ -72,9 +72,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> R9 : KrRst </summary>
         /// <returns> Mapped value for KrRst </returns>
-        [ParameterMapping("_USER.Manual.R9_KrRst", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Manual.R9_KrRst", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Manual.R9_KrRst", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Manual.R9_KrRst", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapManualR9KrRst()
         {
             // This is the same direct numeric read. Keep "Manual.R9_KrRst" identical here and in
@@ -84,9 +84,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function mode </summary>
         /// <returns> Mapped value for Pre-run mode </returns>
-        [ParameterMapping("_USER.FanExtra.PreRunEn", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.PreRunEn", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.PreRunEn", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.PreRunEn", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraPreRunEnabled()
         {
             // The method name says Enabled but the register key is "FanExtra.PreRunEn". The call
@@ -97,9 +97,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Active application functionality </summary>
         /// <returns> Mapped value for Pre-run mode active FEG </returns>
-        [ParameterMapping("_USER.FanExtra.PreRunActive", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.PreRunActive", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.PreRunActive", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.PreRunActive", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraPreRunActive()
         {
             // This reads "FanExtra.PreRunActive" as a direct numeric value. The register string
@@ -109,9 +109,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Pre-run mode setpoint </summary>
         /// <returns> Mapped value for Pre-run mode setpoint FEG </returns>
-        [ParameterMapping("_USER.FanExtra.Setpoint", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.Setpoint", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.Setpoint", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.Setpoint", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraSetpoint()
         {
             // This is the same direct numeric read. "FanExtra.Setpoint" must match the
@@ -121,9 +121,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Pre-run mode ambient threshold </summary>
         /// <returns> Mapped value for Ambient threshold FEG </returns>
-        [ParameterMapping("_USER.FanExtra.AmbTemp", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.AmbTemp", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.AmbTemp", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.AmbTemp", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraAmbientTemp()
         {
             // The method name says AmbientTemp but the register key is "FanExtra.AmbTemp". The
@@ -133,9 +133,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Time of pre-run mode  </summary>
         /// <returns> Mapped value for Pre-run mode duration FEG </returns>
-        [ParameterMapping("_USER.FanExtra.PreRunSec", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.PreRunSec", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.PreRunSec", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.PreRunSec", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraPreRunSeconds()
         {
             // The method name says Seconds but the register key is "FanExtra.PreRunSec". The call
@@ -145,9 +145,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Speed of pre-run mode </summary>
         /// <returns> Mapped value for Pre-run mode speed FEG </returns>
-        [ParameterMapping("_USER.FanExtra.PreRunSpeed", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("FanExtra.PreRunSpeed", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.FanExtra.PreRunSpeed", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("FanExtra.PreRunSpeed", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapFanExtraPreRunSpeed()
         {
             // This is the same direct numeric read. "FanExtra.PreRunSpeed" must match the register
@@ -157,9 +157,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Pump down mode </summary>
         /// <returns> Mapped value for Pump down mode FEG </returns>
-        [ParameterMapping("_USER.PumpDown.Enabled", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("PumpDown.Enabled", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.PumpDown.Enabled", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("PumpDown.Enabled", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapPumpDownEnabled()
         {
             // This is the same direct numeric read. "PumpDown.Enabled" must match the
@@ -169,9 +169,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Compressor stop pressure </summary>
         /// <returns> Mapped value for Compressor stop pressure FEG </returns>
-        [ParameterMapping("_USER.PumpDown.CprStopPress", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("PumpDown.CprStopPress", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.PumpDown.CprStopPress", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("PumpDown.CprStopPress", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapPumpDownCprStopPressure()
         {
             // The method name spells out Pressure but the register key is "PumpDown.CprStopPress".
@@ -181,9 +181,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Maximum deviation </summary>
         /// <returns> Mapped value for Maximum deviation FEG </returns>
-        [ParameterMapping("_USER.PumpDown.MaxDeviation", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("PumpDown.MaxDeviation", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.PumpDown.MaxDeviation", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("PumpDown.MaxDeviation", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapPumpDownMaxDeviation()
         {
             // This is the same direct numeric read. "PumpDown.MaxDeviation" must match the
@@ -193,9 +193,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> External off alarm </summary>
         /// <returns> Mapped value for External off alarm FEG </returns>
-        [ParameterMapping("_USER.Misc.ExtOffAlarm", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Misc.ExtOffAlarm", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Misc.ExtOffAlarm", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Misc.ExtOffAlarm", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapMiscExtOffAlarm()
         {
             // This is the same direct numeric read. "Misc.ExtOffAlarm" must match the register
@@ -205,9 +205,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Software version LOM </summary>
         /// <returns> Mapped value for Software version LOM FEG </returns>
-        [ParameterMapping("_USER.Misc.LOM320SWVer", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Misc.LOM320SWVer", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueTextDirect))]
+        [ParameterMapping("_USER.Misc.LOM320SWVer", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Misc.LOM320SWVer", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueTextDirect))]
         public string MapMiscLom320SoftwareVersion()
         {
             // This entry is text, unlike the numeric ones around it. It reads the register with
@@ -221,9 +221,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Software version LUP </summary>
         /// <returns> Mapped value for Software version LUP FEG </returns>
-        [ParameterMapping("_USER.Misc.LUP200SWVer", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Misc.LUP200SWVer", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueTextDirect))]
+        [ParameterMapping("_USER.Misc.LUP200SWVer", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Misc.LUP200SWVer", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueTextDirect))]
         public string MapMiscLup200SoftwareVersion()
         {
             // This is the second text entry and follows the same pattern as the LOM320 version
@@ -236,9 +236,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Modbus node ID </summary>
         /// <returns> Mapped value for Modbus node ID FEG </returns>
-        [ParameterMapping("_USER.Misc.ModbusNode", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Misc.ModbusNode", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Misc.ModbusNode", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Misc.ModbusNode", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapMiscModbusNode()
         {
             // This reads "Misc.ModbusNode" through the numeric path, not the text path used by the
@@ -248,9 +248,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Time counting </summary>
         /// <returns> Mapped value for Time counting FEG </returns>
-        [ParameterMapping("_USER.Misc.SumTimeMode", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Misc.SumTimeMode", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Misc.SumTimeMode", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Misc.SumTimeMode", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapMiscSumTimeMode()
         {
             // This is the same direct numeric read. "Misc.SumTimeMode" must match the register
@@ -260,9 +260,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI1 </summary>
         /// <returns> Mapped value for Function on DI1 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI1", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI1", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI1", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI1", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di1()
         {
             // The Opt3 entries below each read one register through the same direct numeric path.
@@ -273,9 +273,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI2 </summary>
         /// <returns> Mapped value for Function on DI2 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI2", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI2", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI2", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI2", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di2()
         {
             // This is the same direct numeric read. Keep "Opt3.DI2" identical here and in
@@ -285,9 +285,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI3 </summary>
         /// <returns> Mapped value for Function on DI3 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI3", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI3", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI3", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI3", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di3()
         {
             // This is the same direct numeric read. Keep "Opt3.DI3" identical here and in
@@ -297,9 +297,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI4 </summary>
         /// <returns> Mapped value for Function on DI4 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI4", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI4", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI4", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI4", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di4()
         {
             // This is the same direct numeric read. Keep "Opt3.DI4" identical here and in
@@ -309,9 +309,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI5 </summary>
         /// <returns> Mapped value for Function on DI5 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI5", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI5", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI5", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI5", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di5()
         {
             // This is the same direct numeric read. Keep "Opt3.DI5" identical here and in
@@ -321,9 +321,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on DI6 </summary>
         /// <returns> Mapped value for Function on DI6 FEG </returns>
-        [ParameterMapping("_USER.Opt3.DI6", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.DI6", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.DI6", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.DI6", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Di6()
         {
             // This is the same direct numeric read. Keep "Opt3.DI6" identical here and in
@@ -333,9 +333,9 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 
         /// <summary> Function on RE1 </summary>
         /// <returns> Mapped value for Function on RE1 FEG </returns>
-        [ParameterMapping("_USER.Opt3.RE1", ArrayUsedForMapping = false, Parts = new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
-        [MappingRegisterDependency("Opt3.RE1", Parts = new[] { ItemProperty.LowerWriteLimit })]
-        [MappingHelperMethodDependency(nameof(MappingLibrary.MapParameterValueNumericDirect))]
+        [ParameterMapping("_USER.Opt3.RE1", Ixnemex.Mapping.Models.MappingAttrFlags.None, null, new[] { ItemProperty.Name, ItemProperty.ParameterMappingTypeId, ItemProperty.ParameterId, ItemProperty.EnumTableId, ItemProperty.UnitTableId, ItemProperty.MinValue, ItemProperty.MaxValue })]
+        [MappingRegisterDependency("Opt3.RE1", new[] { ItemProperty.LowerWriteLimit })]
+        [MappingHelperMethodDependency(nameof(MapParameterValueNumericDirect))]
         public double MapOpt3Re1()
         {
             // This relay entry uses the same direct numeric read as the digital inputs. Keep

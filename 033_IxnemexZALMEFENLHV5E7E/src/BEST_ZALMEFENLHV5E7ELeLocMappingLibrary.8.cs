@@ -5,10 +5,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     using Ixnemex.Core.Mapping;
     using Ixnemex.DataFoundation;
     using Ixnemex.Device;
-    using Ixnemex.Device.Registers;
-    using Ixnemex.Device.Registers.Projectfile;
     using Ixnemex.Leloc;
-    using Ixnemex.Leloc.Configuration;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     

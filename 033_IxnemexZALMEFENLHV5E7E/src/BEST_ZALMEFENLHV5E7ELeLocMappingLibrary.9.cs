@@ -2,8 +2,6 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     using Ixnemex.Core.Mapping;
     using Ixnemex.Core.Models;
-    using Ixnemex.Core.Helpers.Mapping;
-    using Ixnemex.ZALMEFEN.LHV5E7E.Helpers;
     
     
     #pragma warning disable

@@ -11,7 +11,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 	/// matching dependency attribute.
 	/// </summary>
 	[MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", 0, new[] { "BEST" })]
-	public class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+	public partial class BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
 	{
 		public BEST_ZALMEFENLHV5E7ELeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter)
 			: base(property, register, parameter)

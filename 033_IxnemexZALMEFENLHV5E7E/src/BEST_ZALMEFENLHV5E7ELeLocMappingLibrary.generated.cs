@@ -2,7 +2,6 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Mapping.Parameter;
     using Ixnemex.Core.Mapping;
 
 

@@ -1,5 +1,4 @@
 using Ixnemex.Core;
-using Ixnemex.Core.Device;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System.ComponentModel;

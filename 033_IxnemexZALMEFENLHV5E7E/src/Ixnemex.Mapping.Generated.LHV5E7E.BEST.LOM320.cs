@@ -1,8 +1,6 @@
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Mapping.Language;
-    using Ixnemex.Mapping.Language.LoTools;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     

@@ -3,19 +3,9 @@ using Ixnemex.Shared.TORDALIO;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.DataFoundation;
-using Ixnemex.DataFoundation.Enumeration;
 using Ixnemex.Device;
-using Ixnemex.Device.Datatypes;
-using Ixnemex.Device.Datatypes.Extensions;
-using Ixnemex.Mapping.Leloc;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.Extensions;
-using Ixnemex.Mapping.Mapping.MappingConfig;
-using Ixnemex.Mapping.Mapping.MappingEngine;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Mapping.MappingLibraries.Shared;
-using Ixnemex.Mapping.Mapping.MappingLibraries.Shared.EventGroupMapping;
-using Ixnemex.Mapping.Mapping.MappingLibraries.Shared.VirtualValueGroupMapping;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
 	public partial class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary: ZALMEFENLHV5E7EMappingLibrary

@@ -1,9 +1,5 @@
 using Ixnemex.Alarms;
-using Ixnemex.Core.Base;
-using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Graph.DataSource;
-using Ixnemex.Graph.DataSourceIntegration;
 using Ixnemex.Mapping.Mapping;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E

@@ -7,7 +7,6 @@ using Ixnemex.Core.Models.CalibrationData;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Decorators;
-using Ixnemex.ZALMEFEN.LHV5E7E.Properties;
 using Ixnemex.Leloc.DataProvider;
 using Ixnemex.Shared.TORDALIO;
 using System;
@@ -52,7 +51,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
       overviewConfiguration.AddClientView(OverviewPosition.SiteManager, ViewId.SiteManager);
       overviewConfiguration.AddClientView(OverviewPosition.MonitorInfo, ViewId.MonitorInfo);
 
-      var impl = new LelocProductConfig(Resources.ProductResourceId, leLocDataProvider, forcedLanguageId, 2001, () => Ixnemex.Core.Properties.Resources.ProductTypeController, GetVersion, GetVersion, null, setupVariantGenerationService, keepTextIds, (left, right) => SerialNumber.Compare(left, right)) { OverviewConfiguration = overviewConfiguration };
+      var impl = new LelocProductConfig(Resources.ProductResourceId, leLocDataProvider, forcedLanguageId, 2001, () => Ixnemex.Core.Properties.Resources.ProductTypeController, GetVersion, GetVersion, null, setupVariantGenerationService, keepTextIds, (left, right) => SerialNumber.Compare(left, right, false)) { OverviewConfiguration = overviewConfiguration };
 
       // Only parameters backed by a numeric register get the date-time comparison; others are
       // filtered out here.

@@ -17,8 +17,8 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 	/// MappingHelperMethodDependency names the helper called in the body. When a parameter is added
 	/// or renamed, all three attributes and the Register.Get key must be changed together.
 	/// </summary>
-	[MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Unknown, new string[] { "SOLDETIX", "BEST" })]
-	public class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+	// (the identity is given once, in SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Unknown, new string[] { "SOLDETIX", "BEST" })]
+	public partial class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
 	{
 		#region Mapping Parameters
 		// Every parameter asks for the same set of item properties, and each declares only

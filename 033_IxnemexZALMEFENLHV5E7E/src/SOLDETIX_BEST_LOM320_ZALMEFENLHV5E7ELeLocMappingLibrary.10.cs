@@ -7,7 +7,7 @@ using System;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
-	[MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Unknown, "SOLDETIX", "BEST", "LOM320")]
+	// (the identity is given once, in SOLDETIX_BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Unknown, "SOLDETIX", "BEST", "LOM320")]
 	public partial class SOLDETIX_BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
 	{
 		/// <summary>

@@ -1,15 +1,7 @@
 using System;
-using Ixnemex.Core.Device;
-using Ixnemex.Core.Device.Memory;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Contracts;
-using Ixnemex.Core.Utils;
-using Ixnemex.Core.Utils.Extensions;
-using Ixnemex.Core.Utils.Data;
-using Ixnemex.Device.Protocol;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Resources = Ixnemex.Mapping.Resources.StringResources;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
     public partial class SOLDETIX_BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary

@@ -1,11 +1,7 @@
 namespace Ixnemex.ZALMEFEN.LHV5E7E {
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.ErrorCodes;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Spud;
-using Ixnemex.Mapping.Utils;
-using Ixnemex.Messages;
 using Ixnemex.Shared.TORDALIO;
 
 

@@ -5,48 +5,10 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     using System;
 
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.CobraRtos.Ctr;
-    using Ixnemex.Core.Models.EnumTexts;
-    using Ixnemex.Core.Models.ImageDefinitions;
-    using Ixnemex.Core.Parameter;
-    using Ixnemex.Core.Services;
     using Ixnemex.DataFoundation;
-    using Ixnemex.DataFoundation.BaseTypes;
-    using Ixnemex.DataFoundation.Diagnostics.Models;
-    using Ixnemex.DataFoundation.Infrastructure.Crc;
-    using Ixnemex.DataFoundation.Infrastructure.Cryptology;
-    using Ixnemex.DataFoundation.Infrastructure.Filter;
-    using Ixnemex.DataFoundation.Infrastructure.Json;
-    using Ixnemex.DataFoundation.Infrastructure.Parameter;
-    using Ixnemex.DataFoundation.Infrastructure.Settings;
-    using Ixnemex.DataFoundation.Infrastructure.Tasks;
-    using Ixnemex.DataFoundation.Infrastructure.TimerTask;
-    using Ixnemex.DataFoundation.Infrastructure.Timing;
-    using Ixnemex.DataFoundation.Parameter;
-    using Ixnemex.DataFoundation.Parameter.Models;
-    using Ixnemex.DataFoundation.Update.Models;
-    using Ixnemex.DataFoundation.Virtualizing;
-    using Ixnemex.DataFoundation.Visualizer.Models;
-    using Ixnemex.Graph.Common;
-    using Ixnemex.Device.DataLog;
-    using Ixnemex.Device.Language;
-    using Ixnemex.Device.Models;
-    using Ixnemex.DevicelogDecoder.DataLog;
-    using Ixnemex.DevicelogDecoder.DeviceLog;
-    using Ixnemex.Alarms.Alarms;
-    using Ixnemex.Alarms.Registration;
     using Ixnemex.Shared.TORDALIO;
 
-    using Mapping = Ixnemex.Device.Language.LanguageHelper.Mapping;
-    using EnumText = Ixnemex.Device.Language.LanguageHelper.EnumText;
-    using Parameter = Ixnemex.Device.Language.LanguageHelper.Parameter;
-    using Console = Ixnemex.Core.Console;
-    using Trace = Ixnemex.Core.Trace;
-    using MappingEnumTextHelper = Ixnemex.Core.Mapping.MappingEnumTextHelper;
-    using ApplicationContext = Ixnemex.Core.ApplicationContext;
-    using Enum = Ixnemex.Core.Models.EnumTexts.Enum;
     using ExcludeFromCodeCoverageAttribute = System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverageAttribute;
-    using MappingModels = Ixnemex.Core.Mapping.Models;
     using Ixnemex.Mapping.Models;
     using Ixnemex.Mapping.Mapping;
     #region Mapping calculations

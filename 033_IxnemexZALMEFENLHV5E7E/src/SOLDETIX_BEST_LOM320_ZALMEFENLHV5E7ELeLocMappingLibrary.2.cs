@@ -5,12 +5,6 @@ using Ixnemex.DataFoundation;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using LMC = Ixnemex.Mapping.Mapping.MappingLibrary;
-using LMGV = Ixnemex.Mapping.Mapping.MappingLibraryGenVersion;
-using LML = Ixnemex.Mapping.MappingLibraryLoader;
-using LOH = Ixnemex.Mapping.Models.IxnemexObjectHelper;
-using LORP = Ixnemex.Leloc.LocalizableOperationResult.Parameters.TextID;
-using MLBD = Ixnemex.Mapping.Mapping.MappingLibraryBinaryDependencies;
-using MMBAS = Ixnemex.Mapping.Models.MappingModelBase;
 // This file is generated. Copy it to any project but don't make changes
 // To generate a new file you click rule Detect Parameters and Measure Points Mapping in DataFoundation
 namespace Ixnemex.ZALMEFEN.LHV5E7E

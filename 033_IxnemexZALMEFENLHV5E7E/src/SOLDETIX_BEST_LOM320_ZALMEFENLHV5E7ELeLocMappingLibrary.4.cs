@@ -4,9 +4,6 @@ using Ixnemex.Core.Mapping;
 using Ixnemex.ZALMEFEN.LHV5E7E;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.TORDALIO.Datalog;
-using Ixnemex.Shared.TORDALIO.DataTypes;
-using Ixnemex.Shared.TORDALIO.Logic;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

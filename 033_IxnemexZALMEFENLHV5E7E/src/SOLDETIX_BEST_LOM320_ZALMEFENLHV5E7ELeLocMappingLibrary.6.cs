@@ -1,7 +1,6 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.FbAdapter;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

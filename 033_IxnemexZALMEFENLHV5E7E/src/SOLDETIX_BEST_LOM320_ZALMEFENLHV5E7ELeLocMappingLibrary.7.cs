@@ -1,7 +1,6 @@
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Graph.Core.Helper;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

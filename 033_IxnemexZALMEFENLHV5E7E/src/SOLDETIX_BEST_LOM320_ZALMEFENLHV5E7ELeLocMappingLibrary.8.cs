@@ -1,20 +1,10 @@
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Common.Common;
 using Ixnemex.Common.Extensions;
-using Ixnemex.Mapping.MappingHelpers;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Enums;
-using Ixnemex.Core.JavaScript;
-using Ixnemex.Core.Json;
-using Ixnemex.DevicelogDecoder;
 using Ixnemex.Datalog;
-using Ixnemex.DevicelogDecoder.Database;
-using Ixnemex.Device.Parameters;
-using Ixnemex.Tools;
 using Ixnemex.ZALMEFEN.LHV5E7E;
-using Ixnemex.Graph.Code;
 
 using System;
 using System.Linq;

@@ -1,24 +1,11 @@
-using Ixnemex.Core.Identity;
-using Ixnemex.Core.Registers;
-using Ixnemex.Core.CommServices;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Drivers.CommDevices;
 
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Core;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Mapping.Mapping;
 
-using Ixnemex.Datalog.Device;
 using Ixnemex.Leloc;
-using Ixnemex.Leloc.Framework;
-using Ixnemex.Leloc.Framework.DeviceInterface;
-using Ixnemex.Leloc.Framework.Commands.Supers;
-using Ixnemex.Leloc.Framework.Programs;
-using Ixnemex.Leloc.IO;
-using Ixnemex.Leloc.RemoteUI;
 using Ixnemex.Datalog;
-using Ixnemex.Alarms.NET;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

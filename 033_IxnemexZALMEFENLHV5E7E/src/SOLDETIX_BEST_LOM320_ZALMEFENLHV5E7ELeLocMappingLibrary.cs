@@ -9,7 +9,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     /// supplies the register and parameter access.
     /// </summary>
     [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", default(CodeGenTime), new string[] { "SOLDETIX", "BEST", "LOM320" })]
-    public class SOLDETIX_BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : Ixnemex.ZALMEFEN.LHV5E7E.ZALMEFENLHV5E7EMappingLibrary
+    public partial class SOLDETIX_BEST_LOM320_ZALMEFENLHV5E7ELeLocMappingLibrary : Ixnemex.ZALMEFEN.LHV5E7E.ZALMEFENLHV5E7EMappingLibrary
     {
         #region Constructors
 

@@ -1,20 +1,8 @@
 using System;
-using Ixnemex.Core.Device;
-using Ixnemex.Core.Device.Leloc;
-using Ixnemex.Core.Device.Leloc.Domain;
-using Ixnemex.Core.Device.Leloc.Mapping;
-using Ixnemex.Core.Device.Leloc.ParamFlash;
-using Ixnemex.Core.Device.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Workflows;
 using Ixnemex.DataFoundation;
-using Ixnemex.DataFoundation.Models;
-using Ixnemex.DataFoundation.Models.Alarms;
-using Ixnemex.DataFoundation.Models.Datalog;
-using Ixnemex.DataFoundation.Models.Parameters;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using DataType = Ixnemex.DataFoundation.Models.Parameters.DataType;
 #pragma warning disable 1591 // Ignore "Missing XML comment for publicly visible type or member"
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E {

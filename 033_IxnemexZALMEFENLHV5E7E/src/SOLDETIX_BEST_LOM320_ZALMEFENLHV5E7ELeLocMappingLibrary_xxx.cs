@@ -1,13 +1,8 @@
 namespace Ixnemex.ZALMEFEN.LHV5E7E {
-    using Ixnemex.Core.Common;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Mapping.Native.Metadata;
     using Ixnemex.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Core.Graph.Native;
-    using Ixnemex.Core.Item;
     using Ixnemex.Device;
-    using Ixnemex.Core.Mapping.Native;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Leloc;
     using Ixnemex.DataFoundation;

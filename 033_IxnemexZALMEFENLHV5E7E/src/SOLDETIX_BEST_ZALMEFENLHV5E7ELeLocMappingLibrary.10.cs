@@ -4,7 +4,6 @@ using Ixnemex.Core.Mapping;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Graph.Recognizers;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

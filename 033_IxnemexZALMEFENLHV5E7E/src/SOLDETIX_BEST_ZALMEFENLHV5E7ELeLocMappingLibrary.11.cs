@@ -1,13 +1,6 @@
-using Ixnemex.Core.Computer;
-using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.System;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.MapLib;
-using Ixnemex.Mapping.Metadata;
-using Ixnemex.Mapping.Language;
-using Ixnemex.Mapping.Mapping.Performers;
 using Ixnemex.Mapping;
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {

@@ -4,26 +4,16 @@
 
 
 using Ixnemex.Alarms;
-using Ixnemex.Alarms.Interface;
 using Ixnemex.Common;
 using Ixnemex.Core;
-using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.DataFoundation.Contract;
 using Ixnemex.Datalog;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.DevicelogDecoder.Interface;
-using Ixnemex.Graph.Plot;
 using Ixnemex.Leloc;
-using Ixnemex.Mapping.Expressions;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Runtime;
-using Ixnemex.Mapping.Storage;
 using Ixnemex.Shared.TORDALIO;
 
 using MappingAttrFlags = Ixnemex.Mapping.Models.MappingAttrFlags;
-using MappingModeFlags = Ixnemex.Mapping.Models.MappingModeFlags;
 
 using PropType = Ixnemex.Core.Mapping.ItemProperty;
 
@@ -31,7 +21,7 @@ using PropType = Ixnemex.Core.Mapping.ItemProperty;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E
 {
-    [MappingLibraryIdentityAttribute("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.FromDeviceMappingFile, new string [] {"SOLDETIX","BEST"})]
+    // (the identity is given once, in SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary.cs) [MappingLibraryIdentityAttribute("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.FromDeviceMappingFile, new string [] {"SOLDETIX","BEST"})]
     public partial class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         // The register name is the parameter key without its "_USER." prefix, and the same key

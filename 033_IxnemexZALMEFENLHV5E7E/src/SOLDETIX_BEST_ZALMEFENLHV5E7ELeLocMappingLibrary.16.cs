@@ -1,18 +1,4 @@
-using Ixnemex.Core.Common;
-using Ixnemex.DataFoundation.Common;
-using Ixnemex.Mapping.Common.Translation;
-using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Parameter;
-using Ixnemex.Core.Diagnostics;
-using Ixnemex.Mapping.Common;
-using Ixnemex.Device.Common;
-using Ixnemex.Device.Mapping;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.DevicelogDecoder.Mapping;
-using Ixnemex.Leloc.Mapping;
-using Ixnemex.Leloc.Mapping.Visualization;
-using Ixnemex.Leloc.Mapping.Visualization.Timeline;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

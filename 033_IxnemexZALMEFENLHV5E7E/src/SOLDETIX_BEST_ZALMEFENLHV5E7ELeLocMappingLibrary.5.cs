@@ -2,16 +2,9 @@ using System.Collections.Concurrent;
 
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Datalog.Datalog;
-using Ixnemex.Datalog.Datalogger;
-using Ixnemex.DevicelogDecoder.DevLogDecoder;
 using Ixnemex.Alarms;
 using Ixnemex.Graph;
-using Ixnemex.Graph.Trending;
-using Ixnemex.Datalog.Datalog.Context;
-using Ixnemex.Mapping.Mapping.TypeConverter;
 using Ixnemex.Common;
-using Ixnemex.Datalog.Logging;
 using Ixnemex.Device;
 using Ixnemex.Core.Mapping;
 

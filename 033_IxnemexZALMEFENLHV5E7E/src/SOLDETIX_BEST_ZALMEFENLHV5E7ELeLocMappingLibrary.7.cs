@@ -1,12 +1,8 @@
 #region
 
-using Ixnemex.Core.Attribute;
-using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.BaseClasses;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Transform;
 
 #endregion
 

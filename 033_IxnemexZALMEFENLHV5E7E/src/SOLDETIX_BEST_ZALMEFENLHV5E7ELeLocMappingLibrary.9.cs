@@ -1,11 +1,7 @@
-using Ixnemex.Devicelog.DeviceLogDecoder;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Datalog;
-using Ixnemex.Graph.Interface;
-using Ixnemex.Graph.Models;
 using Ixnemex.Leloc;
-using Ixnemex.Mapping.Interfaces;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Device;
 using Ixnemex.Core;

@@ -8,7 +8,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     /// Parameter type library for SOLDETIX-BEST on device ZALMEFEN_LHV5E7E_LeLoc.
     /// </summary>
     [MappingLibraryIdentity("217b8068f57d16c4170df5f02ff10990465892d9", CodeGenTime.Current, new [] { "SOLDETIX", "BEST" })]
-    public class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
+    public partial class SOLDETIX_BEST_ZALMEFENLHV5E7ELeLocMappingLibrary : ZALMEFENLHV5E7EMappingLibrary
     {
         // The property, register and parameter sources are handed to the base class, and every
         // mapping below reads through them.

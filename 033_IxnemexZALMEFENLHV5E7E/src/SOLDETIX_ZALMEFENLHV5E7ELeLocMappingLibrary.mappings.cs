@@ -4,13 +4,10 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
     using Ixnemex.Core;
     using Ixnemex.Core.Mapping;
     using Ixnemex.DataFoundation;
-    using Ixnemex.Core.IO;
     using Ixnemex.Device;
     using Ixnemex.Leloc;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Mapping.dMapping;
-    using Ixnemex.Mapping.cMapping;
 
     /// <summary>
     /// The tag list holds "SOLDETIX", which is the prefix of every parameter this class maps. The

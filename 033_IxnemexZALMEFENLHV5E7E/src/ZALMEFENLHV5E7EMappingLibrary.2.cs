@@ -11,7 +11,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E {
   /// Maps controller registers to service-tool parameters; each method feeds one property of one
   /// parameter, and its dependency attributes list the inputs whose change should re-run it.
   /// </summary>
-  public class ZALMEFENLHV5E7EMappingLibrary : MappingLibrary {
+  public partial class ZALMEFENLHV5E7EMappingLibrary : MappingLibrary {
     [ParameterMapping("sysdwg_Tsuc", ItemProperty.Value)]
     [MappingRegisterDependency("Input.Tsuc", ItemProperty.ActualValue)]
     public double MapParameter_sysdwg_Tsuc__value()

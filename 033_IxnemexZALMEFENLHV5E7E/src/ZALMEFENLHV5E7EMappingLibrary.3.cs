@@ -1,6 +1,4 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Utils;
-using Ixnemex.Datalog.Utils;
 using Ixnemex.Mapping.Mapping;
 using System;
 

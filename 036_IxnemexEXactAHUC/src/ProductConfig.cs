@@ -36,7 +36,7 @@ namespace Ixnemex.EXact_AHUC
             if (externalFile == null)
             {
                 lelocFile = LeLoc(Constants.LELOC_FILE_NAME);
-                hash = MappingLibraryIdentity.CreateHash(lelocFile);
+                hash = MappingLibraryIdentity.CreateHash(new MemoryStream(System.Text.Encoding.UTF8.GetBytes(lelocFile)));
             }
 
             // A node counts as read-only only when it carries an extension GUID attribute that,

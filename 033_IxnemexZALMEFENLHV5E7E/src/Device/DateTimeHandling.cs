@@ -96,7 +96,7 @@ public class DateTimeHandling : IDeviceDateTimeHandling
     /// Returns the writes in order seconds, minutes, hours, day, month, year; registers absent from
     /// the set are left out, so the result can be empty.
     /// </summary>
-    public IEnumerable<(Register register, object value)> UpdateDeviceTime(IEnumerable<Register> registers, System.DateTime now)
+    public IEnumerable<(Register, object)> UpdateDeviceTime(IEnumerable<Register> registers, System.DateTime now)
     {
         var registerUpdateInformation = new List<(Register register, object value)>();
 

@@ -1,13 +1,7 @@
 using Ixnemex.Alarms;
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Commands;
 using Ixnemex.Device.DateTime;
-using Ixnemex.Device.DeviceCommands;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.DeviceHandling.Hooks;
-using Ixnemex.Device.DeviceHandling.Parameters;
-using Ixnemex.Device.Diagnostics.Hooks;
-using Ixnemex.Device.RawRead.Hooks;
 using System.Collections.Generic;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E.Device

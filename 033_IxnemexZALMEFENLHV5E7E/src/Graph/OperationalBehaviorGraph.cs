@@ -1,7 +1,6 @@
 using System.Drawing;
 using Ixnemex.Core.Models;
 using Ixnemex.Graph.Model;
-using Ixnemex.Shared.TORDALIO.Resources;
 using GraphSeries = Ixnemex.Graph.Model.GraphSeries;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E.Graph

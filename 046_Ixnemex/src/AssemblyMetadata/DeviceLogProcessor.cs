@@ -56,7 +56,7 @@ namespace AssemblyMetadata
                 var paramVal = (int)(parameter + 0.1);
                 int? resetTime = null;
                 var alarmNumber = paramVal;
-                return new DatalogAlarm(alarmNumber, resetTime:resetTime, severity: alarmSeverity, description:record.Items[1].DisplayName, action: alarmAction);
+                return new DatalogAlarm(alarmNumber, resetTime, alarmSeverity, record.Items[1].DisplayName, alarmAction);
             };
 
         /// <summary>
@@ -72,7 +72,7 @@ namespace AssemblyMetadata
 
                 // Float values stay numbers, other types become their string form; the raw string
                 // also goes along as extra text.
-                return new DeviceLogEvent($@"{typeDescription}", ((ValueItem)record.Items[1]).Type == ValueType.Float ? ((ValueItem)record.Items[1]).ValueAsDouble : (object)((ValueItem)record.Items[1]).ValueAsString, new AdditionalDataText(((ValueItem)record.Items[1]).ValueAsString));
+                return new DeviceLogEvent($@"{typeDescription}", ((ValueItem)record.Items[1]).Type == ValueType.Numeric ? ((ValueItem)record.Items[1]).ValueAsDouble : (object)((ValueItem)record.Items[1]).ValueAsString, new AdditionalDataText(((ValueItem)record.Items[1]).ValueAsString));
             };
 
         public Boolean SetAlarmsWithDuration => false;

@@ -35,6 +35,8 @@ namespace Ixnemex.Core.Models
         Ident = 17,
         // 64-bit register value (date and time ticks); no packed display format.
         LONG = 18,
+        // Register kind a data base names as a data type (Modbus holding register); the fallback of 083.
+        Holding = 19,
     }
 
     /// <summary>

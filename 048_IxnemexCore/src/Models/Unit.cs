@@ -108,6 +108,8 @@ namespace Ixnemex.Core.Models
 
         public static readonly Unit Undefined = new Unit(string.Empty, null);
 
+        public static readonly Unit Empty = Undefined;
+
         public Unit(string id, string name) : base(id, name)
         {
         }

@@ -40,7 +40,7 @@ namespace AssemblyMetadata
             // Number items carry their double value, others their string; the string form is
             // always kept as additional text.
             var logEvent = new DeviceLogEvent("Main" + alarmText,
-                ((ValueItem)record.Items[1]).Type == Ixnemex.DeviceLog.Domains.ValueType.Number ? (object)((ValueItem)record.Items[1]).ValueAsDouble : ((ValueItem)record.Items[1]).ValueAsString,
+                ((ValueItem)record.Items[1]).Type == Ixnemex.DeviceLog.Domains.ValueType.Numeric ? (object)((ValueItem)record.Items[1]).ValueAsDouble : ((ValueItem)record.Items[1]).ValueAsString,
                 new AdditionalDataText(((ValueItem)record.Items[1]).ValueAsString));
 
             return logEvent;
@@ -56,7 +56,7 @@ namespace AssemblyMetadata
             var alarmTypes = contextRegistry.GetValue<AlarmType[]>("Context.Alarms");
             if (alarmTypes != null)
             {
-                if (record.Type == RecordType.Numeric)
+                if (record.Type == RecordType.Alarm)
                 {
                     // Adding 0.1 before truncating makes a stored 4.9999 give 5 instead of 4.
                     int alarmId = (int)(((ValueItem)items.First()).ValueAsDouble + 0.1);
@@ -83,8 +83,8 @@ namespace AssemblyMetadata
                             action = DatalogAlarmAction.Undefined;
                         }
                     }
-                    return new DatalogAlarm(name: alarmId, code: alarmId,
-                    severity: alarmSeverity, trigger: alarmMessage, action: action);
+                    return new DatalogAlarm(alarmId, alarmId,
+                    alarmSeverity, alarmMessage, action);
                 }
 
             }

@@ -1008,5 +1008,6 @@ namespace Ixnemex.Core.Mapping
         READ,
         IsVisible,
         UserSetting,
+        WRITE,
     }
 }

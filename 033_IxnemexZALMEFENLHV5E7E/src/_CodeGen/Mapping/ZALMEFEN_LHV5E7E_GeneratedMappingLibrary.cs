@@ -1,15 +1,9 @@
 using System.CodeDom.Compiler;
 using System.Diagnostics.CodeAnalysis;
 
-using Ixnemex.ComponentModel;
-using Ixnemex.ComponentModel.Composition;
 using Ixnemex.Core;
-using Ixnemex.Core.Description;
-using Ixnemex.Core.Localization;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Protocol;
 using Ixnemex.Core.Utility;
-using Ixnemex.DataFoundation.ScriptEngine;
 using Ixnemex.Mapping.Mapping;
 
 namespace Ixnemex.ZALMEFEN.LHV5E7E._CodeGen.Mapping

@@ -61,7 +61,7 @@ namespace Ixnemex.Core.Models
 
         public IReadOnlyList<AlarmCategory> AlarmCategories { get; }
 
-        public IDictionary<AlarmSeverity, List<AlarmTypeCause>> SeverityCauses { get; }
+        public Dictionary<AlarmSeverity, List<AlarmTypeCause>> SeverityCauses { get; }
 
         /// <summary>Tells listeners that the causes and their diagnostics steps were reloaded.</summary>
         public void NotifyCausesAndDiagnosticsStepsChanged() => PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(SeverityCauses)));

@@ -1,17 +1,9 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Leloc.DataProvider;
-using Ixnemex.Core.Alarms;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.Constants;
 using Ixnemex.Core.SetupVariants.Generations;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Events;
-using Ixnemex.Core.Commands;
-using Ixnemex.Core.Security;
-using Ixnemex.Core.Alarms.Processing;
-using Ixnemex.Core.Alarms.Core;
-using Ixnemex.Core.Alarms.Processing.Delegators;
 using Ixnemex.Core.Models.CalibrationData;
 
 namespace Ixnemex.Lanvozo

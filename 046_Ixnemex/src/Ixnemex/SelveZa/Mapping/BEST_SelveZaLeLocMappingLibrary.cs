@@ -12,7 +12,7 @@ namespace Ixnemex.SelveZa.Mapping
     /// helper or its value type alone, values no longer round-trip. The identity attribute's hash
     /// string and its name list are kept exactly as given here.
     /// </summary>
-    [MappingLibraryIdentity("37185677bd1dbe0fc953d6966d9216f95a61f5e9", new string[] {"BEST"})]
+    [MappingLibraryIdentity("37185677bd1dbe0fc953d6966d9216f95a61f5e9", default(CodeGenTime), new string[] {"BEST"})]
     public class BEST_SelveZaLeLocMappingLibrary : SelveZaMappingLibrary
     {
          // Adds no state of its own. The property, register and parameter sources go straight to
@@ -56,7 +56,7 @@ namespace Ixnemex.SelveZa.Mapping
          // depends on, while the call is what actually reads the value. Besides the value, the
          // parameter declares visibility, enabled state, rule, range, list of values, display
          // format and translation as dependent properties.
-         [ParameterMapping("_USER.CA.FlushMode", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.CA.FlushMode", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("CA.FlushMode", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterCaFlushMode()
@@ -67,7 +67,7 @@ namespace Ixnemex.SelveZa.Mapping
          // Text parameter. It uses GetAsString and the direct text helper rather than the numeric
          // pair. Moving it to the numeric path would change its declared value type from string to
          // double, and the register side would need the same change.
-         [ParameterMapping("_USER.Calibration.ConID", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Calibration.ConID", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Calibration.ConID", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
          public string ParameterCalibrationConId()
@@ -79,7 +79,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Text parameter with the same layout as Calibration.ConID. Its register counterpart uses
          // the text helper too, so the value type matches in both directions.
-         [ParameterMapping("_USER.Calibration.CtrID", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Calibration.CtrID", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Calibration.CtrID", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
          public string ParameterCalibrationCtrId()
@@ -91,7 +91,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Numeric even though its name contains "Code", unlike the neighbouring text calibration
          // entries. Its register counterpart also uses the numeric helper and the display format.
-         [ParameterMapping("_USER.Calibration.ModelCode", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Calibration.ModelCode", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Calibration.ModelCode", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterCalibrationModelCode()
@@ -102,7 +102,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Text parameter. The underscores in "SW_ver_rev" are part of the key. The method name
          // drops them, but both literals must keep them.
-         [ParameterMapping("_USER.Calibration.SW_ver_rev", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Calibration.SW_ver_rev", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Calibration.SW_ver_rev", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
          public string ParameterCalibrationSwVerRev()
@@ -114,7 +114,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // The pattern from here on is the same for every numeric parameter: one register, the
          // numeric direct helper, and the same seven dependent properties.
-         [ParameterMapping("_USER.Compressor.LimSel", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Compressor.LimSel", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Compressor.LimSel", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterCompressorLimSel()
@@ -125,7 +125,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Numeric parameter. Any scaling of a percentage is left to the helper and the declared
          // properties, and none is applied in this method.
-         [ParameterMapping("_USER.Control.HevapPct", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.HevapPct", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.HevapPct", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlHevapPct()
@@ -136,7 +136,7 @@ namespace Ixnemex.SelveZa.Mapping
          
          // The upper-case "CA" in the key differs from the method name's casing. The literals are
          // what must match the register.
-         [ParameterMapping("_USER.Control.HpumpCA", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.HpumpCA", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.HpumpCA", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlHpumpCa()
@@ -146,7 +146,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Control.Mcond.
-         [ParameterMapping("_USER.Control.Mcond", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.Mcond", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.Mcond", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlMcond()
@@ -156,7 +156,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Control.Mevap.
-         [ParameterMapping("_USER.Control.Mevap", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.Mevap", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.Mevap", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlMevap()
@@ -167,7 +167,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Numeric parameter. It is a separate register from Input.PhDir further down, and each
          // has its own pair of mappings.
-         [ParameterMapping("_USER.Control.PhDirM", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.PhDirM", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.PhDirM", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlPhDirM()
@@ -177,7 +177,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Control.VexpPct.
-         [ParameterMapping("_USER.Control.VexpPct", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Control.VexpPct", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Control.VexpPct", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterControlVexpPct()
@@ -186,7 +186,7 @@ namespace Ixnemex.SelveZa.Mapping
              return ToDouble(MapParameterValueNumericDirect(Register.Get("Control.VexpPct")));
          }
 
-         [ParameterMapping("_USER.Defrost.ExActive", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Defrost.ExActive", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Defrost.ExActive", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterDefrostExActive()
@@ -196,7 +196,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. The value goes through as is, with no unit or rounding change here.
-         [ParameterMapping("_USER.Defrost.ExRemDays", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Defrost.ExRemDays", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Defrost.ExRemDays", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterDefrostExRemDays()
@@ -206,7 +206,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Defrost.LstInt.
-         [ParameterMapping("_USER.Defrost.LstInt", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Defrost.LstInt", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Defrost.LstInt", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterDefrostLstInt()
@@ -216,7 +216,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Defrost.TiToDf.
-         [ParameterMapping("_USER.Defrost.TiToDf", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Defrost.TiToDf", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Defrost.TiToDf", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterDefrostTiToDf()
@@ -226,7 +226,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // The underscore in "SH_act" is part of the key and is dropped only in the method name.
-         [ParameterMapping("_USER.EXV.SH_act", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.EXV.SH_act", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("EXV.SH_act", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterExvShAct()
@@ -236,7 +236,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for FC.Fact.
-         [ParameterMapping("_USER.FC.Fact", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.FC.Fact", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("FC.Fact", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterFcFact()
@@ -246,7 +246,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for FC.Mode.
-         [ParameterMapping("_USER.FC.Mode", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.FC.Mode", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("FC.Mode", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterFcMode()
@@ -256,7 +256,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for FC.Tfc.
-         [ParameterMapping("_USER.FC.Tfc", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.FC.Tfc", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("FC.Tfc", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterFcTfc()
@@ -266,7 +266,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. A flag-like register still crosses as a number here.
-         [ParameterMapping("_USER.ITI.Activated", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.ITI.Activated", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("ITI.Activated", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterItiActivated()
@@ -276,7 +276,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for ITI.DumpLog.
-         [ParameterMapping("_USER.ITI.DumpLog", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.ITI.DumpLog", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("ITI.DumpLog", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterItiDumpLog()
@@ -288,7 +288,7 @@ namespace Ixnemex.SelveZa.Mapping
          // The Input group starts here. These are readings, yet they carry the same persistent
          // flag and the same seven dependent properties as the settings, and each still has a
          // register mapping that writes it back.
-         [ParameterMapping("_USER.Input.Fpower", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Fpower", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Fpower", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputFpower()
@@ -297,7 +297,7 @@ namespace Ixnemex.SelveZa.Mapping
              return ToDouble(MapParameterValueNumericDirect(Register.Get("Input.Fpower")));
          }
 
-         [ParameterMapping("_USER.Input.I1", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.I1", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.I1", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputI1()
@@ -307,7 +307,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.I2.
-         [ParameterMapping("_USER.Input.I2", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.I2", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.I2", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputI2()
@@ -317,7 +317,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.I3.
-         [ParameterMapping("_USER.Input.I3", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.I3", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.I3", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputI3()
@@ -327,7 +327,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Pdis.
-         [ParameterMapping("_USER.Input.Pdis", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Pdis", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Pdis", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputPdis()
@@ -337,7 +337,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.PhDir.
-         [ParameterMapping("_USER.Input.PhDir", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.PhDir", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.PhDir", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputPhDir()
@@ -347,7 +347,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Pmem.
-         [ParameterMapping("_USER.Input.Pmem", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Pmem", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Pmem", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputPmem()
@@ -357,7 +357,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Psuc.
-         [ParameterMapping("_USER.Input.Psuc", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Psuc", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Psuc", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputPsuc()
@@ -367,7 +367,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. "RH" is upper case in the key, while the method name writes "Rh".
-         [ParameterMapping("_USER.Input.RH", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.RH", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.RH", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputRh()
@@ -376,7 +376,7 @@ namespace Ixnemex.SelveZa.Mapping
              return ToDouble(MapParameterValueNumericDirect(Register.Get("Input.RH")));
          }
 
-         [ParameterMapping("_USER.Input.Tamb", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tamb", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tamb", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTamb()
@@ -386,7 +386,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tcargo.
-         [ParameterMapping("_USER.Input.Tcargo", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tcargo", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tcargo", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTcargo()
@@ -396,7 +396,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tevap.
-         [ParameterMapping("_USER.Input.Tevap", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tevap", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tevap", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTevap()
@@ -406,7 +406,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tpump.
-         [ParameterMapping("_USER.Input.Tpump", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tpump", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tpump", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTpump()
@@ -416,7 +416,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tret.
-         [ParameterMapping("_USER.Input.Tret", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tret", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tret", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTret()
@@ -426,7 +426,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tsuc.
-         [ParameterMapping("_USER.Input.Tsuc", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tsuc", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tsuc", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTsuc()
@@ -437,7 +437,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Tsup1 and Tsup2 are separate registers. Swapping their literals would swap the values
          // with no error.
-         [ParameterMapping("_USER.Input.Tsup1", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tsup1", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tsup1", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTsup1()
@@ -447,7 +447,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tsup2.
-         [ParameterMapping("_USER.Input.Tsup2", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tsup2", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tsup2", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTsup2()
@@ -458,7 +458,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // The three Tusda parameters differ only by their trailing digit, so a copied block with
          // the wrong digit would still compile.
-         [ParameterMapping("_USER.Input.Tusda1", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tusda1", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tusda1", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTusda1()
@@ -468,7 +468,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tusda2.
-         [ParameterMapping("_USER.Input.Tusda2", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tusda2", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tusda2", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTusda2()
@@ -478,7 +478,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Input.Tusda3.
-         [ParameterMapping("_USER.Input.Tusda3", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.Tusda3", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.Tusda3", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputTusda3()
@@ -489,7 +489,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // The key is "U1_2" with an underscore, while the method name is "U12". Only the literals
          // bind to the register.
-         [ParameterMapping("_USER.Input.U1_2", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.U1_2", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.U1_2", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputU12()
@@ -499,7 +499,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. The key keeps the underscore in "U1_3".
-         [ParameterMapping("_USER.Input.U1_3", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.U1_3", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.U1_3", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputU13()
@@ -509,7 +509,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. The key keeps the underscore in "U2_3".
-         [ParameterMapping("_USER.Input.U2_3", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.U2_3", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.U2_3", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputU23()
@@ -519,7 +519,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter. The key keeps the underscore in "U_Bat".
-         [ParameterMapping("_USER.Input.U_Bat", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Input.U_Bat", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Input.U_Bat", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterInputUBat()
@@ -529,7 +529,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Log.LogInt.
-         [ParameterMapping("_USER.Log.LogInt", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Log.LogInt", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Log.LogInt", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterLogLogInt()
@@ -540,7 +540,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Text parameter, the only text entry outside the Calibration group. It uses GetAsString
          // and the text helper.
-         [ParameterMapping("_USER.P3000.SWVER", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.P3000.SWVER", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("P3000.SWVER", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
          public string ParameterP3000Swver()
@@ -550,7 +550,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Startup.PresHP.
-         [ParameterMapping("_USER.Startup.PresHP", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Startup.PresHP", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Startup.PresHP", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterStartupPresHp()
@@ -560,7 +560,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for Startup.PresLP.
-         [ParameterMapping("_USER.Startup.PresLP", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.Startup.PresLP", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("Startup.PresLP", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterStartupPresLp()
@@ -571,7 +571,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // Numeric parameter, even if the register holds a selection. Any list of values is
          // declared as a dependent property and is not resolved here.
-         [ParameterMapping("_USER.UnitConfig.ValveType", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.UnitConfig.ValveType", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("UnitConfig.ValveType", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUnitConfigValveType()
@@ -581,7 +581,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // The User group of setpoints and modes uses the same numeric pattern as the others.
-         [ParameterMapping("_USER.User.AtmosMode", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.AtmosMode", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.AtmosMode", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserAtmosMode()
@@ -592,7 +592,7 @@ namespace Ixnemex.SelveZa.Mapping
 
          // The key's "CO2set" casing differs from the method name's "Co2Set". Only the literals
          // bind to the register.
-         [ParameterMapping("_USER.User.CO2set", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.CO2set", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.CO2set", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserCo2Set()
@@ -602,7 +602,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for User.CtrlMode.
-         [ParameterMapping("_USER.User.CtrlMode", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.CtrlMode", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.CtrlMode", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserCtrlMode()
@@ -612,7 +612,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for User.O2set.
-         [ParameterMapping("_USER.User.O2set", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.O2set", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.O2set", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserO2Set()
@@ -622,7 +622,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for User.QSetup.
-         [ParameterMapping("_USER.User.QSetup", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.QSetup", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.QSetup", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserQSetup()
@@ -632,7 +632,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for User.RHset.
-         [ParameterMapping("_USER.User.RHset", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.RHset", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.RHset", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserRhSet()
@@ -642,7 +642,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Numeric parameter for User.Tset.
-         [ParameterMapping("_USER.User.Tset", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.Tset", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.Tset", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserTset()
@@ -652,7 +652,7 @@ namespace Ixnemex.SelveZa.Mapping
          }
 
          // Last parameter mapping. Its register counterpart is the final method in the class.
-         [ParameterMapping("_USER.User.UnSetup", MappingAttrFlags.PERSISTENT, dependencies: new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
+         [ParameterMapping("_USER.User.UnSetup", MappingAttrFlags.PERSISTENT, null, new [] { ItemProperty.Visible, ItemProperty.Enabled, ItemProperty.Rule, ItemProperty.Range, ItemProperty.ListOfValues, ItemProperty.DisplayFormat, ItemProperty.Translation})]
          [MappingRegisterDependency("User.UnSetup", ItemProperty.Value)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
          public double ParameterUserUnSetup()

@@ -1,4 +1,4 @@
- namespace Ixnemex.ZALMEFEN.LHV6 { using System; using System.Collections.Generic; using Ixnemex.Mapping.Exceptions; using Ixnemex.Mapping.Helpers; using Ixnemex.Mapping.Mapping; using Ixnemex.Mapping.Models; using Ixnemex.Mapping.Register; using Ixnemex.Mapping.Register_Responses; using Ixnemex.Mapping.Resources;
+ namespace Ixnemex.ZALMEFEN.LHV6 { using System; using System.Collections.Generic;  using Ixnemex.Mapping.Mapping; using Ixnemex.Mapping.Models;
 
  public partial class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary {
 

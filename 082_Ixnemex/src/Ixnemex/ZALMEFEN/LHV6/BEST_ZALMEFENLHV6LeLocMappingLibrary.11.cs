@@ -2,8 +2,8 @@ namespace Ixnemex.ZALMEFEN.LHV6
 {
     using Ixnemex.Mapping.Mapping;
 
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("be9b66d948f307c214d0cc3d6438c74318476f05", (Ixnemex.Mapping.Mapping.CodeGenTime.Date), "BEST")]
-    public class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
+    // (the identity is given once, in BEST_ZALMEFENLHV6LeLocMappingLibrary.cs) [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("be9b66d948f307c214d0cc3d6438c74318476f05", (Ixnemex.Mapping.Mapping.CodeGenTime.Date), "BEST")]
+    public partial class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
     {
         /// <summary>
         /// Maps the Alarm.Code16 register straight from the _USER.Alarm.Code16 parameter, using

@@ -1,11 +1,6 @@
-using Ixnemex.Core.RegisterMap;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Shared;
-using Ixnemex.Mapping.RegisterMap;
-using Ixnemex.Mapping.Mapping.Helpers;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using static Ixnemex.Mapping.Mapping.Helpers.MappingHelperFunctions;
 using static Ixnemex.Core.Mapping.ItemProperty;
 
 

@@ -1,10 +1,7 @@
 using Ixnemex.ZALMEFEN.LHV6;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Core.Data.IO;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.Models;
-using Ixnemex.Datalog.Models.P03;
 
 namespace Ixnemex.ZALMEFEN.LHV6
 {

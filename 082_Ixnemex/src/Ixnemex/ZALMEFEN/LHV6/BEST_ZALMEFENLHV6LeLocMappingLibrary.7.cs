@@ -1,10 +1,4 @@
-using Ixnemex.Core.Device.Controllers;
-using Ixnemex.Core.Device.Controllers.Models;
-using Ixnemex.Leloc.Mapping;
-using Ixnemex.Device.Controller.Mapping.Models;
 using Ixnemex.Leloc;
-using Ixnemex.Leloc.Communication;
-using Ixnemex.Leloc.GeneratedFiles.Enumerations;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
@@ -14,10 +8,10 @@ namespace Ixnemex.ZALMEFEN.LHV6
     /// The identity attribute ties this library to the "BEST" variant. The class inherits
     /// everything it does not override from ZALMEFENLHV6MappingLibrary.
     /// </summary>
-    [
-        MappingLibraryIdentityAttribute("be9b66d948f307c214d0cc3d6438c74318476f05", CodeGenTime.Unknown, new[] { "BEST" })
-    ]
-    public class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
+    // (the identity is given once, in BEST_ZALMEFENLHV6LeLocMappingLibrary.cs) [
+    //        MappingLibraryIdentityAttribute("be9b66d948f307c214d0cc3d6438c74318476f05", CodeGenTime.Unknown, new[] { "BEST" })
+    // ]
+    public partial class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
     {
         // Alarm codes 3 through 16 follow a single pattern. Each register maps one to one to the
         // parameter with the same name under "_USER.", through MapParameterValueNumericDirect. Any

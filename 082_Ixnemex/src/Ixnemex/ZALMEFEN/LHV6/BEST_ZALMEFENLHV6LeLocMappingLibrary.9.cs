@@ -1,4 +1,3 @@
-using Ixnemex.Leloc.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
@@ -6,9 +5,6 @@ using Ixnemex.Core.Mapping;
 using Ixnemex.DataFoundation;
 using Ixnemex.Leloc;
 
-using static Ixnemex.ZALMEFEN.LHV6.LeLocMappingHelperMethods;
-using static Ixnemex.Leloc.Mapping.LocalizerFormatArguments;
-using static Ixnemex.Leloc.Mapping.MapperHelperMethods;
 
 namespace Ixnemex.ZALMEFEN.LHV6
 {

@@ -6,7 +6,7 @@ using System;
 namespace Ixnemex.ZALMEFEN.LHV6
 {
     [MappingLibraryIdentity("be9b66d948f307c214d0cc3d6438c74318476f05", default(CodeGenTime), "BEST")]
-    public class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
+    public partial class BEST_ZALMEFENLHV6LeLocMappingLibrary : ZALMEFENLHV6MappingLibrary
     {
         public BEST_ZALMEFENLHV6LeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter)
             : base(property, register, parameter)

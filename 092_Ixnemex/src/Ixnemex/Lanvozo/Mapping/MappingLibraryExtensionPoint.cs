@@ -1,6 +1,4 @@
-using Ixnemex.Core.Core;
 using Ixnemex.Core.Models;
-using Ixnemex.Mapping.Automapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Mapping.Properties;
@@ -38,7 +36,7 @@ namespace Ixnemex.Lanvozo.Mapping
             // Null means no mapping library is offered for this identity and application set.
             if (mappingLibraryType == null) return null;
 
-            return new RuntimeMappingLibraryFactory(mappingLibraryType, dependencyBuilderFunc:(registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, mappingLibraryType));
+            return new RuntimeMappingLibraryFactory(mappingLibraryType, dependencyBuilder:(registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, mappingLibraryType));
         }
     }
 }

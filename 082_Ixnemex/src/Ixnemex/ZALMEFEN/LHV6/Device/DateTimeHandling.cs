@@ -63,7 +63,7 @@ namespace Ixnemex.ZALMEFEN.LHV6.Device
         /// Returns one write per clock register found, in the order seconds to year. Missing
         /// registers are left out, so the list may be empty.
         /// </summary>
-        public IEnumerable<(Register register, object value)> UpdateDeviceTime(IEnumerable<Register> registers, DateTime now)
+        public IEnumerable<(Register, object)> UpdateDeviceTime(IEnumerable<Register> registers, DateTime now)
         {
             // Values are cast to double because the registers are numeric; for example 14:05:09 on
             // 3 March 2024 gives 9, 5, 14, 3, 3, 2024.

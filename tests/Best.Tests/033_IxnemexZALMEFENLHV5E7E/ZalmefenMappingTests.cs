@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using Ixnemex.Core.Mapping;
+using Ixnemex.Core.Models;
+using Ixnemex.ZALMEFEN.LHV5E7E;
+using Ixnemex.ZALMEFEN.LHV6;
+using Xunit;
+
+namespace Best.Tests.P033_IxnemexZALMEFENLHV5E7E
+{
+    /// <summary>
+    /// The ZALMEFEN condensing unit libraries (LHV5E7E and LHV6), located through each product's
+    /// provisioning from the identity its product configuration stores.
+    /// </summary>
+    public class ZalmefenMappingTests
+    {
+        [Fact]
+        public void Lhv5e7e_SuctionModeEnablesGroup_UserOverActual_DefaultWhenUnknown()
+        {
+            var context = new ContextRegistry();
+            context.SetValue(ContextKeys.TargetPlatformFamily, "217b8068f57d16c4170df5f02ff10990465892d9");
+            context.SetValue(ContextKeys.MappingPlatformFamilies, new[] { "BEST" });
+            var values = new Dictionary<string, object>();
+            var library = (BEST_ZALMEFENLHV5E7ELeLocMappingLibrary)MappingHost.Load(
+                new Ixnemex.ZALMEFEN.LHV5E7E.MappingLibraryExtensionPoint(context), values, () => ItemProperty.ActualValue);
+
+            values["GetUserOrActual:LiqDet.SucMode"] = 1.0;
+            Assert.Equal(1.0, library.SuctionModeEnabled());
+
+            values["GetUserOrActual:LiqDet.SucMode"] = 2.0;
+            Assert.Equal(0.0, library.SuctionModeEnabled());
+
+            values["GetUserOrActual:LiqDet.SucMode"] = double.NaN;
+            values["GetDefault:LiqDet.SucMode"] = 1.0;
+            Assert.Equal(1.0, library.SuctionModeEnabled());
+        }
+
+        [Fact]
+        public void Lhv6_DateRegistersMapToDateAndBack_InvalidDateIsNaN()
+        {
+            var context = new ContextRegistry();
+            context.SetValue(RegistryConstants.KEY_MAPPING_LIBRARY_ALIAS, "be9b66d948f307c214d0cc3d6438c74318476f05");
+            context.SetValue(RegistryConstants.KEY_MAPPING_LOCALIZATION, new[] { "BEST" });
+            var values = new Dictionary<string, object> { ["Get:Time.Year"] = 2024.0, ["Get:Time.Month"] = 3.0, ["Get:Time.Day"] = 9.0 };
+            var library = (BEST_ZALMEFENLHV6LeLocMappingLibrary)MappingHost.Load(
+                new Ixnemex.ZALMEFEN.LHV6.MappingLibraryExtensionPoint(context), values, () => ItemProperty.ActualValue);
+
+            var date = library.MapParameter_ZALMEFEN_USER_Date();
+            Assert.Equal(new DateTime(2024, 3, 9).Ticks, date);
+
+            values["Get:_USER.Date"] = date;
+            Assert.Equal(2024.0, library.MapRegister_ZALMEFEN_Time_Year());
+            Assert.Equal(3.0, library.MapRegister_ZALMEFEN_Time_Month());
+            Assert.Equal(9.0, library.MapRegister_ZALMEFEN_Time_Day());
+
+            values["Get:Time.Month"] = 13.0;
+            Assert.True(double.IsNaN(library.MapParameter_ZALMEFEN_USER_Date()));
+        }
+    }
+}
