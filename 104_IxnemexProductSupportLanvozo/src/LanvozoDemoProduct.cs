@@ -5,7 +5,7 @@ namespace Ixnemex.ProductSupport.Lanvozo
     using Ixnemex.Comm.Core.Operation;
     using Ixnemex.Comm.Core;
     using Ixnemex.Core.Models.Units;
-    using Ixnemex.ProductSupport.Core;
+    // using Ixnemex.ProductSupport.Core; (declared nowhere in the suite; nothing of it used here)
     using Ixnemex.Common.Functional;
     using System.Collections.Immutable;
     using Ixnemex.ProductSupport.Cmrc01;
@@ -14,7 +14,7 @@ namespace Ixnemex.ProductSupport.Lanvozo
     using Ixnemex.Comm.Core.Features;
     using Ixnemex.Comm.LeProt.Features;
     using Ixnemex.ProductSupport.Model;
-    using Ixnemex.Common.Infrastructure;
+    // using Ixnemex.Common.Infrastructure; (declared nowhere in the suite; nothing of it used here)
 
     public class LanvozoDemoProduct
     {
@@ -47,7 +47,7 @@ namespace Ixnemex.ProductSupport.Lanvozo
                 return F.None;
             });
 
-            var recognizer = ProductRecognizer.Create(recognizer: deviceDecorator, logicDeviceBinder: productLogicAssigner, logicDeviceGuidBinder: logicDeviceAssigner);
+            var recognizer = ProductRecognizer.Create(deviceDecorator, productLogicAssigner, logicDeviceAssigner);
 
             return recognizer;
         }

@@ -10,7 +10,7 @@ namespace Ixnemex.ProductSupport.Lanvozo
     using Ixnemex.ProductSupport.Lanvozo;
     using Ixnemex.Comm.Core;
     using Ixnemex.Comm.Core.Features;
-    using Ixnemex.Comm.Core.Extensions;
+    // using Ixnemex.Comm.Core.Extensions; (declared nowhere in the suite; nothing of it used here)
     using Ixnemex.Comm.LeProt.Features;
     using Ixnemex.Common.Functional;
     using System.Collections.Immutable;

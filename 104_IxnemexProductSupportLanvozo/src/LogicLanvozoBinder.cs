@@ -9,7 +9,7 @@ using Ixnemex.Core.Models.Units;
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Model.Features;
 using Ixnemex.ProductSupport.Product;
-using Ixnemex.ProductSupport.Product.Util;
+// using Ixnemex.ProductSupport.Product.Util; (declared nowhere in the suite: ParamDefEmbeddedResourceHelper is in Ixnemex.ProductSupport.Product, as the other binders import it)
 
 namespace Ixnemex.ProductSupport.Lanvozo
 {

@@ -19,7 +19,8 @@ using Ixnemex.Common;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Functional;
 using Ixnemex.Datalog;
-using Ixnemex.Datalog.Protobuf;
+// the datalog is read with 094's protobuf-net serializer; its ILoggedData is the log this file calls LoggedData
+using LoggedData = Ixnemex.Datalog.ILoggedData;
 using static System.Linq.Enumerable;
 
 namespace Ixnemex.ProductSupport.Demo
@@ -214,7 +215,7 @@ namespace Ixnemex.ProductSupport.Demo
                 {
                     return Task.Run(() => new ZipArchive(s, ZipArchiveMode.Read, true)
                         .UsedBy(arch => arch.Entries[0].Open()
-                        .UsedBy(DatalogSerializerHelper.Deserialize)));
+                        .UsedBy(LoggedDataProtobufSerializer.Deserialize)));
                 }
 
                 var (def, parameters) =
@@ -281,7 +282,7 @@ namespace Ixnemex.ProductSupport.Demo
                         return result;
                     });
 
-                _slave = new Ixnemex.Comm.LeProt.Simulator.LeProtAbstraction<Ixnemex.Comm.LeProt.DeviceAbstraction.ParameterizedDeviceAbstraction>(pDev, 1, F.None);
+                _slave = new Ixnemex.Comm.LeProt.Simulator.LeProtAbstraction<Ixnemex.Comm.LeProt.DeviceAbstraction.ParameterizedDeviceAbstraction>(pDev, 1, F.None, TimeSpan.Zero);
                 _slave.DeviceAbstraction.DeviceLog = bytes;
             }
 

@@ -58,7 +58,7 @@ namespace Ixnemex.ProductSupport.Icp
 
             // A backup is issued only if some written parameter carries NotSavedPersistent. Values
             // of a type other than LeProtParameterInfo never trigger it.
-            var _1 = !rest.Any(p => p.Item1 is LeProtParameterInfo info && info.Flags.HasFlag(DfFlags.NotSavedPersistent))
+            var _1 = !rest.Any(p => p.Item1 is LeProtParameterInfo info && info.Flags.HasFlag(DfFlags.Backup /* NotSavedPersistent: 097 names this bit Backup */))
                    ? _0
                    : _0.ThenLeft(Decoratee.WriteParameter(BackupCommand))
                      // The reson of waiting 150 milliseconds is the back-to-back is not working on Wireless modules.

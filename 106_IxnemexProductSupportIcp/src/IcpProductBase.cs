@@ -26,7 +26,7 @@ namespace Ixnemex.ProductSupport.Icp
     /// and ShCycRemain.
     /// </summary>
     public abstract class IcpProductBase<T> : ProductBase<T>
-        where T : IMappingLibraryExtensionPoint
+        where T : IMappingLibraryProvisioning
     {
         protected const string InternalParam_ComprStatus = "_INT_CompressorStatus";
         protected const string StatusCmd = "Status.StatusCmd";

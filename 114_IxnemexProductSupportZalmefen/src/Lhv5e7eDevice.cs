@@ -12,6 +12,7 @@ using Ixnemex.ProductSupport.Zalmefen;
 
 namespace Ixnemex.ProductSupport.Zalmefen
 {
+	using Device = Ixnemex.Comm.Core.Device; // not the Ixnemex.Device namespace
 	/// <summary>
 	/// Wraps a connected LeProt device so the parameter feature gains robust writes and keep-alive
 	/// handling, and a Bluetooth unlock feature is offered.

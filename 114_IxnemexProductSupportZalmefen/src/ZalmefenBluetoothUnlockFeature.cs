@@ -103,7 +103,7 @@ namespace Ixnemex.ProductSupport.Zalmefen
             // entered 42.
             if (this.enteredPinCode != null && devicePinCode.Content is double d && this.enteredPinCode.Value == Convert.ToInt32(d))
             {
-                return BluetoothParamAccess.RW;
+                return BluetoothParamAccess.ReadWrite;
             }
 
             return BluetoothParamAccess.None;

@@ -62,7 +62,7 @@ namespace Ixnemex.ProductSupport.Zalmefen
         }
 
         public OperationDelegate<IEnumerable<ValueInfo>> WriteParameters(
-            IEnumerable<(ValueInfo parameter, object value)> values)
+            IEnumerable<(ValueInfo valueInfo, object value)> values)
         {
             // Steps run in sequence: unlock, disable validation, write, then re-enable validation.
             // ThenLeft keeps the write's result as the overall result.

@@ -108,8 +108,12 @@ namespace Ixnemex.Core.Models
     /// One value of an enumeration with its name, the user level needed to choose it and the
     /// first feature generation that offers it.
     /// </summary>
-    public class EnumValueNamePair
+    public class EnumValueNamePair : System.ComponentModel.INotifyPropertyChanged
     {
+        private string name;
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
         public EnumValueNamePair(double value, string name, int userLevelWrite, int fromGeneration)
         {
             Value = value;
@@ -120,7 +124,18 @@ namespace Ixnemex.Core.Models
 
         public double Value { get; }
 
-        public string Name { get; internal set; }
+        public string Name
+        {
+            get => name;
+            internal set
+            {
+                if (name != value)
+                {
+                    name = value;
+                    PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(nameof(Name)));
+                }
+            }
+        }
 
         public int UserLevelWrite { get; }
 

@@ -118,5 +118,10 @@ namespace Ixnemex.Core.Properties {
                 return ResourceManager.GetString("MissingSliderCalibrationIfOlderDataMobileText", resourceCulture);
             }
         }
+        public static string CodeRegsNotMarkedCVI22AsExpertGroup {
+            get {
+                return ResourceManager.GetString("CodeRegsNotMarkedCVI22AsExpertGroup", resourceCulture);
+            }
+        }
     }
 }

@@ -16,35 +16,35 @@ using Ixnemex.DataProvider;
 using Ixnemex.Datalog;
 using Ixnemex.ZALMEFEN.LHV5E7E;
 using Ixnemex.ZALMEFEN.LHV5E7E.Device;
-using Ixnemex.ZALMEFEN.LHV5E7E.Program;
+// using Ixnemex.ZALMEFEN.LHV5E7E.Program; (declared nowhere in the suite)
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.ProductSupport.Data.Annotations.KeyRegisters;
-using Ixnemex.ProductSupport.Data.Annotations.MenuRelationships;
-using Ixnemex.ProductSupport.Data.Annotations.ParameterRestrictions;
-using Ixnemex.ProductSupport.Data.Annotations.ParameterVR.Messages;
-using Ixnemex.ProductSupport.Data.CreateLogfile;
+// using Ixnemex.ProductSupport.Data.Annotations.KeyRegisters; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Data.Annotations.MenuRelationships; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Data.Annotations.ParameterRestrictions; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Data.Annotations.ParameterVR.Messages; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Data.CreateLogfile; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Data.Processing;
 using Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs;
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Model.Features;
-using Ixnemex.ProductSupport.Model.Menu;
-using Ixnemex.ProductSupport.Model.ParameterManipulation;
+// using Ixnemex.ProductSupport.Model.Menu; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Model.ParameterManipulation; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model.Widget;
-using Ixnemex.ProductSupport.Model.Widget.Data.Converters;
+// using Ixnemex.ProductSupport.Model.Widget.Data.Converters; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Product;
 using TraceLogger=Ixnemex.Comm.Core.TraceLogger;
 using Microsoft.Extensions.Logging;
 using static Ixnemex.Common.Functional.F;
-using static Ixnemex.ZALMEFEN.LHV5E7E.LicenseFeatureConstants;
-using static Ixnemex.ZALMEFEN.LHV5E7E.StateConstants;
-using static Ixnemex.ZALMEFEN.LHV5E7E.ReverseEngineeredConstants;
-using static Ixnemex.ProductSupport.Data.Annotations.Common.VisibilityRestrictionType;
+// using static Ixnemex.ZALMEFEN.LHV5E7E.LicenseFeatureConstants; (declared nowhere in the suite)
+// using static Ixnemex.ZALMEFEN.LHV5E7E.StateConstants; (declared nowhere in the suite)
+// using static Ixnemex.ZALMEFEN.LHV5E7E.ReverseEngineeredConstants; (declared nowhere in the suite)
+// using static Ixnemex.ProductSupport.Data.Annotations.Common.VisibilityRestrictionType; (declared nowhere in the suite)
 using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.ViewIds;
-using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eCompressorActiveGraphWidget;
-using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eOperationalBehaviorGraphWidget;
-using static Ixnemex.ProductSupport.ProductConstants;
-using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Constants;
+// using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eCompressorActiveGraphWidget; (declared nowhere in the suite)
+// using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eOperationalBehaviorGraphWidget; (declared nowhere in the suite)
+// using static Ixnemex.ProductSupport.ProductConstants; (declared nowhere in the suite)
+// using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Constants; (declared nowhere in the suite)
 
 namespace Ixnemex.ProductSupport.Zalmefen.Lhv5e7e
 {
@@ -91,21 +91,21 @@ namespace Ixnemex.ProductSupport.Zalmefen.Lhv5e7e
 		/// <summary>
 		/// Adds the Advanced view after the base views, with an empty title.
 		/// </summary>
-		public override ImmutableList<View> Views => base.Views.Add(new View(Advanced.ToString(), string.Empty));
+		public override ImmutableList<View> Views => base.Views.Add(new View(Advanced.ToString(), string.Empty, new ParameterGroup[0]));
 		#endregion
 
 		/// <summary>
 		/// Returns the product file name based on the parameters of this device.
 		/// </summary>
 		public string ProductFileName(DateTime dateTime) =>
-			ProductConfig.GetFileName(dateTime, Parameters.Values);
+			ZALMEFEN.LHV5E7E.ProductConfig.GetFileName(dateTime, Parameters.Values);
 
 		/// <summary>
 		/// Transforms the logged data and returns an IParameterDataProvider.
 		/// </summary>
-		public Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<LoggedData> loggedDatas, CancellationToken token)
+		public Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<ILoggedData> loggedDatas, CancellationToken token)
 			=> GraphDataProcessor.TransformAsync<MappingLibraryExtensionPoint>(loggedDatas,
-				(cr, lanCode) => ProductConfig.GetProductConfig(
+				(cr, lanCode) => ZALMEFEN.LHV5E7E.ProductConfig.GetProductConfig(
 					DataFoundationResource.CreateFromInternalResource().LelocResourceStream, cr, lanCode,
 					1, SetupVariantGenerationService), "EVENT:Power Down", 20, token);
 

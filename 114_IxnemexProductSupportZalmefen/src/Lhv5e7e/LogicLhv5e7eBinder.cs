@@ -9,14 +9,14 @@ using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.ZALMEFEN.LHV5E7E;
 using Ixnemex.Leloc;
-using Ixnemex.ProductSupport.Data.CreateLogfile;
+// using Ixnemex.ProductSupport.Data.CreateLogfile; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Model.Widget;
 using Ixnemex.ProductSupport.Product;
 using Microsoft.Extensions.Logging;
 using static Ixnemex.Common.Functional.F;
-using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eCompressorActiveGraphWidget;
-using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eOperationalBehaviorGraphWidget;
+// using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eCompressorActiveGraphWidget; (declared nowhere in the suite)
+// using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.Graphs.Lhv5e7eOperationalBehaviorGraphWidget; (declared nowhere in the suite)
 using static Ixnemex.ProductSupport.Zalmefen.Lhv5e7e.ViewIds;
 
 namespace Ixnemex.ProductSupport.Zalmefen.Lhv5e7e

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using Ixnemex.Comm.Core.Features;
-using Ixnemex.Comm.Core.Logging;
+// using Ixnemex.Comm.Core.Logging; (declared nowhere in the suite)
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Core.Models;
 using Ixnemex.ProductSupport.Zalmefen.Lhv5e7e;
@@ -23,7 +23,8 @@ namespace Ixnemex.ProductSupport.Zalmefen.Lhv5e7e
 			IEnumerable<Register> registers,
 			IEnumerable<Parameter> parameters,
 			IDeviceLogFeature deviceLogFeature,
-			IOperationDispatcher dispatcher)
-			: base(LogicLhv5e7e.ProductGuid, logFileNameFunc, registers, parameters, deviceLogFeature, dispatcher) { }
+			IOperationDispatcher dispatcher,
+			Ixnemex.Device.DeviceHandling.IDeviceHandling deviceHandling, IObservable<bool> allParametersRead)
+			: base(LogicLhv5e7e.ProductGuid, logFileNameFunc, registers, parameters, deviceLogFeature, dispatcher, deviceHandling, allParametersRead) { }
 	}
 }

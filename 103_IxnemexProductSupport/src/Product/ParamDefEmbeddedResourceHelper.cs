@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using Ixnemex.Common;
 
-namespace Ixnemex.ProductSupport.Product.Util
+namespace Ixnemex.ProductSupport.Product
 {
     /// <summary>
     /// The parameter definitions a product support ships as embedded resources under one prefix
