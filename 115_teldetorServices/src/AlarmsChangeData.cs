@@ -10,6 +10,13 @@ namespace teldetor.Services
         public int NumAlarms { get; }
         public AlarmDataSeverity Severity { get; }
 
+        /// <summary>
+        /// No alarms.
+        /// </summary>
+        public AlarmsChangeData() : this(0, AlarmDataSeverity.Inactive)
+        {
+        }
+
         public AlarmsChangeData(int numAlarms, AlarmDataSeverity severity)
         {
             this.NumAlarms = numAlarms;

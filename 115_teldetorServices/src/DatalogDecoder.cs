@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using CALMENO.Mobile.Services;
 using System.Reactive;
 using Ixnemex.Comm.Core;
+using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.Common;
@@ -53,23 +54,23 @@ namespace teldetor.Services
 
                 var datalogStream = await GetDatalogStreamAsync(datalog);
 
-                var masterRegistry = IxnemexDevice.MasterRegistry(datalogStream);
+                // The file is decoded offline: the logic device is bound by the product of the
+                // file's project info, with a dispatcher that has no device stream behind it.
+                var dispatcher = new OperationDispatcher(() => null);
 
-                // Only the master registry goes into the returned container; the caller must
+                // Only the dispatcher goes into the returned container; the caller must
                 // dispose the DisposableRef to release it.
-                var disposables = new DisposableContainer(masterRegistry);
-
-                var ixnemexDevice = new IxnemexDevice(() => masterRegistry.Value.DataStream);
+                var disposables = new DisposableContainer(dispatcher);
 
                 var fileHelper = new ProjectFileHelper(datalogStream);
 
-                var logicDevice = ixnemexDevice.GetFeature<ILogicDeviceFeature>().Logicdevice;
+                var logicDevice = new LogicDevice();
 
-                // Every available product is reset to an empty feature set before the product is
-                // picked for the file's logic version.
-                logicDevice.AvailableProducts.ToList().ForEach(p => p.UpdateFeatures(Enumerable.Empty<IDeviceFeature>()));
+                var ixnemexDevice = new IxnemexDevice(null, Factory, Factory.ProductBinder) { Name = datalog.Name, LogicDevice = logicDevice };
 
-                var productResult = logicDevice.GetProduct(fileHelper.ProjectInfo.LogicVersion);
+                var productResult = Factory.ProductBinder
+                    .BindLogicDevice(fileHelper.GetProjectFileSetup().Setup.ProductSelection, datalog.Name, logicDevice, dispatcher)
+                    .ToResult("UnknownProduct");
 
                 var result = await productResult.Match<Task<Result<IxnemexDevice>>>(async info =>
                 {
@@ -99,7 +100,7 @@ namespace teldetor.Services
                         });
                 }, e => Task.FromResult<Result<IxnemexDevice>>(F.Error(e)));
 
-                return new DisposableRef<Result<IxnemexDevice>>(result, disposables);
+                return new DisposableRef<Result<IxnemexDevice>>(disposables.Dispose, result);
             });
         }
 
@@ -120,11 +121,11 @@ namespace teldetor.Services
             });
         }
 
-        private async Task<Result<List<LoggedData>>> DecodeLoggedDataAsync(ProjectFileHelper fileHelper, ILogicDeviceLogDecodeFeature logicDeviceLogFeature, CancellationToken token)
+        private async Task<Result<List<ILoggedData>>> DecodeLoggedDataAsync(ProjectFileHelper fileHelper, ILogicDeviceLogDecodeFeature logicDeviceLogFeature, CancellationToken token)
         {
             // Every embedded ".bin" entry is decoded in order into one list.
             var devicelogStreams = fileHelper.ExtractDatalogFiles(".bin");
-            var decodedLoggedData = new List<LoggedData>();
+            var decodedLoggedData = new List<ILoggedData>();
 
             foreach (var deviceLogStream in devicelogStreams)
             {
@@ -141,7 +142,7 @@ namespace teldetor.Services
                     return false;
                 }))
                 {
-                    return Map(result, _ => null as List<LoggedData>);
+                    return result.Map(_ => null as List<ILoggedData>);
                 }
             }
 

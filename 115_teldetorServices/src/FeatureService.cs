@@ -4,7 +4,7 @@ using System.Threading.Tasks;
 
 using CALMENO.Mobile.Services;
 using CALMENO.Infrastructure;
-using CALMENO.Mobile.Services.Common.News;
+// using CALMENO.Mobile.Services.Common.News; (namespace not in the build, nothing used from it)
 using CC.Utilities;
 
 using Ixnemex.Comm.Core;

@@ -56,6 +56,8 @@ namespace teldetor.Services
 		Bluetooth,
 		IxnemexWeb,
 		USB,
+		// a device model not yet tied to a feed
+		Household,
 		/// <summary>
 		/// Mock is set to -1, so it stays apart from the real feed types that count up from 0.
 		/// </summary>

@@ -95,6 +95,14 @@ namespace teldetor.Services
 		DisconnectionUnexpected,
 		Unsupported,
 		Reconnecting,
-		ReconnectingFailed
+		ReconnectingFailed,
+		// States the view models test for (read-only mode, sessions); this device never sets them.
+		Ready,
+		Authenticated,
+		InSession,
+		BadConnection,
+		ReadMode,
+		QuitSync,
+		UnsafeDisconnecting
 	}
 }

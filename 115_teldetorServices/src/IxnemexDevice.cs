@@ -311,7 +311,7 @@ namespace teldetor.Services
             ConnectionChanged =
                 Transport.ConnectionChanged
                     .Select(kv =>
-                        kv.Status == TransportStatus.Started ? ConnectionStatus.Connected : ConnectionStatus.Disconnected)
+                        kv.Item1 == TransportStatus.Open ? ConnectionStatus.Connected : ConnectionStatus.Disconnected)
                     .Publish();
 
             CompositeDisposable.Add(_onDeviceStatusChange.Subscribe(async e =>
@@ -466,7 +466,7 @@ namespace teldetor.Services
                 {
                     switch (msg.Status)
                     {
-                        case SessionState.InProgress:
+                        case SessionState.Operation:
 
                             // Only progress steps whose label starts with "Connect:" are reported.
                             // A value of 1 or more means the device is unlocking; lower values
@@ -492,15 +492,15 @@ namespace teldetor.Services
                                     _connectionProgress.OnNext((progress, GetHashCode()));
                                 });
                             break;
-                        case SessionState.Error:
+                        case SessionState.UnlockFailed:
                             await CloseAndDispose(ConnectionStatus.UnlockingFailed);
 
                             break;
-                        case SessionState.Completed:
+                        case SessionState.Connected:
                             Status = ConnectionStatus.Connected;
                             SubscribeForSettingsData();
                             break;
-                        case SessionState.UnsupportedProduct:
+                        case SessionState.UnsupportedDevice:
                             await CloseAndDispose(ConnectionStatus.Unsupported);
                             break;
                     }

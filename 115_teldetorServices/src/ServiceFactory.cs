@@ -11,7 +11,7 @@ using Ixnemex.ProductSupport.Product;
 using Ixnemex.ProductSupport.Session;
 using Microsoft.Extensions.Logging;
 using teldetor.Domain;
-using teldetor.Services.Mock.ValidationServices;
+// using teldetor.Services.Mock.ValidationServices; (namespace not in the build, nothing used from it)
 using teldetor.Services.UITesting;
 using teldetor.Services.UnitSystemService;
 using System;
@@ -57,6 +57,8 @@ namespace teldetor.Services
         public INetworkStateListener NetworkStateListener => Resolve<INetworkStateListener>();
 
         public IVersionCheckService VersionCheck => Resolve<IVersionCheckService>();
+
+        public IApplicationLocale ApplicationLocale => Resolve<IApplicationLocale>();
 
         /// <summary>
         /// Gets the shared preferences.

@@ -64,7 +64,7 @@ namespace teldetor.Services
                 await dataStream.OpenAsync();
 
                 activeConnection = new DeviceConnection(this, "1", device.ProductGuid?.Apply(g => new ProductInfo(g)));
-                deviceConnectionChangeSubject.OnNext((TransportStatus.Opened, (IDataStream)dataStream));
+                deviceConnectionChangeSubject.OnNext((TransportStatus.Open, (IDataStream)dataStream));
 
                 return activeConnection;
             }

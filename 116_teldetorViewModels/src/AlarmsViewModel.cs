@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Reactive.Disposables;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 
 using CALMENO.Infrastructure;
@@ -254,6 +255,57 @@ namespace teldetor.ViewModels
             return result.OkOrDefault(false);
         }
 
+
+        /// <summary>
+        /// Unlocks the device with the PIN; false when the PIN is malformed or refused.
+        /// </summary>
+        public async Task<bool> Unlock(string pin)
+        {
+            if (this.LogicBluetoothUnlockFeature == null)
+            {
+                return false;
+            }
+
+            var result = await Ixnemex.Comm.LeProt.Features.BluetoothPinCode.Create(pin)
+                .Match(() => Task.FromResult<Result<bool>>(F.Ok(false)), this.LogicBluetoothUnlockFeature.UnlockAsync);
+
+            return result.OkOrDefault(false);
+        }
+
+        #region Flat list (one row per alarm of the visible groups)
+
+        private IEnumerable<Alarm> ListedAlarms => AlarmGroups.Where(group => group.IsVisible).SelectMany(group => group.Alarms);
+
+        public IxnemexDevice ixnemexDevice => IxnemexDevice;
+
+        public int ItemsCount => ListedAlarms.Count();
+
+        public int ActiveAlarmsCount => AlarmsCount(true);
+
+        public Alarm this[int row] => ListedAlarms.ElementAt(row);
+
+        public string GetAlarmId(int row) => this[row].Id;
+
+        public string GetAlarmDescription(int row) => GetAlarmDescription(this[row]);
+
+        public bool IsActive(int row) => this[row].IsActive;
+
+        public bool HasMarkdownText(int Row) => this[Row].HasAlarmHelpAsMarkdown();
+
+        public MarkdownViewModel GetMarkdownVMForAlarm(int Row) => GetMarkdownVMForAlarm(this[Row]);
+
+        public Ixnemex.Core.Models.AlarmSeverity GetAlarmSeverity(int row) => this[row].InstanceSeverity;
+
+        /// <summary>
+        /// The row of each alarm whose values change, for the alarms listed when subscribed.
+        /// </summary>
+        public IObservable<int> WhenItemChanged
+            => System.Reactive.Linq.Observable.Merge(ListedAlarms.Select((alarm, row) =>
+                System.Reactive.Linq.Observable.FromEventPattern<System.ComponentModel.PropertyChangedEventHandler, System.ComponentModel.PropertyChangedEventArgs>(
+                    h => alarm.PropertyChanged += h, h => alarm.PropertyChanged -= h)
+                .Select(_ => row)));
+
+        #endregion
 
         public bool DisposeFromRouter { get; set; } = true;
 

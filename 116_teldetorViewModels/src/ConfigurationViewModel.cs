@@ -158,7 +158,7 @@ namespace teldetor.ViewModels
             return retVal;
         }
 
-        public async Task<TransferResult> TransferValuesToDevice(TransferMode transferMode = TransferMode.resetBeforeTransfer, int partialRetries = 3)
+        public async Task<TransferResult> TransferValuesToDevice(TransferMode transferMode = TransferMode.Always, int partialRetries = 3)
         {
             TransferResult result = default;
             try
@@ -171,7 +171,7 @@ namespace teldetor.ViewModels
                     result = await ConfigurationWidget.TransferValuesToDevice(transferMode);
                     IsTransfering = false;
 
-                    if (result == TransferResult.CompleteButSomePartialTransfersFailed) 
+                    if (result == TransferResult.PartialSuccess) 
                     {
                         // Each retry passes one fewer retry, so the default of 3 allows up to four
                         // transfers in all. The caller gets the last attempt's result, which may
@@ -260,7 +260,7 @@ namespace teldetor.ViewModels
             // currently visible.
             currentParameterGroups = new List<GroupWithVisibility<RxParameterInfo>>
             {
-                new GroupWithVisibility<RxParameterInfo>(new ImmutableGroup<RxParameterInfo>(Locale.AssociatedParameters, items:GetAssociatedParameters(parameter.Id)), true)
+                new GroupWithVisibility<RxParameterInfo>(new ImmutableGroup<RxParameterInfo>(Locale.AssociatedParameters, null, ImmutableGroup.Mode.Expanded, GetAssociatedParameters(parameter.Id)), true)
             };
 
             State = ConfigurationState.Associated;

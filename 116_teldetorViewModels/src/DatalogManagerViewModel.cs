@@ -1,5 +1,5 @@
-using CALMENO.Mobile.Routing.Router;
-using CALMENO.Mobile.Routing.Router.Views;
+using CALMENO.Mobile.Routing;
+// using CALMENO.Mobile.Routing.Router.Views; (Router is the router class in CALMENO.Mobile.Routing)
 using CALMENO.Mobile.Routing.Shared;
 using CALMENO.Mobile.Services;
 using CALMENO.Mobile.Services.Common;
@@ -16,7 +16,7 @@ using System.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
-using Screens = teldetor.Services.Screens;
+using Screens = teldetor.ViewModels.Screens;
 
 namespace teldetor.ViewModels
 {
@@ -38,7 +38,7 @@ namespace teldetor.ViewModels
 
         public override string Title => Locale.FileManagement;
         public override bool HasView => true;
-        public override teldetor.Services.Screens Screen => teldetor.Services.Screens.DatalogManagement;
+        public override teldetor.ViewModels.Screens Screen => teldetor.ViewModels.Screens.DatalogManagement;
 
         /// <summary>
         /// Indexes into the currently shown list, so an index from the view must match the filter
@@ -158,14 +158,14 @@ namespace teldetor.ViewModels
                     // A new token source replaces the previous one for each upload attempt,
                     // including the retry.
                     uploadCancellationTokenSource = new CancellationTokenSource();
-                    var status = await Factory.BestService.UploadFileAsync(Factory.Storage.GetFullPath(datalog.FilePath), datalog.Name, uploadCancellationTokenSource.Token);
-                    if (status == UploadDataLogStatusCode.Success)
+                    var status = await Factory.BestService.UploadFileAsync(Factory.Storage.GetFullPath(datalog.FilePath), datalog.Name, uploadCancellationTokenSource.Token, null);
+                    if (status == UploadDataLogStatusCode.Ok)
                     {
                         await Factory.Datalog.SetUploaded(datalog.Id);
                         
                         Factory.Messages.ShowStatus(Locale.UploadSuccessful, 1000);
                     }
-                    else if (status == UploadDataLogStatusCode.UnAuthorized)
+                    else if (status == UploadDataLogStatusCode.NotLoggedIn)
                     {
                         Factory.Messages.ShowStatus(Locale.LoginToUploadFile, 1000);
                     }

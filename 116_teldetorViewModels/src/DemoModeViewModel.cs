@@ -33,7 +33,7 @@ namespace teldetor.ViewModels
         {
             // Turning demo mode on with an active device, or toggling at all while syncing, throws
             // with a message that can be shown to the user.
-            if ((!IsOn && ListModel.Any(dev => dev.Status == ConnectionStatus.Active)) || Factory.DeviceManager.IsSyncing)
+            if ((!IsOn && ListModel.Any(dev => dev.Status == ConnectionStatus.Connected)) || Factory.DeviceManager.IsSyncing)
                 throw new Exception(Locale.DisconnectBeforeDemoMode);
             
             // IsOn flips before the feeds are toggled and the scan restarts, but is stored only

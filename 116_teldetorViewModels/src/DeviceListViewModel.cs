@@ -6,7 +6,7 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
-using CALMENO.Mobile.Routing.Router;
+using CALMENO.Mobile.Routing;
 using CALMENO.Mobile.Services;
 using CALMENO.Mobile.Services.Common;
 using Ixnemex.Alarms;
@@ -24,8 +24,8 @@ using teldetor.Services.Extensions;
 using teldetor.Services.Localization;
 using teldetor.Services.Utilities;
 using teldetor.ViewModels.Base;
-using Extensions = teldetor.Services.Extensions.Utilities;
-using LeCommand = Ixnemex.Comm.Core.Commands.Command<Ixnemex.Comm.LeProt.Domain.LeCommandCode>;
+// unused alias to a type of another version: using Extensions = teldetor.Services.Extensions.Utilities;
+// unused alias to a type of another version: using LeCommand = Ixnemex.Comm.Core.Commands.Command<Ixnemex.Comm.LeProt.Domain.LeCommandCode>;
 
 namespace teldetor.ViewModels
 {

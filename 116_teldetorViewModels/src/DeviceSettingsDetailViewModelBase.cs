@@ -272,7 +272,7 @@ namespace teldetor.ViewModels
         {
             var feature = ConfigurationFeature;
             if (feature == null) return false;
-            return feature.GetParameterValueTransferAllowance(ParamData(parameter)) == TransferAllowance.Open;
+            return feature.GetParameterValueTransferAllowance(ParamData(parameter)) == TransferAllowance.Allowed;
         }
 
         public virtual string GetMarkdownText(RxParameterInfo parameter) => MarkdownUtility.AlarmHelpMarkdownToHtml(ParamData(parameter).HelpTextId.Apply(Localize), ParamData(parameter).TextId.Apply(Localize));
@@ -326,6 +326,30 @@ namespace teldetor.ViewModels
         #endregion
 
 
+
+        /// <summary>
+        /// Takes the parameter groups of the widget: groups start expanded or collapsed as the
+        /// group says, item changes and visibility flips are forwarded, and every data change of
+        /// the widget is passed on through WhenDataChanged. Calling it again replaces the groups.
+        /// </summary>
+        protected void Init<TData>(IEnumerable<ImmutableGroup<RxParameterInfo>> groups, IObservable<TData> whenDataChange)
+        {
+            propertyListeners.Dispose();
+            propertyListeners = new CompositeDisposable();
+
+            allParameterGroups = groups.Select(g => new GroupWithVisibility<RxParameterInfo>(g, g.DefaultMode == ImmutableGroup.Mode.Expanded)).ToList();
+            currentParameterGroups = allParameterGroups;
+            UpdateVisibleGroups();
+
+            whenItemVisibleChanged = GetItemVisibilityChangeObservable(allParameterGroups);
+            propertyListeners.Add(whenItemVisibleChanged.Subscribe(_ =>
+            {
+                UpdateVisibleGroups();
+                whenDataChangedSubject.OnNext(this);
+            }));
+            propertyListeners.Add(GetItemChangeObservable(allParameterGroups).Subscribe(whenItemChanged.OnNext));
+            propertyListeners.Add(whenDataChange.Subscribe(data => whenDataChangedSubject.OnNext(data)));
+        }
 
         protected void UpdateVisibleGroups()
         {

@@ -19,7 +19,7 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using Xamarin.Essentials;
-using INamedExecCommand = CALMENO.Mobile.Services.Common.Commands.INamedExecCommand;
+// unused alias to a type of another version: using INamedExecCommand = CALMENO.Mobile.Services.Common.Commands.INamedExecCommand;
 
 namespace teldetor.ViewModels
 {

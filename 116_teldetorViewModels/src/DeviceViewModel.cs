@@ -34,6 +34,7 @@ namespace teldetor.ViewModels
     using Ixnemex.Common;
     using Ixnemex.Common.Functional;
     using Ixnemex.ProductSupport.Model;
+    using Constants = teldetor.Domain.Constants;
     using Ixnemex.ProductSupport.Model.Features;
     using Ixnemex.Core.Models;
     using Ixnemex.Comm.Core.Operation;
@@ -90,6 +91,23 @@ namespace teldetor.ViewModels
         Subject<AlarmsChangeData> deviceAlarmsData = new Subject<AlarmsChangeData>();
 
 
+        /// <summary>
+        /// Wraps a device of a feed. Its changes go to the device's own DataChanged and to the list
+        /// channel; its alarm counts to DeviceAlarmsData.
+        /// </summary>
+        public DeviceViewModel(IxnemexDevice device, Subject<DeviceUpdateMessage> listChannel, IServiceFactory factory, DeviceFeedType feedType) : base(factory) {
+            this.IxnemexDevice = device;
+            this.FeedType = feedType;
+            this.updateChannel = listChannel ?? this.updateChannel;
+            this.Disposables.Add(this.individualUpdateChannel.Subscribe(this.updateChannel));
+            this.Disposables.Add(this.IxnemexDevice.WhenAlarmsChange.Subscribe(data => {
+                this.DeviceNumActiveAlarms = data.NumAlarms;
+                this.DeviceAlarmsSeverity = data.Severity;
+                this.deviceAlarmsData.OnNext(data);
+            }));
+            this.IxnemexDevice.PropertyChanged += this.Device_OnPropertyChanged;
+        }
+
         public bool Discovered
             => this.IxnemexDevice.Discovered;
         public bool Disconnected
@@ -140,7 +158,7 @@ namespace teldetor.ViewModels
         public string DeviceModelName
             => this.IxnemexDevice?.ProductName;
         public int DeviceNumActiveAlarms { get; set; } = 0;
-        public AlarmDataSeverity DeviceAlarmsSeverity { get; set; } = AlarmDataSeverity.None;
+        public AlarmDataSeverity DeviceAlarmsSeverity { get; set; } = AlarmDataSeverity.Inactive;
 
         public IObservable<AlarmsChangeData> DeviceAlarmsData
             => this.deviceAlarmsData.AsObservable();
@@ -218,7 +236,7 @@ namespace teldetor.ViewModels
         /// DataChanged, even when the value did not change. Subscribers must tolerate repeated
         /// messages.
         /// </summary>
-        protected override bool RaiseAndSetIfChanged<T>(ref T prop, T val, string name) {
+        protected override bool RaiseAndSetIfChanged<T>(ref T prop, T val, [System.Runtime.CompilerServices.CallerMemberName] string name = null) {
             var shouldRaise = base.RaiseAndSetIfChanged(ref prop, val, name);
             this.TriggerChannelUpdate();
             return shouldRaise;
@@ -260,11 +278,11 @@ namespace teldetor.ViewModels
                         return Locale.Unlocking;
                     case ConnectionStatus.UnsafeDisconnecting:
                         return Locale.Disconnecting;
-                    case ConnectionStatus.UnsupportedDevice:
+                    case ConnectionStatus.Unsupported:
                         return Locale.UnsupportedDevice;
                     case ConnectionStatus.Reconnecting:
                         return Locale.TryingToReconnect;
-                    case ConnectionStatus.ReconnectionFailed:
+                    case ConnectionStatus.ReconnectingFailed:
                         return Locale.ReconnectionFailed;
                     default:
                         return "Unknown";
@@ -391,7 +409,7 @@ namespace teldetor.ViewModels
         /// The state returns to None only when the completion animation reports that it is done.
         /// The default one-second delay lets the success view stay visible.
         /// </summary>
-        public async Task CompleteAnimation(bool completed, bool delay = true) {
+        public async Task CompleteAnimation(bool completed = true, bool delay = true) {
             if (completed) {
                 if (delay) {
                     await Task.Delay(1000);
@@ -424,7 +442,7 @@ namespace teldetor.ViewModels
             foreach (var writeSet in eraseWriteSet) {
                 // With no configuration feature the transfer is skipped, but the message is still
                 // shown.
-                var transfer = this._logicConfigurationFeature?.TransferValuesAsync(eraseWriteSet.Select(x => (x.Item1.Id, x.Item2)));
+                var transfer = this._logicConfigurationFeature?.TransferValuesAsync(eraseWriteSet.Select(x => (x.Item1.Id, x.Item2)), (fraction, label) => { });
                 if (transfer != null) {
                     await transfer;
                 }
@@ -437,6 +455,7 @@ namespace teldetor.ViewModels
         /// </summary>
         public override void Dispose() {
             this.IxnemexDevice.PropertyChanged -= this.Device_OnPropertyChanged;
+            base.Dispose();
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
-using CALMENO.Mobile.Routing.Router;
-using CALMENO.Mobile.Routing.Router.Views;
+using CALMENO.Mobile.Routing;
+// using CALMENO.Mobile.Routing.Router.Views; (Router is the router class in CALMENO.Mobile.Routing)
 using System;
 using System.Threading.Tasks;
 using teldetor.Services;

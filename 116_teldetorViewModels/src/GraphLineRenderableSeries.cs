@@ -28,6 +28,8 @@ namespace teldetor.ViewModels
         public string XAxisId { get; set; }
         public string YAxisId { get; set; }
         public float StrokeStyleTickness { get; set; }
+        public GraphElement GraphElement { get; set; }
+        public GraphEvent PointMarkerGraphEvent { get; set; }
     }
 
     public static class GraphUtilities

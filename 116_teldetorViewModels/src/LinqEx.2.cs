@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace teldetor.ViewModels
 {
-    internal static class LinqEx
+    internal static partial class LinqEx
     {
         /// <summary>
         /// Gets all elements with supplied parameterid.

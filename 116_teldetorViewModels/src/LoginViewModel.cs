@@ -1,6 +1,6 @@
 using System.Reactive.Subjects;
-using CALMENO.Mobile.Routing.Router;
-using CALMENO.Mobile.Routing.Router.Views;
+using CALMENO.Mobile.Routing;
+// using CALMENO.Mobile.Routing.Router.Views; (Router is the router class in CALMENO.Mobile.Routing)
 using CC.OAuth.Authentication;
 using teldetor.Services;
 using teldetor.Services.Localization;

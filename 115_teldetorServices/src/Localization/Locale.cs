@@ -1895,6 +1895,14 @@ namespace teldetor.Services.Localization
             }
         }
 
+        public static string SystemDesription
+        {
+            get
+            {
+                return locale.SystemDesription;
+            }
+        }
+
         /// <summary>
         /// Looks up any entry by its resource key in the culture set on this class, for texts whose
         /// key is known only at run time. `id` must be the exact key. Lookup falls back through

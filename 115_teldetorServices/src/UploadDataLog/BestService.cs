@@ -3,7 +3,7 @@ using CC.OAuth.Authentication;
 using CC.Utilities;
 using Newtonsoft.Json;
 using teldetor.Services.Localization;
-using teldetor.Services.Services.Api;
+// using teldetor.Services.Services.Api; (namespace not in the build, nothing used from it)
 using System;
 using System.IO;
 using System.Net;
@@ -90,7 +90,7 @@ namespace teldetor.Services.UploadDataLog
                         }
                     }
                 }
-                catch (WebException ex) when (ex.Status == WebExceptionStatus.RequestCanceled)
+                catch (WebException ex) when (ex.Status == System.Net.WebExceptionStatus.RequestCanceled)
                 {
                     return UploadDataLogStatusCode.Cancelled;
                 }

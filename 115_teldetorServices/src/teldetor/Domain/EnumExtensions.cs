@@ -8,7 +8,7 @@ namespace teldetor.Domain
         {
             // Only ON maps to Opened; every other feed state, including any added later, reads as
             // Closed.
-            return state == DeviceFeedState.ON ? TransportStatus.Opened : TransportStatus.Closed;
+            return state == DeviceFeedState.ON ? TransportStatus.Open : TransportStatus.Closed;
         }
     }
 }
