@@ -1,4 +1,4 @@
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 
 namespace Ixnemex.Communication
 {
@@ -22,6 +22,18 @@ namespace Ixnemex.Communication
         public abstract void Open(string port);
 
         public abstract void Close();
+
+        /// <summary>
+        /// Closes the link after disconnecting the device on it (if still connected).
+        /// </summary>
+        public void Close(IDevice device)
+        {
+            if (device != null && device.IsConnected)
+            {
+                device.Disconnect();
+            }
+            Close();
+        }
 
         public abstract Device CreateDevice(string address, ValueInfo[] valueInfos);
 

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Threading;
 using Ixnemex.Communication.ApplicationFeatures;
 using Ixnemex.Communication.Behavior;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 
 namespace Ixnemex.Communication
 {
@@ -13,7 +13,7 @@ namespace Ixnemex.Communication
     /// Base of the devices: address, the background device thread that caches values or keeps
     /// the link alive, and the events raised to the application.
     /// </summary>
-    public abstract class Device : IDevice
+    public abstract partial class Device : IDevice
     {
         /// <summary>
         /// Progress in percent (0 - 100).

@@ -5,7 +5,7 @@ namespace Ixnemex.Communication
 {
    using ApplicationFeatures;
    using Behavior;
-   using Data;
+   using Ixnemex.Core.Data;
 
    public interface IDevice
     {

@@ -1,4 +1,4 @@
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using System;
 
 namespace Ixnemex.Communication.Behavior

@@ -1,6 +1,6 @@
 using Ixnemex.Communication.ApplicationFeatures;
 using Ixnemex.Communication.Behavior;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using System;
 using System.Collections.Generic;
 

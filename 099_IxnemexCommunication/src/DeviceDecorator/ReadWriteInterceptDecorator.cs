@@ -1,5 +1,5 @@
 using Ixnemex.Common.Extensions;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using Ixnemex.Communication.Behavior.ParameterUpdateStrategies;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Common.Logging;
 using Microsoft.Extensions.Logging;
 using System;

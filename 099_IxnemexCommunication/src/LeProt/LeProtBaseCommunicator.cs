@@ -1,6 +1,6 @@
 using System;
 using System.Diagnostics;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using System.IO;
 
 namespace Ixnemex.Communication.LeProt

@@ -2,7 +2,7 @@ using Ixnemex.Common.Logging;
 using Ixnemex.Communication.ApplicationFeatures;
 using Ixnemex.Communication.ApplicationFeatures.Protobuf;
 using Ixnemex.Communication.Behavior.ParameterUpdateStrategies;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Communication.IO;
 using Ixnemex.Communication.Utilities;
 using Microsoft.Extensions.Logging;

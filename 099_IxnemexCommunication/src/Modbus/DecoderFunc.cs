@@ -1,4 +1,4 @@
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 
 namespace Ixnemex.Communication.Modbus
 {

@@ -3,7 +3,7 @@ namespace Ixnemex.Communication.Modbus
     #region Namespace "using" directives
 
     using System;
-    using Ixnemex.Communication.Data;
+    using Ixnemex.Core.Data;
     using global::Modbus.IO;
     #endregion
 

@@ -9,7 +9,7 @@ namespace Ixnemex.Communication.Modbus
     using System.Text;
     using System.Threading;
     using Ixnemex.Communication.Behavior.ParameterUpdateStrategies;
-    using Ixnemex.Communication.Data;
+    using Ixnemex.Core.Data;
     using Ixnemex.Communication.IO;
     using Ixnemex.Communication.Utilities;
     using Ixnemex.Common.Functional;

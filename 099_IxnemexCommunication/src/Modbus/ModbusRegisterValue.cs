@@ -4,7 +4,7 @@ namespace Ixnemex.Communication.Modbus
 
     using System;
     using System.Runtime.InteropServices;
-    using Ixnemex.Communication.Data;
+    using Ixnemex.Core.Data;
 
     #endregion
 

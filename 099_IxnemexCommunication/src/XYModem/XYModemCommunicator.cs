@@ -1,7 +1,7 @@
 using System;
 using Microsoft.Extensions.Logging;
 using Ixnemex.Common.Logging;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using System.IO;
 
 namespace Ixnemex.Communication.XYModem

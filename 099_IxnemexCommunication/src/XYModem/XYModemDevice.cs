@@ -1,4 +1,4 @@
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Communication.XYModem;
 using Ixnemex.Common.Logging;
 using Microsoft.Extensions.Logging;

@@ -4,7 +4,7 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Communication.Modbus;
 using Xunit;
 

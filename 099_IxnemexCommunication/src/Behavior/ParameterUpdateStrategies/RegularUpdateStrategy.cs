@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Common.Logging;
 using Microsoft.Extensions.Logging;
 
@@ -14,7 +14,7 @@ namespace Ixnemex.Communication.Behavior.ParameterUpdateStrategies
     /// should not be archived or cached in memory, other parameter strategies can be used.
     /// </remarks>
     public class RegularUpdateStrategy<TValue> : ParameterValueUpdateStrategy<TValue>
-        where TValue : Data.Value
+        where TValue : Ixnemex.Core.Data.Value
     {
         static Microsoft.Extensions.Logging.ILogger _log = Ixnemex.Common.Logging.ApplicationLogging.CreateLogger("Log.Ixnemex.Communication.RegularUpdateStrategy");
         #region IParameterValueUpdateStrategy Members

@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Communication.Data;
+using Ixnemex.Core.Data;
 using Ixnemex.Common.Logging;
 using Microsoft.Extensions.Logging;
 
