@@ -21,12 +21,15 @@ namespace Ixnemex.Communication
 
         public abstract void Open(string port);
 
-        public abstract void Close();
+        /// <summary>
+        /// A communicator overrides Close() or Close(IDevice); each form calls the other.
+        /// </summary>
+        public virtual void Close() => Close(null);
 
         /// <summary>
         /// Closes the link after disconnecting the device on it (if still connected).
         /// </summary>
-        public void Close(IDevice device)
+        public virtual void Close(IDevice device)
         {
             if (device != null && device.IsConnected)
             {
@@ -35,9 +38,12 @@ namespace Ixnemex.Communication
             Close();
         }
 
-        public abstract Device CreateDevice(string address, ValueInfo[] valueInfos);
+        /// <summary>
+        /// A communicator overrides the string or the int address form; each form calls the other.
+        /// </summary>
+        public virtual Device CreateDevice(string address, ValueInfo[] valueInfos) => CreateDevice(int.Parse(address), valueInfos);
 
-        public Device CreateDevice(int address, ValueInfo[] valueInfos) => CreateDevice(address.ToString(), valueInfos);
+        public virtual Device CreateDevice(int address, ValueInfo[] valueInfos) => CreateDevice(address.ToString(), valueInfos);
 
         public Device CreateDevice(int address) => CreateDevice(address.ToString(), new ValueInfo[0]);
     }

@@ -10,7 +10,7 @@ namespace Ixnemex.Communication
     /// </summary>
     public static class DeviceValueAccess
     {
-        public static void Connect(this IDevice device, Device.ProgressCallback progressCallback)
+        public static void Connect(this IDevice device, Device.ProgressCallback progressCallback = null)
         {
             device.Connect(progressCallback, null);
         }

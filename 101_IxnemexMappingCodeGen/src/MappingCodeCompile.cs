@@ -9,7 +9,7 @@ using Microsoft.CodeAnalysis.Emit;
 using Microsoft.Extensions.Logging;
 using Ixnemex.Common.Logging;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.CodeGen.Mapping;
+// using Ixnemex.Mapping.CodeGen.Mapping; (its files stay out of the build, see the csproj)
 
 namespace Ixnemex.Mapping.CodeGen
 {
@@ -50,7 +50,6 @@ namespace Ixnemex.Mapping.CodeGen
             return new RuntimeMappingLibraryFactory(libraryType, (r, p) => MappingDependencyHelper.BuildMappingDependencies(
                 r,
                 p,
-                StaticDependencyAnalyser.SrcPropItemFactory,
                 libraryType
                 )
             );

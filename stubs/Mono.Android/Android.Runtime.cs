@@ -5,6 +5,7 @@ namespace Android.Runtime
 {
     public enum JniHandleOwnership
     {
+        DoNotTransfer = 0,
     }
 
     public static class ResourceIdManager

@@ -13,7 +13,7 @@ namespace Android.Text
 
     public class TextChangedEventArgs : EventArgs
     {
-        public TextChangedEventArgs(Java.Lang.ICharSequence text, int start, int before, int after)
+        public TextChangedEventArgs(System.Collections.Generic.IEnumerable<char> text, int start, int before, int after)
         {
             Text = text;
             Start = start;
@@ -21,7 +21,7 @@ namespace Android.Text
             AfterCount = after;
         }
 
-        public Java.Lang.ICharSequence Text { get; }
+        public System.Collections.Generic.IEnumerable<char> Text { get; }
         public int Start { get; }
         public int BeforeCount { get; }
         public int AfterCount { get; }

@@ -246,9 +246,9 @@ namespace Android.Widget
             {
                 var old = text ?? string.Empty;
                 var now = value ?? string.Empty;
-                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(old), 0, old.Length, now.Length));
+                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(old, 0, old.Length, now.Length));
                 text = now;
-                TextChanged?.Invoke(this, new TextChangedEventArgs(new Java.Lang.String(now), 0, old.Length, now.Length));
+                TextChanged?.Invoke(this, new TextChangedEventArgs(now, 0, old.Length, now.Length));
                 AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(null));
             }
         }

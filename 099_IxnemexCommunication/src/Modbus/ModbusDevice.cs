@@ -59,6 +59,9 @@ namespace Ixnemex.Communication.Modbus
 
         #region Constructors and destructors
 
+        public ModbusDevice(int address, ValueInfo[] registers, IModbusMaster modbusMaster)
+            : this(address.ToString(), registers, modbusMaster) { }
+
         public ModbusDevice(string address, ValueInfo[] registers, IModbusMaster modbusMaster) : base(
             new UpdateOnChangedStrategy<ModbusRegisterValue>())
         {

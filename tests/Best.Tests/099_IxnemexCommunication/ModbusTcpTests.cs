@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -118,6 +119,24 @@ namespace Best.Tests.IxnemexCommunication
             Assert.Equal(-3.0, (double)values[1].Content);
             Assert.Equal(-2.0, (double)values[2].Content);
             communicator.Close();
+            Assert.False(communicator.IsOpen);
+        }
+
+        [Fact]
+        public void Values_are_written_and_read_by_id_as_the_desktop_device_helper_calls_them()
+        {
+            using var slave = new LoopbackSlave();
+            var communicator = Open(slave);
+            IDevice device = communicator.CreateDevice(1, new ValueInfo[] { new ModbusRegisterInfo("Setpoint", 5, 10), new ModbusRegisterInfo("Offset", 6) });
+
+            device.WriteValue("Setpoint", 21.5);
+            device.WriteValue("Offset", -3.0);
+
+            Assert.Equal(215, slave.Registers[4]);
+            Assert.Equal(21.5, (double)device.ReadValue("Setpoint", true).Content);
+            Assert.Equal(new[] { -3.0, 21.5 }, device.ReadValues(new[] { "Offset", "Setpoint" }, true).Select(v => (double)v.Content));
+            Assert.Equal(2, device.ReadAllValues(true).Length);
+            communicator.Close(device);
             Assert.False(communicator.IsOpen);
         }
 

@@ -35,6 +35,12 @@ namespace Ixnemex.Best.Shared.Resources.Properties {
             }
         }
         
+        public static string MotorSelectionMotorCode => ResourceManager.GetString("MotorSelectionMotorCode", resourceCulture);
+
+        public static string MotorSelectionMotorConnection => ResourceManager.GetString("MotorSelectionMotorConnection", resourceCulture);
+
+        public static string MotorSelectionNominalMotorData => ResourceManager.GetString("MotorSelectionNominalMotorData", resourceCulture);
+
         public static string TheParameter => ResourceManager.GetString("TheParameter", resourceCulture);
         
         public static string ARelatedParameter => ResourceManager.GetString("ARelatedParameter", resourceCulture);
