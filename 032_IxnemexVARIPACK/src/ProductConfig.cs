@@ -5,7 +5,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
 using Ixnemex.Common.Collections;
-using Ixnemex.Common.Serialization;
+// using Ixnemex.Common.Serialization;
 using Ixnemex.Core;
 using Ixnemex.Core.Logic;
 using Ixnemex.Core.Mapping;
@@ -100,7 +100,7 @@ namespace Ixnemex.VARIPACK
                 null,                            // no trigger input resolver
                 setupVariantGenerationService,           // Allow multiple configurations if multiple setup ids are given
                 keepTextIds: keepTextIds,
-                compareSerialNumbers: (n1, n2) => SerialNumber.Compare(n1, n2, false)
+                customSerialNumberComparer: (n1, n2) => SerialNumber.Compare(n1, n2, false)
             );
 
             // Setting overview position from datalog

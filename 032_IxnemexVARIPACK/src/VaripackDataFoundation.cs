@@ -4,9 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using Ixnemex.Common;
-using Ixnemex.Common.Serialization;
-using Ixnemex.DataFoundation.IO;
-using Ixnemex.DataFoundation.IO.Tools;
+// using Ixnemex.Common.Serialization;
+// using Ixnemex.DataFoundation.IO;
+// using Ixnemex.DataFoundation.IO.Tools;
 
 namespace Ixnemex.VARIPACK
 {

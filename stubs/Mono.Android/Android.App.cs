@@ -280,6 +280,7 @@ namespace Android.App
         internal void PerformResume()
         {
             State = LifeState.Resumed;
+            Xamarin.Essentials.Platform.OnActivityResumed(this);
             OnResume();
             OnPostResume();
             if (OptionsMenu == null)

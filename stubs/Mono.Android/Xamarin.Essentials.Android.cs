@@ -15,6 +15,15 @@ namespace Xamarin.Essentials
             CurrentActivity = activity;
         }
 
+        /// <summary>After Init, each activity that resumes becomes the current one (Essentials' lifecycle callbacks).</summary>
+        internal static void OnActivityResumed(Activity activity)
+        {
+            if (CurrentActivity != null)
+            {
+                CurrentActivity = activity;
+            }
+        }
+
         public static void OnResume()
         {
         }

@@ -4,6 +4,7 @@ using Ixnemex.Core.Models;
 using System.Collections.Generic;
 using System;
 using System.Linq;
+using static Ixnemex.VARIPACK.Consts;
 
 namespace Ixnemex.VARIPACK.Datalog
 {
@@ -112,6 +113,7 @@ namespace Ixnemex.VARIPACK.Datalog
 
             if (newSeverity != dbSeverity)
             {
+               currentAlarmSeverities[errCode] = newSeverity;
                // Codes with no matching alarm type post nothing.
                var matchingAlarm = alarmTypes.FirstOrDefault(a => a.DeviceErrorCode == errCode);
 

@@ -32,11 +32,12 @@ namespace Ixnemex.VARIPACK.Device
         /// so they are written before any parameter that may depend on them. For example, sets [A,
         /// Model], [B] become [Model], [A], [B].
         /// </summary>
-        protected override IEnumerable<IEnumerable<(Register register, object value, bool stopValueLogging)>> ModifyWriteSets(
-            IEnumerable<IEnumerable<(Register register, object value, bool stopValueLogging)>> writeSets,
+        protected override IEnumerable<IEnumerable<(Register, object, bool)>> ModifyWriteSets(
+            IEnumerable<IEnumerable<(Register, object, bool)>> writeSetsUnnamed,
             TransferHiddenOption transferHidden,
             TransferType transferType)
         {
+            IEnumerable<IEnumerable<(Register register, object value, bool stopValueLogging)>> writeSets = writeSetsUnnamed;
             // The query is lazy and reads writeSets again each time it is enumerated, so writeSets
             // must give the same result on every pass.
             var currentRegisterValuesProduct = writeSets.SelectMany(wes => wes.Where(wop => wop.register.Id == Consts.ParameterId_Model ||

@@ -1,20 +1,20 @@
 namespace Ixnemex.VARIPACK.Mapping
 {
 	using Ixnemex.Alarms;
-	using Ixnemex.Core.Devices;
-	using Ixnemex.Core.DeviceSpecific;
-	using Ixnemex.Core.ItemProducts.Mapping;
-	using Ixnemex.Core.Streams;
-	using Ixnemex.Core.Logs;
+	// using Ixnemex.Core.Devices;
+	// using Ixnemex.Core.DeviceSpecific;
+	// using Ixnemex.Core.ItemProducts.Mapping;
+	// using Ixnemex.Core.Streams;
+	// using Ixnemex.Core.Logs;
 	using Ixnemex.Core.Mapping;
 	using Ixnemex.Core.Models;
 	using Ixnemex.Datalog;
 	using Ixnemex.Device;
-	using Ixnemex.IO.Streams;
+	// using Ixnemex.IO.Streams;
 	using Ixnemex.Mapping.Mapping;
 	using Ixnemex.Mapping.Models;
-	using Ixnemex.Mapping.Scaling;
-    using Ixnemex.Shared.TORDALIO.Alarms;
+	// using Ixnemex.Mapping.Scaling;
+    // using Ixnemex.Shared.TORDALIO.Alarms;
 
 	public partial class BEST_VARIPACKLeLocMappingLibrary : Ixnemex.VARIPACK.Mapping.VARIPACK_MappingLibrary
 	{

@@ -1,7 +1,7 @@
 namespace Ixnemex.VARIPACK.Mapping
 {
     using Core.Mapping;
-    using Leloc.Mapping.Helpers;
+    // using Leloc.Mapping.Helpers;
     using System;
     using Mapping;
 	using Ixnemex.Mapping.Mapping;

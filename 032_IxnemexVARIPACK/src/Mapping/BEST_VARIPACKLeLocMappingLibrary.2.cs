@@ -1,16 +1,16 @@
 namespace Ixnemex.VARIPACK.Mapping
 {
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Mapping.Interfaces;
-    using Ixnemex.Core.Mapping.Plugin;
-    using Ixnemex.Core.Mapping.Plugin.Registration;
-    using Ixnemex.Device.Mapping;
-    using Ixnemex.Device.Mapping.DTO;
-    using Ixnemex.Device.Mapping.Helpers;
-    using Ixnemex.Device.Mapping.Libraries;
+    // using Ixnemex.Core.Mapping.Interfaces;
+    // using Ixnemex.Core.Mapping.Plugin;
+    // using Ixnemex.Core.Mapping.Plugin.Registration;
+    // using Ixnemex.Device.Mapping;
+    // using Ixnemex.Device.Mapping.DTO;
+    // using Ixnemex.Device.Mapping.Helpers;
+    // using Ixnemex.Device.Mapping.Libraries;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Shared.TORDALIO.Mapping;
+    // using Ixnemex.Shared.TORDALIO.Mapping;
     
     
     public partial class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary

@@ -1,18 +1,18 @@
 using Ixnemex.Core.Mapping;
 using Ixnemex.Device;
-using Ixnemex.Device.Attributes;
-using Ixnemex.Device.Modbus;
-using Ixnemex.Device.SinamicsDrive;
+// using Ixnemex.Device.Attributes;
+// using Ixnemex.Device.Modbus;
+// using Ixnemex.Device.SinamicsDrive;
 using Ixnemex.Leloc;
-using Ixnemex.Leloc.Parameters;
+// using Ixnemex.Leloc.Parameters;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
 using static System.Buffers.Binary.BinaryPrimitives;
 
-using static Ixnemex.Datalog.LogAssert;
-using static Ixnemex.Leloc.Common.AlarmTordalio;
-using static Ixnemex.Leloc.Common.AlarmIxneMex;
+// using static Ixnemex.Datalog.LogAssert;
+// using static Ixnemex.Leloc.Common.AlarmTordalio;
+// using static Ixnemex.Leloc.Common.AlarmIxneMex;
 
 namespace Ixnemex.VARIPACK.Mapping
 {

@@ -15,9 +15,9 @@ namespace Ixnemex.VARIPACK.Mapping
     /// register it reads and the parameter it publishes, and the body performs exactly that read
     /// and conversion.
     /// </summary>
-    [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.ON_COMPILE, "BEST")]
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.ON_COMPILE, "BEST")]
 
-    public class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+    public partial class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
     {
         /// <summary>
         /// The helper named in MappingHelperMethodDependency must be the helper the body calls. If

@@ -1,28 +1,28 @@
 using Ixnemex.Core;
-using Ixnemex.Core.Alarms;
-using Ixnemex.Core.DataFoundation;
-using Ixnemex.Core.Datalogging;
-using Ixnemex.Core.Definitions;
-using Ixnemex.Core.Log;
+// using Ixnemex.Core.Alarms;
+// using Ixnemex.Core.DataFoundation;
+// using Ixnemex.Core.Datalogging;
+// using Ixnemex.Core.Definitions;
+// using Ixnemex.Core.Log;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Types;
-using Ixnemex.Core.UIPages;
-using Ixnemex.Device.Definitions;
+// using Ixnemex.Core.Mapping.Types;
+// using Ixnemex.Core.UIPages;
+// using Ixnemex.Device.Definitions;
 using Ixnemex.IO;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Types;
+// using Ixnemex.Mapping.Types;
 using Ixnemex.Shared.TORDALIO;
-using Ixnemex.VARIPACK.Devices.GenericDevice;
-using static Ixnemex.Core.Log.LogUtility;
-using static Ixnemex.Core.Mapping.MappingResult;
-using static Ixnemex.Core.TypeUtility;
-using static Ixnemex.Mapping.Mapping.MappingType;
-using Ixnemex.Device.Interface;
-using Ixnemex.Device.Definitions.LeloC.Controller;
-using Ixnemex.Device.Definitions.LeloC.Device;
-using Ixnemex.Device.Definitions.LeloC.Calculating;
-using Ixnemex.Device.Definitions.LeloC.Device.Outputs;
+// using Ixnemex.VARIPACK.Devices.GenericDevice;
+// using static Ixnemex.Core.Log.LogUtility;
+// using static Ixnemex.Core.Mapping.MappingResult;
+// using static Ixnemex.Core.TypeUtility;
+// using static Ixnemex.Mapping.Mapping.MappingType;
+// using Ixnemex.Device.Interface;
+// using Ixnemex.Device.Definitions.LeloC.Controller;
+// using Ixnemex.Device.Definitions.LeloC.Device;
+// using Ixnemex.Device.Definitions.LeloC.Calculating;
+// using Ixnemex.Device.Definitions.LeloC.Device.Outputs;
 
 namespace Ixnemex.VARIPACK.Mapping
 {
@@ -32,8 +32,8 @@ namespace Ixnemex.VARIPACK.Mapping
 	/// MapParameterValueNumericDirect, and return the result as a double. The identity attribute
 	/// carries the library key and the "BEST" tag that this library is registered under.
 	/// </summary>
-	[MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", (Ixnemex.Mapping.Mapping.CodeGenTime)0, new string[] { "BEST" })]
-	public class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+	// (identity declared once, on the half with the constructor) [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", (Ixnemex.Mapping.Mapping.CodeGenTime)0, new string[] { "BEST" })]
+	public partial class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
 	{
 		// Each parameter id is "_USER." followed by the register key. The same key appears in the
 		// dependency attribute below and in the Get call in the body, so all three must change

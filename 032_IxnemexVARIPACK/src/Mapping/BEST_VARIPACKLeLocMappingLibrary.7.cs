@@ -1,36 +1,36 @@
 using System;
 
 using Ixnemex.Alarms;
-using Ixnemex.Alarms.Event;
-using Ixnemex.Alarms.Execution;
+// using Ixnemex.Alarms.Event;
+// using Ixnemex.Alarms.Execution;
 using Ixnemex.Alarms.Models;
-using Ixnemex.Alarms.Reset;
-using Ixnemex.Alarms.Status;
-using Ixnemex.Alarms.Store;
-using Ixnemex.Utilities;
-using Ixnemex.Common.Comm;
+// using Ixnemex.Alarms.Reset;
+// using Ixnemex.Alarms.Status;
+// using Ixnemex.Alarms.Store;
+// using Ixnemex.Utilities;
+// using Ixnemex.Common.Comm;
 using Ixnemex.Core;
-using Ixnemex.Core.Configuration;
-using Ixnemex.Core.Imaging;
-using Ixnemex.Core.Imaging.Converter;
+// using Ixnemex.Core.Configuration;
+// using Ixnemex.Core.Imaging;
+// using Ixnemex.Core.Imaging.Converter;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.TSM;
-using Ixnemex.Core.Type;
-using Ixnemex.DataFoundation.Constant;
+// using Ixnemex.Core.Mapping.TSM;
+// using Ixnemex.Core.Type;
+// using Ixnemex.DataFoundation.Constant;
 using Ixnemex.Datalog;
 using Ixnemex.Device;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Renderer;
-using Ixnemex.Mapping.Extension.LeLocCache.Abstraction;
-using Ixnemex.Mapping.Extension.LeLocCache.Models;
-using BEST.Shared.TORDALIO;
-using BEST.Shared.TORDALIO.Mapping;
-using BEST.Shared.TORDALIO.Mapping.Models;
-using Ixnemex.Core.Format;
+// using Ixnemex.Mapping.Renderer;
+// using Ixnemex.Mapping.Extension.LeLocCache.Abstraction;
+// using Ixnemex.Mapping.Extension.LeLocCache.Models;
+// using BEST.Shared.TORDALIO;
+// using BEST.Shared.TORDALIO.Mapping;
+// using BEST.Shared.TORDALIO.Mapping.Models;
+// using Ixnemex.Core.Format;
 
 
-using Ixnemex.VARIPACK.Mapping.Models;
+// using Ixnemex.VARIPACK.Mapping.Models;
 
 
 namespace Ixnemex.VARIPACK.Mapping

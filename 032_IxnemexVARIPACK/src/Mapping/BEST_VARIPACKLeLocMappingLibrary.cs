@@ -10,7 +10,7 @@ namespace Ixnemex.VARIPACK.Mapping
     /// copy of one block with that key changed in all four places.
     /// </summary>
     [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.BuildTime, new string[] { "BEST" })]
-    public  class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+    public partial class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
     {
         #region Constructors & Destructors
         // Hands all three sources to the base class, where the Register member used by every

@@ -1,7 +1,7 @@
 using System;
 using static System.Math;
 using Ixnemex.Core.Mapping;
-using Ixnemex.LeLoc.Mapping;
+// using Ixnemex.LeLoc.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -1,8 +1,8 @@
 #pragma warning disable
 using Ixnemex.Core;
-using Ixnemex.Core.Automapping;
+// using Ixnemex.Core.Automapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Utils;
+// using Ixnemex.Core.Utils;
 using Ixnemex.DataFoundation;
 using Ixnemex.Device;
 using Ixnemex.Alarms;
@@ -11,7 +11,7 @@ using Ixnemex.Leloc;
 using Ixnemex.Datalog;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Shared.TORDALIO;
+// using Shared.TORDALIO;
 namespace Ixnemex.VARIPACK.Mapping
 {
 	public partial class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary

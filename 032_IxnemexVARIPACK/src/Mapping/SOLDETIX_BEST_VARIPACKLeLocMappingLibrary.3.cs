@@ -1,10 +1,10 @@
-using Ixnemex.DataFoundation.Models;
-using Ixnemex.Core.Common.Extensions;
+// using Ixnemex.DataFoundation.Models;
+// using Ixnemex.Core.Common.Extensions;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Device;
-using Ixnemex.Device.EquipmentType;
-using Ixnemex.Device.EventHandling;
-using Ixnemex.Device.EventHandling.Communication;
+// using Ixnemex.Device.EquipmentType;
+// using Ixnemex.Device.EventHandling;
+// using Ixnemex.Device.EventHandling.Communication;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

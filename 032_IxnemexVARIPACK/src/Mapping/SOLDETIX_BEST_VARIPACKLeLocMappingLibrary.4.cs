@@ -13,8 +13,8 @@ namespace Ixnemex.VARIPACK.Mapping
 	/// and "BEST". Adding or removing a reader changes the block, so keep the range contiguous and
 	/// every number unique.
 	/// </summary>
-	[MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.Manual, new string[] { "SOLDETIX", "BEST" })]
-	public class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+	// (identity declared once, on the half with the constructor) [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.Manual, new string[] { "SOLDETIX", "BEST" })]
+	public partial class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
 	{
 		// Every reader below follows the same pattern. The parameter name is "_USER." followed by
 		// the register key, so 768 becomes "_USER.VariPack.768". The flag value 1, the null string

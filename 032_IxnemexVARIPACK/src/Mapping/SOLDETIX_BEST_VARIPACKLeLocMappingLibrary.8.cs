@@ -3,22 +3,22 @@
 #pragma warning disable
 
 
-using Ixnemex.Alarms.Alarming;
-using Ixnemex.Core.Logging.Events;
+// using Ixnemex.Alarms.Alarming;
+// using Ixnemex.Core.Logging.Events;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
 using Ixnemex.Core;
-using Ixnemex.Core.IO;
-using Ixnemex.Core.Parameter;
+// using Ixnemex.Core.IO;
+// using Ixnemex.Core.Parameter;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.Type;
-using Ixnemex.Device.Base;
-using Ixnemex.Datalog.Events;
-using Ixnemex.Datalog.Mapping;
-using Ixnemex.Datalog.Mapping.Type;
-using Ixnemex.DataFoundation.Database;
+// using Ixnemex.Mapping.Type;
+// using Ixnemex.Device.Base;
+// using Ixnemex.Datalog.Events;
+// using Ixnemex.Datalog.Mapping;
+// using Ixnemex.Datalog.Mapping.Type;
+// using Ixnemex.DataFoundation.Database;
 using Ixnemex.Datalog;
 using Ixnemex.Common;
 

@@ -1,15 +1,15 @@
 using System;
-using Ixnemex.Core.Communication;
-using Ixnemex.Common.Enum;
-using Ixnemex.Core.IO.Dictionary;
+// using Ixnemex.Core.Communication;
+// using Ixnemex.Common.Enum;
+// using Ixnemex.Core.IO.Dictionary;
 using Ixnemex.Core.Mapping;
-using Ixnemex.IO.Models;
-using Ixnemex.Leloc.Mapping;
+// using Ixnemex.IO.Models;
+// using Ixnemex.Leloc.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.TORDALIO.Commands;
-using Ixnemex.VARIPACK.Common.Item;
-using Ixnemex.VARIPACK.Common.Protocol;
+// using Ixnemex.Shared.TORDALIO.Commands;
+// using Ixnemex.VARIPACK.Common.Item;
+// using Ixnemex.VARIPACK.Common.Protocol;
 
 namespace Ixnemex.VARIPACK.Mapping
 {
@@ -18,8 +18,8 @@ namespace Ixnemex.VARIPACK.Mapping
 	/// follows the same rule: the register name, the parameter dependency key and the key read in
 	/// the body must agree, so edit all three together.
 	/// </summary>
-	[MappingLibraryIdentityAttribute("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.TIME_2018_12_12__10_30, "SOLDETIX", "BEST")]
-	public class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+	// (identity declared once, on the half with the constructor) [MappingLibraryIdentityAttribute("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.TIME_2018_12_12__10_30, "SOLDETIX", "BEST")]
+	public partial class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
 	{
 		/// <summary>
 		/// READ_ONLY marks the register as read-only. The class defines no write mapping for any of

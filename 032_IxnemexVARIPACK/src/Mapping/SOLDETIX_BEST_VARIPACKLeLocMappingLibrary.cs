@@ -10,7 +10,7 @@ namespace Ixnemex.VARIPACK.Mapping
     /// </summary>
     [MappingLibraryIdentity("2365766867673853a5de71089fb4bbb1dcf64cab", CodeGenTime.GEN_20251103, new[] { "SOLDETIX", "BEST" })]
     // ReSharper disable once InconsistentNaming
-    public class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
+    public partial class SOLDETIX_BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
     {
         // Stores nothing itself; the property, register and parameter sources are handed to the
         // base class, which provides Parameter and Register.

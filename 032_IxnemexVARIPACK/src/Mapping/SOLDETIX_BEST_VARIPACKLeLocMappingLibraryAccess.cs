@@ -3,7 +3,7 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Device;
 using Ixnemex.Datalog;
-using Ixnemex.Leloc.Contracts.Model;
+// using Ixnemex.Leloc.Contracts.Model;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.VARIPACK.Mapping

@@ -1,8 +1,8 @@
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.MappingUtilities;
+// using Ixnemex.Mapping.Mapping.MappingUtilities;
 using Ixnemex.Core.Mapping;
 using static Ixnemex.Core.Mapping.ItemProperty;
-using Ixnemex.Mapping.SystemConfiguration;
+// using Ixnemex.Mapping.SystemConfiguration;
 
 namespace Ixnemex.VARIPACK.Mapping
 {
@@ -14,7 +14,7 @@ namespace Ixnemex.VARIPACK.Mapping
         /// Both dependency attributes are needed, because the ratio changes whenever either the
         /// numerator or the divisor changes.
         /// </summary>
-        [ParameterMapping("SOLDETIX.ComprRunTime", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ComprRunTime", READ)]
         [MappingParameterDependency("VariPack.1407", VALUE)]
         [MappingParameterDependency("VariPack.1537", VALUE)]
         public double ComprRunTimeParameter()
@@ -27,7 +27,7 @@ namespace Ixnemex.VARIPACK.Mapping
             return double.IsNaN(counterValue) ? 0 : Parameter.Get("VariPack.1407") / counterValue;
         }
 
-        [ParameterMapping("SOLDETIX.ModuleOperateTime", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ModuleOperateTime", READ)]
         [MappingParameterDependency("VariPack.1252", VALUE)]
         [MappingParameterDependency("VariPack.1537", VALUE)]
         public double ModuleOperateTimeParameter()
@@ -43,7 +43,7 @@ namespace Ixnemex.VARIPACK.Mapping
         /// GetToggleText returns the display text of the toggle state rather than its numeric
         /// value. For that reason, the dependency is declared on READ and not on VALUE.
         /// </summary>
-        [ParameterMapping("SOLDETIX.ComprType", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ComprType", READ)]
         [MappingParameterDependency("VariPack.543", READ)]
         public string ComprTypeParameter() => ToStr(Parameter.GetToggleText("VariPack.543"));
 
@@ -55,7 +55,7 @@ namespace Ixnemex.VARIPACK.Mapping
         /// The source is the internal _INT_CompressorStatus item, not a VariPack register, so no
         /// register mapping writes it back.
         /// </summary>
-        [ParameterMapping("SOLDETIX.ComprStatus", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ComprStatus", READ)]
         [MappingParameterDependency("_INT_CompressorStatus", VALUE)]
         public double CompressorStatusParameter() => ToDouble(Parameter.Get("_INT_CompressorStatus"));
 

@@ -1,9 +1,9 @@
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.MappingUtilities;
+// using Ixnemex.Mapping.Mapping.MappingUtilities;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
 using static Ixnemex.Core.Mapping.ItemProperty;
-using Ixnemex.Mapping.SystemConfiguration;
+// using Ixnemex.Mapping.SystemConfiguration;
 
 namespace Ixnemex.VARIPACK.Mapping
 {
@@ -36,15 +36,15 @@ namespace Ixnemex.VARIPACK.Mapping
         /// the body passes to Parameter.Get. If you change one without the other, the declared
         /// dependency no longer matches the value actually read.
         /// </summary>
-        [ParameterMapping("SOLDETIX.CondTemp", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.CondTemp", READ)]
         [MappingParameterDependency("VariPack.1927", VALUE)]
         public double CondTempParameter() => ToDouble(Parameter.Get("VariPack.1927"));
 
-        [ParameterMapping("SOLDETIX.EvapTemp", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.EvapTemp", READ)]
         [MappingParameterDependency("VariPack.1926", VALUE)]
         public double EvapTempParameter() => ToDouble(Parameter.Get("VariPack.1926"));
 
-        [ParameterMapping("SOLDETIX.SuctionGasSuperheat", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.SuctionGasSuperheat", READ)]
         [MappingParameterDependency("VariPack.1920", VALUE)]
         public double SuctionGasSuperheatParameter() => ToDouble(Parameter.Get("VariPack.1920"));
 
@@ -54,7 +54,7 @@ namespace Ixnemex.VARIPACK.Mapping
         /// rather than being truncated. The FromRegister and Register mappings for this name pass
         /// the value through unscaled.
         /// </summary>
-        [ParameterMapping("SOLDETIX.ColdPlateTemp", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ColdPlateTemp", READ)]
         [MappingParameterDependency("VariPack.406", VALUE)]
         public double ColdPlateTempParameter() => ToDouble(Parameter.Get("VariPack.406") / 10.0);
 
@@ -62,47 +62,47 @@ namespace Ixnemex.VARIPACK.Mapping
         /// The value is scaled by tenths in the same way as ColdPlateTemp. For example, a raw 412
         /// becomes 41.2.
         /// </summary>
-        [ParameterMapping("SOLDETIX.PowerModuleTemp", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.PowerModuleTemp", READ)]
         [MappingParameterDependency("VariPack.407", VALUE)]
         public double PowerModuleTempParameter() => ToDouble(Parameter.Get("VariPack.407") / 10.0);
 
-        [ParameterMapping("SOLDETIX.DischargePressure", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.DischargePressure", READ)]
         [MappingParameterDependency("VariPack.1930", VALUE)]
         public double DischargePressureParameter() => ToDouble(Parameter.Get("VariPack.1930"));
 
-        [ParameterMapping("SOLDETIX.SuctionPressure", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.SuctionPressure", READ)]
         [MappingParameterDependency("VariPack.1929", VALUE)]
         public double SuctionPressureParameter() => ToDouble(Parameter.Get("VariPack.1929"));
 
-        [ParameterMapping("SOLDETIX.MotorPower", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.MotorPower", READ)]
         [MappingParameterDependency("VariPack.380", VALUE)]
         public double MotorPowerParameter() => ToDouble(Parameter.Get("VariPack.380"));
 
-        [ParameterMapping("SOLDETIX.MotorCurrent", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.MotorCurrent", READ)]
         [MappingParameterDependency("VariPack.402", VALUE)]
         public double MotorCurrentParameter() => ToDouble(Parameter.Get("VariPack.402"));
 
-        [ParameterMapping("SOLDETIX.MotorVoltage", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.MotorVoltage", READ)]
         [MappingParameterDependency("VariPack.405", VALUE)]
         public double MotorVoltageParameter() => ToDouble(Parameter.Get("VariPack.405"));
 
-        [ParameterMapping("SOLDETIX.Fan1Speed", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.Fan1Speed", READ)]
         [MappingParameterDependency("VariPack.42", VALUE)]
         public double Fan1SpeedParameter() => ToDouble(Parameter.Get("VariPack.42"));
 
-        [ParameterMapping("SOLDETIX.Fan2Speed", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.Fan2Speed", READ)]
         [MappingParameterDependency("VariPack.43", VALUE)]
         public double Fan2SpeedParameter() => ToDouble(Parameter.Get("VariPack.43"));
 
-        [ParameterMapping("SOLDETIX.Frequency", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.Frequency", READ)]
         [MappingParameterDependency("VariPack.408", VALUE)]
         public double FrequencyParameter() => ToDouble(Parameter.Get("VariPack.408"));
 
-        [ParameterMapping("SOLDETIX.Capacity", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.Capacity", READ)]
         [MappingParameterDependency("VariPack.395", VALUE)]
         public double CapacityParameter() => ToDouble(Parameter.Get("VariPack.395"));
 
-        [ParameterMapping("SOLDETIX.ModulePowerUps", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.ModulePowerUps", READ)]
         [MappingParameterDependency("VariPack.1406", VALUE)]
         public double ModulePowerUpsParameter() => ToDouble(Parameter.Get("VariPack.1406"));
 
@@ -110,15 +110,15 @@ namespace Ixnemex.VARIPACK.Mapping
         /// Text values go through GetAsString rather than Get, so the value stays text and is never
         /// converted to a number.
         /// </summary>
-        [ParameterMapping("SOLDETIX.RefrType", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.RefrType", READ)]
         [MappingParameterDependency("VariPack.2063", VALUE)]
         public string RefrTypeParameter() => ToStr(Parameter.GetAsString("VariPack.2063"));
 
-        [ParameterMapping("SOLDETIX.FirmwareVersion", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.FirmwareVersion", READ)]
         [MappingParameterDependency("VariPack.1061", VALUE)]
         public string FirmwareVersionParameter() => ToStr(Parameter.GetAsString("VariPack.1061"));
         
-        [ParameterMapping("SOLDETIX.CompressorSpeed", permissionsProperty: READ)]
+        [ParameterMapping("SOLDETIX.CompressorSpeed", READ)]
         [MappingParameterDependency("VariPack.393", VALUE)]
         public double CompressorSpeedParameter() => ToDouble(Parameter.Get("VariPack.393"));
 

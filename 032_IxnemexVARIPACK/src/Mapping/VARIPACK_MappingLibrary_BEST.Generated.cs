@@ -2,31 +2,31 @@
 
 namespace Ixnemex.VARIPACK.Mapping
 {
-	using Ixnemex.Mapping.Core;
+	// using Ixnemex.Mapping.Core;
 	using Ixnemex.Mapping.Mapping;
 	using Ixnemex.Core;
-	using Ixnemex.Core.Common;
-	using Ixnemex.Core.Common.Extensions;
-	using Ixnemex.Core.Common.Interfaces.Accessors;
+	// using Ixnemex.Core.Common;
+	// using Ixnemex.Core.Common.Extensions;
+	// using Ixnemex.Core.Common.Interfaces.Accessors;
 	using Leloc;
 	using Leloc.Helpers;
 	using Ixnemex.Mapping.Models;
-	using Ixnemex.Core.Loader;
-	using Ixnemex.Device.Protocols.LeLoc;
-	using Ixnemex.Core.Device;
-	using Device = Ixnemex.DataFoundation.Device;
-	using Ixnemex.Datalog.Models;
-	using Ixnemex.Mapping.Mapping.Attributes;
-	using Ixnemex.Metering;
-	using Ixnemex.DataFoundation.Models;
-	using Ixnemex.DataFoundation.Serialization;
-	using Ixnemex.Core.Extensions;
-	using Ixnemex.Core.ServiceContracts.DataContracts;
+	// using Ixnemex.Core.Loader;
+	// using Ixnemex.Device.Protocols.LeLoc;
+	// using Ixnemex.Core.Device;
+	// using Device = Ixnemex.DataFoundation.Device;
+	// using Ixnemex.Datalog.Models;
+	// using Ixnemex.Mapping.Mapping.Attributes;
+	// using Ixnemex.Metering;
+	// using Ixnemex.DataFoundation.Models;
+	// using Ixnemex.DataFoundation.Serialization;
+	// using Ixnemex.Core.Extensions;
+	// using Ixnemex.Core.ServiceContracts.DataContracts;
 	using Ixnemex.Core.Mapping;
-	using Ixnemex.Core.Protocol.Commands;
+	// using Ixnemex.Core.Protocol.Commands;
 	using System.ComponentModel;
-	using Ixnemex.Core.Mapping.Internal;
-	using Ixnemex.Core.Device.Models;
+	// using Ixnemex.Core.Mapping.Internal;
+	// using Ixnemex.Core.Device.Models;
 
 	public partial class BEST_VARIPACKLeLocMappingLibrary : VARIPACK_MappingLibrary
 	{

@@ -1630,5 +1630,23 @@ namespace Ixnemex.Common.Properties {
                 return ResourceManager.GetString("WriteHeaders", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Analog alarms.
+        /// </summary>
+        public static string AnalogAlarmHeader {
+            get {
+                return ResourceManager.GetString("AnalogAlarmHeader", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Digital alarms.
+        /// </summary>
+        public static string DigitalAlarmHeader {
+            get {
+                return ResourceManager.GetString("DigitalAlarmHeader", resourceCulture);
+            }
+        }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Ixnemex.DataFoundation.Resources;
+// using Ixnemex.DataFoundation.Resources;
 using Ixnemex.Shared.TORDALIO.CompressorSelection;
 
 namespace Ixnemex.VARIPACK2

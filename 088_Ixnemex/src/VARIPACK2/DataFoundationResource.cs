@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 
 using Ixnemex.DataFoundation.VARIPACK2;
+using Ixnemex.DataFoundation;
 using System.Globalization;
 using System.Linq;
 using Stream = System.IO.Stream;

@@ -1,5 +1,5 @@
 using Ixnemex.Core.Models;
-using Ixnemex.Shared.Common;
+// using Ixnemex.Shared.Common;
 using Ixnemex.Alarms.Models;
 using System.Security.Cryptography;
 using Ixnemex.VARIPACK2;

@@ -8,6 +8,15 @@ namespace App.Alarms
         private readonly Ixnemex.Core.Models.ParameterNumeric errorParameter;
         private readonly Ixnemex.Core.Models.AlarmType deviceAlarmType;
         private System.Collections.Generic.List<Ixnemex.Core.Models.ParameterNumeric> parameters;
+
+        public DeviceErrorAlarm(Ixnemex.Core.Models.ParameterNumeric errorParameter, Ixnemex.Core.Models.AlarmType deviceAlarmType, System.Collections.Generic.IDictionary<int, Ixnemex.Core.Models.AlarmType> alarmTypeDictionary)
+            : base(errorParameter, alarmTypeDictionary)
+        {
+            this.errorParameter = errorParameter;
+            this.deviceAlarmType = deviceAlarmType;
+            this.parameters = new System.Collections.Generic.List<Ixnemex.Core.Models.ParameterNumeric> { errorParameter };
+            culture = System.Globalization.CultureInfo.InvariantCulture;
+        }
         /// <summary>
         /// With no error value yet, the alarm resets to inactive with the holder defaults and
         /// severity 0.

@@ -10,6 +10,14 @@ namespace App.Alarms
         private readonly Ixnemex.Core.Models.ParameterNumeric operatingTimeParameter;
         private readonly IDictionary<int, Ixnemex.Core.Models.ParameterNumeric> infoParameters;
 
+        public OperationalStatusAlarm(Ixnemex.Core.Models.ParameterNumeric statusParameter, Ixnemex.Core.Models.ParameterNumeric operatingTimeParameter, IDictionary<int, Ixnemex.Core.Models.AlarmType> alarmTypeDictionary, IDictionary<int, Ixnemex.Core.Models.ParameterNumeric> infoParameters)
+            : base(new Ixnemex.Core.Models.Parameter[] { statusParameter, operatingTimeParameter }, alarmTypeDictionary)
+        {
+            this.statusParameter = statusParameter;
+            this.operatingTimeParameter = operatingTimeParameter;
+            this.infoParameters = infoParameters;
+        }
+
         public override void Update()
         {
             // Both status and operating time must be present. Otherwise every field falls back to

@@ -1,7 +1,7 @@
 using App.Alarms;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Alarms.Models;
-using Ixnemex.TORDALIO.Models;
+// using Ixnemex.TORDALIO.Models;
 using Ixnemex.Common.Properties;
 using Ixnemex.Core.Models;
 using System;
@@ -15,13 +15,25 @@ namespace Ixnemex.VARIPACK2.Alarms
     public sealed class AlarmManager : AlarmManagerBase
     {
         IEnumerable<ParameterNumeric> errorCodeCountParameters;
+
+        public AlarmManager(IEnumerable<Parameter> parameters, IEnumerable<AlarmType> alarmTypes, ResourceManager resourceManager)
+            : base(parameters, CreateAlarmGroup(parameters, alarmTypes, resourceManager, out var counters), alarmTypes)
+        {
+            errorCodeCountParameters = counters;
+            // Optional counters that are absent arrive as null and are not subscribed.
+            foreach (ParameterNumeric errorCodeParameter in errorCodeCountParameters.Where(p => p != null))
+            {
+                errorCodeParameter.PropertyChanged += AlarmPropertyChanged;
+            }
+            UpdateAlarmTypeDeviceErrorCodeIds();
+        }
         /// <summary>
         /// Alarms are rebuilt only when a counter's Value changes. Changes to any other property
         /// are ignored.
         /// </summary>
         void AlarmPropertyChanged(object s, PropertyChangedEventArgs e)
         {
-            if (e.PropertyName == nameof(ParameterNumeric.Value))
+            if (e.PropertyName == nameof(ParameterNumeric.ActualValue))
             {
                 UpdateAlarms();
             }

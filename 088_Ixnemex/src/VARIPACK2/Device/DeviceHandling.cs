@@ -8,14 +8,17 @@ namespace Ixnemex.VARIPACK2.Device
 {
     public class DeviceHandling : DeviceHandlingStandard
     {
+        // Written for this build (not in the source): the drive's control (IO) board firmware parameter.
+        private const string SOFTWARE_VERSION = "_USER.DriveInfo.IOFirmware";
+
         public DeviceHandling(IContextRegistry contextRegistry)
             : base(
                 SOFTWARE_VERSION,
                 string.Empty,
                 string.Empty,
                 string.Empty,
-                contextRegistry.GetValue<IDictionary<string, Parameter>>(Ixnemex.Common.Framework.DataFoundation.Constants.CONTEXT_PARAMETERS),
-                contextRegistry.GetValue<IDictionary<string, Register>>(Ixnemex.Common.Framework.DataFoundation.Constants.CONTEXT_REGISTERS),
+                contextRegistry.GetValue<IDictionary<string, Parameter>>(Ixnemex.VARIPACK2.Constants.PARAMETERS),
+                contextRegistry.GetValue<IDictionary<string, Register>>(Ixnemex.VARIPACK2.Constants.REGISTERS),
                 contextRegistry)
         {
         }
@@ -60,8 +63,8 @@ namespace Ixnemex.VARIPACK2.Device
         /// closing default of 10, a written 45 becomes 40, a written 5 becomes 10, and 25 passes
         /// unchanged.
         /// </summary>
-        protected override IEnumerable<IEnumerable<(Register Register, object Value, bool failOnWriteError)>> ModifyWriteSets(
-            IEnumerable<IEnumerable<(Register Register, object Value, bool failOnWriteError)>> writeSets,
+        protected override IEnumerable<IEnumerable<(Register, object, bool)>> ModifyWriteSets(
+            IEnumerable<IEnumerable<(Register, object, bool)>> writeSets,
             TransferHiddenOption transferHidden,
             TransferType transferType)
         {
@@ -76,7 +79,7 @@ namespace Ixnemex.VARIPACK2.Device
             foreach (var writeSet in writeSets)
             {
                 var newWriteSet = new List<(Register, object, bool)>();
-                foreach (var registerToBeWritten in writeSet)
+                foreach ((Register Register, object Value, bool failOnWriteError) registerToBeWritten in writeSet)
                 {
                     if (registerToBeWritten.Register.Id == StringTable.ReadString(4069))
                     {

@@ -1,9 +1,9 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Device;
-using Ixnemex.Core.Display;
-using Ixnemex.Core.Device.DataPoints;
-using Ixnemex.Device.Options;
+// using Ixnemex.Core.Device;
+// using Ixnemex.Core.Display;
+// using Ixnemex.Core.Device.DataPoints;
+// using Ixnemex.Device.Options;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.VARIPACK2.Mapping

@@ -1,8 +1,8 @@
 #nullable disable warnings
 
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.Mapping;
-using Ixnemex.Mapping.LeLoc;
+// using Ixnemex.Device.Mapping;
+// using Ixnemex.Mapping.LeLoc;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
@@ -13,8 +13,8 @@ namespace Ixnemex.VARIPACK2.Mapping
 	/// step, so hand edits to the mapping attributes must keep the hash, attributes and method
 	/// bodies in agreement or the library no longer matches what the generator expects.
 	/// </summary>
-	[MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", CodeGenTime.PostBuild, "BEST")]
-	public class BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
+	// (identity declared once, on the half with the constructor) [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", CodeGenTime.PostBuild, "BEST")]
+	public partial class BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
 	{
 		/// <summary>
 		/// Every mapping in this class follows one pattern: the register dependency names the

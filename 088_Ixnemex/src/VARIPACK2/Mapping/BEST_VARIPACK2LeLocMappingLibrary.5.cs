@@ -1,16 +1,16 @@
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Communication;
-using Ixnemex.Core.Models.Registers;
-using Ixnemex.Core.Models.Translation;
+// using Ixnemex.Core.Models.Communication;
+// using Ixnemex.Core.Models.Registers;
+// using Ixnemex.Core.Models.Translation;
 using Ixnemex.Device;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Datalog;
 using System.ComponentModel;
 using System.Linq;
-using static Ixnemex.Core.Mapping.Identifiers;
-using Ixnemex.Mapping.MetaOpMapping;
+// using static Ixnemex.Core.Mapping.Identifiers;
+// using Ixnemex.Mapping.MetaOpMapping;
 
 namespace Ixnemex.VARIPACK2.Mapping
 {

@@ -1,11 +1,11 @@
 using System;
 
-using Ixnemex.Core.Alarms;
+// using Ixnemex.Core.Alarms;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
 using Ixnemex.Device;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Driver;
+// using Ixnemex.Mapping.Driver;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.VARIPACK2.Mapping

@@ -10,8 +10,8 @@ namespace Ixnemex.VARIPACK2.Mapping
     /// Edits made here by hand sit beside generated mappings, so each member should keep the same
     /// shape as the rest: one register, one parameter, one helper.
     /// </summary>
-    [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", CodeGenTime.Design, "BEST")]
-    public class BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", CodeGenTime.Design, "BEST")]
+    public partial class BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
     {
         /// <summary>
         /// Each mapping needs three matching names. The parameter dependency must name the key the

@@ -96,7 +96,7 @@ namespace Ixnemex.VARIPACK2.Mapping
             {
                 // Initialize mapping library
                 ((SOLDETIX_BEST_VARIPACK2LeLocMappingLibrary)mappingLibrary).ParamInfo =
-                    (IParameterInfoCache)parameterInfoObject;
+                    (IParameterInfoCache)parameterInfoObject != null;
             }
         }
     }

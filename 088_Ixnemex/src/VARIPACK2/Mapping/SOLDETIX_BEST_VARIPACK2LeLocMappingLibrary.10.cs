@@ -1,7 +1,7 @@
-using Ixnemex.Core.Alarm;
+// using Ixnemex.Core.Alarm;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Datalog.Logging.Compressor;
+// using Ixnemex.Datalog.Logging.Compressor;
 using Ixnemex.Mapping.Mapping;
 
 namespace Ixnemex.VARIPACK2.Mapping {

@@ -12,8 +12,8 @@ namespace Ixnemex.VARIPACK2.Mapping
     /// two tags changes which configurations use these mappings. The class only adds parameters on
     /// top of VARIPACK2_MappingLibrary and overrides nothing shown here.
     /// </summary>
-    [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", default(CodeGenTime), new [] { "SOLDETIX", "BEST", })]
-    public class SOLDETIX_BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", default(CodeGenTime), new [] { "SOLDETIX", "BEST", })]
+    public partial class SOLDETIX_BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary
     {
         // Every method here follows one pattern, and the three attributes must agree with the
         // body. The register named in MappingRegisterDependency has to be the same string passed

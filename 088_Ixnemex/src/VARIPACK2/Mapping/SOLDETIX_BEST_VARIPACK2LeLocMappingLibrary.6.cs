@@ -1,17 +1,17 @@
 namespace Ixnemex.VARIPACK2.Mapping
 {
-   using Application = Ixnemex.Shared.TORDALIO.Application;
+   // using Application = Ixnemex.Shared.TORDALIO.Application;
    using Ixnemex.Core;
-   using Ixnemex.Core.Common;
-   using Ixnemex.Core.Common.Serializer;
+   // using Ixnemex.Core.Common;
+   // using Ixnemex.Core.Common.Serializer;
    using Ixnemex.Core.Mapping;
    using Ixnemex.Alarms;
-   using Ixnemex.Device.Protocol;
+   // using Ixnemex.Device.Protocol;
    using Ixnemex.Mapping;
-   using Ixnemex.Mapping.AttributeParams;
+   // using Ixnemex.Mapping.AttributeParams;
    using Ixnemex.Mapping.Mapping;
    using Ixnemex.Mapping.Models;
-   using Ixnemex.Mapping.Preferences.CAN;
+   // using Ixnemex.Mapping.Preferences.CAN;
    using Ixnemex.DataFoundation;
    
    /// <summary>

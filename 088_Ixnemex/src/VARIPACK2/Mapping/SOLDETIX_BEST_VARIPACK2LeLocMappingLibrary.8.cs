@@ -1,13 +1,13 @@
 using System;
-using Ixnemex.VARIPACK2.Constants;
+// using Ixnemex.VARIPACK2.Constants;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Interface;
+// using Ixnemex.Mapping.Interface;
 using Ixnemex.Core;
 using Ixnemex.Leloc;
 using Ixnemex.Device;
-using Ixnemex.Datalog.Models;
+// using Ixnemex.Datalog.Models;
 
 namespace Ixnemex.VARIPACK2.Mapping
 {

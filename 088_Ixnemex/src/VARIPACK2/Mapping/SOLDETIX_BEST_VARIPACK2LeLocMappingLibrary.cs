@@ -9,7 +9,7 @@ namespace Ixnemex.VARIPACK2.Mapping
     /// consumed by the framework, and the CodeGenTime flag marks this class as generated.
     /// </summary>
     [MappingLibraryIdentity("c63c29fc12df54830c3e524187ae06b8e17f3966", CodeGenTime.Automatically, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_VARIPACK2LeLocMappingLibrary : Ixnemex.VARIPACK2.Mapping.VARIPACK2_MappingLibrary
+    public partial class SOLDETIX_BEST_VARIPACK2LeLocMappingLibrary : Ixnemex.VARIPACK2.Mapping.VARIPACK2_MappingLibrary
     {
 		
 		/// <summary>

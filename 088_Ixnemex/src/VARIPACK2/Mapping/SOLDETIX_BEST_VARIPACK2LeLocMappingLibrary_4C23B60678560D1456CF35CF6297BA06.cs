@@ -1,30 +1,30 @@
-using Ixnemex.LeLocCommon.Mapping.Context;
+// using Ixnemex.LeLocCommon.Mapping.Context;
 using System;
-using Ixnemex.Core.Model;
+// using Ixnemex.Core.Model;
 
-using Ixnemex.Mapping.Mapping.Models;
+// using Ixnemex.Mapping.Mapping.Models;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core;
-using Ixnemex.Core.Logger;
-using Ixnemex.Core.Remoting;
+// using Ixnemex.Core.Logger;
+// using Ixnemex.Core.Remoting;
 using Ixnemex.Core.Utility;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Remoting.Client;
-using Ixnemex.Device.Model;
-using Ixnemex.Core.Mapping.Model;
-using Ixnemex.Core.Formatting;
+// using Ixnemex.Core.Remoting.Client;
+// using Ixnemex.Device.Model;
+// using Ixnemex.Core.Mapping.Model;
+// using Ixnemex.Core.Formatting;
 using Ixnemex.Device;
-using Ixnemex.Common.Model.DeviceInfo;
-using Ixnemex.Common.Interfaces.Datalags;
-using Ixnemex.Common.Model.Setting.Settings;
-using Ixnemex.Mapping.Procedures;
-using Ixnemex.LeLocCommon.Mapping;
+// using Ixnemex.Common.Model.DeviceInfo;
+// using Ixnemex.Common.Interfaces.Datalags;
+// using Ixnemex.Common.Model.Setting.Settings;
+// using Ixnemex.Mapping.Procedures;
+// using Ixnemex.LeLocCommon.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Common.Model.ReplayFilter;
-using Ixnemex.LeLocCommon.Mapping.Tools.FunctionHelpers;
-using Ixnemex.Alarms.Core.Model;
-using Ixnemex.Core.Mac.Data;
-using Ixnemex.Common.Model.Setting.Settings.Primitives;
+// using Ixnemex.Common.Model.ReplayFilter;
+// using Ixnemex.LeLocCommon.Mapping.Tools.FunctionHelpers;
+// using Ixnemex.Alarms.Core.Model;
+// using Ixnemex.Core.Mac.Data;
+// using Ixnemex.Common.Model.Setting.Settings.Primitives;
 
 
 #pragma warning disable 0105

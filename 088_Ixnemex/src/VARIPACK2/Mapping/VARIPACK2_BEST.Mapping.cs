@@ -5,23 +5,23 @@ namespace Ixnemex.VARIPACK2.Mapping {
     using System.Xml.Serialization;
     using Ixnemex.Alarms;
     using Ixnemex.Core;
-    using Ixnemex.Core.Communication;
-    using Ixnemex.Core.Communication.Helpers;
-    using Ixnemex.Core.Communication.Modbus;
-    using Ixnemex.Core.DT;
+    // using Ixnemex.Core.Communication;
+    // using Ixnemex.Core.Communication.Helpers;
+    // using Ixnemex.Core.Communication.Modbus;
+    // using Ixnemex.Core.DT;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Mapping.Models;
+    // using Ixnemex.Core.Mapping.Models;
     using Ixnemex.Datalog;
     using Ixnemex.Device;
     using Ixnemex.Leloc;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Model;
+    // using Ixnemex.Model;
     using Ixnemex.Shared.TORDALIO;
-    using Ixnemex.Shared.TORDALIO.Controls;
-    using Ixnemex.Shared.TORDALIO.Helpers;
-    using Ixnemex.Shared.TORDALIO.Operation;
-    using Util;
+    // using Ixnemex.Shared.TORDALIO.Controls;
+    // using Ixnemex.Shared.TORDALIO.Helpers;
+    // using Ixnemex.Shared.TORDALIO.Operation;
+    // using Util;
     
     
     public partial class BEST_VARIPACK2LeLocMappingLibrary : VARIPACK2_MappingLibrary {

@@ -1,11 +1,11 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.LeLoc;
-using Ixnemex.DataFoundation.Mapping;
+// using Ixnemex.Datalog.LeLoc;
+// using Ixnemex.DataFoundation.Mapping;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System;
-using static Ixnemex.Mapping.Mapping.Methods.ModuleLibraryExtendedProperties;
+// using static Ixnemex.Mapping.Mapping.Methods.ModuleLibraryExtendedProperties;
 
 namespace Ixnemex.VARIPACK2.Mapping
 {
