@@ -13,6 +13,10 @@ namespace Ixnemex.LePack
 		ApplicationLZMACompressed=6,
 		PackageInfo=7,
 		LEPFile=8,
-    ApplicationLZSSCompressed=9
+    ApplicationLZSSCompressed=9,
+    // Item types the product file tools name; the code shows no codes for them, so they follow on.
+    Netware=10,
+    BinData=11,
+    DataController=12
   }
 }

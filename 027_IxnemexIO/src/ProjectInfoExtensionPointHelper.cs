@@ -15,7 +15,7 @@ namespace Ixnemex.IO
         {
             parameterIds.ToList().ForEach(parameterId =>
             {
-                var parameterElement = projectInfoDocument.XPathSelectElement("PackageParameterLibraryPart/Parameter[ID=!" + parameterId + "!]");
+                var parameterElement = projectInfoDocument.XPathSelectElement("PackageParameterLibraryPart/Parameter[ID='" + parameterId + "']");
                 if (parameterElement == null)
                 {
                     return;

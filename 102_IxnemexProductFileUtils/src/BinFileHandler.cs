@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using Ixnemex.LFC.DeviceUpdate.BinFile;
 
 namespace Ixnemex.ProductFileUtils
 {

@@ -8,6 +8,8 @@ namespace Android
             public const string Camera = "android.permission.CAMERA";
             public const string Bluetooth = "android.permission.BLUETOOTH";
             public const string BluetoothAdmin = "android.permission.BLUETOOTH_ADMIN";
+            public const string BluetoothScan = "android.permission.BLUETOOTH_SCAN";
+            public const string BluetoothConnect = "android.permission.BLUETOOTH_CONNECT";
             public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
             public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
             public const string Vibrate = "android.permission.VIBRATE";

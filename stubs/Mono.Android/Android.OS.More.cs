@@ -80,6 +80,21 @@ namespace Android.Webkit
         {
         }
 
+        public WebView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        public WebView(IntPtr handle, Android.Runtime.JniHandleOwnership transfer) : base(handle, transfer)
+        {
+        }
+
+        /// <summary>Frees the page: nothing is loaded afterwards.</summary>
+        public virtual void Destroy()
+        {
+            Url = null;
+            Data = null;
+        }
+
         public string Url { get; private set; }
 
         public string Data { get; private set; }

@@ -619,6 +619,12 @@ namespace Android.Views
         {
         }
 
+        /// <summary>Passed up the parents, as Android does.</summary>
+        public virtual void RequestDisallowInterceptTouchEvent(bool disallowIntercept)
+        {
+            (Parent as ViewGroup)?.RequestDisallowInterceptTouchEvent(disallowIntercept);
+        }
+
         public int ChildCount => children.Count;
 
         public View GetChildAt(int index) => index >= 0 && index < children.Count ? children[index] : null;

@@ -321,6 +321,21 @@ namespace Android.Widget
         {
         }
 
+        private readonly Drawable[] compoundDrawables = new Drawable[4];
+
+        /// <summary>Start, top, end and bottom drawables by resource id (0 for none), sized to their own bounds.</summary>
+        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom)
+        {
+            var ids = new[] { start, top, end, bottom };
+            for (int i = 0; i < 4; i++)
+            {
+                compoundDrawables[i] = ids[i] == 0 ? null : Context.Resources.GetDrawable(ids[i]);
+            }
+        }
+
+        /// <summary>Left, top, right and bottom drawables.</summary>
+        public Drawable[] GetCompoundDrawables() => (Drawable[])compoundDrawables.Clone();
+
         public void SetOnEditorActionListener(IOnEditorActionListener l)
         {
             editorActionListener = l;

@@ -51,7 +51,8 @@ namespace Java.Lang
         public static implicit operator String(string s) => new String(s);
     }
 
-    public sealed class Integer : Java.Lang.Object, IComparable, IConvertibleNumber
+    /// <summary>Like Xamarin's Java.Lang.Number, an Integer converts with System.Convert (IConvertible).</summary>
+    public sealed class Integer : Java.Lang.Object, IComparable, IConvertibleNumber, System.IConvertible
     {
         private readonly int value;
 
@@ -75,6 +76,25 @@ namespace Java.Lang
         public static implicit operator Integer(int i) => new Integer(i);
 
         public static explicit operator int(Integer i) => i.value;
+
+        private System.IConvertible Value => value;
+        System.TypeCode System.IConvertible.GetTypeCode() => System.TypeCode.Int32;
+        bool System.IConvertible.ToBoolean(IFormatProvider provider) => Value.ToBoolean(provider);
+        byte System.IConvertible.ToByte(IFormatProvider provider) => Value.ToByte(provider);
+        char System.IConvertible.ToChar(IFormatProvider provider) => Value.ToChar(provider);
+        DateTime System.IConvertible.ToDateTime(IFormatProvider provider) => Value.ToDateTime(provider);
+        decimal System.IConvertible.ToDecimal(IFormatProvider provider) => Value.ToDecimal(provider);
+        double System.IConvertible.ToDouble(IFormatProvider provider) => Value.ToDouble(provider);
+        short System.IConvertible.ToInt16(IFormatProvider provider) => Value.ToInt16(provider);
+        int System.IConvertible.ToInt32(IFormatProvider provider) => value;
+        long System.IConvertible.ToInt64(IFormatProvider provider) => value;
+        sbyte System.IConvertible.ToSByte(IFormatProvider provider) => Value.ToSByte(provider);
+        float System.IConvertible.ToSingle(IFormatProvider provider) => value;
+        string System.IConvertible.ToString(IFormatProvider provider) => value.ToString(provider);
+        object System.IConvertible.ToType(Type conversionType, IFormatProvider provider) => Value.ToType(conversionType, provider);
+        ushort System.IConvertible.ToUInt16(IFormatProvider provider) => Value.ToUInt16(provider);
+        uint System.IConvertible.ToUInt32(IFormatProvider provider) => Value.ToUInt32(provider);
+        ulong System.IConvertible.ToUInt64(IFormatProvider provider) => Value.ToUInt64(provider);
     }
 
     public sealed class Long : Java.Lang.Object, IComparable, IConvertibleNumber

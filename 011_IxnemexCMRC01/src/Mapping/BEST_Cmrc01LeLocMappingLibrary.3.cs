@@ -3,11 +3,11 @@ using System.Diagnostics.CodeAnalysis;
 using Ixnemex.Graph;
 using Ixnemex.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.ParamConversion;
-using Ixnemex.Data.Datalog;
-using Ixnemex.Mapping.Attributes;
+// using Ixnemex.Core.Mapping.ParamConversion;
+// using Ixnemex.Data.Datalog;
+// using Ixnemex.Mapping.Attributes;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.Legacy.LeLoc02;
+// using Ixnemex.Mapping.Mapping.Legacy.LeLoc02;
 using Ixnemex.Mapping.Models;
 namespace Ixnemex.CM_RC_01.Mapping
 {

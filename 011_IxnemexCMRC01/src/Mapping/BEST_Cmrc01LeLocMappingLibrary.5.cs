@@ -7,8 +7,8 @@ namespace Ixnemex.CM_RC_01.Mapping {
     /// BuildBegin code-generation time and the "BEST" tag as literals, and nothing in this file
     /// derives them.
     /// </summary>
-    [global::Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("76df9afb1190b057e824f5cac26f96095d4907fd", global::Ixnemex.Mapping.Mapping.CodeGenTime.BuildBegin, "BEST")]
-    public class BEST_Cmrc01LeLocMappingLibrary : global::Ixnemex.CM_RC_01.Mapping.Cmrc01MappingLibrary {
+    // [global::Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("76df9afb1190b057e824f5cac26f96095d4907fd", global::Ixnemex.Mapping.Mapping.CodeGenTime.BuildBegin, "BEST")]
+    public partial class BEST_Cmrc01LeLocMappingLibrary : global::Ixnemex.CM_RC_01.Mapping.Cmrc01MappingLibrary {
         
         /// <summary>
         /// Three attributes go with each mapping method and must agree with its body.

@@ -1,54 +1,54 @@
 namespace Ixnemex.CM_RC_01.Mapping
 {
     using System;
-    using Ixnemex.Leloc.Components.Numbers.Routines;
-    using Ixnemex.Leloc.Components.Numbers.Routines.BaseTypes;
+    // using Ixnemex.Leloc.Components.Numbers.Routines;
+    // using Ixnemex.Leloc.Components.Numbers.Routines.BaseTypes;
     using Ixnemex.Shared.TORDALIO;
     using Ixnemex.DataFoundation;
-    using Ixnemex.DataFoundation.DataBinding;
-    using Ixnemex.Leloc.Components.Numbers;
-    using Ixnemex.Leloc.Components.Numbers.BaseTypes;
+    // using Ixnemex.DataFoundation.DataBinding;
+    // using Ixnemex.Leloc.Components.Numbers;
+    // using Ixnemex.Leloc.Components.Numbers.BaseTypes;
     using Ixnemex.Core;
-    using Ixnemex.Core.Exceptions.Attributes;
-    using Ixnemex.Core.Graphics;
-    using Ixnemex.Core.Language;
-    using Ixnemex.Core.Language.BaseTypes;
+    // using Ixnemex.Core.Exceptions.Attributes;
+    // using Ixnemex.Core.Graphics;
+    // using Ixnemex.Core.Language;
+    // using Ixnemex.Core.Language.BaseTypes;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Mapping.TcpIp;
-    using Ixnemex.Core.Services;
-    using Ixnemex.Core.SystemData;
-    using Ixnemex.Core.Typing;
+    // using Ixnemex.Core.Mapping.TcpIp;
+    // using Ixnemex.Core.Services;
+    // using Ixnemex.Core.SystemData;
+    // using Ixnemex.Core.Typing;
     using Ixnemex.ICP;
-    using Ixnemex.Graph.Device;
+    // using Ixnemex.Graph.Device;
     using Ixnemex.Device;
     using Ixnemex.Datalog;
-    using Ixnemex.Device.AssistantSW;
-    using Ixnemex.Device.HelpText;
+    // using Ixnemex.Device.AssistantSW;
+    // using Ixnemex.Device.HelpText;
     using Ixnemex.Mapping;
-    using Ixnemex.Mapping.DataFoundation;
-    using Ixnemex.Mapping.Definitions;
-    using Ixnemex.Mapping.Diagnostics;
+    // using Ixnemex.Mapping.DataFoundation;
+    // using Ixnemex.Mapping.Definitions;
+    // using Ixnemex.Mapping.Diagnostics;
     using Ixnemex.Mapping.Mapping;
-    using Ixnemex.Mapping.Mapping.ValueHandlers;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Bool;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.ComboBox;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Links;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.NumericInteger;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.NumericReal;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Register;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Scaling;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Sources;
-    using Ixnemex.Mapping.Mapping.ValueHandlers.Text;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Bool;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.ComboBox;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Links;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.NumericInteger;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.NumericReal;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Register;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Scaling;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Sources;
+    // using Ixnemex.Mapping.Mapping.ValueHandlers.Text;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Mapping.Proxy;
-    using Ixnemex.Mapping.ValueHandlers.ValueHandlers;
-    using Ixnemex.Graph.Controls;
+    // using Ixnemex.Mapping.Proxy;
+    // using Ixnemex.Mapping.ValueHandlers.ValueHandlers;
+    // using Ixnemex.Graph.Controls;
     using System.Collections.Immutable;
     using System.Linq;
     using System.Drawing;
-    using DrawingPrimitives = Ixnemex.Core.Graphics.DrawingPrimitives;
+    // using DrawingPrimitives = Ixnemex.Core.Graphics.DrawingPrimitives;
 
-    [MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", CodeGenTime.Automatic, "BEST")]
+    // [MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", CodeGenTime.Automatic, "BEST")]
     public partial class BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         /// <summary>

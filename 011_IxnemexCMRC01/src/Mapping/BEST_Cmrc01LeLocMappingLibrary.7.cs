@@ -7,7 +7,7 @@ namespace Ixnemex.CM_RC_01.Mapping
 {
     using Mapping = Ixnemex.Mapping.Mapping;
 
-    [Mapping.MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", Mapping.CodeGenTime.Staging, "BEST")]
+    // [Mapping.MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", Mapping.CodeGenTime.Staging, "BEST")]
     public partial class BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         /// <summary>

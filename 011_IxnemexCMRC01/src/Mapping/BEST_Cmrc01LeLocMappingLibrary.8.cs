@@ -1,17 +1,17 @@
-using Ixnemex.Core.Datalog.Models;
-using Ixnemex.Core.Service;
+// using Ixnemex.Core.Datalog.Models;
+// using Ixnemex.Core.Service;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Json;
-using Ixnemex.Core.Mapping.ValueObjects;
-using Ixnemex.Device.Communication.Log;
-using Ixnemex.Mapping.Cache;
-using Ixnemex.Device.Communication.Drivers.Leloc;
-using Ixnemex.Device.Communication.Leloc.Log;
-using Ixnemex.Device.Device.Cmrc01;
-using Ixnemex.Device.Device.Leloc;
-using Ixnemex.Device.Communication.Leloc;
+// using Ixnemex.Core.Mapping.Json;
+// using Ixnemex.Core.Mapping.ValueObjects;
+// using Ixnemex.Device.Communication.Log;
+// using Ixnemex.Mapping.Cache;
+// using Ixnemex.Device.Communication.Drivers.Leloc;
+// using Ixnemex.Device.Communication.Leloc.Log;
+// using Ixnemex.Device.Device.Cmrc01;
+// using Ixnemex.Device.Device.Leloc;
+// using Ixnemex.Device.Communication.Leloc;
 
 namespace Ixnemex.CM_RC_01.Mapping
 {

@@ -1,6 +1,6 @@
 namespace Ixnemex.CM_RC_01.Mapping
 {
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", Ixnemex.Mapping.Mapping.CodeGenTime.Delayed, "BEST")]
+    // [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", Ixnemex.Mapping.Mapping.CodeGenTime.Delayed, "BEST")]
     public partial class BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         /// <summary>

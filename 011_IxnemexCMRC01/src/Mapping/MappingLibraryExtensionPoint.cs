@@ -2,8 +2,8 @@ using Ixnemex.CM_RC_01.Common;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Shared.TORDALIO.Mapping;
-using Ixnemex.Shared.TORDALIO.Models.Model;
+// using Ixnemex.Shared.TORDALIO.Mapping;
+// using Ixnemex.Shared.TORDALIO.Models.Model;
 using System;
 
 namespace Ixnemex.CM_RC_01.Mapping
@@ -43,7 +43,7 @@ namespace Ixnemex.CM_RC_01.Mapping
                 {
                     // Loads the mapping dependency information collected by the compiler and set it to the mapping library.
                     return MappingDependencyHelper.BuildMappingDependencies(registers, parameters, mappingLibraryType);
-                }, "76df9afb1190b057e824f5cac26f96095d4907fd");
+                });
             }
         }
     }

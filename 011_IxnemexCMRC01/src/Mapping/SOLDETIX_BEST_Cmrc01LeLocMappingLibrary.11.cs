@@ -2,7 +2,7 @@ using Ixnemex.Core;
 using Ixnemex.Device;
 
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.Mapping;
+// using Ixnemex.Device.Mapping;
 using Ixnemex.Graph;
 
 namespace Ixnemex.CM_RC_01.Mapping

@@ -1,7 +1,7 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Basic;
+// using Ixnemex.Mapping.Basic;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Shared.TORDALIO;
@@ -14,8 +14,8 @@ namespace Ixnemex.CM_RC_01.Mapping
     /// numbered 374 to 415 in the same order as the registers, so a new register should take the
     /// next number rather than reuse one.
     /// </summary>
-    [MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", CodeGenTime.Custom, new[] {"SOLDETIX","BEST"})]
-    public class SOLDETIX_BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
+    // [MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", CodeGenTime.Custom, new[] {"SOLDETIX","BEST"})]
+    public partial class SOLDETIX_BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         // Every numeric register follows the same three-step pattern: read the raw parameter,
         // convert it with that parameter's display format, and return it as a double. The

@@ -1,4 +1,4 @@
-using Ixnemex.Core.Helpers;
+// using Ixnemex.Core.Helpers;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping.Mapping;

@@ -10,10 +10,10 @@ namespace Ixnemex.CM_RC_01.Mapping
 	/// dependency attributes next to it list the registers and parameters it reads, so a new read
 	/// needs a matching attribute like its neighbours.
 	/// </summary>
-	[MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", default(CodeGenTime), new string[]{
-		"SOLDETIX",
-		"BEST"})]
-	public class SOLDETIX_BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
+	// [MappingLibraryIdentity("76df9afb1190b057e824f5cac26f96095d4907fd", default(CodeGenTime), new string[]{
+		// "SOLDETIX",
+		// "BEST"})]
+	public partial class SOLDETIX_BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
 	{
 		// For a CO2 compressor this stays hidden while the discharge sensor type is 0. Non-CO2
 		// compressors always show it.

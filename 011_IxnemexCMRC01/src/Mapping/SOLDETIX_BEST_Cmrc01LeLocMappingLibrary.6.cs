@@ -3,7 +3,7 @@ namespace Ixnemex.CM_RC_01.Mapping
     using Ixnemex.Core.Mapping;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.CM_RC_01.Service.Register;
+    // using Ixnemex.CM_RC_01.Service.Register;
     
     
     /// <summary>

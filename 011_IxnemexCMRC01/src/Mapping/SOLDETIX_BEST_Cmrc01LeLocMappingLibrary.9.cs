@@ -1,17 +1,17 @@
-using System; using System.Collections; using System.Collections.Generic; using System.Xml; using System.Linq; using System.Threading; using System.Threading.Tasks; using System.IO; using Ixnemex.Core.Mapping; using Ixnemex.Core.AssignedDevices; using Ixnemex.Core.GlobalRegisters; using Ixnemex.Mapping.Lib;
-using Ixnemex.Core.ICP; using Ixnemex.Core.Devices; using Ixnemex.Core.DeviceProperties;
+using System; using System.Collections; using System.Collections.Generic; using System.Xml; using System.Linq; using System.Threading; using System.Threading.Tasks; using System.IO; using Ixnemex.Core.Mapping; 
+// using Ixnemex.Core.ICP; using Ixnemex.Core.Devices; using Ixnemex.Core.DeviceProperties;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Lib;
+// using Ixnemex.Mapping.Lib;
 using Ixnemex.CM_RC_01.Mapping;
-using Ixnemex.Mapping.Util;
-using Ixnemex.Core.GlobalOperations;
+// using Ixnemex.Mapping.Util;
+// using Ixnemex.Core.GlobalOperations;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Core.ParameterHandling;
-using Ixnemex.Mapping.Mapping.ParameterSetMapping;
-using Ixnemex.Mapping.Mapping.ValueMapping;
-using Ixnemex.Core.Mapping.CodeSource;
-using Ixnemex.Core.Configuration;
-using Ixnemex.Mapping.Mapping.RegisterMapping;
+// using Ixnemex.Core.ParameterHandling;
+// using Ixnemex.Mapping.Mapping.ParameterSetMapping;
+// using Ixnemex.Mapping.Mapping.ValueMapping;
+// using Ixnemex.Core.Mapping.CodeSource;
+// using Ixnemex.Core.Configuration;
+// using Ixnemex.Mapping.Mapping.RegisterMapping;
 namespace Ixnemex.CM_RC_01.Mapping
 {
 public partial class SOLDETIX_BEST_Cmrc01LeLocMappingLibrary : Cmrc01MappingLibrary

@@ -1,5 +1,6 @@
 using Ixnemex.Core.Models;
 using Ixnemex.ICP.Device;
+using Ixnemex.Device.DeviceHandling;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,7 +55,7 @@ namespace Ixnemex.CM_RC_02.Device
                 {
                     // Hidden-transfer handling applies only when the unit is stopped and
                     // ParaUnitAppl is exactly 1.0; a missing parameter gives null and skips it.
-                    if ((_parameters.TryGetValue("ParaUnitAppl", out var ParaUnitAppl) ? ParaUnitAppl : null)?.ActualValue == 1.0)
+                    if ((_parameters.TryGetValue("ParaUnitAppl", out var ParaUnitAppl) ? ParaUnitAppl as ParameterNumeric : null)?.ActualValue == 1.0)
                     {
                         // A missing HmiAutoButton register counts as inactive, so the
                         // hidden-transfer rewrite still happens.

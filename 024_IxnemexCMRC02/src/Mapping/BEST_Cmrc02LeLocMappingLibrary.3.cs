@@ -1,17 +1,17 @@
 using System.Collections.Immutable;
 
 using Ixnemex.Core.Mapping;
-using Ixnemex.Leloc.Core;
-using Ixnemex.Leloc.Devices.Common;
-using Ixnemex.Leloc.Devices.Common.MappingHelper;
+// using Ixnemex.Leloc.Core;
+// using Ixnemex.Leloc.Devices.Common;
+// using Ixnemex.Leloc.Devices.Common.MappingHelper;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Core.Mapping.MappingHelper;
-using Ixnemex.Core.Mapping.MappingHelper.HSSMap;
-using Ixnemex.Core.Mapping.MappingHelper.LegacyEvaluate;
-using Ixnemex.Core.Mapping.MappingHelper.Info;
-using Ixnemex.Core.Mapping.MappingHelper.Reading;
-using Ixnemex.Core.Mapping.MappingHelper.Writing;
+// using Ixnemex.Core.Mapping.MappingHelper;
+// using Ixnemex.Core.Mapping.MappingHelper.HSSMap;
+// using Ixnemex.Core.Mapping.MappingHelper.LegacyEvaluate;
+// using Ixnemex.Core.Mapping.MappingHelper.Info;
+// using Ixnemex.Core.Mapping.MappingHelper.Reading;
+// using Ixnemex.Core.Mapping.MappingHelper.Writing;
 
 namespace Ixnemex.CM_RC_02.Mapping
 {
@@ -21,8 +21,8 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// double, so the register string inside the body must match the name in that method's
     /// MappingRegisterDependencyAttribute.
     /// </summary>
-    [MappingLibraryIdentityAttribute(@"74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.NotCodeGenerated, "BEST")]
-    public class BEST_Cmrc02LeLocMappingLibrary : Ixnemex.CM_RC_02.Mapping.Cmrc02MappingLibrary
+    // [MappingLibraryIdentityAttribute(@"74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.NotCodeGenerated, "BEST")]
+    public partial class BEST_Cmrc02LeLocMappingLibrary : Ixnemex.CM_RC_02.Mapping.Cmrc02MappingLibrary
     {
         
         

@@ -2,12 +2,12 @@ namespace Ixnemex.CM_RC_02.Mapping
 {
     using Ixnemex.Core.Mapping;
     using Ixnemex.DataFoundation;
-    using Ixnemex.Leloc.Exceptions;
-    using Ixnemex.Leloc.Mapping;
-    using Ixnemex.Leloc.Mapping.FlexibleValues;
+    // using Ixnemex.Leloc.Exceptions;
+    // using Ixnemex.Leloc.Mapping;
+    // using Ixnemex.Leloc.Mapping.FlexibleValues;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Shared.DataFoundation;
+    // using Ixnemex.Shared.DataFoundation;
 
     /// <summary>
     /// Mapping library selected by the identity attribute for the "BEST" variant. Every method maps
@@ -17,8 +17,8 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// method declare the parameter name, the register it reads and the helper it uses, so a change
     /// to the body has to be matched in those attributes.
     /// </summary>
-    [MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Design, new string[] { "BEST" })]
-    public class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
+    // [MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Design, new string[] { "BEST" })]
+    public partial class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
     {
         // The parameter name carries a "_USER." prefix while the register name does not. The
         // register string in MappingRegisterDependencyAttribute must stay identical to the string

@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Core.Device;
+// using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

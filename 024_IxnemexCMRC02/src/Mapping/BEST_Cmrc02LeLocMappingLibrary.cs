@@ -3,10 +3,10 @@ namespace Ixnemex.CM_RC_02.Mapping
    using System;
    using System.Linq;
    using Ixnemex.Mapping.Mapping;
-   using Ixnemex.DevicelogDecoder.Decoders;
+   // using Ixnemex.DevicelogDecoder.Decoders;
 
 [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", Ixnemex.Mapping.Mapping.CodeGenTime.Design, "BEST")]
-public class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
+public partial class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
 {
   [Ixnemex.Mapping.Mapping.MappingRegisterDependencyAttribute("OilInject.Enable", Ixnemex.Core.Mapping.ItemProperty.Actual, Ixnemex.Core.Mapping.ItemProperty.User)]
   [Ixnemex.Mapping.Mapping.MappingRegisterDependencyAttribute("OilFault.Enable", Ixnemex.Core.Mapping.ItemProperty.Actual, Ixnemex.Core.Mapping.ItemProperty.User)]

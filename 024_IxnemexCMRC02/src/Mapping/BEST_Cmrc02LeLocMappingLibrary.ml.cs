@@ -10,8 +10,8 @@ using static Ixnemex.Mapping.Mapping.MappingLibrary;
 
 namespace Ixnemex.CM_RC_02.Mapping
 {
-    [MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Automatic, "BEST")]
-    public class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
+    // [MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Automatic, "BEST")]
+    public partial class BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
     {
 
         public BEST_Cmrc02LeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter) : base(property, register, parameter) { }

@@ -1,20 +1,20 @@
 using System;
 
 using Ixnemex.Device;
-using Ixnemex.Device.Shared;
-using Ixnemex.Device.Shared.Container;
-using Ixnemex.Device.Shared.Container.Expression;
-using Ixnemex.Mapping.ItemSet.Container;
+// using Ixnemex.Device.Shared;
+// using Ixnemex.Device.Shared.Container;
+// using Ixnemex.Device.Shared.Container.Expression;
+// using Ixnemex.Mapping.ItemSet.Container;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.ItemSet;
+// using Ixnemex.Mapping.ItemSet;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Attributes;
-using Ixnemex.Core.Mapping.Devices;
+// using Ixnemex.Core.Mapping.Attributes;
+// using Ixnemex.Core.Mapping.Devices;
 
-using Ixnemex.Data.VariableContainer;
-using Ixnemex.DataFoundation.Container.Program;
+// using Ixnemex.Data.VariableContainer;
+// using Ixnemex.DataFoundation.Container.Program;
 
 //---------------------------------------------------------- LeLoc -------------
 

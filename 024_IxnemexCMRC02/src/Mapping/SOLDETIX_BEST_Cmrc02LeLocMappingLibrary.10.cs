@@ -1,10 +1,10 @@
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Schema;
+// using Ixnemex.Mapping.Schema;
 using Ixnemex.Data;
 using Ixnemex.Shared.TORDALIO;
-using Ixnemex.Shared.TORDALIO.Logic;
+// using Ixnemex.Shared.TORDALIO.Logic;
 using System;
 
 namespace Ixnemex.CM_RC_02.Mapping

@@ -10,8 +10,8 @@ namespace Ixnemex.CM_RC_02.Mapping
 	/// declare what that method reads and calls. A new mapping needs all three attributes kept
 	/// consistent with its body.
 	/// </summary>
-	[MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Unknown, "SOLDETIX", "BEST")]
-	public class SOLDETIX_BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
+	// [MappingLibraryIdentity("74fa94c061efee8e6f62693a3b8c6013f9e74817", CodeGenTime.Unknown, "SOLDETIX", "BEST")]
+	public partial class SOLDETIX_BEST_Cmrc02LeLocMappingLibrary : Cmrc02MappingLibrary
 	{
 
 		/// <summary>

@@ -1,13 +1,13 @@
 using System;
 
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.EVCD;
+// using Ixnemex.Device.EVCD;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
 using Ixnemex.Shared.TORDALIO;
 
-using Ixnemex.CM_RC_02.Register;
+// using Ixnemex.CM_RC_02.Register;
 
 namespace Ixnemex.CM_RC_02.Mapping
 {

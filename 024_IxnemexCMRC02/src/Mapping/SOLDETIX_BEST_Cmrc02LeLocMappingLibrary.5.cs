@@ -1,21 +1,21 @@
 using System.CodeDom.Compiler;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
-using Ixnemex.DataFoundation.DataModels.Leloc;
+// using Ixnemex.DataFoundation.DataModels.Leloc;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core;
-using Ixnemex.Core.Common;
-using Ixnemex.Core.Data.Ratings;
-using Ixnemex.Core.Data.SkidInformation;
-using Ixnemex.Core.Datalog;
-using Ixnemex.Core.DeviceLogDecoder.DeviceHandlers.CMRC022;
-using Ixnemex.Core.Device;
-using Ixnemex.Core.Device.TORDALIO;
+// using Ixnemex.Core.Common;
+// using Ixnemex.Core.Data.Ratings;
+// using Ixnemex.Core.Data.SkidInformation;
+// using Ixnemex.Core.Datalog;
+// using Ixnemex.Core.DeviceLogDecoder.DeviceHandlers.CMRC022;
+// using Ixnemex.Core.Device;
+// using Ixnemex.Core.Device.TORDALIO;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Protocols.ICP;
-using Ixnemex.Core.Shared.TORDALIO;
+// using Ixnemex.Core.Protocols.ICP;
+// using Ixnemex.Core.Shared.TORDALIO;
 
 #pragma warning disable
 
@@ -31,7 +31,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// MappingHelperMethodDependency must likewise match the helper the body calls.
 		/// </summary>
 		[MappingRegisterDependency("Envelope.X9", ItemProperty.Value)]
-		[ParameterMapping("Envelope_X9", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_X9", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeX9()
 		{
@@ -45,7 +45,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// points, since the id is the key the mapping is found by.
 		/// </summary>
 		[MappingRegisterDependency("Envelope.Y1", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y1", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y1", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY1()
 		{
@@ -58,7 +58,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// here depends on that order; each method stands alone.
 		/// </summary>
 		[MappingRegisterDependency("Envelope.Y10", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y10", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y10", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY10()
 		{
@@ -69,7 +69,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y2", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y2", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y2", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY2()
 		{
@@ -78,7 +78,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y3", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y3", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y3", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY3()
 		{
@@ -87,7 +87,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y4", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y4", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y4", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY4()
 		{
@@ -96,7 +96,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y5", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y5", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y5", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY5()
 		{
@@ -105,7 +105,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y6", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y6", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y6", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY6()
 		{
@@ -114,7 +114,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y7", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y7", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y7", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY7()
 		{
@@ -123,7 +123,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y8", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y8", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y8", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY8()
 		{
@@ -132,7 +132,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("Envelope.Y9", ItemProperty.Value)]
-		[ParameterMapping("Envelope_Y9", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("Envelope_Y9", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadEnvelopeY9()
 		{
@@ -146,7 +146,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// that prefix would produce an id that does not follow this group's pattern.
 		/// </summary>
 		[MappingRegisterDependency("AlarmStatus.Count", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Count", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Count", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusCount()
 		{
@@ -161,7 +161,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// turns nothing into a list.
 		/// </summary>
 		[MappingRegisterDependency("AlarmStatus.CountList", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.CountList", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.CountList", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusCountList()
 		{
@@ -175,7 +175,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// the attribute lists, not from this method.
 		/// </summary>
 		[MappingRegisterDependency("AlarmStatus.State", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.State", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.State", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusState()
 		{
@@ -184,7 +184,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Severity", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Severity", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Severity", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusSeverity()
 		{
@@ -193,7 +193,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Locked", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Locked", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Locked", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusLocked()
 		{
@@ -202,7 +202,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.ResetLevel", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.ResetLevel", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.ResetLevel", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusResetLevel()
 		{
@@ -216,7 +216,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// every place.
 		/// </summary>
 		[MappingRegisterDependency("AlarmStatus.Alarm1", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm1", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm1", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm1()
 		{
@@ -229,7 +229,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// "10", not "1".
 		/// </summary>
 		[MappingRegisterDependency("AlarmStatus.Alarm10", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm10", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm10", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm10()
 		{
@@ -238,7 +238,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm2", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm2", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm2", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm2()
 		{
@@ -247,7 +247,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm3", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm3", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm3", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm3()
 		{
@@ -256,7 +256,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm4", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm4", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm4", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm4()
 		{
@@ -265,7 +265,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm5", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm5", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm5", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm5()
 		{
@@ -274,7 +274,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm6", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm6", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm6", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm6()
 		{
@@ -283,7 +283,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm7", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm7", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm7", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm7()
 		{
@@ -292,7 +292,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm8", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm8", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm8", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm8()
 		{
@@ -301,7 +301,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 
 		
 		[MappingRegisterDependency("AlarmStatus.Alarm9", ItemProperty.Value)]
-		[ParameterMapping("_USER.AlarmStatus.Alarm9", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.AlarmStatus.Alarm9", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadAlarmStatusAlarm9()
 		{
@@ -315,7 +315,7 @@ namespace Ixnemex.CM_RC_02.Mapping
 		/// properties are declared for it.
 		/// </summary>
 		[MappingRegisterDependency("COM1.PacketCnt", ItemProperty.Value)]
-		[ParameterMapping("_USER.COM1.PacketCnt", results: new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
+		[ParameterMapping("_USER.COM1.PacketCnt", new[] { ItemProperty.ValueText, ItemProperty.Caption, ItemProperty.MenuHelp, ItemProperty.ParameterText, ItemProperty.VersionID, ItemProperty.Unit, ItemProperty.ValueNumeric })]
 		[MappingHelperMethodDependency("MapParameterValueNumericDirect")]
 		public double ReadCom1PacketCnt()
 		{

@@ -15,9 +15,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// declared dependencies no longer describe what the method reads.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.SerCtlCfg.SerCtrlSrc",
+      "_USER.SerCtlCfg.SerCtrlSrc",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("SerCtlCfg.SerCtrlSrc", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -28,9 +28,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// is marked InitialMappedOnAuditConfigureSet and records the same seven item properties.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.SerCtlCfg.TimeoutFnct",
+      "_USER.SerCtlCfg.TimeoutFnct",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("SerCtlCfg.TimeoutFnct", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -41,9 +41,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// conversion is applied here.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.SerCtlCfg.TimeoutTm",
+      "_USER.SerCtlCfg.TimeoutTm",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("SerCtlCfg.TimeoutTm", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -54,9 +54,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// unchanged rather than being reduced to true or false.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.TimedRsetCfg.Enabled",
+      "_USER.TimedRsetCfg.Enabled",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("TimedRsetCfg.Enabled", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -67,9 +67,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// method.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.TimedRsetCfg.Interval",
+      "_USER.TimedRsetCfg.Interval",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("TimedRsetCfg.Interval", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -80,9 +80,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// by the two methods above.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.ResetTypeCfg.PressLimits",
+      "_USER.ResetTypeCfg.PressLimits",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("ResetTypeCfg.PressLimits", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -93,18 +93,18 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// the other here.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.Status.CapacityAct",
+      "_USER.Status.CapacityAct",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Status.CapacityAct", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetCapacityActual() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Status.CapacityAct"))); }
 
     [ParameterMapping(
-      name: "_USER.Status.CapacityAvg",
+      "_USER.Status.CapacityAvg",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Status.CapacityAvg", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -115,9 +115,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// restricted to zero or one.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CapacityReg.Enable",
+      "_USER.CapacityReg.Enable",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CapacityReg.Enable", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -127,9 +127,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// The valve setting is the direct numeric register value.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CapacityReg.Valves",
+      "_USER.CapacityReg.Valves",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CapacityReg.Valves", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -142,9 +142,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// these alone breaks that pairing.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CompInfo.CustomerId",
+      "_USER.CompInfo.CustomerId",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CompInfo.CustomerId", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
@@ -155,9 +155,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// customer id.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CompInfo.Location",
+      "_USER.CompInfo.Location",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CompInfo.Location", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
@@ -168,18 +168,18 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// parameters. Do not merge them.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CompInfo.Serial",
+      "_USER.CompInfo.Serial",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CompInfo.Serial", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
     public string GetSerialNumber() { return ToStr(MapParameterValueTextDirect(Register.GetAsString("CompInfo.Serial"))); }
 
     [ParameterMapping(
-      name: "_USER.CompInfo.UserSerial",
+      "_USER.CompInfo.UserSerial",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CompInfo.UserSerial", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
@@ -189,27 +189,27 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// The type codes in this group are numeric. This method returns the raw code, not a name.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.Config.CprType",
+      "_USER.Config.CprType",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.CprType", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetConfigCprType() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Config.CprType"))); }
 
     [ParameterMapping(
-      name: "_USER.Config.RfgType",
+      "_USER.Config.RfgType",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.RfgType", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetConfigRfgType() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Config.RfgType"))); }
 
     [ParameterMapping(
-      name: "_USER.Config.OilType",
+      "_USER.Config.OilType",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.OilType", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -220,27 +220,27 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// max is made here.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.Config.CapMin",
+      "_USER.Config.CapMin",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.CapMin", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetConfigCapacityMin() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Config.CapMin"))); }
 
     [ParameterMapping(
-      name: "_USER.Config.CapMax",
+      "_USER.Config.CapMax",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.CapMax", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetConfigCapacityMax() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Config.CapMax"))); }
 
     [ParameterMapping(
-      name: "_USER.Config.SetpointCtrl",
+      "_USER.Config.SetpointCtrl",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Config.SetpointCtrl", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -252,9 +252,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// number is consumed.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.DateAndTime.Date",
+      "_USER.DateAndTime.Date",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("DateAndTime.Date", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -265,9 +265,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// numeric so it matches the date's handling and the dependency attribute above.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.DateAndTime.Time",
+      "_USER.DateAndTime.Time",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("DateAndTime.Time", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -277,18 +277,18 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// The envelope enable flag is numeric, like the other enable flags in this class.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.Envelope.Enable",
+      "_USER.Envelope.Enable",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Envelope.Enable", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetEnvelopeEnable() { return ToDouble(MapParameterValueNumericDirect(Register.Get("Envelope.Enable"))); }
 
     [ParameterMapping(
-      name: "_USER.HeadFan.Enable",
+      "_USER.HeadFan.Enable",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("HeadFan.Enable", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
@@ -298,18 +298,18 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// The remaining run time is the raw numeric register value, with no unit conversion applied.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.HeadFan.RunTimeLeft",
+      "_USER.HeadFan.RunTimeLeft",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("HeadFan.RunTimeLeft", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
     public double GetHeadFanRunTimeLeft() { return ToDouble(MapParameterValueNumericDirect(Register.Get("HeadFan.RunTimeLeft"))); }
 
     [ParameterMapping(
-      name: "_USER.Info.AppVersion",
+      "_USER.Info.AppVersion",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Info.AppVersion", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
@@ -320,9 +320,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// separate parameters, so their names and register keys must stay distinct.
     /// </summary>
     [ParameterMapping(
-      name: "_USER.CMIO.AppVersion",
+      "_USER.CMIO.AppVersion",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("CMIO.AppVersion", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueTextDirect")]
@@ -334,9 +334,9 @@ namespace Ixnemex.CM_RC_02.Mapping
     /// more than the prefix. Keep it as it is unless consumers of the "_CO2." name change too.
     /// </summary>
     [ParameterMapping(
-      name: "_CO2.Input.Psuc",
+      "_CO2.Input.Psuc",
       MappingAttrFlags.InitialMappedOnAuditConfigureSet,
-      descr: null,
+      null,
       ItemProperty.Date, ItemProperty.Time, ItemProperty.SensorId, ItemProperty.DeviceName, ItemProperty.SensorName, ItemProperty.Type, ItemProperty.SerialNo)]
     [MappingRegisterDependency("Input.Psuc", ItemProperty.DataKey)]
     [MappingHelperMethodDependency("MapParameterValueNumericDirect")]

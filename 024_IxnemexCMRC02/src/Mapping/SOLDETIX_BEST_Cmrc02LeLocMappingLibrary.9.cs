@@ -1,19 +1,19 @@
-using Ixnemex.CM_RC_02.LELOC410;
+// using Ixnemex.CM_RC_02.LELOC410;
 using Ixnemex.Core;
-using Ixnemex.Core.Device;
+// using Ixnemex.Core.Device;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.StringManipulation;
+// using Ixnemex.Core.StringManipulation;
 using Ixnemex.Data;
-using Ixnemex.Data.Text;
+// using Ixnemex.Data.Text;
 using Ixnemex.Device;
-using Ixnemex.Device.Leloc;
+// using Ixnemex.Device.Leloc;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.ConditionFunctions;
-using Ixnemex.Mapping.Functions;
-using Ixnemex.Mapping.Logging;
+// using Ixnemex.Mapping.ConditionFunctions;
+// using Ixnemex.Mapping.Functions;
+// using Ixnemex.Mapping.Logging;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.OperationFunctions;
+// using Ixnemex.Mapping.OperationFunctions;
 
 namespace Ixnemex.CM_RC_02.Mapping
 {

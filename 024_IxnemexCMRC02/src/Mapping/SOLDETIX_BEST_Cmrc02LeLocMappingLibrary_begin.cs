@@ -1,6 +1,6 @@
 using Ixnemex.Core;
-using Ixnemex.Core.Common.Data.Objects;
-using Ixnemex.Core.Core;
+// using Ixnemex.Core.Common.Data.Objects;
+// using Ixnemex.Core.Core;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;

@@ -1,13 +1,13 @@
 using System.Timers;
 using Ixnemex.CM_RC_02;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Models.SourceManager;
-using Ixnemex.Core.Network;
+// using Ixnemex.Core.Models.SourceManager;
+// using Ixnemex.Core.Network;
 using Ixnemex.Data;
 using Ixnemex.Device;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Rules;
+// using Ixnemex.Mapping.Rules;
 
 namespace Ixnemex.CM_RC_02.Mapping
 {

@@ -14,7 +14,10 @@ namespace Ixnemex.Device.DeviceHandling
     public enum TransferType
     {
         UserValues,
-        DefaultValues
+        DefaultValues,
+        // Named by product device handlings of other versions; no transfer of this version passes them.
+        DeviceToComputer,
+        Download
     }
 
     /// <summary>

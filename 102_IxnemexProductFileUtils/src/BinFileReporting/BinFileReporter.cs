@@ -1,6 +1,6 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Utilities;
+// using Ixnemex.Core.Utilities; (namespace declared nowhere in the suite)
 using Microsoft.Extensions.CommandLineUtils;
 using System;
 using System.IO;

@@ -18,11 +18,11 @@ namespace App.Extensions
         /// Only backup and missing calibration data produce a warning; any other status yields an
         /// empty header and message.
         /// </summary>
-        public override (string Header, string Message) GetDesktopMessage(CalibrationDataStatus status)
+        public override (string title, string message) GetDesktopMessage(CalibrationDataStatus status)
         {
-            if (status != CalibrationDataStatus.BackupCalibrationData)
+            if (status != CalibrationDataStatus.SerialNewer)
             {
-                if (status == CalibrationDataStatus.MissingCalibrationData)
+                if (status == CalibrationDataStatus.SerialOlderOrNotFound)
                 {
                     return (ResourceStringTable.ReadString(94), Ixnemex.Core.Properties.Resources.MissingSliderCalibrationDataDesktopText);
                 }
@@ -34,11 +34,11 @@ namespace App.Extensions
             return (string.Empty, string.Empty);
         }
 
-        public override (string Header, string Message) GetMobileMessage(CalibrationDataStatus status)
+        public override (string title, string message) GetMobileMessage(CalibrationDataStatus status)
         {
-            if (status != CalibrationDataStatus.BackupCalibrationData)
+            if (status != CalibrationDataStatus.SerialNewer)
             {
-                if (status == CalibrationDataStatus.MissingCalibrationData)
+                if (status == CalibrationDataStatus.SerialOlderOrNotFound)
                 {
                     return (ResourceStringTable.ReadString(264), Ixnemex.Core.Properties.Resources.MissingSliderCalibrationDataMobileText);
                 }

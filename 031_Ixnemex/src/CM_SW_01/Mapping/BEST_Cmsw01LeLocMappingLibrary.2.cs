@@ -11,11 +11,11 @@ namespace Ixnemex.CM_SW_01.Mapping
 	/// edits are easiest to keep consistent when each method changes together with its three
 	/// attributes.
 	/// </summary>
-	[MappingLibraryIdentity(
-		"6745752eb10da820351896cdfb3efc0e531848aa",
-		CodeGenTime.Tue_19_Mar_2024__15_35_39,
-		"BEST")]
-    public class BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
+	// [MappingLibraryIdentity(
+		// "6745752eb10da820351896cdfb3efc0e531848aa",
+		// CodeGenTime.Tue_19_Mar_2024__15_35_39,
+		// "BEST")]
+    public partial class BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
     {
 		/// <summary>
 		/// The parameter name uses an underscore ("Envelope_X10") while the register name uses a

@@ -1,5 +1,5 @@
 using System;
-using Ixnemex.Core.Helpers;
+// using Ixnemex.Core.Helpers;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
 using Ixnemex.Mapping.Mapping;

@@ -3,8 +3,8 @@ namespace Ixnemex.CM_SW_01.Mapping
     using System;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Mapping.Mapping;
-    using Ixnemex.DataModel.Common;
-    using Ixnemex.DataModel.Common.LeLocData;
+    // using Ixnemex.DataModel.Common;
+    // using Ixnemex.DataModel.Common.LeLocData;
     using Ixnemex.Mapping.Models;
 
     [MappingLibraryIdentity("6745752eb10da820351896cdfb3efc0e531848aa", CodeGenTime.Generated, "BEST")]

@@ -12,7 +12,7 @@ namespace Ixnemex.CM_SW_01.Mapping
     ///	<para target="Mapping.Markdown.ShowRegisterCode">cls</para>
     /// </summary>
 	[MappingLibraryIdentity("6745752eb10da820351896cdfb3efc0e531848aa", CodeGenTime.Test, new[] { "SOLDETIX", "BEST" })]
-	public class SOLDETIX_BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
+	public partial class SOLDETIX_BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
     {
 		// Register, property and parameter access all come from the base class, and this class
 		// keeps no state of its own. Each getter reads the current register value each time it is

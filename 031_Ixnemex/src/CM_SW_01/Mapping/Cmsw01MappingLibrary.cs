@@ -677,7 +677,7 @@ namespace Ixnemex.CM_SW_01.Mapping
             // Any calibration status other than NoData means calibration data exists for this
             // serial, so a differing value is expected. Differences are only reported when no data
             // is known.
-            if (CalibrationDataProvider.DetermineCalibrationDataStatus(serial) != CalibrationDataStatus.NoData)
+            if (CalibrationDataProvider.DetermineCalibrationDataStatus(serial) != CalibrationDataStatus.SerialOlderOrNotFound)
                 return true;
 
             return false;

@@ -5,8 +5,8 @@ using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.CM_SW_01.Mapping
 {
-    [MappingLibraryIdentity("6745752eb10da820351896cdfb3efc0e531848aa", CodeGenTime.AppBooting, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
+    // [MappingLibraryIdentity("6745752eb10da820351896cdfb3efc0e531848aa", CodeGenTime.AppBooting, "SOLDETIX", "BEST")]
+    public partial class SOLDETIX_BEST_Cmsw01LeLocMappingLibrary : Cmsw01MappingLibrary
     {
         [MappingRegisterDependency("PresLimit.LowPsucDiff", ItemProperty.Any)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]

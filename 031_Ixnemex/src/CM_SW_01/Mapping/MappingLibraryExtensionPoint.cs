@@ -4,7 +4,7 @@ using Ixnemex.Core.SetupVariants;
 using Ixnemex.ICP.Mapping;
 using Ixnemex.Leloc.DataProvider;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Exceptions;
+// using Ixnemex.Mapping.Exceptions;
 using Ixnemex.Mapping.Mapping;
 using System;
 using System.Collections;
@@ -38,7 +38,7 @@ namespace Ixnemex.CM_SW_01.Mapping
 
             // Any library other than Cmsw01MappingLibrary, including a null type, is left to other
             // providers by returning null.
-            if (mappingLibraryType != typeof(Cmsw01MappingLibrary))
+            if (!typeof(Cmsw01MappingLibrary).IsAssignableFrom(mappingLibraryType))
             {
                 return null;
             }

@@ -4,8 +4,8 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Scripts;
-using Ixnemex.Core.Models.Enums;
+// using Ixnemex.Core.Scripts;
+// using Ixnemex.Core.Models.Enums;
 
 namespace Ixnemex.CM_SW_01.Mapping
 {

@@ -2,13 +2,13 @@ using Ixnemex.Common.Collections;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
 using Ixnemex.ICP.Mapping;
-using Ixnemex.Leloc.Device.Mapping;
-using Ixnemex.Leloc.Device.Mapping.Models;
-using Ixnemex.Leloc.ParameterListFramework.Mapping;
+// using Ixnemex.Leloc.Device.Mapping;
+// using Ixnemex.Leloc.Device.Mapping.Models;
+// using Ixnemex.Leloc.ParameterListFramework.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Utils;
-using Ixnemex.Shared.TORDALIO.Constants;
+// using Ixnemex.Mapping.Utils;
+// using Ixnemex.Shared.TORDALIO.Constants;
 
 namespace Ixnemex.CM_SW_01.Mapping
 {

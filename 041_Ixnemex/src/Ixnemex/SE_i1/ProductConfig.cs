@@ -17,7 +17,7 @@ namespace Ixnemex.SE_i1
     using Core.SetupVariants;
     using Core.SetupVariants.Generations;
     using Data.Refrigerant;
-    using DataProvider;
+    // using DataProvider;
     using Datalog.Decorators;
     using ICP;
     using Leloc.DataProvider;

@@ -18,7 +18,7 @@ namespace Ixnemex.ICP {
 			if (parameters != null) {
 				// First throws if no System.CalibrationRevision parameter exists, and the cast
 				// throws if it is not numeric; the product name lookup below tolerates absence.
-				var calibRev = (ParameterNumeric) parameters.First(p => p.Id.Id == "System.CalibrationRevision");
+				var calibRev = (ParameterNumeric) parameters.First(p => p.Id == "System.CalibrationRevision");
 				// The user value wins over the actual value; with neither, no revision segment is
 				// added.
 				string paramName = calibRev.HasUserValue
@@ -33,7 +33,7 @@ namespace Ixnemex.ICP {
 					string paramNameLocalized = localizer?.Localize(culture, paramName) ?? paramName;
 					builder.AppendFormat($"-{paramNameLocalized}");
 				}
-				var productName = (ParameterText) parameters.FirstOrDefault(p => p.Id.Id == "System.ProductName");
+				var productName = (ParameterText) parameters.FirstOrDefault(p => p.Id == "System.ProductName");
 				if (!string.IsNullOrEmpty(productName?.ActualValue)) {
 					builder.AppendFormat($"-{((ParameterText) productName).ActualValue}");
 				}

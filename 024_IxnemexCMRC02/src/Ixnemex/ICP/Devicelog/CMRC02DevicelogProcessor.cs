@@ -23,7 +23,7 @@ namespace Ixnemex.ICP.Devicelog
         private double refrigerant = Double.NaN;
 
         public CMRC02DevicelogProcessor()
-            : base(replacePreStateWithLastPostState: true, trimTimestampForPreState: true)
+            : base(true, true)
         {
         }
         public override Action<Record> RecordPostProcessor { get => delegate (Record record) { RecordPostProcess(record); }; }

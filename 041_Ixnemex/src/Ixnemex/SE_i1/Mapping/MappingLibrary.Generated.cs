@@ -16,9 +16,9 @@ namespace Ixnemex.SE_i1.Mapping
     /// pattern: a register key, the "_USER." parameter built from that same key, and one direct
     /// helper. Keep all three in step when a mapping is added or renamed.
     /// </summary>
-    [MappingLibraryIdentity("b7e29be42464af9f8ebccc64400e976cab5a550f", CodeGenTime._Undefined,
-                            new[] {"SOLDETIX", "BEST"})]
-    public class SOLDETIX_BEST_Sei1LeLocMappingLibrary: Sei1MappingLibrary
+    // [MappingLibraryIdentity("b7e29be42464af9f8ebccc64400e976cab5a550f", CodeGenTime._Undefined,
+                            // new[] {"SOLDETIX", "BEST"})]
+    public partial class SOLDETIX_BEST_Sei1LeLocMappingLibrary: Sei1MappingLibrary
     {
 
         #region AlarmStatus.Alarm7

@@ -12,6 +12,11 @@ namespace Ixnemex.SE_i1.Mapping
     /// </summary>
     public class SE_i1_MappingLibrary : MappingLibrary
     {
+        /// <summary>
+        /// A missing value reads as NaN, like an unset register.
+        /// </summary>
+        private static double NaNIfNull(double? value) => value ?? double.NaN;
+
         #region Constants
 
         /// <summary>

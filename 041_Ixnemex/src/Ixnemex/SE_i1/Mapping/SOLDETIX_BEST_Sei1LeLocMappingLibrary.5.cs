@@ -3,6 +3,7 @@ using System.Linq;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
+using Models = Ixnemex.Mapping.Models;
 
 namespace Ixnemex.SE_i1.Mapping
 {

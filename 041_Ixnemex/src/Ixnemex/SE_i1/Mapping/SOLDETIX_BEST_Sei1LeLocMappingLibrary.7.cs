@@ -1,22 +1,22 @@
-using Ixnemex.SE_i1.Model;
-using Ixnemex.SE_i1.Extension;
-using Ixnemex.SE_i1.Configuration;
-using Ixnemex.Core.Extension;
-using Ixnemex.Core.Model;
-using Ixnemex.Core.Utilities;
-using Ixnemex.DataFoundation.Protocol;
-using Ixnemex.Datalog.Configuration;
+// using Ixnemex.SE_i1.Model;
+// using Ixnemex.SE_i1.Extension;
+// using Ixnemex.SE_i1.Configuration;
+// using Ixnemex.Core.Extension;
+// using Ixnemex.Core.Model;
+// using Ixnemex.Core.Utilities;
+// using Ixnemex.DataFoundation.Protocol;
+// using Ixnemex.Datalog.Configuration;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Protocol.Utilities;
+// using Ixnemex.Protocol.Utilities;
 
-using static Ixnemex.Common.Utilities.CompareUtils;
+// using static Ixnemex.Common.Utilities.CompareUtils;
 using static Ixnemex.Core.Mapping.ItemProperty;
-using static Ixnemex.SE_i1.Mapping.Sei1Address;
-using static Ixnemex.SE_i1.Model.Sei1ParameterTable;
+// using static Ixnemex.SE_i1.Mapping.Sei1Address;
+// using static Ixnemex.SE_i1.Model.Sei1ParameterTable;
 
 namespace Ixnemex.SE_i1.Mapping
 {
-	[Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("b7e29be42464af9f8ebccc64400e976cab5a550f", Ixnemex.Mapping.Mapping.CodeGenTime.Unspecified, new string[] { "SOLDETIX", "BEST" })]
+	// [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("b7e29be42464af9f8ebccc64400e976cab5a550f", Ixnemex.Mapping.Mapping.CodeGenTime.Unspecified, new string[] { "SOLDETIX", "BEST" })]
 	public partial class SOLDETIX_BEST_Sei1LeLocMappingLibrary : Sei1MappingLibrary 
 	{
 		// Read-only mapping for register Envelope.Y3, backed by parameter Envelope_Y3. The

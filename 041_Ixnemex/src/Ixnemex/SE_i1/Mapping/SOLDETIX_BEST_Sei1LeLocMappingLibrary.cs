@@ -10,7 +10,7 @@ namespace Ixnemex.SE_i1.Mapping
     [Ixnemex.Mapping.Mapping.MappingLibraryIdentityAttribute("b7e29be42464af9f8ebccc64400e976cab5a550f", Ixnemex.Mapping.Mapping.CodeGenTime.AtDangerousAccess, new string[] {
                 "SOLDETIX",
                 "BEST"})]
-    public class SOLDETIX_BEST_Sei1LeLocMappingLibrary : Sei1MappingLibrary
+    public partial class SOLDETIX_BEST_Sei1LeLocMappingLibrary : Sei1MappingLibrary
     {
         // All three services go to the base class unchanged. The getters in this class use only
         // Register.

@@ -8,6 +8,11 @@ namespace Ixnemex.SE_i1.Mapping
 {
     public class Sei1MappingLibrary : IcpMappingLibrary
     {
+        /// <summary>
+        /// A missing value reads as NaN, like an unset register.
+        /// </summary>
+        private static double NaNIfNull(double? value) => value ?? double.NaN;
+
         private const int CprTypeC1Replacement = 900;
         private const int CprTypeC2Replacement = 901;
 

@@ -78,7 +78,7 @@ namespace Ixnemex.ICP.Device
 		/// Date and time are written as separate registers; a register absent from the list is
 		/// skipped, so the result may hold one write or none.
 		/// </summary>
-		IEnumerable<(Register register, object value)> IDeviceDateTimeHandling.UpdateDeviceTime(IEnumerable<Register> registers, System.DateTime dateTime)
+		IEnumerable<(Register, object)> IDeviceDateTimeHandling.UpdateDeviceTime(IEnumerable<Register> registers, System.DateTime dateTime)
 		{
 			var writeList = new List<(Register register, object value)>();
 			var dateRegister = registers.FirstOrDefault(r => r.Id == _dateParameterId) as RegisterNumeric;

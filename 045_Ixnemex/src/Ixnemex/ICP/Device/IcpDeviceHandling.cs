@@ -18,6 +18,8 @@ namespace Ixnemex.ICP.Device
         protected const string CPRTYPE_CONST = "Config.CprType";
         protected const string RFGTYPE_CONST = "Config.RfgType";
         private const string DEVICERUN_CONST = "DeviceRun";
+        // The standard device handling takes the device run parameter as its first argument.
+        private const string SERNO_REGISTER_ID_CONST = DEVICERUN_CONST;
         
         protected readonly ICalibrationDataProvider _calibrationDataProvider;
 
@@ -37,7 +39,7 @@ namespace Ixnemex.ICP.Device
 
         public override bool UseRetryWhenTransferringWriteSetsToDevice => true;
 
-        public override IEnumerable<(Register Register, object Value)> GetDevicelogEraseWriteSet()
+        public override IEnumerable<(Register, object)> GetDevicelogEraseWriteSet()
         {
             return new[]
             {
@@ -52,7 +54,7 @@ namespace Ixnemex.ICP.Device
         /// Order matters: the base changes come first, then the calibration defaults, so the backup
         /// and re-initialise writes always end the sequence.
         /// </summary>
-        protected override IEnumerable<IEnumerable<(Register Register, object Value, bool IsHidden)>> ModifyWriteSets(IEnumerable<IEnumerable<(Register Register, object Value, bool IsHidden)>> writeSets, TransferHiddenOption transferHidden, TransferType transferType)
+        protected override IEnumerable<IEnumerable<(Register, object, bool)>> ModifyWriteSets(IEnumerable<IEnumerable<(Register, object, bool)>> writeSets, TransferHiddenOption transferHidden, TransferType transferType)
         {
             writeSets = base.ModifyWriteSets(writeSets, transferHidden, transferType);
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixnemex.Core.Models;
 using Ixnemex.Leloc.DataProvider;
-using Ixnemex.Leloc.DataProvider.Mapping;
+// using Ixnemex.Leloc.DataProvider.Mapping;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 

@@ -1,6 +1,6 @@
 namespace Ixnemex.SE_i1._CodeGen.Mapping {
 	using Ixnemex.Core.Mapping;
-	using Ixnemex.DataFoundation.Mapping;
+	// using Ixnemex.DataFoundation.Mapping;
 	using Ixnemex.Leloc;
 	using Ixnemex.Mapping.Mapping;
 	using System;

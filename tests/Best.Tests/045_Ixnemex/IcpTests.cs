@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using System.Xml.XPath;
+using Ixnemex.Core.Models;
+using Ixnemex.ICP.ProjectInfo;
+using Xunit;
+
+namespace Best.Tests.P045_Ixnemex
+{
+    public class IcpTests
+    {
+        private static XDocument LegacyProject(int deviceVersion) => XDocument.Parse(
+            "<ProjectInfo><FileInfo><Device.Version>" + deviceVersion + "</Device.Version></FileInfo><Parameters>" +
+            "<System.Refrigerant><Key>1</Key><Value>1341</Value></System.Refrigerant>" +
+            "<System.IterationTimeLimitToAlarm QualifiedName='System.IterationTimeLimitToAlarm'><Key>4</Key></System.IterationTimeLimitToAlarm>" +
+            "<System.WarningWhenUnitHoursExceeds><Value>2.6</Value></System.WarningWhenUnitHoursExceeds>" +
+            "</Parameters></ProjectInfo>");
+
+        [Fact]
+        public void LoadingAnOldProjectFile_ConvertsLegacyRefrigerantsAndRelativeLimits()
+        {
+            var document = LegacyProject(8);
+
+            new ProjectInfoPreprocessor().PreprocessProjectInfoDocument(document);
+
+            // Legacy id 1 becomes the catalogue id; a catalogue id is left as it is.
+            var refrigerant = document.XPathSelectElement("//System.Refrigerant");
+            Assert.Equal("1341", refrigerant.Element("Key").Value);
+            Assert.Equal("1341", refrigerant.Element("Value").Value);
+            Assert.Equal("System.IterationTimeLimitToWarning",
+                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+            // Relative hour limits become absolute (+1, whole numbers).
+            Assert.Equal("4", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
+        }
+
+        [Fact]
+        public void LoadingACurrentProjectFile_KeepsItsLimits()
+        {
+            var document = LegacyProject(9);
+
+            new ProjectInfoPreprocessor().PreprocessProjectInfoDocument(document);
+
+            Assert.Equal("2.6", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
+            Assert.Equal("System.IterationTimeLimitToAlarm",
+                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+        }
+
+        [Fact]
+        public void LogFileName_CarriesStampCalibrationRevisionAndProductName()
+        {
+            var revision = new ParameterNumeric("System.CalibrationRevision", "Revision", null, null, null, null, null, null, 0, 0, false) { UserValue = 3 };
+            var product = new ParameterText("System.ProductName", "Product", null, null, null, 0, 0, true) { ActualValue = "CM-RC-01" };
+
+            var name = Ixnemex.ICP.ProductConfig.GetFileName(new DateTimeOffset(2024, 3, 5, 14, 7, 9, TimeSpan.Zero), new Parameter[] { revision, product }, null);
+
+            Assert.Equal("20240305-140709-3-CM-RC-01", name);
+            Assert.Equal("20240305-140709", Ixnemex.ICP.ProductConfig.GetFileName(new DateTimeOffset(2024, 3, 5, 14, 7, 9, TimeSpan.Zero), null, null));
+        }
+    }
+}
