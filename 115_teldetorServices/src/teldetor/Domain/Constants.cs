@@ -12,7 +12,7 @@ namespace teldetor.Domain
         public const string DeveloperModeEnabled = "DEVELOPER_MODE_ENABLED";
         public const string Unit_System = "UNIT_SYSTEM";
         public const string vibrations_enabled = "VIBRATIONS_ENABLED";
-        public const string demo_mode = "DEMO_MODE";
+        public const string demo_mode = "demo_mode";
 
         // feature subjects unlocked by code
         public const string Unlock_Feature = "UNLOCK_FEATURE";
