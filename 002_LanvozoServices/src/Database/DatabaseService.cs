@@ -58,7 +58,7 @@ namespace Lanvozo.Services.Database
             {
                 // A failed schema setup is logged as fatal, because the app cannot run without its
                 // tables.
-                factory.Loger.LogException("EnsureDbTablesException", ex, exCrashTheApp: true);
+                factory.Loger.LogException("EnsureDbTablesException", ex, true);
                 return Task.FromResult(false);
             }
         }
@@ -75,6 +75,12 @@ namespace Lanvozo.Services.Database
         public Task RemoveAllData()
         {
             return DropAllTables();
+        }
+
+        public async Task Reset(object context)
+        {
+            await RemoveAllData();
+            await EnsureDbTables();
         }
     }
 }

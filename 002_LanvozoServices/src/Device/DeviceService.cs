@@ -252,7 +252,7 @@ namespace Lanvozo.Services.Device
                 .SetQueryParam(Constants.AlarmId, alarmId)
                 .PostJsonAsync("");
 
-            return response.StatusCode;
+            return (HttpStatusCode)response.StatusCode;
         }
     }
 }

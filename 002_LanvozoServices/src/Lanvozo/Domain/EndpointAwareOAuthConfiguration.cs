@@ -13,7 +13,7 @@ namespace Lanvozo.Domain
     {
         private readonly IServiceFactory _factory;
 
-        public override bool IsDeveloperMode => false;
+        public new bool IsDeveloperMode => false;
 
         public EndpointAwareOAuthConfiguration(IServiceFactory factory)
         {

@@ -42,7 +42,7 @@ namespace Lanvozo.Droid.Services
 
         public DeviceFeedState State { get; private set; }
 
-        public IObservable<(IDeviceFeed Feed, bool IsScanning)> IsScanningChanged =>
+        public IObservable<(IDeviceFeed feed, bool isScanning)> IsScanningChanged =>
             _isScanningSubject.AsObservable().Select(p => (this as IDeviceFeed, p));
 
         public IObservable<DeviceEventArgs> OnDeviceStatusChanged => _onDeviceStatusChangedSubject;

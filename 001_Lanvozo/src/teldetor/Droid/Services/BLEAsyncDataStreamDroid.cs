@@ -10,6 +10,7 @@ using Ixnemex.Comm.Core;
 using teldetor.Services;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
+using IDevice = Plugin.BLE.Abstractions.Contracts.IDevice;
 using Xamarin.Essentials;
 
 namespace teldetor.Droid.Services
