@@ -73,7 +73,7 @@ namespace Ixnemex.Best.Common
 
     void ShowDetailsDialog(Window owner);
 
-    void ShowAlarmTypeHelpDialog(AlarmType alarmType, AlarmSeverity? alarmSeverity);
+    void ShowAlarmTypeHelpDialog(AlarmType alarmType, AlarmSeverity? alarmSeverity = null);
     void ShowHelpDialog(string message);
 
     ConnectItem? ShowPortSelectionDialog(ViewModelBase? viewModel = null);

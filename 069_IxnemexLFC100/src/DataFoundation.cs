@@ -8,9 +8,9 @@ namespace Ixnemex.LFC100
 	using Ixnemex.Core;
 	using Ixnemex.Mapping;
 
-	using Configurations;
-	using LFC100.Interpretation.Configuration;
-	using LFC100.Interpretation;
+	// using Configurations;
+	// using LFC100.Interpretation.Configuration;
+	// using LFC100.Interpretation;
 
 	/// <summary>
 	/// Data foundation for the LFC100

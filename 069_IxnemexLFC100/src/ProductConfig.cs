@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using Ixnemex.Core.Models;
 using System.Linq;
 using Ixnemex.Core;

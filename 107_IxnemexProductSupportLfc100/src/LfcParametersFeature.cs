@@ -31,7 +31,7 @@ namespace Ixnemex.ProductSupport.Lfc100
             return Decoratee.ReadParameters(infos);
         }
 
-        public OperationDelegate<IEnumerable<ValueInfo>> WriteParameters(IEnumerable<(ValueInfo Info, object Value)> values)
+        public OperationDelegate<IEnumerable<ValueInfo>> WriteParameters(IEnumerable<(ValueInfo valueInfo, object value)> values)
         {
             return Decoratee.WriteParameters(values);
         }

@@ -15,6 +15,7 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading;
 using Xamarin.Essentials;
+using Locale = teldetor.Services.Localization.Locale;
 
 namespace teldetor.Droid
 {

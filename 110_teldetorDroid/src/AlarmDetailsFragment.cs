@@ -58,7 +58,7 @@ namespace teldetor.Droid
                     if (CastedViewModel.HasMarkdownText(Row: row) && CastedViewModel.HasActiveConnection)
                     {
                         var markdownVm= CastedViewModel.GetMarkdownVMForAlarm(Row: row);
-                        var link = new NavItem(RouteType.Markdown, markdownVm); 
+                        var link = new NavItem((int)Screens.MarkdownView, markdownVm); 
                         this.AppRouter.GoTo(link, false, Activity);
 
                         // Slide transition is applied only on API 21 and later.
@@ -100,7 +100,7 @@ namespace teldetor.Droid
                     // ClearAlarms runs only if the PIN wait completes normally. A cancel or fault
                     // skips it, and errors inside the continuation are not caught here, since this
                     // catch only covers the synchronous StartAndWait call.
-                    this.unlockHandler.StartAndWait(reset: true, wantsCancelEvent: true).ContinueWith(_ =>
+                    this.unlockHandler.StartAndWait().ContinueWith(_ =>
                     {
                         return this.CastedViewModel.ClearAlarms();
                     }, TaskContinuationOptions.OnlyOnRanToCompletion);
@@ -108,7 +108,7 @@ namespace teldetor.Droid
                 catch (System.Exception exc)
                 {
                     this.Activity.RunOnUiThread(() =>{
-                        this.Factory.Messages.ShowToast($"{Localization.Locale.TransferFailedWithError} {exc.Message}");
+                        this.Factory.Messages.ShowToast($"{teldetor.Services.Localization.Locale.TransferFailedWithError} {exc.Message}");
                     });
 
 

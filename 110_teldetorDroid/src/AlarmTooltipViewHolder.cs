@@ -6,6 +6,7 @@ using Android.Widget;
 using Android.Support.V7.Widget;
 
 using Ixnemex.Core.Models;
+using View = Android.Views.View;
 using Ixnemex.DataProvider;
 using teldetor.Domain;
 using teldetor.ViewModels;

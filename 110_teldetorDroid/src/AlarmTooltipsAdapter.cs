@@ -7,6 +7,7 @@ using Android.Widget;
 using CALMENO.Mobile.Services;
 using Ixnemex.Core.AlarmsAndEvents;
 using Ixnemex.Core.Models;
+using View = Android.Views.View;
 using Ixnemex.DataProvider;
 using teldetor.Domain;
 using teldetor.ViewModels;

@@ -102,7 +102,7 @@ namespace teldetor.Droid
 
         private bool IsDeviceActive()
         {
-            return Model.ixnemexDevice.Status != ConnectionStatus.Crashed;
+            return Model.ixnemexDevice.Status != ConnectionStatus.DisconnectionUnexpected;
         }
 
         public void OnItemChange((int section, int row, string value) obj)

@@ -65,15 +65,15 @@ namespace teldetor.Droid
 			{
 				[Screens.Dashboard] = typeof(DashboardScreen),
 				[Screens.DeviceConnection] = typeof(DeviceConnectionScreen),
-				[Screens.DeviceSettings] = typeof(DeviceSettingsScreen),
-				[Screens.Settings] = typeof(SettingsScreen),
-				[Screens.Markdown] = typeof(MarkdownView),
+				[Screens.DeviceSettingsMaster] = typeof(DeviceSettingsScreen),
+				[Screens.AppSettings] = typeof(SettingsScreen),
+				[Screens.MarkdownView] = typeof(MarkdownView),
 				[Screens.Feedback] = typeof(FeedbackScreen),
-				[Screens.DatalogManager] = typeof(DatalogManagerScreen),
-				[Screens.Graph] = typeof(GraphScreen),
-				[Screens.ProductActivationRegistrationManager] = typeof(ActivatedProductsScreen),
+				[Screens.DatalogManagement] = typeof(DatalogManagerScreen),
+				[Screens.Graphs] = typeof(GraphScreen),
+				[Screens.ActivatedProducts] = typeof(ActivatedProductsScreen),
 				[Screens.ProductRegistrationInfo] = typeof(ProductRegistrationInfoScreen),
-				[Screens.ProductActivationWizard] = typeof(ProductActivationWizardScreen),
+				[Screens.ProductActivationWizzard] = typeof(ProductActivationWizardScreen),
 				[Screens.ScanCompressorWizard] = typeof(ScanCompressorWizardScreen)
 			};
 
@@ -83,14 +83,14 @@ namespace teldetor.Droid
 			{
 				[typeof(DeviceConnectionViewModel)] = Screens.DeviceConnection,
 				[typeof(DashboardViewModel)] = Screens.Dashboard,
-				[typeof(DeviceSettingsViewModel)] = Screens.DeviceSettings,
-				[typeof(ApplicationSettingsViewModel)] = Screens.Settings,
-				[typeof(MarkdownViewModel)] = Screens.Markdown,
+				[typeof(DeviceSettingsViewModel)] = Screens.DeviceSettingsMaster,
+				[typeof(ApplicationSettingsViewModel)] = Screens.AppSettings,
+				[typeof(MarkdownViewModel)] = Screens.MarkdownView,
 				[typeof(FeedbackViewModel)] = Screens.Feedback,
-				[typeof(DatalogManagerViewModel)] = Screens.DatalogManager,
-				[typeof(GraphScreen)] = Screens.Graph,
-				[typeof(ActivatedProductsViewModel)] = Screens.ProductActivationRegistrationManager,
-				[typeof(ProductActivationWizardViewModel)] = Screens.ProductActivationWizard,
+				[typeof(DatalogManagerViewModel)] = Screens.DatalogManagement,
+				[typeof(GraphScreen)] = Screens.Graphs,
+				[typeof(ActivatedProductsViewModel)] = Screens.ActivatedProducts,
+				[typeof(ProductActivationWizardViewModel)] = Screens.ProductActivationWizzard,
 				[typeof(ScanCompressorWizardViewModel)] = Screens.ScanCompressorWizard
 			};
 		}

@@ -11,6 +11,7 @@ using teldetor.Services.Utilities;
 using teldetor.ViewModels;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Modifiers;
+using SciChart.Charting.Model;
 using SciChart.Charting.Numerics.LabelProviders;
 using SciChart.Charting.Visuals;
 using SciChart.Charting.Visuals.Annotations;
@@ -43,7 +44,7 @@ namespace teldetor.Droid
         private static readonly string CAPACITY_AXIS_ID = "CapacityAxis";
         private static readonly string BALK_AXIS_ID = "BalkAxis";
 
-        private ISchedulerService Scheduler { get { return Services.FactoryFacade.Factory.Scheduler; } }
+        private ISchedulerService Scheduler { get { return teldetor.Services.FactoryFacade.Factory.Scheduler; } }
         private double LeftMax;
         private double LeftMin;
         private double RightMax;
@@ -130,8 +131,8 @@ namespace teldetor.Droid
 
         public void InitSurface()
         {
-            Surface = RootView.FindViewById<SciChartSurface>(Driver.Resource.Id.TrendGraph);
-            Surface.Theme = Driver.Resource.Style.BrightSpark;
+            Surface = RootView.FindViewById<SciChartSurface>(Resource.Id.TrendGraph);
+            Surface.Theme = Resource.Style.BrightSpark;
             Surface.RenderableSeriesAreaBorderStyle = new SolidPenStyle("#00000000".ToColor(), 1);
         }
 
@@ -246,28 +247,28 @@ namespace teldetor.Droid
 
         private void InitLeftLegend()
         {
-            LeftLegend = RootView.FindViewById<SciChartLegend>(Driver.Resource.Id.LeftLegend);
+            LeftLegend = RootView.FindViewById<SciChartLegend>(Resource.Id.LeftLegend);
             LeftLegend.ShowSeriesMarkers = false;
             // The left legend gets its own item factory while the right one shares the public
             // CustomLegendItemFactory, so changes made through that field affect only the right
             // legend.
             LeftLegendAdapter = new SeriesInfoLegendAdapter(new CustomLegendItemFactory());
             LeftLegend.Adapter = LeftLegendAdapter;
-            LeftLegend.SetBackgroundResource(Driver.Resource.Drawable.cc_gradient_axisbackground);
-            LeftCardView = RootView.FindViewById<CardView>(Driver.Resource.Id.LeftLegendCardView);
-            LeftScrollView = RootView.FindViewById<ScrollView>(Driver.Resource.Id.LeftLegendScrollView);
+            LeftLegend.SetBackgroundResource(Resource.Drawable.cc_gradient_axisbackground);
+            LeftCardView = RootView.FindViewById<CardView>(Resource.Id.LeftLegendCardView);
+            LeftScrollView = RootView.FindViewById<ScrollView>(Resource.Id.LeftLegendScrollView);
             LeftLegend.RequestLayout();
         }
 
         private void InitRightLegend()
         {
-            RightLegend = RootView.FindViewById<SciChartLegend>(Driver.Resource.Id.RightLegend);
+            RightLegend = RootView.FindViewById<SciChartLegend>(Resource.Id.RightLegend);
             RightLegend.ShowSeriesMarkers = false;
             RightLegendAdapter = new SeriesInfoLegendAdapter(this.CustomLegendItemFactory);
             RightLegend.Adapter = RightLegendAdapter;
-            RightLegend.SetBackgroundResource(Driver.Resource.Drawable.cc_gradient_axisbackground);
-            RightCardView = RootView.FindViewById<CardView>(Driver.Resource.Id.RightLegendCardView);
-            RightScrollView = RootView.FindViewById<ScrollView>(Driver.Resource.Id.RightLegendScrollView);
+            RightLegend.SetBackgroundResource(Resource.Drawable.cc_gradient_axisbackground);
+            RightCardView = RootView.FindViewById<CardView>(Resource.Id.RightLegendCardView);
+            RightScrollView = RootView.FindViewById<ScrollView>(Resource.Id.RightLegendScrollView);
             RightLegend.RequestLayout();
         }
 

@@ -163,13 +163,13 @@ namespace teldetor.Droid
                         case PinChangeStatus.InvalidLength:
                             ShowError(Locale.PinInvalidLenght);
                             break;
-                        case PinChangeStatus.InvalidWARM_COOL:
+                        case PinChangeStatus.InvalidRange:
                             ShowError(Locale.PinInvalidRange);
                             break;
-                        case PinChangeStatus.InvalidCurrentPin:
+                        case PinChangeStatus.OldValidationFailed:
                             ShowError(Locale.PinValidationFailed);
                             break;
-                        case PinChangeStatus.Error:
+                        case PinChangeStatus.Failed:
                             ShowError(Locale.OperationError);
                             break;
                     }

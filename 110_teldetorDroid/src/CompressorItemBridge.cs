@@ -8,6 +8,7 @@ using teldetor.Services.Localization;
 using static teldetor.Services.FactoryFacade;
 using static SectionedRecyclerview.Droid.SectionedRecyclerViewAdapter;
 using SectionedRecyclerview.Droid;
+using CALMENO.Mobile.Services;
 using CALMENO.Mobile.Services.Common;
 using Java.Lang;
 using Android.Support.V7.Widget;
@@ -53,7 +54,7 @@ namespace teldetor.Droid {
 			TvSerial.Text = Locale.CompressorSerialNumber + ": " + product.SerialNumber;
 			TvCompressorStatus.Text = state.ToString();
 			// The status row is hidden while the product is not evaluated or still evaluating.
-			LlStatusIndicator.Visibility = (state != ProductActivationState.NOT_EVALUATED &&
+			LlStatusIndicator.Visibility = (state != ProductActivationState.PendingAdd &&
 											state != ProductActivationState.EVALUATING).ToViewState();
 			// Deletable rows show only the delete icon; the status icon is updated only when
 			// deletion is not allowed, so on deletable rows the icon keeps the look from its last
@@ -90,7 +91,7 @@ namespace teldetor.Droid {
 		/// </summary>
 		private void UIStateIndicator(ProductActivationState state) {
 			// The spinner is visible only while the request is being sent.
-			LavCompressorStatusIcon.Visibility = (state == ProductActivationState.SENDING_ACTIVATION_REQUEST).ToViewState();
+			LavCompressorStatusIcon.Visibility = (state == ProductActivationState.Activating).ToViewState();
 			switch (state) {
 				case ProductActivationState.ACTIVATED : {
 					TvCompressorStatus.SetTextColor(Color.ParseColor(Factory.Config.Theme.navbar_text));
@@ -99,13 +100,13 @@ namespace teldetor.Droid {
 					IvCompressorStatusIcon.Visibility = ViewStates.Visible;
 					break;
 				}
-				case ProductActivationState.SENDING_ACTIVATION_REQUEST: {
+				case ProductActivationState.Activating: {
 					TvCompressorStatus.SetTextColor(Color.ParseColor(Factory.Config.Theme.navbar_text));
 					LavCompressorStatusIcon.SetAnimation("infinite_circle_loading_thicker.json");
 					LavCompressorStatusIcon.PlayAnimation();
 					break;
 				}
-				case ProductActivationState.NOT_ACTIVATED: {
+				case ProductActivationState.NotActivated: {
 					TvCompressorStatus.SetTextColor(Color.DarkGray);
 					IvCompressorStatusIcon.SetColorFilter(Color.ParseColor(Factory.Config.Theme.navbar_icons));
 					// Invisible rather than Gone, so the status text keeps its place in the
@@ -171,7 +172,7 @@ namespace teldetor.Droid {
 			var state = Product.State;
 			// Delete is offered only before evaluation has begun and never on the compressor
 			// screen.
-			var canDelete = state == ProductActivationState.NOT_EVALUATED && !isCompressorScreen ;
+			var canDelete = state == ProductActivationState.PendingAdd && !isCompressorScreen ;
 			// Position 0 of the section is passed as the tag, giving the header row the same tag
 			// as the first item of its section.
 			vh.SetCompressorItem(Product.Compressors[section], state, GetAbsolutePosition(section, 0), canDelete);

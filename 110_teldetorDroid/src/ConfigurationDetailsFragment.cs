@@ -26,7 +26,6 @@ using Ixnemex.ProductSupport.Model.Graph;
 using Ixnemex.ProductSupport.Model.Widget;
 using teldetor.Domain;
 using teldetor.Services.Localization;
-using teldetor.Theme;
 using teldetor.ViewModels;
 using ZXing.Mobile;
 using ZXing.QrCode;
@@ -87,7 +86,7 @@ namespace teldetor.Droid
             ConfigurationModel.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(state =>
             {
                 State = state;
-                HasBackButton = (state == ConfigurationState.DataReady);
+                HasBackButton = (state == ConfigurationState.Associated);
                 activity.InvalidateOptionsMenu();
             });
 
@@ -147,7 +146,7 @@ namespace teldetor.Droid
         /// </summary>
         public override bool OnBackPressed()
         {
-            if (State == ConfigurationState.DataReady)
+            if (State == ConfigurationState.Associated)
             {
                 if (!configurationHandler.IsTransfering)
                 {
@@ -190,7 +189,7 @@ namespace teldetor.Droid
         {
             // The NotReady menu uses a custom action view, so its click is wired by hand. The
             // badge reflects HasDifferingParameters as of this rebuild.
-            if (State == ConfigurationState.NotReady)
+            if (State == ConfigurationState.Full)
             {
                 inflater.Inflate(Resource.Menu.menu_ConfigurationNotReady, menu);
 
@@ -267,7 +266,7 @@ namespace teldetor.Droid
 
                              if (list[ea.Which] == Locale.TransferModeNormal)
                              {
-                                 await configurationHandler.TransferDefaultValues(TransferDefaultMode.Normal);
+                                 await configurationHandler.TransferDefaultValues(TransferDefaultMode.CommissioningOnly);
                              }
                              else
                              {
@@ -319,7 +318,7 @@ namespace teldetor.Droid
             {
                 // Transfer runs fire-and-forget, and the continuation ignores the result and any
                 // fault.
-                configurationHandler.TransferValues(TransferMode.UsingDifferencesFeature).ContinueWith(arg =>
+                configurationHandler.TransferValues(TransferMode.IfValuesChangedFilter).ContinueWith(arg =>
                 {
                     Task.FromResult(true);
                 });
@@ -334,7 +333,7 @@ namespace teldetor.Droid
         /// </summary>
         public override void OnDestroyView()
         {
-            if (ConfigurationModel.State == ConfigurationState.DataReady)
+            if (ConfigurationModel.State == ConfigurationState.Associated)
             {
                 ConfigurationModel.CancelSetup();
             }

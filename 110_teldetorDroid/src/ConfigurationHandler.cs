@@ -103,7 +103,7 @@ namespace teldetor.Droid
 
             // A tap on an associated parameter while only viewing starts setup instead of opening
             // an editor. isConfiguring is left unchanged here.
-            if (Model.IsPartOfAssociatedParameters(currentParameter.Id) && Model.State == ConfigurationState.Viewing)
+            if (Model.IsPartOfAssociatedParameters(currentParameter.Id) && Model.State == ConfigurationState.Full)
             {
                 if (!isConfiguring)
                 {
@@ -123,7 +123,7 @@ namespace teldetor.Droid
             isConfiguring = true;
             // Any edit mode other than Enum, Number, Text or Date falls through to the time
             // picker.
-            if (currentParameter.EditMode == ParameterEditMode.Enum)
+            if (currentParameter.EditMode == ParameterEditMode.Enumeration)
             {
                 singleChoiceDialog.Start(Model.GetParameterName(item.section, item.position), currentParameter);
             }
@@ -164,11 +164,11 @@ namespace teldetor.Droid
         /// </summary>
         public Task Cancel()
         {
-            if (Model.State == ConfigurationState.Viewing)
+            if (Model.State == ConfigurationState.Full)
             {
                 Model.ClearPreperedParameter(currentParameter.Id);
             }
-            else if (Model.State == ConfigurationState.Setup && !Model.HasErrorText(currentParameter) && !currentParameter.Data.Highlight)
+            else if (Model.State == ConfigurationState.Associated && !Model.HasErrorText(currentParameter) && !currentParameter.Data.Highlight)
             {
                 Model.ClearPreperedParameter(currentParameter.Id);
             }
@@ -195,7 +195,7 @@ namespace teldetor.Droid
         /// </summary>
         public async Task Submit(string parameter, string value)
         {
-            if (Model.State == ConfigurationState.Setup)
+            if (Model.State == ConfigurationState.Associated)
             {
                 PrepareWritingParameter(parameter, value);
             }
@@ -223,11 +223,11 @@ namespace teldetor.Droid
         /// Continue bypasses the busy guard, because the recommission dialog resumes a transfer
         /// that is still flagged as running.
         /// </summary>
-        public async Task TransferValues(TransferMode transferMode = TransferMode.Normal)
+        public async Task TransferValues(TransferMode transferMode = TransferMode.IfValuesChangedFilter)
         {
             try
             {
-                if (IsTransfering && transferMode != TransferMode.Continue)
+                if (IsTransfering && transferMode != TransferMode.Always)
                 {
                     return;
                 }
@@ -244,7 +244,7 @@ namespace teldetor.Droid
             }
             catch (Exception ex)
             {
-                HandleTransferResult(TransferResult.Fault);
+                HandleTransferResult(TransferResult.Failed);
                 Factory.Loger.LogException("[TransferValues ExceptionMessage] " + ex.Message + " \n[TransferValues Exception] Exception: ", ex);
                 Factory.Loger.LogMessage("[TransferValues Exception message]", ex.Message);
             }
@@ -274,7 +274,7 @@ namespace teldetor.Droid
             }
             catch (Exception ex)
             {
-                HandleTransferResult(TransferResult.Fault);
+                HandleTransferResult(TransferResult.Failed);
                 Factory.Loger.LogException("[TransferValues ExceptionMessage] " + ex.Message + " \n[TransferValues Exception] Exception: ", ex);
                 Factory.Loger.LogMessage("[TransferValues Exception message]", ex.Message);
             }
@@ -284,11 +284,11 @@ namespace teldetor.Droid
         {
             // The busy flag stays set only for RecommisionRequired. The flag is then cleared by
             // the dialog's Cancel button or by the continued transfer's own result.
-            IsTransfering = transferResult == TransferResult.RecommisionRequired;
+            IsTransfering = transferResult == TransferResult.RequiresRecommissioning;
 
             switch (transferResult)
             {
-                case TransferResult.Fault:
+                case TransferResult.Failed:
                     // Faults on the BTPassword parameter, or when no parameter was ever selected,
                     // get no message or vibration.
                     if (currentParameter.IsNotNull() && currentParameter.Id != "BTPassword")
@@ -303,7 +303,7 @@ namespace teldetor.Droid
 
                 //  When Transfer was finished succesfully!
                 case TransferResult.Success:
-                case TransferResult.Ok:
+                case TransferResult.PartialSuccess:
 
                     activity.RunOnUiThread(() => {
                         ShowSnackbarMessage(Locale.TransferSuccessful);
@@ -311,28 +311,28 @@ namespace teldetor.Droid
                     });
 
                     // CancelSetup runs on the calling thread, not inside the UI-thread lambda.
-                    if (Model.State == ConfigurationState.Setup)
+                    if (Model.State == ConfigurationState.Associated)
                     {
                         Model.CancelSetup();
                     }
                     break;
 
                 // When Transter was rejected by the device
-                case TransferResult.Rejected:
+                case TransferResult.RejectedByDevice:
                     activity.RunOnUiThread(() => {
                         ShowSnackbarMessage(Locale.TransferRejectedByDevice);
 
                         vibrations.PlayThreeSequentialStrongBooms(); // User vibration for feedback
                     });
 
-                    if (Model.State == ConfigurationState.Setup)
+                    if (Model.State == ConfigurationState.Associated)
                     {
                         Model.CancelSetup();
                     }
                     Model.ResetTransferingState();
                     break;
 
-                case TransferResult.RecommisionRequired:
+                case TransferResult.RequiresRecommissioning:
 
                     // The dialog is not cancelable, so the flag can only be released by one of its
                     // two buttons.
@@ -344,14 +344,14 @@ namespace teldetor.Droid
                             },
                             async (sender, e) =>
                             {
-                                await TransferValues(TransferMode.Continue);
+                                await TransferValues(TransferMode.Always);
                             },
                             Locale.Cancel, Locale.Continue).Show();
                     });
                     break;
 
                 // When Transer is NOT allowed becusse the device is in operation
-                case TransferResult.NotAllowedWhileSystemIsInOperation:
+                case TransferResult.RecommissioningNotAllowedWhileSystemIsInOperation:
 
                     activity.RunOnUiThread(() =>
                     {
@@ -361,7 +361,7 @@ namespace teldetor.Droid
 
                         // Unlike the other cases, the setup cleanup here runs on the UI thread,
                         // and the staged values are cleared before setup is cancelled.
-                        if (Model.State == ConfigurationState.Setup)
+                        if (Model.State == ConfigurationState.Associated)
                         {
                             Model.ClearPreperedParameters();
                             Model.CancelSetup();

@@ -69,7 +69,7 @@ namespace teldetor.Droid
             // Range error text shows only while the model is in the ParametersRange state.
             vh.SetConfigurationInputItem(paramName, paramValue,
                                          data.Data.IsValid, data.Data.Highlight,
-                                         ModelCasted.State == ConfigurationState.ParametersRange && ModelCasted.HasErrorText(data), ModelCasted.GetErrorText(data),
+                                         ModelCasted.State == ConfigurationState.Associated && ModelCasted.HasErrorText(data), ModelCasted.GetErrorText(data),
                                          data.Data.IsWritable && Model.HasActiveConnection, IsLastItem);
         }
 

@@ -23,6 +23,7 @@ using teldetor.Services.Utilities;
 using teldetor.ViewModels;
 using teldetor.ViewModels.Base;
 using Xamarin.Essentials;
+using Locale = teldetor.Services.Localization.Locale;
 using ObservableExtensions = teldetor.Services.Utilities.ObservableExtensions;
 
 namespace teldetor.Droid
@@ -42,9 +43,9 @@ namespace teldetor.Droid
         readonly Dictionary<MenuAppScreens, Screens> MenuAppScreensToActivityScreens =
             new Dictionary<MenuAppScreens, Screens>
             {
-                {MenuAppScreens.Configure, Screens.Devices},
-                {MenuAppScreens.soldetixPage, Screens.Soldetix},
-                {MenuAppScreens.Aboutteldetor, Screens.About}
+                {MenuAppScreens.AppSettings, Screens.AppSettings},
+                {MenuAppScreens.Login, Screens.Login},
+                {MenuAppScreens.Feedback, Screens.Feedback}
             };
         
         GridLayoutManager gridManager;
@@ -160,13 +161,13 @@ namespace teldetor.Droid
 
                 // Signed-in users can open Soldetix offline; signed-out users need the service to be
                 // reachable, so the tap is refused with a snackbar.
-                if (screen == Screens.Soldetix && !Factory.Users.IsLoggedIn() && !Factory.Reachability.IsServiceReachable)
+                if (screen == Screens.Login && !Factory.Users.IsLoggedIn() && !Factory.Reachability.IsServiceReachable)
                 {
                     ShowSnackbarMessage(Locale.NoInternetConnection, 0);
                     return;
                 }
 
-                if (screen == Screens.About && !Factory.Reachability.IsServiceReachable)
+                if (screen == Screens.Feedback && !Factory.Reachability.IsServiceReachable)
                 {
                     ShowSnackbarMessage(Locale.NoInternetConnection, 0);
                     return;

@@ -180,7 +180,7 @@ namespace teldetor.Droid
 			// current state.
 			var datalog = Model[position];
 			var graphViewModel = new GraphViewModel(Factory, datalog);
-			var graphPage = new NavItem((int)Pages.GraphPage, graphViewModel);
+			var graphPage = new NavItem((int)Screens.Graphs, graphViewModel);
 
 			AppRouter.GoTo(graphPage, false, this);
 		}

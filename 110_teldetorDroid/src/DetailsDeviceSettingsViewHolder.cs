@@ -166,7 +166,7 @@ namespace teldetor.Droid
             LLitemSeparatorColor.SetBackgroundColor(sepColor);
         }
 
-        public void SetAlarm(AlarmDataSeverity alarmSeverity, string code, string description, bool isActive, bool hasHelpText)
+        public void SetAlarm(Ixnemex.Core.Models.AlarmSeverity alarmSeverity, string code, string description, bool isActive, bool hasHelpText)
         {
             Color tColor;
             Color textColor = isActive ? context.GetResourceColor(Resource.Color.itemTextColor) : context.GetResourceColor(Resource.Color.colorNormal);
@@ -180,14 +180,14 @@ namespace teldetor.Droid
             {
                 switch (alarmSeverity)
                 {
-                    case AlarmDataSeverity.Critical:
+                    case Ixnemex.Core.Models.AlarmSeverity.Critical:
                         tColor = context.GetResourceColor(Resource.Color.colorCritical);
                         break;
 
-                    case AlarmDataSeverity.Serious:
+                    case Ixnemex.Core.Models.AlarmSeverity.Alarm:
                         tColor = context.GetResourceColor(Resource.Color.colorSerious);
                         break;
-                    case AlarmDataSeverity.Minor:
+                    case Ixnemex.Core.Models.AlarmSeverity.Warning:
                         tColor = context.GetResourceColor(Resource.Color.colorMinor);
                         break;
                     default:

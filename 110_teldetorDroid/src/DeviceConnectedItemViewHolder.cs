@@ -71,7 +71,7 @@ namespace teldetor.Droid
             // Any data-log state other than None counts as a download in progress, and then the
             // grid is hidden in favour of the progress area.
             bool datalog = DeviceViewModel.DatalogState != DeviceDatalogState.None;
-            if (deviceViewModel.Status == ConnectionStatus.CONNECTED)
+            if (deviceViewModel.Status == ConnectionStatus.Connected)
             {
                 // The grid adapter is refreshed before the card is styled; when no data-log runs,
                 // it is refreshed a second time below.
@@ -88,7 +88,7 @@ namespace teldetor.Droid
                     AnimateDownloadDatalog(DeviceViewModel);
                 }
             }
-            else if (deviceViewModel.Status == ConnectionStatus.CORRUPTED_CONNECTION)
+            else if (deviceViewModel.Status == ConnectionStatus.BadConnection)
             {
                 // A corrupted connection cannot finish the download, so it is cancelled here and
                 // the screen-on flag is released.
@@ -215,10 +215,10 @@ namespace teldetor.Droid
             BtnDeviceConnectedCancelDatalog.Text = Locale.Cancel;
             switch (state)
             {
-                case DeviceDatalogState.Downloading:
-                case DeviceDatalogState.Uploading:
+                case DeviceDatalogState.DownloadingDatalog:
+                case DeviceDatalogState.UploadingDatalog:
                     BtnDeviceConnectedCancelDatalog.Visibility = ViewStates.Visible;
-                    TvDeviceConnectedDatalogLabel.Text = state == DeviceDatalogState.Downloading ? Locale.DownloadingDatalog : Locale.UploadingDatalog;
+                    TvDeviceConnectedDatalogLabel.Text = state == DeviceDatalogState.DownloadingDatalog ? Locale.DownloadingDatalog : Locale.UploadingDatalog;
 
                     // Progress runs from 0 to 1 and drives the Lottie animation frame directly;
                     // the label scales it, so 0.374 shows as "37%".
@@ -226,7 +226,7 @@ namespace teldetor.Droid
                     TvDeviceConnectedDatalogProgress.Visibility = ViewStates.Visible;
                     TvDeviceConnectedDatalogProgress.Text = $"{(int)(model.DatalogProgress * 100)}%";
                     break;
-                case DeviceDatalogState.Success:
+                case DeviceDatalogState.Completed:
                     BtnDeviceConnectedCancelDatalog.Visibility = ViewStates.Gone;
                     TvDeviceConnectedDatalogLabel.Text = Locale.Success;
 

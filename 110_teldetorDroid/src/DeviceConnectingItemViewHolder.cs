@@ -52,13 +52,13 @@ namespace teldetor.Droid
             // The base card is reset on every bind so a recycled holder does not keep the previous
             // device's label or image.
             InitConnectingCard(deviceViewModel.Name);
-            if (deviceViewModel.Status == ConnectionStatus.CONNECTED_NO_IDENTIFYING)
+            if (deviceViewModel.Status == ConnectionStatus.Connecting)
             {
                 // Unidentified connections show an endless loop because there is no progress value
                 // to follow.
                 AnimateConnectingToDevice();
             }
-            else if (deviceViewModel.Status == ConnectionStatus.SYNCHRONIZING)
+            else if (deviceViewModel.Status == ConnectionStatus.Synchronizing)
             {
                 SetSyncAnimation();
 

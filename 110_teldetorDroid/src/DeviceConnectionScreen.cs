@@ -121,8 +121,8 @@ namespace teldetor.Droid
                 {
                     // The check restarts only when the grant succeeded and covered both location
                     // permissions.
-                    if (touple.grantResult && touple.permissions.Contains(FINE_LOCATION)
-                                           && touple.permissions.Contains(COARSE_LOCATION))
+                    if (touple.granted && touple.requestedPermissions.Contains(FINE_LOCATION)
+                                           && touple.requestedPermissions.Contains(COARSE_LOCATION))
                     {
                         CheckBluetoothAndPermissions();
                     }
@@ -146,12 +146,12 @@ namespace teldetor.Droid
             // UpdateActiveFragment throw KeyNotFoundException.
             FragmentMap = new Dictionary<DeviceConnectionState, Fragment>
             {
-                {DeviceConnectionState.Loading, _loadingFragment},
-                {DeviceConnectionState.BluetoothTurningOff, _bluetoothDisabledFragment},
-                {DeviceConnectionState.BluetoothTurnedOff, _bluetoothDisabledFragment},
-                {DeviceConnectionState.NoDevicesFound, _noDevicesFoundFragment},
-                {DeviceConnectionState.DevicesListFound, _devicesListFragment},
-                {DeviceConnectionState.PermissionsNotGranted, _permissionsFragment},
+                {DeviceConnectionState.Discovery, _loadingFragment},
+                {DeviceConnectionState.BluetoothUnsupported, _bluetoothDisabledFragment},
+                {DeviceConnectionState.BluetoothDisabled, _bluetoothDisabledFragment},
+                {DeviceConnectionState.NoDevices, _noDevicesFoundFragment},
+                {DeviceConnectionState.DeviceList, _devicesListFragment},
+                {DeviceConnectionState.Permissions, _permissionsFragment},
             };
             
             SupportActionBar.SetDisplayShowTitleEnabled(false);
@@ -176,15 +176,15 @@ namespace teldetor.Droid
             
                 if (bluetoothFeed != null && !bluetoothFeed.IsEnabled)
                 {
-                    Model.ActiveState = DeviceConnectionState.BluetoothTurnedOff;
+                    Model.ActiveState = DeviceConnectionState.BluetoothDisabled;
                 }
                 else if (!PermissionsAllowed && bluetoothFeed != null)
                 {
-                    Model.ActiveState = DeviceConnectionState.PermissionsNotGranted;
+                    Model.ActiveState = DeviceConnectionState.Permissions;
                 }
                 else
                 {
-                    Model.ActiveState = DeviceConnectionState.Loading;
+                    Model.ActiveState = DeviceConnectionState.Discovery;
                     // WantsToRefresh is set before GrantedPermissions re-initialises feeds and
                     // scanning starts.
                     Factory.DeviceManager.WantsToRefresh = true;
@@ -194,7 +194,7 @@ namespace teldetor.Droid
             }
             else
             {
-                Model.ActiveState = DeviceConnectionState.Loading;
+                Model.ActiveState = DeviceConnectionState.Discovery;
                 Factory.DeviceManager.WantsToRefresh = true;
                 GrantedPermissions();
                 Factory.DeviceManager.StartScanningForDevices();
@@ -225,7 +225,7 @@ namespace teldetor.Droid
             {
                 // This overrides the model's state for display only; Model.ActiveState is left
                 // unchanged.
-                state = DeviceConnectionState.PermissionsNotGranted;
+                state = DeviceConnectionState.Permissions;
             }
             
             RunOnUiThread(() => {

@@ -13,7 +13,6 @@ using CC.Utilities;
 using Ixnemex.ProductSupport.Model.Features;
 using Ixnemex.ProductSupport.Model.Widget;
 using teldetor.Domain;
-using teldetor.Theme;
 
 namespace teldetor.Droid
 {

@@ -47,19 +47,19 @@ namespace teldetor.Droid
 			// holders are not reset here.
 			switch (deviceViewModel.Status)
 			{
-				case ConnectionStatus.DISCONNECTED:
+				case ConnectionStatus.Disconnected:
 					InitDisconnectedCard(deviceViewModel);
 					break;
-				case ConnectionStatus.FAILED:
+				case ConnectionStatus.ConnectionFailed:
 					InitConnectionFailedCard(deviceViewModel);
 					break;
-				case ConnectionStatus.FAILED_UNLOCK:
+				case ConnectionStatus.UnlockingFailed:
 					InitUnlockingFailedCard(deviceViewModel);
 					break;
-				case ConnectionStatus.UNLOCKING:
+				case ConnectionStatus.Unlocking:
 					InitUnlockingCard(deviceViewModel);
 					break;
-				case ConnectionStatus.UNSUPPORTED:
+				case ConnectionStatus.Unsupported:
 					InitUnsupportedCard(deviceViewModel);
 					break;
 			}

@@ -72,7 +72,7 @@ namespace teldetor.Droid
                 {
                     // While the configuration page shows its details state, the bar is hidden so
                     // that state has the whole screen.
-                    NavigationBar.Visibility = x == ConfigurationState.Details ? ViewStates.Gone : ViewStates.Visible;
+                    NavigationBar.Visibility = x == ConfigurationState.Associated ? ViewStates.Gone : ViewStates.Visible;
                 }));
             }
         }
@@ -260,7 +260,7 @@ namespace teldetor.Droid
             {
                 // On a stop, the banner switches to "disconnected" and every page's options menu
                 // is turned off. A successful PIN change is reported first.
-                if (Model.Device.Status == ConnectionStatus.Stopped && Model.Device.Status != ConnectionStatus.Reconnecting)
+                if (Model.Device.Status == ConnectionStatus.DisconnectionUnexpected && Model.Device.Status != ConnectionStatus.Reconnecting)
                 {
                     RunOnUiThread(() =>
                     {
@@ -283,7 +283,7 @@ namespace teldetor.Droid
                 }
 
                 // The banner and options menus are restored only if a banner is currently showing.
-                if (Model.Device.Status == ConnectionStatus.ConnectedAndAuthenticated && LlNotConnected.Visibility == ViewStates.Visible)
+                if (Model.Device.Status == ConnectionStatus.Connected && LlNotConnected.Visibility == ViewStates.Visible)
                 {
                     this.RunOnUiThread(() =>
                     {
@@ -308,7 +308,7 @@ namespace teldetor.Droid
                     subscribers.Add(configVm.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(x =>
                     {
                         // The bar is visible only in the configuration overview state.
-                        BottomNavigationView.Visibility = (configVm.State == ConfigurationState.Overview).ToViewState();
+                        BottomNavigationView.Visibility = (configVm.State == ConfigurationState.Full).ToViewState();
                     }));
                 }
             }));
@@ -474,7 +474,7 @@ namespace teldetor.Droid
                     {
                         // When that device disconnects or stops, the app routes back to the
                         // connection screen.
-                        if (data.Item2.Device.Status == ConnectionStatus.Disconnected || data.Item2.Device.Status == ConnectionStatus.Stopped)
+                        if (data.Item2.Device.Status == ConnectionStatus.Disconnected || data.Item2.Device.Status == ConnectionStatus.DisconnectionUnexpected)
                         {
                             RunOnUiThread(() => 
                             {

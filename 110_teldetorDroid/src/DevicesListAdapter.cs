@@ -69,18 +69,18 @@ namespace teldetor.Droid
 
             switch (viewModel.Status)
             {
-                case ConnectionStatus.DISCONNECTED: return (int)ItemStatus.DISCONNECTED_ITEM;
-                case ConnectionStatus.CONNECTED: return (int)ItemStatus.CONNECTED_ITEM;
+                case ConnectionStatus.Disconnected: return (int)ItemStatus.DISCONNECTED_ITEM;
+                case ConnectionStatus.Connected: return (int)ItemStatus.CONNECTED_ITEM;
                 // Connected but not yet identified is shown with the connecting card, the same
                 // layout used for synchronizing.
-                case ConnectionStatus.CONNECTED_NO_IDENTIFYING: return (int)ItemStatus.CONNECTING_ITEM;
-                case ConnectionStatus.SYNCHRONIZING: return (int)ItemStatus.SYNCHRONIZING_ITEM;
-                case ConnectionStatus.CORRUPTED_CONNECTION: return (int)ItemStatus.CORRUPTED_CONNECTION_ITEM;
-                case ConnectionStatus.UNSUPPORTED_DEVICE: return (int)ItemStatus.UNSUPPORTED_DEVICE_ITEM;
-                case ConnectionStatus.UNLOCKING: return (int)ItemStatus.UNLOCKING_ITEM;
-                case ConnectionStatus.UNLOCKING_FAILED: return (int)ItemStatus.UNLOCKING_FAILED_ITEM;
-                case ConnectionStatus.CONNECTION_FAILED: return (int)ItemStatus.CONNECTION_FAILED_ITEM;
-                case ConnectionStatus.RECONNECTING: return (int)ItemStatus.RECONNECTING_ITEM;
+                case ConnectionStatus.Connecting: return (int)ItemStatus.CONNECTING_ITEM;
+                case ConnectionStatus.Synchronizing: return (int)ItemStatus.SYNCHRONIZING_ITEM;
+                case ConnectionStatus.BadConnection: return (int)ItemStatus.CORRUPTED_CONNECTION_ITEM;
+                case ConnectionStatus.Unsupported: return (int)ItemStatus.UNSUPPORTED_DEVICE_ITEM;
+                case ConnectionStatus.Unlocking: return (int)ItemStatus.UNLOCKING_ITEM;
+                case ConnectionStatus.UnlockingFailed: return (int)ItemStatus.UNLOCKING_FAILED_ITEM;
+                case ConnectionStatus.ConnectionFailed: return (int)ItemStatus.CONNECTION_FAILED_ITEM;
+                case ConnectionStatus.Reconnecting: return (int)ItemStatus.RECONNECTING_ITEM;
             }
             // An unlisted status falls back to the base view type, which matches no case in
             // OnCreateViewHolder, so that path returns a null holder.
@@ -151,7 +151,7 @@ namespace teldetor.Droid
                         var parentView = sender as View;
                         var position = (int)parentView?.Tag;
 
-                        if (_deviceListViewModel[position].Status != ConnectionStatus.CORRUPTED_CONNECTION)
+                        if (_deviceListViewModel[position].Status != ConnectionStatus.BadConnection)
                         {
                             StartDetailsActivity?.Invoke(sender, position);
                         }
@@ -203,7 +203,7 @@ namespace teldetor.Droid
                     {
                         var parentView = sender as View;
                         var position = (int)parentView?.Tag;
-                        if (_deviceListViewModel[position].Status != ConnectionStatus.UNLOCKING)
+                        if (_deviceListViewModel[position].Status != ConnectionStatus.Unlocking)
                         {
                             ConnectToDevice?.Invoke(sender, position);
                         }

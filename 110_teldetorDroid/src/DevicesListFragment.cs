@@ -268,7 +268,7 @@ namespace teldetor.Droid
 			catch (Exception)
 			{
 				// Any other failure resets the card to disconnected before rethrowing.
-				deviceVm.Status = ConnectionStatus.DISCONNECTED;
+				deviceVm.Status = ConnectionStatus.Disconnected;
 				throw;
 			}
 		}
@@ -285,8 +285,8 @@ namespace teldetor.Droid
 			// Slide transition only on API 21 and above.
 			if ((int)Android.OS.Build.VERSION.SdkInt >= 21)
 			{
-				Activity.OverridePendingTransition(Resource.Anim.anim_slide_in_end,
-												   Resource.Anim.anim_slide_out_start);
+				Activity.OverridePendingTransition(Resource.Animation.anim_slide_in_end,
+												   Resource.Animation.anim_slide_out_start);
 			}
 		}
 

@@ -39,7 +39,7 @@ namespace teldetor.Droid
             Init();
             // Resolved after Init, but only touch and text handlers use it, and those cannot fire
             // before the view is returned.
-            imm = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
+            imm = (InputMethodManager)Activity.GetSystemService(Android.Content.Context.InputMethodService);
             return RootView;
         }
         #endregion

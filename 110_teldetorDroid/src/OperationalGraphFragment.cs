@@ -119,7 +119,7 @@ namespace teldetor.Droid
             {
                 if (r.IsFaulted)
                 {
-                    Factory.Loger.LogException("OperationalGraphFragment", r.Exception, withSurrogate: true);
+                    Factory.Loger.LogException("OperationalGraphFragment", r.Exception, true);
                     Factory.Messages.ShowError(Locale.ErrorGatheringData);
                 }
             });
@@ -138,12 +138,12 @@ namespace teldetor.Droid
                 TvDecodingProgressStatus.Text = Model.DecodeStatusText;
                 switch (Model.DecodeState)
                 {
-                    case DatalogDecodeState.GatheringDatalogs:
+                    case DatalogDecodeState.Processing:
                         LlDecodingProgress.Visibility = ViewStates.Visible;
                         FlDatalogProgressHolder.Visibility = ViewStates.Visible;
                         PbDecodingProgress.Visibility = ViewStates.Gone;
                         break;
-                    case DatalogDecodeState.DecodingDatalog:
+                    case DatalogDecodeState.Decoding:
                         // The screen is kept on while decoding. Only the Finished branch that has
                         // data clears this flag again.
                         Activity.Window.AddFlags(WindowManagerFlags.KeepScreenOn);
@@ -152,7 +152,7 @@ namespace teldetor.Droid
                         FlDatalogProgressHolder.Visibility = ViewStates.Gone;
                         PbDecodingProgress.Visibility = ViewStates.Visible;
                         break;
-                    case DatalogDecodeState.Finished:
+                    case DatalogDecodeState.ProcessingFinished:
                         // When there is no series to plot, the progress container stays visible
                         // but all its children are hidden. The menu items and the alarm adapter
                         // are then never set up, because the method returns early.
@@ -383,7 +383,7 @@ namespace teldetor.Droid
 
             // The legend and alarm items stay hidden until decoding has finished. If the menu is
             // recreated later, they become visible straight away.
-            if (Model.DecodeState != DatalogDecodeState.Finished)
+            if (Model.DecodeState != DatalogDecodeState.ProcessingFinished)
             {
                 toggleLegends.SetVisible(false);
                 toggleAlarms.SetVisible(false);

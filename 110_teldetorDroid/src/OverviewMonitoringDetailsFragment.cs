@@ -10,7 +10,6 @@ using Ixnemex.ProductSupport.Model.Feedback;
 using Ixnemex.ProductSupport.Model.Widget;
 using teldetor.Domain;
 using teldetor.Services.Localization;
-using teldetor.Theme;
 using teldetor.ViewModels;
 using System.Reactive.Linq;
 using CALMENO.Mobile.Routing;

@@ -2,6 +2,7 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Runtime;
+using teldetor.Domain;
 using teldetor.ViewModels;
 using System.Collections.Generic;
 using ZXing.Net.Mobile.Android;
@@ -81,7 +82,7 @@ namespace teldetor.Droid
             }
             else
             {
-                GoTo(Model.ActiveStepNumber);
+                GoTo(Model.ActiveStepNumber, WizardDirection.Next);
             }
             base.OnResume();
         }

@@ -9,6 +9,7 @@ using teldetor.Domain;
 using teldetor.Services.Localization;
 using static teldetor.Services.FactoryFacade;
 using CALMENO.Mobile.Services.Common;
+using CALMENO.Mobile.Services;
 namespace teldetor.Droid {
 	/// <summary>
 	/// View holder for one system card in the activation list; the three Set*Cell methods pick the
@@ -192,9 +193,9 @@ namespace teldetor.Droid {
 			TvSystemName.Text = Locale.SystemName + ": " + product.System.Name;
 			TvRefrigerant.Text = Locale.Refrigerant + ": " + product.System.Refrigerant;
 			TvSystemType.Text = Locale.SystemDesription + ": " + product.System.Type;
-			TvLocation.Text = Locale.Location + ": " + product.System.Location;
-			TvSystemType.Visibility = !string.IsNullOrEmpty(product.System.Type).ToViewState();
-			TvLocation.Visibility = !string.IsNullOrEmpty(product.System.Location).ToViewState();
+			TvLocation.Text = Locale.Location + ": " + product.System.Location.ToText();
+			TvSystemType.Visibility = (!string.IsNullOrEmpty(product.System.Type)).ToViewState();
+			TvLocation.Visibility = (!string.IsNullOrEmpty(product.System.Location.ToText())).ToViewState();
 		}
 
 		/// <summary>

@@ -111,7 +111,7 @@ namespace teldetor.Droid {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			// aapt resource value: 0x7f0b0000
 			public const int abc_action_bar_title_item = 2131427328;
 			
@@ -609,7 +609,7 @@ namespace teldetor.Droid {
 			}
 		}
 		
-		public class Menu {
+		public partial class Menu {
 			// aapt resource value: 0x7f0c0000
 			public const int activated_products = 2131492864;
 			
@@ -672,7 +672,7 @@ namespace teldetor.Droid {
 			}
 		}
 		
-		public class String {
+		public partial class String {
 			
 			// aapt resource value: 0x7f0e0000
 			public const int abc_action_bar_home_description = 2131623936;

@@ -225,7 +225,7 @@ namespace teldetor.Droid
                     // number and jumping straight to the compressor type step.
                     await Task.Delay(1000);
                     ViewModel.SetSerialNumber(result.Text);
-                    Model.WizardModel.ActivateStep(StepType.EnterCompressorType);
+                    Model.WizardModel.ActivateStep(2);
                 }
             }
             catch (Exception e)

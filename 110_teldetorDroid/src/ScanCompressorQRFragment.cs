@@ -17,6 +17,7 @@ using System.Threading.Tasks;
 using ZXing;
 using ZXing.Mobile;
 using Xamarin.Essentials;
+using Locale = teldetor.Services.Localization.Locale;
 using System.Collections.Generic;
 
 namespace teldetor.Droid
@@ -193,7 +194,7 @@ namespace teldetor.Droid
                 {
                     switch (status)
                     {
-                        case ValidationStatus.InProgress:
+                        case ValidationStatus.Validating:
                             TvCancelValidation.Visibility = ViewStates.Visible;
                             TvValidationMessage.Text = Locale.ValidatingQRCode;
                             LavValidationAnimation.Visibility = ViewStates.Visible;
@@ -211,7 +212,7 @@ namespace teldetor.Droid
                             IvBackground.Visibility = ViewStates.Visible;
                             VibrationFeedback.PlayThreeSequentialStrongBooms();
                             break;
-                        case ValidationStatus.Validated:
+                        case ValidationStatus.Successful:
                             {
                                 if (!ValidationDialog.IsShowing)
                                 {
@@ -234,7 +235,7 @@ namespace teldetor.Droid
                                 Model.WizardModel.ActivateNextStep();
                                 break;
                             }
-                        case ValidationStatus.AlreadyExists:
+                        case ValidationStatus.AlreadyValidated:
                             {
                                 if (ValidationDialog.IsShowing)
                                 {
@@ -245,7 +246,7 @@ namespace teldetor.Droid
                             }
                         // Validation is deferred: the wizard moves on after a short pause even
                         // though the code is not yet validated.
-                        case ValidationStatus.ValidateLater:
+                        case ValidationStatus.NotValidated:
                             await Task.Delay(500);
                             ValidationDialog.Dismiss();
                             Factory.Messages.ShowMessage(Locale.ValidateCompressorLater);

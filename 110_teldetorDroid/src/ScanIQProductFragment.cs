@@ -163,7 +163,7 @@ namespace teldetor.Droid
             base.OnResume();
         }
         
-        private async void OnScanResult(Result result)
+        private async void OnScanResult(ZXing.Result result)
         {
             try
             {

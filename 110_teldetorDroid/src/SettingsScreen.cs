@@ -100,7 +100,7 @@ namespace teldetor.Droid
                 string tagName = PhoneMode ? CURRENT_FRAGMENT_TAG : DETAILS_FRAGMENT_TAG;
                 SetFragment(containerId, currentDetailsFragment, tagName);
             } else {
-                ShowSnackbarMessage("Unsupported settings screen", ToastLength.Short);
+                ShowSnackbarMessage("Unsupported settings screen", (int)ToastLength.Short);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Immutable;
 using System.Linq;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
@@ -104,7 +105,7 @@ namespace teldetor.Droid
             // error button keeps whatever visibility it already had.
             parameterDataSubscription = Parameter?.WhenDataChange.Subscribe(_ =>
             {
-                if (Model.State == ConfigurationState.Create)
+                if (Model.State == ConfigurationState.Associated)
                 {
                     CheckError();
                 }
@@ -141,7 +142,7 @@ namespace teldetor.Droid
                     this.BtnHelpText.Visibility = ViewStates.Invisible;
                 }
 
-                if (Model.State == ConfigurationState.Create)
+                if (Model.State == ConfigurationState.Associated)
                 {
                     if (this.Model.HasErrorText(Parameter))
                     {
@@ -235,7 +236,7 @@ namespace teldetor.Droid
                 // In Create state the pick is handed to the model at once, which may raise
                 // WhenDataChange and so run CheckError.
                 this.NewValue = this.Parameter.ValueChoices.ElementAt(e.Position);
-                if (Model.State == ConfigurationState.Create)
+                if (Model.State == ConfigurationState.Associated)
                 {
                     this.Model.PrepareWritingParameter(this.Parameter.Id, this.NewValue);
                 }
@@ -264,7 +265,7 @@ namespace teldetor.Droid
                     errorTooltipBuilder.SetAlign(ToolTip.AlignCenter);
                     errorTooltip = errorTooltipBuilder.Build();
 
-                    if (Model.State == ConfigurationState.Create)
+                    if (Model.State == ConfigurationState.Associated)
                     {
                         this.BtnSubmit.Enabled = false;
                         BtnSubmit.SetTextColor(Color.Gray);
@@ -280,7 +281,7 @@ namespace teldetor.Droid
                 {
                     this.BtnError.Visibility = ViewStates.Invisible;
 
-                    if (Model.State == ConfigurationState.Create)
+                    if (Model.State == ConfigurationState.Associated)
                     {
                         this.BtnSubmit.Enabled = true;
                         BtnSubmit.SetTextColor(FactoryFacade.Factory.Config.Theme.navbar_icons.ToColor());
@@ -290,9 +291,14 @@ namespace teldetor.Droid
             }
             catch (Exception e)
             {
-                FactoryFacade.Factory.Messages.ShowError(e.Message, dismissAfter: 1000);
+                FactoryFacade.Factory.Messages.ShowError(e.Message, 1000);
             }
             return false;
+        }
+
+        private void ShowErrorTooltip()
+        {
+            this.toolTipsManager.Show(this.errorTooltip);
         }
 
         private void ShowHelpText()

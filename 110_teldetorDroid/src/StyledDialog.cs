@@ -71,7 +71,7 @@ namespace teldetor.Droid
                 return;
             dialog.Show();
         }
-        public void Show(string EventId, string Title = null, string Message = null, string CancelLabel = null, string SubmitLabel = null, bool hasCancelButton = true, bool isCancelable = true, string submitBtnColor = "", string cancelBtnColor = "")
+        public void Show(string EventId, string Title, string Message, string CancelLabel, string SubmitLabel, bool hasCancelButton, bool isCancelable, string submitBtnColor, string cancelBtnColor = "")
         {
             this.Title = Title;
             this.Message = Message;

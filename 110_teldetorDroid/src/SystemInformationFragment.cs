@@ -134,7 +134,7 @@ namespace teldetor.Droid
             TvProductsHeader.Text = Locale.Products.ToUpper();
 
             EtLocation = RootView.FindViewById<EditText>(Resource.Id.etLocation);
-            EtLocation.Text = ViewModel.Data.System.Location ?? string.Empty;
+            EtLocation.Text = ViewModel.Data.System.Location.ToText() ?? string.Empty;
             EtLocation.Hint = Locale.Location;
 
             EtSystemName = RootView.FindViewById<EditText>(Resource.Id.etSystemName);

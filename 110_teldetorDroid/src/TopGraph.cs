@@ -98,7 +98,7 @@ namespace teldetor.Droid
 
         private Context Context { get; set; }
 
-        private Activity Activity => this.Context as Activity;
+        private Android.App.Activity Activity => this.Context as Android.App.Activity;
 
         private Android.Views.View RootView { get; set; }
 

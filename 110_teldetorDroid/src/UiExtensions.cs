@@ -28,6 +28,25 @@ namespace teldetor.Droid
 			});
 		}
 
+		/// <summary>
+		/// Runs the action for every item, in order, on the calling thread.
+		/// </summary>
+		public static void Each<T>(this IEnumerable<T> items, Action<T> action)
+		{
+			foreach (var item in items)
+			{
+				action(item);
+			}
+		}
+
+		/// <summary>
+		/// Hours and minutes only, 24-hour and culture independent, e.g. "07:05".
+		/// </summary>
+		public static string ToSmallTimeString(this DateTime time)
+		{
+			return time.ToString("HH:mm", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
 		// ReSharper disable once UnusedMember.Local
 		public static Color GetResourceColor(this Activity context, int resourceId)
 		{

@@ -9,6 +9,7 @@ using teldetor.Domain;
 using teldetor.Services.Localization;
 using teldetor.ViewModels;
 using Ixnemex.Core.Models;
+using View = Android.Views.View;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
@@ -73,11 +74,11 @@ namespace teldetor.Droid
                 { UnitSystemsEnums.TemperatureUnits.Fahrenheit.ToString(), Resource.Id.rb_Fahrenheit},
 
                 { UnitSystemsEnums.PressureUnits.Bar.ToString(), Resource.Id.rb_Bar},
-                { UnitSystemsEnums.PressureUnits.BarAbsolute.ToString(), Resource.Id.rb_Bar},
-                { UnitSystemsEnums.PressureUnits.BarGauge.ToString(), Resource.Id.rb_Bar},
+                { "BarAbsolute", Resource.Id.rb_Bar},
+                { "BarGauge", Resource.Id.rb_Bar},
                 { UnitSystemsEnums.PressureUnits.Psi.ToString(), Resource.Id.rb_Psi},
-                { UnitSystemsEnums.PressureUnits.PsiAbsolute.ToString(), Resource.Id.rb_Psi},
-                { UnitSystemsEnums.PressureUnits.PsiGauge.ToString(), Resource.Id.rb_Psi},
+                { "PsiAbsolute", Resource.Id.rb_Psi},
+                { "PsiGauge", Resource.Id.rb_Psi},
 
                 { PressureRelationType.Gauge.ToString(), Resource.Id.rb_Gauge},
                 { PressureRelationType.Absolute.ToString(), Resource.Id.rb_Absolute},

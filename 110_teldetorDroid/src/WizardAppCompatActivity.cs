@@ -63,8 +63,8 @@ namespace teldetor.Droid
         protected virtual void GoTo(int position, WizardDirection direction)
         {
             // Backward moves reuse the same push animations with in and out swapped.
-            int dir_in = direction == WizardDirection.Forward ? Resource.Animation.wizard_push_left_in : Resource.Animation.wizard_push_left_out;
-            int dir_out = direction == WizardDirection.Forward ? Resource.Animation.wizard_push_right_out : Resource.Animation.wizard_push_right_in;
+            int dir_in = direction == WizardDirection.Next ? Resource.Animation.wizard_push_left_in : Resource.Animation.wizard_push_left_out;
+            int dir_out = direction == WizardDirection.Next ? Resource.Animation.wizard_push_right_out : Resource.Animation.wizard_push_right_in;
 
             ActiveWizardFragment = Fragments[Model.ActiveStepNumber];
             SupportFragmentManager

@@ -17,6 +17,7 @@ namespace teldetor.Droid
     {
         public IWizardAppCompatActivity Parent { get; set; }
         protected InputMethodManager kq;
+        protected InputMethodManager InputManager => kq;
         private CompositeDisposable disposables = new CompositeDisposable();
         private bool rightButtonClicked;
 

@@ -69,7 +69,7 @@ namespace teldetor.Droid.Services
 
         DeviceFeedItems IDeviceFeed.Items => items;
 
-        public DeviceFeedType FeedType => DeviceFeedType.NONE;
+        public DeviceFeedType FeedType => DeviceFeedType.Bluetooth;
 
         public bool IsSupported => nativeAdapter != null;
 
@@ -414,10 +414,10 @@ namespace teldetor.Droid.Services
 
         public async Task DisconnectFromDevice(IxnemexDevice device)
         {
-            if (device.Status == ConnectionStatus.BusyConnected || device.Connected || device.Synchronizing || device.Connecting)
+            if (device.Status == ConnectionStatus.InSession || device.Connected || device.Synchronizing || device.Connecting)
             {
                 var x = device.RequestDisconnect();
-                await device.SetDisconnected(manualDisconnect: true);
+                await device.SetDisconnected(true);
             }
         }
 
@@ -433,7 +433,7 @@ namespace teldetor.Droid.Services
         {
             // Keeps devices that are available, connected, pairing or synchronizing, and drops all
             // others before a new scan.
-            items.RemoveAll(d => d.Status != ConnectionStatus.Available && d.Status != ConnectionStatus.Connected && d.Status != ConnectionStatus.Pairing && d.Status != ConnectionStatus.Synchronizing);
+            items.RemoveAll(d => d.Status != ConnectionStatus.Discovered && d.Status != ConnectionStatus.Connected && d.Status != ConnectionStatus.Unlocking && d.Status != ConnectionStatus.Synchronizing);
         }
 
         private void DisposeStatusSubscription()

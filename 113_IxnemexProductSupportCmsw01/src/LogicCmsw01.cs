@@ -22,7 +22,7 @@ using Ixnemex.ProductSupport.Icp;
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Model.Widget;
 using Ixnemex.ProductSupport.Product;
-using Ixnemex.CM_SW_01.MotorStart;
+// using Ixnemex.CM_SW_01.MotorStart; (declared nowhere in the suite)
 
 namespace Ixnemex.ProductSupport.Cmsw01
 {
@@ -50,7 +50,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
         public sealed override ILogicDeviceSubject LogicDeviceSubject => base.LogicDeviceSubject;
 
         public string ProductFileName(DateTime dateTime) =>
-            ProductConfig.GetFileName(dateTime, Parameters.Values, F.Some(Localizer));
+            CM_SW_01.ProductConfig.GetFileName(dateTime, Parameters.Values, F.Some(Localizer));
 
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
         /// power-down event name and the value 20 are passed through to the shared processor
         /// unchanged.
         /// </summary>
-        public Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<LoggedData> loggedDatas, CancellationToken token)
+        public Task<Result<IParameterDataProvider>> TransformAsync(IEnumerable<ILoggedData> loggedDatas, CancellationToken token)
         {
             return GraphDataProcessor.TransformAsync<MappingLibraryExtensionPoint>(
                 loggedDatas,
@@ -124,7 +124,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
         /// from it for the given language code.
         /// </summary>
         private IProductConfig CreateProductConfig(IContextRegistry cr, string lanCode) =>
-            ProductConfig.GetProductConfig(
+            CM_SW_01.ProductConfig.GetProductConfig(
                 DataFoundationResource.CreateFromInternalResource().LelocResourceStream,
                 cr,
                 lanCode,

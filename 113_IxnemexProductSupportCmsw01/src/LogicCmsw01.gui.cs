@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Linq;
 using Ixnemex.ProductSupport.Icp;
-using Ixnemex.ProductSupport.Icp.Features;
+// using Ixnemex.ProductSupport.Icp.Features; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Bluetooth;
 using Ixnemex.CM_SW_01;
 using Ixnemex.Common;
@@ -15,38 +15,39 @@ using Ixnemex.Comm.Core;
 using Ixnemex.Comm.Core.Data;
 using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
+using Ixnemex.Comm.LeProt;
 using Ixnemex.Comm.LeProt.Features;
-using Ixnemex.Comm.LeProt.Properties;
+// using Ixnemex.Comm.LeProt.Properties; (declared nowhere in the suite)
 using Ixnemex.Core.Logic;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Exceptions;
+// using Ixnemex.Core.Models.Exceptions; (declared nowhere in the suite)
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.DataProvider;
 using Ixnemex.Datalog;
-using Ixnemex.Graph.Formats;
-using Ixnemex.Graph.Format;
-using Ixnemex.Graph.IO;
-using Ixnemex.ProductSupport.Events;
-using Ixnemex.ProductSupport.Models.Icp;
+// using Ixnemex.Graph.Formats; (declared nowhere in the suite)
+// using Ixnemex.Graph.Format; (declared nowhere in the suite)
+// using Ixnemex.Graph.IO; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Events; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Models.Icp; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model;
-using Ixnemex.ProductSupport.Model.Models;
-using Ixnemex.ProductSupport.Model.CrossCutting;
+// using Ixnemex.ProductSupport.Model.Models; (declared nowhere in the suite)
+// using Ixnemex.ProductSupport.Model.CrossCutting; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model.Features;
 using Ixnemex.ProductSupport.Model.Widget;
-using Ixnemex.ProductSupport.Model.Widget.Selectors;
+// using Ixnemex.ProductSupport.Model.Widget.Selectors; (declared nowhere in the suite)
 using Microsoft.Extensions.Logging;
 using static Ixnemex.ProductSupport.Product.ProductBase<Ixnemex.CM_SW_01.Mapping.MappingLibraryExtensionPoint>;
-using Ixnemex.Core.Models.Icp;
+// using Ixnemex.Core.Models.Icp; (declared nowhere in the suite)
 using Ixnemex.CM_SW_01.Mapping;
-using Ixnemex.CM_SW_01.MotorStart;
-using Ixnemex.Leloc.Validation;
+// using Ixnemex.CM_SW_01.MotorStart; (declared nowhere in the suite)
+// using Ixnemex.Leloc.Validation; (declared nowhere in the suite)
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.ProductSupport.Alarms;
+// using Ixnemex.ProductSupport.Alarms; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Cmsw01.Graphs;
 using Ixnemex.ProductSupport.Data.Processing;
-using Ixnemex.ProductSupport.Widgets;
-using Ixnemex.Graph.Service;
+// using Ixnemex.ProductSupport.Widgets; (declared nowhere in the suite)
+// using Ixnemex.Graph.Service; (declared nowhere in the suite)
 using Ixnemex.Graph;
 
 namespace Ixnemex.ProductSupport.Cmsw01
@@ -64,7 +65,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
                 IOperationDispatcher logicEngine,
                 IUnitSystemService unitSystemService,
                 ISetupVariantGenerationService setupVariantGenerationService)
-            : base(name, device, logicEngine, unitSystemService, setupVariantGenerationService)
+            : this(name, device, logicEngine, unitSystemService, setupVariantGenerationService, new System.Runtime.CompilerServices.StrongBox<Ixnemex.Leloc.DataProvider.LelocProductConfig>())
         {
             // add localized temperature type for screen 4
             AddLocalizedDisplayUnit(
@@ -155,7 +156,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
             // When a firmware check is requested, the embedded latest version is compared against
             // the versions device handling knows, and the product signals if it is unknown. This
             // subscription is not added to any disposable container.
-            LogicDeviceSubject.ShouldCheckForLatestFirmware.Where(shouldBeChecked => shouldBeChecked.Equals(true)).Subscribe(shouldBeChecked =>
+            LogicDeviceSubject.WhenFirmwareVersionShouldBeChecked.Where(shouldBeChecked => shouldBeChecked.Equals(true)).Subscribe(shouldBeChecked =>
             {
                 Version latestFwVersion = GetLatestFwVersion();
                 if (!DeviceHandling.IsFirmwareKnown(latestFwVersion))
@@ -167,38 +168,41 @@ namespace Ixnemex.ProductSupport.Cmsw01
 
         }
 
-        protected override IFeatureRegistry<ILogicFeature> CreateFeatures(IDictionary<Type, ILogicFeature> lf)
+        protected override IDictionary<Type, ILogicFeature> CreateLogicFeatures(IEnumerable<IDeviceFeature> lf)
         {
             // The file name is computed when it is requested, so it carries the time of logging
             // rather than the time of construction.
-            string logFileNameFunc() => ProductConfig.GetFileName(DateTimeOffset.Now, Parameters.Values, Localizer.ToOption());
+            string logFileNameFunc() => CM_SW_01.ProductConfig.GetFileName(DateTimeOffset.Now, Parameters.Values, Localizer.ToOption());
 
-            var features = base.CreateFeatures(lf);
+            var features = base.CreateLogicFeatures(lf);
 
-            features.Add(
-                CreateFeature<ILogicBluetoothUnlockFeature>(f => new LogicBluetoothUnlockFeature(f, Dispatcher)));
+            // (103's product base hands the device features over: each logic feature is built on the one it needs)
+            var parametersFeature = lf.OfType<IDeviceParametersFeature<LeProtParameterInfo>>().FirstOrDefault();
+            features.Add(typeof(ILogicBluetoothUnlockFeature),
+                lf.OfType<IBluetoothUnlockFeature>().Select(f => new LogicBluetoothUnlockFeature(f, Dispatcher)).FirstOrDefault());
 
-            features.Add(
-                CreateFeature<ILogicDeviceLogFeature>(
+            features.Add(typeof(ILogicDeviceLogFeature),
+                lf.OfType<IDeviceLogFeature>().Select(
                     f => new LogicCmsw01LogFeature(logFileNameFunc,
                                                     Registers.Values,
                                                     Parameters.Values,
                                                     f,
-                                                    Dispatcher)));
-            features.Add(
-                CreateFeature<IParametersFeature>(
-                    f => new LogicIcpAlarmsFeature(
+                                                    Dispatcher,
+                                                    DeviceHandling,
+                                                    AllParametersRead)).FirstOrDefault());
+            features.Add(typeof(ILogicAlarmsFeature),
+                parametersFeature == null ? null :
+                    new LogicIcpAlarmsFeature(
                                 AlarmManager,
-                                f,
-                                Dispatcher)));
+                                parametersFeature,
+                                Dispatcher));
 
-            features.Add(
-                CreateFeature<ILogicParameterDiffFeature>(
-                    f => new LogicParameterDiffFeature(ParameterManager, Parameters.Values, 20)));
+            features.Add(typeof(ILogicParameterDiffFeature),
+                    new LogicParameterDiffFeature(ParameterManager, Parameters.Values, 20));
 
             // Factories may yield null when the device lacks the underlying feature; those entries
             // are dropped.
-            return new FeatureRegistry<ILogicFeature>(features.Where(kv => kv.Value != null));
+            return features.Where(kv => kv.Value != null).ToDictionary(kv => kv.Key, kv => kv.Value);
         }
     }
 }

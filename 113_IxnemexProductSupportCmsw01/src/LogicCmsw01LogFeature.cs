@@ -19,8 +19,9 @@ namespace Ixnemex.ProductSupport.Cmsw01
             IEnumerable<Register> registers,
             IEnumerable<Parameter> parameters,
             IDeviceLogFeature deviceLogFeature,
-            IOperationDispatcher dispatcher)
-            : base(LogicCmsw01.ProductGuid, logFileNameFunc, registers, parameters, deviceLogFeature, dispatcher)
+            IOperationDispatcher dispatcher,
+            Ixnemex.Device.DeviceHandling.IDeviceHandling deviceHandling, IObservable<bool> allParametersRead)
+            : base(LogicCmsw01.ProductGuid, logFileNameFunc, registers, parameters, deviceLogFeature, dispatcher, deviceHandling, allParametersRead)
         {
             
         }

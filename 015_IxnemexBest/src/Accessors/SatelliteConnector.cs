@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
 
-using Ixnemex.Best.Common.ChartModels;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.IQBUS.Models;
 using Ixnemex.Communication;
@@ -56,10 +55,10 @@ namespace Ixnemex.Best.Accessors
                 // missed.
                 _child.ConnectionStatusChanged += (s, e) =>
                 {
-                    Connected = e.Status == Ixnemex.Device.ConnectionStatus.Connected;
+                    Connected = e.Status == Ixnemex.Best.Common.Device.ConnectionStatus.Connected;
                 };
 
-                await _child.ConnectAsync(connectRouter: true);
+                await _child.ConnectAsync();
                 var viewPortCursor = await _child.LivelogView.RequestCursorTrackerUpdateAsync(ViewPortTimeMarker.Latest());
                 // Each window tracker emission asks the cursor to jump to the latest sample again,
                 // so the live log keeps following new data. The request is not awaited.

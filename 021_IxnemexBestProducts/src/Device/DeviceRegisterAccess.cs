@@ -48,6 +48,13 @@ namespace Ixnemex.Best.Products.Device
 
         #region Public methods
 
+        /// <summary>
+        /// The transport of the current connection; the project context sets it on each connect.
+        /// </summary>
+        public object TransportConfig { set => _transportConfig = value; }
+
+        private object _transportConfig;
+
         public void ClearDeviceRegisterAccessChangedSubscriptions()
         {
             DeviceRegisterAccessChanged = null;

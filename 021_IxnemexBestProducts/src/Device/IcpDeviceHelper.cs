@@ -10,7 +10,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Products.Decorator;
 using Ixnemex.Communication;
 using Ixnemex.Communication.BT;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.DeviceDecorator;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Data;

@@ -16,7 +16,7 @@ using Ixnemex.Best.VariPack;
 using Ixnemex.Best.VariPack.Properties;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.Modbus;
 using Ixnemex.Core.Data;
 using Ixnemex.Core.Models;

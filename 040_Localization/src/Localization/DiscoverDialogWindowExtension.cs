@@ -1,5 +1,4 @@
 using System;
-using Ixnemex.Best.Ribbon.Utils;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Controls;
-using BEST.Common.Data;
-using BEST.Common.Services;
-using BEST.Common.UI;
-using BEST.VariPack.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.LePack;
 

@@ -40,7 +40,7 @@ public class TextToFlowDocumentConverter : DependencyObject, IValueConverter
         pipeline ??= new MarkdownPipelineBuilder().Build();
         var renderer = new WpfRenderer(flowDocument);
         pipeline.Setup(renderer);
-        var document = Markdown.Parse(markdown, pipeline);
+        var document = Markdig.Markdown.Parse(markdown, pipeline);
         renderer.Render(document);
         return flowDocument;
     }

@@ -41,7 +41,7 @@ namespace Ixnemex.Best.Common.UI.Dialogs
             // messenger rather than done here.
             var setupItem = ((Button)sender).Tag as SetupItemViewModel;
 
-            var msg = WeakReferenceMessenger.Default.Send(new GenericMessage<SetupItemViewModel>(setupItem), IterateSetupItemsViewModel.RemoveSelectedSetupItem);
+            var msg = WeakReferenceMessenger.Default.Send(new GenericMessage<SetupItemViewModel>(setupItem), Constants.MessengerToken.REMOVE_SETUP_ITEM_FROM_SELECTION);
         }
 
         private void WindowEx_Closing(object sender, CancelEventArgs e)

@@ -84,7 +84,7 @@ public partial class SimpleFirmwareUpdateDialog : MetroWindow
     {
         var vm = this.DataContext as SimpleFirmwareUpdateDialogViewModel;
         var dialog = new OpenFileDialog();
-        dialog.Title = Resources.TitleBrowseFirmwareString;
+        dialog.Title = Ixnemex.Best.Common.Properties.Resources.TitleBrowseFirmwareString;
         // The requesting message carries the file-type filter string in its Notification text.
         dialog.Filter = m.Notification;
         if (vm != null)

@@ -66,13 +66,13 @@ public partial class WebView
         {
             // The browser and image are found lazily on the first SetSource call, so
             // ShowCloneAsync, Source and NavigationCompleted do nothing or fail until then.
-            _webView = this.WalkDownLogicalTree<WebView2>().FirstOrDefault();
-            _image = this.WalkDownLogicalTree<System.Windows.Controls.Image>().FirstOrDefault();
+            _webView = WpfHelper.WalkDownLogicalTree<WebView2>(this).FirstOrDefault();
+            _image = WpfHelper.WalkDownLogicalTree<System.Windows.Controls.Image>(this).FirstOrDefault();
             _webView.CoreWebView2InitializationCompleted += Instance_CoreWebView2InitializationCompleted;
 
             // The user data folder is set before the first Source assignment, which starts the
             // browser's initialization with that folder.
-            await _webView.SetWebView2UserDataFolderAsync(_logger);
+            await WebBrowserHelper.SetWebView2UserDataFolderAsync(_webView, _logger);
         }
 
         _webView.Source = source;

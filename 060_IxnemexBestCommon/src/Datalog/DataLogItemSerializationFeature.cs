@@ -25,6 +25,10 @@ namespace Ixnemex.Best.Common.Datalog
             _serializerFunc = serializerFunc;
         }
 
+        public bool CanSerialize => _serializerFunc != null;
+
+        public bool CanDeserialize => _deserializerFunc != null;
+
         public Task<bool> SerializeAsync(string fileName, Stream output, IProgress<int> progress, CancellationToken token = default)
         {
             return _serializerFunc(fileName, output, progress, token);

@@ -5,7 +5,7 @@ using System.Threading;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Logging;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Core.Data;
 using Ixnemex.IO;
 using Microsoft.Extensions.Logging;
@@ -345,7 +345,7 @@ public abstract class DeviceHelper : IDeviceHelper
                 // differing.
                 return !val.Equals(value?.Content);
             })
-            .ToDictionary();
+            .ToDictionary(kv => kv.Key, kv => kv.Value);
     }
 
     /// <summary>

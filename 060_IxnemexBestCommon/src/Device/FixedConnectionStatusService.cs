@@ -11,7 +11,7 @@ public abstract class FixedConnectionStatusService : IConnectionStatusService, I
     public FixedConnectionStatusService(bool isConnected) {
         _isConnected = isConnected;
         // This runs inside the constructor, before any caller can have attached a handler.
-        ConnectionStatusChanged?.Invoke(this, new ConnectionStatusChangedEventArgs(IsConnected ? ConnectionStatus.Connected : ConnectionStatus.NotConnected));
+        ConnectionStatusChanged?.Invoke(this, new ConnectionStatusChangedEventArgs(IsConnected ? ConnectionStatus.Connected : ConnectionStatus.Disconnected));
     }
 
     public event EventHandler<ConnectionStatusChangedEventArgs>? ConnectionStatusChanged;

@@ -1,5 +1,6 @@
 using System;
 using Ixnemex.Communication.LeProt;
+using GenericLogSpec = Ixnemex.Comm.LeProt.LeProtLogFilterSpec; // the LeProt log filter (same fields) under its 097 name
 
 namespace Ixnemex.Best.Common.Device;
 

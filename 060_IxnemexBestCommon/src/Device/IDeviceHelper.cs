@@ -1,5 +1,5 @@
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Datalog;
 using Ixnemex.IO;
 using Ixnemex.Core.Data;

@@ -220,7 +220,7 @@ namespace Ixnemex.Best.Common.Device
   }
 
   public delegate void PostFirmwareUpdateState(UpdateFirmwareState state);
-  public delegate void PostFirmwareUpdateProgress(int percent, object state);
+  public delegate void PostFirmwareUpdateProgress(int percent, object state = null);
   /// <summary>
   /// The update routine reports state and percent through the two given callbacks instead of
   /// returning them.

@@ -182,11 +182,11 @@ namespace Ixnemex.Best.Common.Device
                 device.Connect();
 
                 // LegacyXModemSpeed limits the transfer to 1k blocks instead of all features.
-                var type = XYModemFeatures.FeatAll;
+                var type = XYModemFeatures.Crc | XYModemFeatures.FileInfoBlock | XYModemFeatures.OneKiloBlocks; // all features
 
                 if (LegacyXModemSpeed)
                 {
-                    type = XYModemFeatures.Feat1k;
+                    type = XYModemFeatures.Crc | XYModemFeatures.OneKiloBlocks; // 1k blocks
                 }
                 
                 device.TransmitFileBegin(_firmwareFile, type);
@@ -216,7 +216,7 @@ namespace Ixnemex.Best.Common.Device
                     {
                         if (errorType is not null)
                         {
-                            if (errorType == XYModemTransmissionErrorType.NoError)
+                            if (errorType == XYModemTransmissionErrorType.Ok)
                             {
                                 postFirmwareUpdateProgress(100);
                                 _log.LogDebug("Writing ok - disconnecting from device");

@@ -128,7 +128,7 @@ namespace Ixnemex.Best.Common.Device
                         // Progress is forced to 100 whatever the upload result, before the result
                         // is checked.
                         postFirmwareUpdateProgress(100);
-                        if (result.Status == LeProtResultStatus.ResultSuccess)
+                        if (result.Status == LeProtResultStatus.Ok)
                         {
                             try
                             {

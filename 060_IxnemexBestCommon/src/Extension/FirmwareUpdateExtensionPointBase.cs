@@ -9,6 +9,14 @@ namespace Ixnemex.Best.Common.Extension
     {
         public abstract string WindowId { get; }
 
+        /// <summary>
+        /// Updating needs an open project and a live connection to the device, unless overridden.
+        /// </summary>
+        public virtual bool CanExecute(Ixnemex.Best.Common.Models.IProjectContext projectContext)
+        {
+            return projectContext?.CurrentProject != null && projectContext.IsConnected;
+        }
+
         public abstract string ReadFirmwareVersionNumber(IDeviceManager deviceManager);
 
         /// <summary>

@@ -35,7 +35,7 @@ public abstract class FirmwareUpdateIcp02ExtensionPoint : FirmwareUpdateLeProtEx
         {
             // forceReadNow bypasses any cached value. First() assumes exactly one value comes back
             // for the single register requested, and a non-string value is treated like null.
-            var text = ((IEnumerable<object>)deviceManager.ReadValues(new string[1] { RegisterFirmware }, forceReadNow: true).Values).First() as string;
+            var text = ((IEnumerable<object>)deviceManager.ReadValues(new string[1] { RegisterFirmware }, forceRead: true).Values).First() as string;
             if (text != null)
             {
                 // A missing factory extension point or a null Create result throws instead of

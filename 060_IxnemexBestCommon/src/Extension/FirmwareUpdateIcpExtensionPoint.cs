@@ -35,7 +35,7 @@ public abstract class FirmwareUpdateIcpExtensionPoint : FirmwareUpdateXModemExte
         {
             // forceReadNow avoids a cached pre-update value. First() expects one value for the one
             // register, and a non-string result skips validation.
-            var text = ((IEnumerable<object>)deviceManager.ReadValues(new string[1] { RegisterFirmware }, forceReadNow: true).Values).First() as string;
+            var text = ((IEnumerable<object>)deviceManager.ReadValues(new string[1] { RegisterFirmware }, forceRead: true).Values).First() as string;
             if (text != null)
             {
                 // Throws when no device handling can be created for the current project's

@@ -1,7 +1,7 @@
 using Core;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Core.Environment;
+// using Ixnemex.Core.Environment; (namespace declared nowhere in the suite)
 using System;
 using System.Threading.Tasks;
 

@@ -29,8 +29,8 @@ public abstract class ModbusExtensionPointBase : IModbusExtensionPoint
         return false;
     }
 
-    public virtual Task<IEnumerable<(string fileName, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
+    public virtual Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
     {
-        return Task.FromResult(Enumerable.Empty<(string fileName, byte[] content)>());
+        return Task.FromResult(Enumerable.Empty<(string name, byte[] content)>());
     }
 }

@@ -9,7 +9,7 @@ using Ixnemex.Core;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog;
-using Ixnemex.Datalog.Csv.LoggedDataCsvExport;
+using static Ixnemex.Datalog.Csv.LoggedDataCsvExport;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.Leloc;
@@ -21,7 +21,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using ParameterExpression = Ixnemex.Core.Models.Parameter.ParameterExpression;
+// using ParameterExpression = Ixnemex.Core.Models.Parameter.ParameterExpression; (Parameter has no such type; the alias is unused)
 
 namespace Ixnemex.Best.Common.Models
 {
@@ -129,7 +129,7 @@ namespace Ixnemex.Best.Common.Models
 		/// <summary>
 		/// Hidden values are excluded unless the caller opts in through TransferHiddenOption.
 		/// </summary>
-		Task<bool> TransferUserValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.Excluded);
+		Task<bool> TransferUserValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly);
 		/// <summary>
 		/// Each tuple pairs a register id with the raw value to write, bypassing the project's user
 		/// values.
@@ -140,7 +140,7 @@ namespace Ixnemex.Best.Common.Models
 		/// <summary>
 		/// A null registerList leaves the default transfer scope unrestricted by any list.
 		/// </summary>
-		Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.Excluded, IEnumerable<string> registerList = null);
+		Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly, IEnumerable<string> registerList = null);
 		/// <summary>
 		/// Two disconnect forms exist: the awaitable one for callers that must wait, and the
 		/// synchronous one for callers that cannot.

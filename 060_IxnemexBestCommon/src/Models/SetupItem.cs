@@ -20,6 +20,11 @@ namespace Ixnemex.Best.Common.Models
         /// <summary>
         /// item must not be null, because its id and name are read in the base call.
         /// </summary>
+        /// <summary>
+        /// No item: a choice handler asked for the items of the root starts at the top of its tree.
+        /// </summary>
+        public static readonly SetupItem RootSetupItem = null;
+
         public SetupItem(SetupItemDescription item, Guid productSelection, bool legacy = false)
             : base(item.Id, item.Name)
         {

@@ -2,7 +2,7 @@ namespace Ixnemex.Best.Common.Product;
 
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
 using Ixnemex.Leloc;
 
@@ -86,7 +86,7 @@ public abstract class ProductSelectorBase : IProductSelectorExtensionPoint
                 .Concat(Directory.GetFiles(SetupAssemblyResolver.AssemblyPath, name.Insert(name.IndexOf('.'), "*"), SearchOption.TopDirectoryOnly));
             if (ext.Any())
             {
-                contextRegistry[ContextKnowns.CTX_SetupExists] = true;
+                contextRegistry.SetValue(ContextKnowns.CTX_SetupExists, true);
 
                 // With no resolver, external entities in the DTD are not fetched while internal
                 // ones still expand.

@@ -67,8 +67,7 @@ public sealed class ProjectPropertyRegistry
         // the subscription lives until the registry is disposed.
         _subscriptionContainer.Add(
             property.Tracker.Subscribe(Observer.Create<IProjectProperty>(
-                changed => _sourceTracker.Publish(property)),
-                subscribeMode: default));
+                changed => _sourceTracker.Publish(property))));
 
         // notify project property change as well on registration
         _sourceTracker.Publish(property);

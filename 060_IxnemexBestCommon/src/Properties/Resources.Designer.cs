@@ -712,5 +712,17 @@ namespace Ixnemex.Best.Common.Properties {
                 return ResourceManager.GetString("WarningString", resourceCulture);
             }
         }
+    
+        public static string TextInvalidNumber {
+            get {
+                return ResourceManager.GetString("TextInvalidNumber", resourceCulture);
+            }
+        }
+        
+        public static string MissingCalibrationDataCaption {
+            get {
+                return ResourceManager.GetString("MissingCalibrationDataCaption", resourceCulture);
+            }
+        }
     }
 }

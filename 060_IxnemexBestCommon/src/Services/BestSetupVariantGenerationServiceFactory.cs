@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Core.SetupVariants.Generations;
-using Ixnemex.Core.SetupVariants.Options;
+// using Ixnemex.Core.SetupVariants.Options; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.Common.Services
 {

@@ -1,4 +1,4 @@
-using Ixnemex.Core.SetupVariants.Options.Connect;
+// using Ixnemex.Core.SetupVariants.Options.Connect; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.Common.Services
 {

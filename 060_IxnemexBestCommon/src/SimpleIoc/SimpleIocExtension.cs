@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using GalaSoft.MvvmLight.Ioc;
-using Microsoft.Practices.ServiceLocation;
+// using Microsoft.Practices.ServiceLocation; (CommonServiceLocator 1.x is not served; nothing from it is used)
 
 namespace Ixnemex.Best.Common.SimpleIoc
 {
@@ -78,7 +78,7 @@ namespace Ixnemex.Best.Common.SimpleIoc
 
         public static void RegisterUnique<TInterface, TObject>(this ISimpleIoc ioc)
             where TInterface : class
-            where TObject : class
+            where TObject : class, TInterface
         {
             ioc.Register<TInterface>(() => CreateUniqueInstance<TInterface, TObject>(ioc));
         }
@@ -91,7 +91,7 @@ namespace Ixnemex.Best.Common.SimpleIoc
         /// <returns></returns>
         private static T CreateUniqueInstance<T, T2>(ISimpleIoc ioc)
             where T : class
-            where T2 : class
+            where T2 : class, T
         {
             // Remove old instance (if there is one)
             ioc.Unregister<T>(); // Unregister interface
@@ -137,5 +137,10 @@ namespace Ixnemex.Best.Common.SimpleIoc
 
             return instance;
         }
+
+        // The netstandard MvvmLight ISimpleIoc has no GetInstance; the container behind it (SimpleIoc) has.
+        private static T GetInstance<T>(this ISimpleIoc ioc) => ((GalaSoft.MvvmLight.Ioc.SimpleIoc)ioc).GetInstance<T>();
+
+        private static object GetInstance(this ISimpleIoc ioc, Type type) => ((GalaSoft.MvvmLight.Ioc.SimpleIoc)ioc).GetInstance(type);
     }
 }

@@ -30,7 +30,7 @@ namespace Ixnemex.Best.Common.Utilities
 
             if (!string.IsNullOrWhiteSpace(applicationIdRdbRegister))
             {
-                IFirmwareInfoLePacExtensionPoint extentionPoint = extensionManager.GetFirmwareInfoExtensionPoint(context.ExtensionGuid);
+                IFirmwareInfoLePacExtensionPoint extentionPoint = extensionManager.GetFirmwareInfoExtensionPoint(context.ExtensionGuid) as IFirmwareInfoLePacExtensionPoint;
 
                 // If the extension has no firmware information extension point , then most likely it does not has firmeware capabilities.
                 if (extentionPoint != null)
@@ -79,7 +79,7 @@ namespace Ixnemex.Best.Common.Utilities
 
             if (!string.IsNullOrWhiteSpace(hardwareIdRdbRegister))
             {
-                IFirmwareInfoLePacExtensionPoint extentionPoint = extensionManager.GetFirmwareInfoExtensionPoint(context.ExtensionGuid);
+                IFirmwareInfoLePacExtensionPoint extentionPoint = extensionManager.GetFirmwareInfoExtensionPoint(context.ExtensionGuid) as IFirmwareInfoLePacExtensionPoint;
 
                 // If the extension has no firmware information extension point , then most likely it does not has firmeware capabilities
                 if (extentionPoint != null)
@@ -174,24 +174,16 @@ namespace Ixnemex.Best.Common.Utilities
             // fall back to ToString, which gives the member name or the number.
             switch (hwId)
             {
-                case LePackHardwareId.HF2k:   
+                // The ids of this version (LePackHardwareId) with the descriptors its resources hold;
+                // HF4k, MC3k, STF2k4, STF4k2 and STF3k4 belong to another generation and fall to the default.
+                case LePackHardwareId.Cmrc01: // HF2k
                     return Resources.HWDescriptorCMRC01Ver1;
-                case LePackHardwareId.HF3k:   
+                case LePackHardwareId.Cmsw01: // HF3k
                     return Resources.HWDescriptorCMSW01Ver1;
-                case LePackHardwareId.HF4k:
-                    return Resources.HWDescriptorCMSW01Ver1;
-                case LePackHardwareId.MC3k:
-                    return Resources.TextHwIdDescriptionMC3k;
-                case LePackHardwareId.STF2k4:
-                    return Resources.HWDescriptorCMDF03Ver1;
-                case LePackHardwareId.STF4k2:
-                    return Resources.TextHwIdDescriptionSTF4k2;
-                case LePackHardwareId.cm2011_1k:
+                case LePackHardwareId.Cmrc012: // cm2011_1k
                     return Resources.HWDescriptorCMRC01Ver2;
-                case LePackHardwareId.cm2011_2k:
+                case LePackHardwareId.Cmsw012: // cm2011_2k
                     return Resources.HWDescriptorCMSW01Ver2;
-                case LePackHardwareId.STF3k4:
-                    return Resources.TextHwIdDescriptionSTF3k4;
                 default:
                     return hwId.ToString();
             }

@@ -14,7 +14,7 @@ public class VersionUtility {
         if(!string.IsNullOrWhiteSpace(version)) {
             var givenVersion = version;
             // Parts are padded with zeros and cut to four, e.g. "3.b" becomes 3.65378.0.0.
-            decoratedVersion = string.Join(".", givenVersion.Split('.').Select(v => {
+            decoratedVersion = givenVersion.Split('.').Select(v => {
                 if(int.TryParse(v, out var i)) {
                     return i;
                 } else {
@@ -23,7 +23,7 @@ public class VersionUtility {
                     return 0xFF00 | v[0];
                 }
             })
-            .Concat(new[] { 0, 0, 0, 0 }).Take(4), string.Empty, (a, b) => $"{a}.{b}", a => a.Trim('.'));
+            .Concat(new[] { 0, 0, 0, 0 }).Take(4).Aggregate(string.Empty, (a, b) => $"{a}.{b}", a => a.Trim('.'));
         } else {
             decoratedVersion = "0.0.0.0";
         }

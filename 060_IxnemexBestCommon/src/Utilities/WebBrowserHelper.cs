@@ -157,7 +157,7 @@ namespace Ixnemex.Best.Common.Utilities
                 throw new ArgumentNullException(nameof(browser));
 
             // get an IWebBrowser2 from the document
-            IOleServiceProvider sp = browser.Document as IOleServiceProvider;
+            IServiceLookup sp = browser.Document as IServiceLookup;
             if (sp != null)
             {
                 Guid IID_IWebBrowserApp = new Guid("0002DF05-0000-0000-C000-000000000046");

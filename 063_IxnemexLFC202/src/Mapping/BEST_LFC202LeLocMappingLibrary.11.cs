@@ -1,7 +1,7 @@
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Models;
-using Ixnemex.LFC.Mapping;
+// using Ixnemex.Datalog.Models;
+// using Ixnemex.LFC.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

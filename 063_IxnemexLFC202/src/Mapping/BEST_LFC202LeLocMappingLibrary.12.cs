@@ -1,12 +1,12 @@
 using System;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.LeLoc;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.Mapping.ExceptionHandling;
+// using Ixnemex.Datalog.LeLoc;
+// using Ixnemex.DevicelogDecoder;
+// using Ixnemex.Mapping.ExceptionHandling;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Runtime;
-using Ixnemex.Mapping.Utils;
+// using Ixnemex.Mapping.Runtime;
+// using Ixnemex.Mapping.Utils;
 using Ixnemex.Device;
 
 namespace Ixnemex.LFC202.Mapping

@@ -7,8 +7,8 @@ namespace Ixnemex.LFC202.Mapping
     /// <summary>
     /// This class contains the registers/variables in use for BEST Mapping
     /// </summary>
-    [MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", default(CodeGenTime), new string[] { "BEST" })]
-    public class BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", default(CodeGenTime), new string[] { "BEST" })]
+    public partial class BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {
         /// <summary>
         /// Value of the DatalogIntrn.StOp_Result parameter, read with its display format

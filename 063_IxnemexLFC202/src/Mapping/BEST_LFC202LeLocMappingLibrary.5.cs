@@ -1,13 +1,13 @@
 using System;
-using Ixnemex.LFC202.Communication;
-using Ixnemex.LFC202.Enums;
-using Ixnemex.Core.Tools.MiscTools;
-using Ixnemex.LFC202.Communication.Events;
-using Ixnemex.Core.Communication.Abstraction;
-using Ixnemex.Core.Communication.Events;
+// using Ixnemex.LFC202.Communication;
+// using Ixnemex.LFC202.Enums;
+// using Ixnemex.Core.Tools.MiscTools;
+// using Ixnemex.LFC202.Communication.Events;
+// using Ixnemex.Core.Communication.Abstraction;
+// using Ixnemex.Core.Communication.Events;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Core.Abstraction.Interfaces;
+// using Ixnemex.Core.Abstraction.Interfaces;
 using Ixnemex.LFC202.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -1,18 +1,18 @@
 namespace Ixnemex.LFC202.Mapping
 {
-    using Ixnemex.Core.BaseTypes;
-    using Ixnemex.Core.Events;
-    using Ixnemex.Core.Exceptions;
+    // using Ixnemex.Core.BaseTypes;
+    // using Ixnemex.Core.Events;
+    // using Ixnemex.Core.Exceptions;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Utils;
+    // using Ixnemex.Core.Utils;
     using Ixnemex.Datalog;
-    using Ixnemex.Datalog.Models;
+    // using Ixnemex.Datalog.Models;
     using Ixnemex.Device;
-    using Ixnemex.DevicelogDecoder;
+    // using Ixnemex.DevicelogDecoder;
     using Ixnemex.LFC;
-    using Ixnemex.LFC.Chip;
-    using Ixnemex.LFC.Chip.Compiler;
-    using Ixnemex.LFC.Frames;
+    // using Ixnemex.LFC.Chip;
+    // using Ixnemex.LFC.Chip.Compiler;
+    // using Ixnemex.LFC.Frames;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     

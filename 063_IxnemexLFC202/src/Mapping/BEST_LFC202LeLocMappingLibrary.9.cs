@@ -5,12 +5,12 @@ namespace Ixnemex.LFC202.Mapping
     using System.Linq;
     using Ixnemex.Core;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Models.LeLoc;
+    // using Ixnemex.Models.LeLoc;
     using Ixnemex.Device;
     using Ixnemex.Leloc;
-    using Ixnemex.Logging;
-    using Ixnemex.Mapping.Descriptors;
-    using Ixnemex.Mapping.Generation;
+    // using Ixnemex.Logging;
+    // using Ixnemex.Mapping.Descriptors;
+    // using Ixnemex.Mapping.Generation;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
 

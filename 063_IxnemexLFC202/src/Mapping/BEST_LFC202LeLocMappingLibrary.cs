@@ -12,7 +12,7 @@ namespace Ixnemex.LFC202.Mapping
     /// overridden here fall back to LFC202MappingLibrary.
     /// </summary>
     [MappingLibraryIdentityAttribute("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.Unspecified, new string[] { "BEST" })]
-    public class BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
+    public partial class BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {
         // The property, register and parameter accessors are handed to the base class. This class
         // reads registers only through the Register accessor.

@@ -7,8 +7,8 @@ namespace Ixnemex.LFC202.Mapping
     /// <summary>
     /// The mapping library for the LFC202LeLoc device
     /// </summary>
-    [MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.NotSupported, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.NotSupported, "SOLDETIX", "BEST")]
+    public partial class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {
 		/// <summary>
 		/// Maps the target register to a value: _USER.SetpointCfg.SetpointMax

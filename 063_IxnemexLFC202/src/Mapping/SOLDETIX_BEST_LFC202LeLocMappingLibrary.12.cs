@@ -1,10 +1,10 @@
 namespace Ixnemex.LFC202.Mapping
 {
-    using Ixnemex.Core.Extensions;
+    // using Ixnemex.Core.Extensions;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
     using Ixnemex.Device;
-    using Ixnemex.Device.Language;
+    // using Ixnemex.Device.Language;
 
     /// <summary>
     /// This file contains custom methods that can be used when mapping a device.
@@ -13,10 +13,10 @@ namespace Ixnemex.LFC202.Mapping
     /// the mapping, and it is not necessary to make edits in this file.
     /// 
     /// </summary>
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.LeLoc, new string[] { 
-        "SOLDETIX", 
-        "BEST"})]
-    public class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
+    // (identity declared once, on the half with the constructor) [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.LeLoc, new string[] { 
+//        "SOLDETIX", 
+//        "BEST"})]
+    public partial class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {
         // Every mapping here follows the same pattern, so a change to one usually belongs in all
         // of them. The parameter name appears three times: in the dependency attribute, in

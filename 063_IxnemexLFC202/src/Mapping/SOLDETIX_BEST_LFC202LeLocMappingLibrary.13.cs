@@ -1,5 +1,5 @@
 using Ixnemex.Core;
-using Ixnemex.DevicelogDecoder;
+// using Ixnemex.DevicelogDecoder;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.LFC;

@@ -1,15 +1,15 @@
 using Ixnemex.Common.Extensions;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Motor;
-using Ixnemex.DataFoundation.EntityModel.Project;
+// using Ixnemex.Core.Motor;
+// using Ixnemex.DataFoundation.EntityModel.Project;
 using Ixnemex.Leloc;
 using Ixnemex.LFC;
-using Ixnemex.LFC202.Controls;
-using Ixnemex.LFC202.Logic;
+// using Ixnemex.LFC202.Controls;
+// using Ixnemex.LFC202.Logic;
 using Ixnemex.LFC202.Mapping;
-using Ixnemex.LFC202.Mapping.Controls;
-using Ixnemex.LFC202.MotorProperties;
-using Ixnemex.LFC202.Register;
+// using Ixnemex.LFC202.Mapping.Controls;
+// using Ixnemex.LFC202.MotorProperties;
+// using Ixnemex.LFC202.Register;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

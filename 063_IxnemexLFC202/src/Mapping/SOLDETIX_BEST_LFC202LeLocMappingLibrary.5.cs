@@ -1,16 +1,16 @@
 namespace Ixnemex.LFC202.Mapping
 {
-    using Ixnemex.Core.Logging;
+    // using Ixnemex.Core.Logging;
     using Ixnemex.Core;
     using Ixnemex.Core.Mapping;
-    using Ixnemex.DataFoundation.CRI;
+    // using Ixnemex.DataFoundation.CRI;
     using Ixnemex.DataFoundation;
-    using Ixnemex.DataFoundation.DDP;
-    using Ixnemex.DataFoundation.Errors;
-    using Ixnemex.LFC202.Core;
+    // using Ixnemex.DataFoundation.DDP;
+    // using Ixnemex.DataFoundation.Errors;
+    // using Ixnemex.LFC202.Core;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
-    using Ixnemex.Mapping.Rules;
+    // using Ixnemex.Mapping.Rules;
 
     public partial class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {

@@ -1,8 +1,8 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Parameters;
-using Ixnemex.DataFoundation.Models.Enums;
-using Ixnemex.DataFoundation.Models.Mapping;
-using Ixnemex.Leloc.Mapping;
+// using Ixnemex.Core.Parameters;
+// using Ixnemex.DataFoundation.Models.Enums;
+// using Ixnemex.DataFoundation.Models.Mapping;
+// using Ixnemex.Leloc.Mapping;
 using Ixnemex.Mapping.Mapping;
 namespace Ixnemex.LFC202.Mapping
 {

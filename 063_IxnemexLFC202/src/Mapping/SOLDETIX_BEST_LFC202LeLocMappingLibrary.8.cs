@@ -1,13 +1,13 @@
 using System.Resources;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.LeLoc;
-using Ixnemex.Core.Mapping.LeLoc.Helper;
-using Ixnemex.Core.Registers;
-using Ixnemex.LFC.Mapping.Base;
+// using Ixnemex.Core.Mapping.LeLoc;
+// using Ixnemex.Core.Mapping.LeLoc.Helper;
+// using Ixnemex.Core.Registers;
+// using Ixnemex.LFC.Mapping.Base;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.LeLoc;
+// using Ixnemex.Mapping.Mapping.LeLoc;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Registers;
+// using Ixnemex.Mapping.Registers;
 namespace Ixnemex.LFC202.Mapping
 {
 	public partial class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary

@@ -1,6 +1,6 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Models.DataLoggerData.TreeData.DataSetData;
-using Ixnemex.Leloc.Interfaces.TX;
+// using Ixnemex.Datalog.Models.DataLoggerData.TreeData.DataSetData;
+// using Ixnemex.Leloc.Interfaces.TX;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 

@@ -2,21 +2,21 @@
 using System;
 
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Types;
-using Ixnemex.Core.Units;
-using Ixnemex.Mapping.Parameter;
-using Ixnemex.Mapping.Register;
+// using Ixnemex.Core.Mapping.Types;
+// using Ixnemex.Core.Units;
+// using Ixnemex.Mapping.Parameter;
+// using Ixnemex.Mapping.Register;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.Types;
+// using Ixnemex.Mapping.Mapping.Types;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Diagnostic;
-using Ixnemex.Mapping.Simulation;
-using Ixnemex.Mapping.Alarm;
-using Ixnemex.Mapping.Database.DevicelogDecoder;
-using Ixnemex.Mapping.Database.Datalog;
-using Ixnemex.Mapping.DataFoundation.ValueObjects;
-using Ixnemex.Mapping.LFC;
-using Ixnemex.Mapping.LFC.Mapping;
+// using Ixnemex.Mapping.Diagnostic;
+// using Ixnemex.Mapping.Simulation;
+// using Ixnemex.Mapping.Alarm;
+// using Ixnemex.Mapping.Database.DevicelogDecoder;
+// using Ixnemex.Mapping.Database.Datalog;
+// using Ixnemex.Mapping.DataFoundation.ValueObjects;
+// using Ixnemex.Mapping.LFC;
+// using Ixnemex.Mapping.LFC.Mapping;
 
 namespace Ixnemex.LFC202.Mapping
 {  /// <summary>

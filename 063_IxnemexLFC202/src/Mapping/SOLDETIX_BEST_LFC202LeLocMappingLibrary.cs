@@ -1,22 +1,22 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.LFC202.Mapping;
-using Ixnemex.LFC.Register;
-using Ixnemex.LFC202.Decodings;
+// using Ixnemex.LFC.Register;
+// using Ixnemex.LFC202.Decodings;
 using Ixnemex.Device;
-using Ixnemex.Datalog.Interfaces;
-using Ixnemex.Common.Definitions;
-using Ixnemex.Common.Resources;
-using Ixnemex.Core.Threading;
+// using Ixnemex.Datalog.Interfaces;
+// using Ixnemex.Common.Definitions;
+// using Ixnemex.Common.Resources;
+// using Ixnemex.Core.Threading;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.Leloc.DataAccess.Datalog;
+// using Ixnemex.DevicelogDecoder;
+// using Ixnemex.Leloc.DataAccess.Datalog;
 
 
 namespace Ixnemex.LFC202.Mapping
 {[MappingLibraryIdentityAttribute("9258fe48c28f19e343e2fa031d384e37055adc68", CodeGenTime.AtBuildTime, "SOLDETIX", "BEST")]
-public class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
+public partial class SOLDETIX_BEST_LFC202LeLocMappingLibrary : LFC202MappingLibrary
     {
         /// <summary>
         /// All state lives in the base mapping library; this subclass only adds mapping methods

@@ -1,5 +1,5 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.Execution;
+// using Ixnemex.Mapping.Execution;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 
@@ -10,7 +10,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.CompConfig.Strt2StrtMin'
         /// </summary>
-        [ParameterMapping("_USER.CompConfig.Strt2StrtMin", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.CompConfig.Strt2StrtMin", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("CompConfig.Strt2StrtMin", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapStrtToStrtMin()
@@ -26,7 +26,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.Motor'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.Motor", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.Motor", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.Motor", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotor()
@@ -37,7 +37,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.MotorPower'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.MotorPower", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.MotorPower", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.MotorPower", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotorPower()
@@ -50,7 +50,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.MotorFreq'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.MotorFreq", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.MotorFreq", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.MotorFreq", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotorFreq()
@@ -62,7 +62,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.SyncSpeed'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.SyncSpeed", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.SyncSpeed", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.SyncSpeed", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapSyncSpeed()
@@ -75,7 +75,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.RatedSpeed'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.RatedSpeed", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.RatedSpeed", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.RatedSpeed", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapRatedSpeed()
@@ -88,7 +88,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.Current'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.Current", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.Current", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.Current", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotorCurrent()
@@ -102,7 +102,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.Voltage'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.Voltage", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.Voltage", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.Voltage", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotorVoltage()
@@ -116,7 +116,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.StatorRes'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.StatorRes", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.StatorRes", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.StatorRes", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapStatorResistance()
@@ -130,7 +130,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.RotorRes'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.RotorRes", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.RotorRes", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.RotorRes", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapRotorResistance()
@@ -144,7 +144,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.StatLeakInd'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.StatLeakInd", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.StatLeakInd", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.StatLeakInd", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapStatorLeakInductance()
@@ -157,7 +157,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.RotorLeakInd'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.RotorLeakInd", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.RotorLeakInd", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.RotorLeakInd", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapRotorLeakInductance()
@@ -170,7 +170,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.MainInduct'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.MainInduct", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.MainInduct", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.MainInduct", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMainInductance()
@@ -183,7 +183,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.QInduct'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.QInduct", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.QInduct", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.QInduct", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapQInductance()
@@ -196,7 +196,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.BackEMF'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.BackEMF", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.BackEMF", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.BackEMF", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapBackEmf()
@@ -209,7 +209,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorDataCfg.Inertia'
         /// </summary>
-        [ParameterMapping("_USER.MotorDataCfg.Inertia", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorDataCfg.Inertia", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorDataCfg.Inertia", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapInertia()
@@ -221,7 +221,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.MotCtrlMode'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.MotCtrlMode", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.MotCtrlMode", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.MotCtrlMode", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapMotCtrlMode()
@@ -234,7 +234,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.FuncAtStop'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.FuncAtStop", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.FuncAtStop", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.FuncAtStop", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapFuncAtStop()
@@ -247,7 +247,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.DcCurrent'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.DcCurrent", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.DcCurrent", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.DcCurrent", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapDcCurrent()
@@ -259,7 +259,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.EnrgyOptFunc'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.EnrgyOptFunc", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.EnrgyOptFunc", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.EnrgyOptFunc", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapEnergyOptFunc()
@@ -273,7 +273,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.SlipComp'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.SlipComp", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.SlipComp", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.SlipComp", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapSlipComp()
@@ -285,7 +285,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.CurrentLim'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.CurrentLim", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.CurrentLim", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.CurrentLim", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapCurrentLimit()
@@ -298,7 +298,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.CurLimIf'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.CurLimIf", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.CurLimIf", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.CurLimIf", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapCurrentLimitIf()
@@ -311,7 +311,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.VoltCtrlMode'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.VoltCtrlMode", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.VoltCtrlMode", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.VoltCtrlMode", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapVoltCtrlMode()
@@ -323,7 +323,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.FluxRef'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.FluxRef", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.FluxRef", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.FluxRef", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapFluxRef()
@@ -335,7 +335,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.FluxKp'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.FluxKp", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.FluxKp", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.FluxKp", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapFluxKp()
@@ -348,7 +348,7 @@ namespace Ixnemex.LFC202.Mapping
         /// <summary>
         /// Calculates '_USER.MotorFuncCfg.SpdKp'
         /// </summary>
-        [ParameterMapping("_USER.MotorFuncCfg.SpdKp", MappingAttrFlags.CalculatedUser, mappingLanguageContent: null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
+        [ParameterMapping("_USER.MotorFuncCfg.SpdKp", MappingAttrFlags.CalculatedUser, null, ItemProperty.DataMinLimit, ItemProperty.DataMaxLimit, ItemProperty.DataType, ItemProperty.DataWriteAccess, ItemProperty.Decimals, ItemProperty.Default, ItemProperty.MaxLimit )]
         [MappingRegisterDependency("MotorFuncCfg.SpdKp", ItemProperty.Value )]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         public double MapSpeedKp()

@@ -38,7 +38,7 @@ namespace Ixnemex.LFC100.Device
             return base.IsDeviceParameterValueTransferAllowed(parameter, isExpertLevel);
         }
 
-        public override IEnumerable<(Register register, object value)> GetDevicelogEraseWriteSet()
+        public override IEnumerable<(Register, object)> GetDevicelogEraseWriteSet()
         {
             // The daisy-bus scan command is written before the datalog erase command, in this
             // order.
@@ -50,12 +50,12 @@ namespace Ixnemex.LFC100.Device
             return ImplHasDeviceDatalogError(91);
         }
 
-        protected override IEnumerable<IEnumerable<(Register register, object value, bool isExpertValue)>> ModifyWriteSets(IEnumerable<IEnumerable<(Register register, object value, bool isExpertValue)>> writeSets, TransferHiddenOption transferHidden, TransferType transferType)
+        protected override IEnumerable<IEnumerable<(Register, object, bool)>> ModifyWriteSets(IEnumerable<IEnumerable<(Register, object, bool)>> writeSets, TransferHiddenOption transferHidden, TransferType transferType)
         {
             bool containsModbusConfigRegisters = false;
             List<IEnumerable<(Register register, object value, bool isExpertValue)>> writeSetList = new List<IEnumerable<(Register register, object value, bool isExpertValue)>>();
 
-            foreach (var writeSet in writeSets)
+            foreach (IEnumerable<(Register register, object value, bool isExpertValue)> writeSet in writeSets)
             {
                 // Each set is materialized once, so it is enumerated only a single time here and
                 // later by the caller.

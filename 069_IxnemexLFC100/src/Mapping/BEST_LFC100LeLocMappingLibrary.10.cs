@@ -1,13 +1,13 @@
 #pragma warning disable 618
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Services;
-using Ixnemex.LFC.Mapping.Mapping;
+// using Ixnemex.Core.Services;
+// using Ixnemex.LFC.Mapping.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.DataFoundation.Services;
-using Ixnemex.Leloc.Services;
-using Ixnemex.Shared.TORDALIO.Linearization;
-using Ixnemex.Shared.TORDALIO.Mapping;
+// using Ixnemex.DataFoundation.Services;
+// using Ixnemex.Leloc.Services;
+// using Ixnemex.Shared.TORDALIO.Linearization;
+// using Ixnemex.Shared.TORDALIO.Mapping;
 
 namespace Ixnemex.LFC100.Mapping
 {

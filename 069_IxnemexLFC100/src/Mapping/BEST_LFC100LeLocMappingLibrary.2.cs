@@ -1,29 +1,29 @@
 #pragma warning disable
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Graph;
-using Ixnemex.Graph.Abstract;
-using Ixnemex.Registry.DIGNYA;
-using Ixnemex.DataFoundation.Model.Context;
+// using Ixnemex.Graph.Abstract;
+// using Ixnemex.Registry.DIGNYA;
+// using Ixnemex.DataFoundation.Model.Context;
 using Ixnemex.Core;
 using Ixnemex.LFC;
-using Ixnemex.DataFoundation.Model.DataFlow;
+// using Ixnemex.DataFoundation.Model.DataFlow;
 using Ixnemex.Mapping.Models;
-using Ixnemex.DeviceLog.Decoder;
-using Ixnemex.DataFoundation.Model.Flows.DataFlow;
-using Ixnemex.DataFoundation.Model.DataFlow.Interfaces;
-using Ixnemex.DataFoundation.Model.DataFlow.Bindings;
+// using Ixnemex.DeviceLog.Decoder;
+// using Ixnemex.DataFoundation.Model.Flows.DataFlow;
+// using Ixnemex.DataFoundation.Model.DataFlow.Interfaces;
+// using Ixnemex.DataFoundation.Model.DataFlow.Bindings;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Device.Model;
-using Ixnemex.Device.Model.MemoryMapping;
-using Ixnemex.Device.Model.MemoryMapping.ItemTypes;
-using Ixnemex.Device.Model.MemoryMapping.Items;
-using Ixnemex.Device.Model.ScanItems;
-using Ixnemex.Device.Model.ScanItems.Interfaces;
-using Ixnemex.Device.Model.ScanItems.Objects;
-using Leloc.Core.Collections;
-using Ixnemex.Shared.Tordalio;
+// using Ixnemex.Device.Model;
+// using Ixnemex.Device.Model.MemoryMapping;
+// using Ixnemex.Device.Model.MemoryMapping.ItemTypes;
+// using Ixnemex.Device.Model.MemoryMapping.Items;
+// using Ixnemex.Device.Model.ScanItems;
+// using Ixnemex.Device.Model.ScanItems.Interfaces;
+// using Ixnemex.Device.Model.ScanItems.Objects;
+// using Leloc.Core.Collections;
+// using Ixnemex.Shared.Tordalio;
 using Ixnemex.Datalog;
-using Ixnemex.Device.Model.MemoryMapping.Converters;
+// using Ixnemex.Device.Model.MemoryMapping.Converters;
 
 namespace Ixnemex.LFC100.Mapping
 {

@@ -1,28 +1,28 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.LFC100.Mapping;
-using Ixnemex.LFC100.Data;
-using Ixnemex.LFC100.Components;
+// using Ixnemex.LFC100.Data;
+// using Ixnemex.LFC100.Components;
 using System.Linq;
 using Ixnemex.Core;
-using Ixnemex.Graph.Services;
-using Ixnemex.Graph.Models;
-using Ixnemex.Graph.Helper;
+// using Ixnemex.Graph.Services;
+// using Ixnemex.Graph.Models;
+// using Ixnemex.Graph.Helper;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Decode;
+// using Ixnemex.Datalog.Decode;
 using Ixnemex.Common;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Services;
-using Ixnemex.LFC.Equipment;
-using Ixnemex.IO.Equipment;
-using Ixnemex.Common.Helper;
+// using Ixnemex.Mapping.Services;
+// using Ixnemex.LFC.Equipment;
+// using Ixnemex.IO.Equipment;
+// using Ixnemex.Common.Helper;
 using Ixnemex.Device;
-using Ixnemex.DevicelogDecoder.Decode;
-using Ixnemex.Datalog.Helper;
-using Ixnemex.Datalog.Models;
+// using Ixnemex.DevicelogDecoder.Decode;
+// using Ixnemex.Datalog.Helper;
+// using Ixnemex.Datalog.Models;
 using Ixnemex.Datalog;
-using Ixnemex.Device.Common;
-using Ixnemex.Device.Data;
-using Ixnemex.Mapping.Services.Config;
+// using Ixnemex.Device.Common;
+// using Ixnemex.Device.Data;
+// using Ixnemex.Mapping.Services.Config;
 using Ixnemex.Shared.TORDALIO;
 
 namespace Ixnemex.LFC100.Mapping
@@ -32,8 +32,8 @@ namespace Ixnemex.LFC100.Mapping
     /// and the "BEST" tag. Keep the hash string exactly as written. Every mapping method below
     /// follows the same three-attribute pattern. Change a method and its attributes together.
     /// </summary>
-    [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", Ixnemex.Mapping.Mapping.CodeGenTime.InWorkingDirectory, "BEST")]
-    public class BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
+    // (identity declared once, on the half with the constructor) [Ixnemex.Mapping.Mapping.MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", Ixnemex.Mapping.Mapping.CodeGenTime.InWorkingDirectory, "BEST")]
+    public partial class BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
     {
         /// <summary>
         /// Each method has a ParameterMapping name, a register dependency and a helper dependency.

@@ -10,7 +10,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter LFC100._USER.IO_Config.AI4Descript with Id 123
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("LFC100._USER.IO_Config.AI4Descript", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("LFC100._USER.IO_Config.AI4Descript", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueTextDirect")]
         [MappingRegisterDependency("IO_Config.AI4Descript", Core.Mapping.ItemProperty.Value)]
         public string MapAi4Description() {
@@ -26,7 +26,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter LFC100._USER.IO_Config.AI4Sensor_T with Id 124
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("LFC100._USER.IO_Config.AI4Sensor_T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("LFC100._USER.IO_Config.AI4Sensor_T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Config.AI4Sensor_T", Core.Mapping.ItemProperty.Value)]
         public double MapAi4SensorTemperature() {
@@ -40,7 +40,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter LFC100._USER.IO_Status.AnalogIn3T with Id 125
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("LFC100._USER.IO_Status.AnalogIn3T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("LFC100._USER.IO_Status.AnalogIn3T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.AnalogIn3T", Core.Mapping.ItemProperty.Value)]
         public double MapAnalogIn3Temperature() {
@@ -54,7 +54,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter LFC100._USER.IO_Status.AnalogIn4T with Id 126
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("LFC100._USER.IO_Status.AnalogIn4T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("LFC100._USER.IO_Status.AnalogIn4T", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.AnalogIn4T", Core.Mapping.ItemProperty.Value)]
         public double MapAnalogIn4Temperature() {
@@ -67,7 +67,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter Service.EvacMode with Id 127
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("Service.EvacMode", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("Service.EvacMode", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("Service.EvacMode", Core.Mapping.ItemProperty.Value)]
         public double MapEvacMode() {
@@ -80,7 +80,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter CPC_Control.PcpTemp with Id 128
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("CPC_Control.PcpTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("CPC_Control.PcpTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CPC_Control.PcpTemp", Core.Mapping.ItemProperty.Value)]
         public double MapPcpTemperature() {
@@ -93,7 +93,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter CPC_Control.EevActTemp with Id 129
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("CPC_Control.EevActTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("CPC_Control.EevActTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CPC_Control.EevActTemp", Core.Mapping.ItemProperty.Value)]
         public double MapEevActualTemperature() {
@@ -106,7 +106,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter CPC_Status.EevPosActual with Id 130
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("CPC_Status.EevPosActual", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("CPC_Status.EevPosActual", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CPC_Status.EevPosActual", Core.Mapping.ItemProperty.Value)]
         public double MapEevPositionActual() {
@@ -119,7 +119,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter CPC_Status.EpvPosActual with Id 131
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("CPC_Status.EpvPosActual", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("CPC_Status.EpvPosActual", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("CPC_Status.EpvPosActual", Core.Mapping.ItemProperty.Value)]
         public double MapEpvPositionActual() {
@@ -132,7 +132,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Status.AnalogIn1 with Id 132
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Status.AnalogIn1", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Status.AnalogIn1", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.AnalogIn1", Core.Mapping.ItemProperty.Value)]
         public double MapAnalogIn1() {
@@ -144,7 +144,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Status.AnalogIn2 with Id 133
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Status.AnalogIn2", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Status.AnalogIn2", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.AnalogIn2", Core.Mapping.ItemProperty.Value)]
         public double MapAnalogIn2() {
@@ -156,7 +156,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Status.DigInputs with Id 134
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Status.DigInputs", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Status.DigInputs", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.DigInputs", Core.Mapping.ItemProperty.Value)]
         public double MapDigInputs() {
@@ -169,7 +169,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Status.DigOutputs with Id 135
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Status.DigOutputs", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Status.DigOutputs", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Status.DigOutputs", Core.Mapping.ItemProperty.Value)]
         public double MapDigOutputs() {
@@ -182,7 +182,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter LFC100._USER.ResetTypeCfg.PressLimits with Id 136
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("LFC100._USER.ResetTypeCfg.PressLimits", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("LFC100._USER.ResetTypeCfg.PressLimits", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ResetTypeCfg.PressLimits", Core.Mapping.ItemProperty.Value)]
         public double MapPressLimits() {
@@ -195,7 +195,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Config.DigCmdCoast with Id 137
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Config.DigCmdCoast", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Config.DigCmdCoast", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Config.DigCmdCoast", Core.Mapping.ItemProperty.Value)]
         public double MapDigCmdCoast() {
@@ -208,7 +208,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Config.DigOutput1 with Id 138
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Config.DigOutput1", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Config.DigOutput1", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Config.DigOutput1", Core.Mapping.ItemProperty.Value)]
         public double MapDigOutput1() {
@@ -221,7 +221,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter IO_Config.DigOutput2 with Id 139
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("IO_Config.DigOutput2", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("IO_Config.DigOutput2", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("IO_Config.DigOutput2", Core.Mapping.ItemProperty.Value)]
         public double MapDigOutput2() {
@@ -234,7 +234,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusAddr with Id 140
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusAddr", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusAddr", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("COM_Config.Address", Core.Mapping.ItemProperty.Value)]
         public double MapModbusAddress() {
@@ -247,7 +247,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusBaudRate with Id 141
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusBaudRate", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusBaudRate", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("COM_Config.Baudrate", Core.Mapping.ItemProperty.Value)]
         public double MapModbusBaudRate() {
@@ -260,7 +260,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusParity with Id 142
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusParity", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusParity", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("COM_Config.Parity", Core.Mapping.ItemProperty.Value)]
         public double MapModbusParity() {
@@ -273,7 +273,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusStopBits with Id 143
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusStopBits", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusStopBits", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("COM_Config.StopBits", Core.Mapping.ItemProperty.Value)]
         public double MapModbusStopBits() {
@@ -285,7 +285,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusMessagesTotal with Id 144
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusMessagesTotal", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusMessagesTotal", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ModbusDiag.PcksRecvd", Core.Mapping.ItemProperty.Value)]
         public double MapModbusPacketsReceived() {
@@ -299,7 +299,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusMessagesRX with Id 145
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusMessagesRX", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusMessagesRX", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ModbusDiag.PcksRecvdMe", Core.Mapping.ItemProperty.Value)]
         public double MapModbusPacketsReceivedMe() {
@@ -312,7 +312,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusMessagesTX with Id 146
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusMessagesTX", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusMessagesTX", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ModbusDiag.PcksSent", Core.Mapping.ItemProperty.Value)]
         public double MapModbusPacketsSent() {
@@ -324,7 +324,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusCRCErrors with Id 147
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusCRCErrors", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusCRCErrors", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ModbusDiag.ChecksumErrs", Core.Mapping.ItemProperty.Value)]
         public double MapModbusChecksumErrors() {
@@ -337,7 +337,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter ModbusExceptResponses with Id 148
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("ModbusExceptResponses", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("ModbusExceptResponses", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("ModbusDiag.ExceptSent", Core.Mapping.ItemProperty.Value)]
         public double MapModbusExceptionsSent() {
@@ -349,7 +349,7 @@ namespace Ixnemex.LFC100.Mapping
         /// MapParameter method for parameter MotorTemp with Id 149
         /// </summary>
         /// <returns>An object holding the value of the parameter</returns>
-        [ParameterMapping("MotorTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate)]
+        [ParameterMapping("MotorTemp", Ixnemex.Mapping.Models.MappingAttrFlags.AutoGenerate, null)]
         [MappingHelperMethodDependency("MapParameterValueNumericDirect")]
         [MappingRegisterDependency("MotorStatus.TempMotor", Core.Mapping.ItemProperty.Value)]
         public double MapMotorTemperature() {

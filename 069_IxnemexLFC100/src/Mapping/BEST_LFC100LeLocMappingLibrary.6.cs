@@ -1,13 +1,13 @@
 namespace Ixnemex.LFC100.Mapping
 {
     using Ixnemex.Core.Mapping;
-    using Ixnemex.Core.Managers;
-    using Ixnemex.LFC.Mapping;
-    using Ixnemex.LFC100.Console.Mapping;
-    using Ixnemex.LFC100.DataFoundation.DataBoundary;
-    using Ixnemex.LFC100.DataFoundation.Managers;
-	using Ixnemex.Device.Register.Data;
-	using Ixnemex.LFC.Mapping.Framework.Register;
+    // using Ixnemex.Core.Managers;
+    // using Ixnemex.LFC.Mapping;
+    // using Ixnemex.LFC100.Console.Mapping;
+    // using Ixnemex.LFC100.DataFoundation.DataBoundary;
+    // using Ixnemex.LFC100.DataFoundation.Managers;
+	// using Ixnemex.Device.Register.Data;
+	// using Ixnemex.LFC.Mapping.Framework.Register;
     using Ixnemex.Mapping.Mapping;
     using Ixnemex.Mapping.Models;
 

@@ -2,10 +2,10 @@ using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Shared.TORDALIO.Misc;
-using Ixnemex.Shared.TORDALIO.Parameters.Conversions;
-using Ixnemex.Shared.TORDALIO.Registers.Conversions;
-using Ixnemex.Shared.TORDALIO.Operations.Evaluations;
+// using Ixnemex.Shared.TORDALIO.Misc;
+// using Ixnemex.Shared.TORDALIO.Parameters.Conversions;
+// using Ixnemex.Shared.TORDALIO.Registers.Conversions;
+// using Ixnemex.Shared.TORDALIO.Operations.Evaluations;
 
 namespace Ixnemex.LFC100.Mapping
 {

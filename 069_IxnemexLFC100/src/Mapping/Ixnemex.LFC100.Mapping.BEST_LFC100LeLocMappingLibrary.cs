@@ -1,13 +1,13 @@
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Utilities;
+// using Ixnemex.Mapping.Utilities;
 using System.Runtime.CompilerServices;
-using Ixnemex.LFC.Mapping;
-using Ixnemex.Datalog.Common.SpecialDatalog;
-using Ixnemex.Datalog.Common.SpecialDatalog.Entries;
+// using Ixnemex.LFC.Mapping;
+// using Ixnemex.Datalog.Common.SpecialDatalog;
+// using Ixnemex.Datalog.Common.SpecialDatalog.Entries;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Shared.Mapping;
+// using Ixnemex.Shared.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Common;
+// using Ixnemex.Datalog.Common;
 using System.ComponentModel;
 
 

@@ -7,7 +7,7 @@ namespace Ixnemex.LFC100.Mapping {
 	/// attribute. The Mapping*Dependency attributes list exactly the registers, parameters and
 	/// helpers that the method reads, so a new read in a body needs a matching attribute.
 	/// </summary>
-	public class LFC100_MappingLibrary : MappingLibrary {
+	public partial class LFC100_MappingLibrary : MappingLibrary {
 		#region MapParameter_MinLoad
 
 		[ParameterMapping("MinLoad", 	ItemProperty.MinValue)]

@@ -1,6 +1,6 @@
-using Tordalio.Mapping;
+// using Tordalio.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Mapping;
+// using Ixnemex.Datalog.Mapping;
 using Ixnemex.LFC.DeviceUpdate;
 using Ixnemex.Mapping.Mapping;
 using System;

@@ -9,7 +9,7 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Graph;
 using Ixnemex.Shared.TORDALIO;
 using static Ixnemex.LFC100.DeviceUpdate.LFC100SystemInfo;
-using static Ixnemex.LFC.DeviceUpdate.LFCDeviceUpdateInfo;
+// using static Ixnemex.LFC.DeviceUpdate.LFCDeviceUpdateInfo;
 
 namespace Ixnemex.LFC100.Mapping
 

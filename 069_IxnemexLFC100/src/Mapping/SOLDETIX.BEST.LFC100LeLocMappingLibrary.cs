@@ -1,11 +1,11 @@
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Mapping.Models;
-using Ixnemex.Core.Registers;
+// using Ixnemex.Core.Mapping.Models;
+// using Ixnemex.Core.Registers;
 using Ixnemex.LFC100.Mapping;
-using Ixnemex.LFC100.Models;
-using Ixnemex.Mapping.Controller;
+// using Ixnemex.LFC100.Models;
+// using Ixnemex.Mapping.Controller;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.Template;
+// using Ixnemex.Mapping.Mapping.Template;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.LFC100.Mapping

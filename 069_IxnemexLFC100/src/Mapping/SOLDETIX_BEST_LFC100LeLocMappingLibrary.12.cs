@@ -8,8 +8,8 @@ namespace Ixnemex.LFC100.Mapping
     /// The two tags in the string array mark the customer variant this library serves. The class
     /// adds register mappings on top of the shared LFC100_MappingLibrary base.
     /// </summary>
-    [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.Default, new string[] { "SOLDETIX", "BEST" })]
-    public class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.Default, new string[] { "SOLDETIX", "BEST" })]
+    public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
     {
 
         // Each numeric mapping repeats one parameter key in three places: the

@@ -5,15 +5,15 @@
 
 #region
 using System;
-using Ixnemex.Common.Check;
+// using Ixnemex.Common.Check;
 using Ixnemex.Core;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Values;
+// using Ixnemex.Core.Values;
 using Ixnemex.Datalog;
-using Ixnemex.Device.LFC;
-using Ixnemex.LFC.Mapping;
+// using Ixnemex.Device.LFC;
+// using Ixnemex.LFC.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.Helpers;
+// using Ixnemex.Mapping.Mapping.Helpers;
 using Ixnemex.Mapping.Models;
 #endregion
 

@@ -2,16 +2,16 @@ using System.Collections.Immutable;
 using Ixnemex.Common.Collections;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Datalog;
-using Ixnemex.Datalog.Tablix;
-using Ixnemex.Datalog.Tablix.Instructions;
-using Ixnemex.DevicelogDecoder;
+// using Ixnemex.Datalog.Tablix;
+// using Ixnemex.Datalog.Tablix.Instructions;
+// using Ixnemex.DevicelogDecoder;
 using Ixnemex.IO;
-using Ixnemex.IO.Encoding;
+// using Ixnemex.IO.Encoding;
 using Ixnemex.LFC;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Shared.TORDALIO;
-using Ixnemex.Shared.TORDALIO.Extensions;
+// using Ixnemex.Shared.TORDALIO.Extensions;
 
 namespace Ixnemex.LFC100.Mapping
 {

@@ -3,28 +3,28 @@
 #pragma warning disable 1591
 namespace Ixnemex.LFC100.Mapping
 {
-	using Ixnemex.Core.Utils;
-	using Ixnemex.Core.Convert;
-	using Ixnemex.Core.String;
+	// using Ixnemex.Core.Utils;
+	// using Ixnemex.Core.Convert;
+	// using Ixnemex.Core.String;
 
-	using Ixnemex.Mapping.Exceptions;
-	using Ixnemex.Mapping.ExtensionProfiles;
+	// using Ixnemex.Mapping.Exceptions;
+	// using Ixnemex.Mapping.ExtensionProfiles;
 	using Ixnemex.Mapping.Mapping;
 	using Ixnemex.Mapping.Models;
-	using Ixnemex.Mapping.Register;
-	using Ixnemex.Mapping.ShipMeasurement;
+	// using Ixnemex.Mapping.Register;
+	// using Ixnemex.Mapping.ShipMeasurement;
 
 
-	using Ixnemex.Datalogs.Contracts;
-	using Ixnemex.Datalogs.Contracts.Decoder;
-	using Ixnemex.Datalogs.Contracts.Helpers;
-	using Ixnemex.Datalogs.Contracts.Map;
+	// using Ixnemex.Datalogs.Contracts;
+	// using Ixnemex.Datalogs.Contracts.Decoder;
+	// using Ixnemex.Datalogs.Contracts.Helpers;
+	// using Ixnemex.Datalogs.Contracts.Map;
 
-	using Ixnemex.CommonTypes.Device;
+	// using Ixnemex.CommonTypes.Device;
 
-	using static Ixnemex.CommonTypes.Device.LeLocDeviceUtilities;
+	// using static Ixnemex.CommonTypes.Device.LeLocDeviceUtilities;
 
-	using Ixnemex.Mapping.Helpers;
+	// using Ixnemex.Mapping.Helpers;
 
 
 	public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary

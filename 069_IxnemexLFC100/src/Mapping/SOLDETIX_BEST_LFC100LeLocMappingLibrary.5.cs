@@ -6,8 +6,8 @@ using Models = Ixnemex.Mapping.Models;
 
 namespace Ixnemex.LFC100.Mapping
 {
-	[MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.Tue_Nov_05_15_55_08_CET_2024, "SOLDETIX", "BEST")]
-	public class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
+	// (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.Tue_Nov_05_15_55_08_CET_2024, "SOLDETIX", "BEST")]
+	public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
 	{
 		/// <register>Envelope.FaultLimit</register>
 		///<summary>Envelope_FaultLim_Z7</summary>

@@ -8,8 +8,8 @@ using Ixnemex.Mapping.Models;
 namespace Ixnemex.LFC100.Mapping
 {
     /// <summary>Represents the Mapping library SOLDETIX_BEST_LFC100LeLocMappingLibrary, mapps the device data to fit LeLoc </summary>
-    [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.FudexCore20_19_4_46918, new string[] { "SOLDETIX", "BEST" })]
-    public class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
+    // (identity declared once, on the half with the constructor) [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.FudexCore20_19_4_46918, new string[] { "SOLDETIX", "BEST" })]
+    public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
     {
         #region Mapping methods
 

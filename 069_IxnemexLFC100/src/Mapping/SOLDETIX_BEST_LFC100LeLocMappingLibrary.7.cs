@@ -2,9 +2,9 @@ using System.Collections.Immutable;
 using Ixnemex.Device;
 using Ixnemex.Mapping.Models;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Mapping.Helpers;
+// using Ixnemex.Mapping.Helpers;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Common.Models.RegisterItems;
+// using Ixnemex.Common.Models.RegisterItems;
 namespace Ixnemex.LFC100.Mapping
 {
     public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary

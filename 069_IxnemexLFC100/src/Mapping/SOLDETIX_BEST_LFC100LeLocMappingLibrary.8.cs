@@ -3,7 +3,7 @@ using Ixnemex.LFC;
 using Ixnemex.LFC100;
 using Ixnemex.LFC100.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.MappingLibraries.LeLoc;
+// using Ixnemex.Mapping.MappingLibraries.LeLoc;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.LFC100.Mapping

@@ -1,9 +1,9 @@
-using Ixnemex.Core.Interface;
+// using Ixnemex.Core.Interface;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Models;
-using Ixnemex.Mapping.Exceptions;
-using Ixnemex.Core.BitTools;
+// using Ixnemex.Mapping.Exceptions;
+// using Ixnemex.Core.BitTools;
 
 namespace Ixnemex.LFC100.Mapping
 {

@@ -1,6 +1,6 @@
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.Mapping;
-using Ixnemex.LFC.Mapping;
+// using Ixnemex.LFC.Mapping;
 using Ixnemex.Mapping.Models;
 
 namespace Ixnemex.LFC100.Mapping
@@ -10,7 +10,7 @@ namespace Ixnemex.LFC100.Mapping
     /// code-generation mode are part of that identity and should not be edited by hand.
     /// </summary>
     [MappingLibraryIdentity("e99c09a40f757658c472570bd1cda1c3e2e9a44a", CodeGenTime.LOCAL, "SOLDETIX", "BEST")]
-    public class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
+    public partial class SOLDETIX_BEST_LFC100LeLocMappingLibrary : LFC100_MappingLibrary
     {
         /// <summary>
         /// Register and parameter access comes from the base class; this class adds no state of its

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Immutable;
-using Ixnemex.Core.Migration;
+// using Ixnemex.Core.Migration;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants.Generations;
 using Ixnemex.LFC.DeviceUpdate;

@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.IO;
 using System.Linq;
-using Ixnemex.Core.Interfaces;
+// using Ixnemex.Core.Interfaces; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-using Ixnemex.Data.Enums;
+// using Ixnemex.Data.Enums; (namespace declared nowhere in the suite)
 using Ixnemex.LFC;
 using Ixnemex.LFC.DeviceUpdate.ImageGeneration;
-using Ixnemex.LFC.DeviceUpdate.UpdateFiles;
-using Ixnemex.LFC.Utility;
+// using Ixnemex.LFC.DeviceUpdate.UpdateFiles; (namespace declared nowhere in the suite)
+// using Ixnemex.LFC.Utility; (namespace declared nowhere in the suite)
 using Ixnemex.LePack;
 using Ixnemex.Datalog;
-using Ixnemex.DevicelogDecoder;
-using Ixnemex.Data.Models;
+// using Ixnemex.DevicelogDecoder; (namespace declared nowhere in the suite)
+// using Ixnemex.Data.Models; (namespace declared nowhere in the suite)
 using Properties = Ixnemex.LFC.Properties;
 
 namespace DeviceUpdate

@@ -1,12 +1,12 @@
 using Ixnemex.Common;
-using Ixnemex.Common.Utils;
+// using Ixnemex.Common.Utils; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-using Ixnemex.Data.Models;
-using Ixnemex.LFC.Core.Models;
+// using Ixnemex.Data.Models; (namespace declared nowhere in the suite)
+// using Ixnemex.LFC.Core.Models; (namespace declared nowhere in the suite)
 using Ixnemex.LFC.DeviceUpdate.BinFile;
 using Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
-using Ixnemex.LFC.DeviceUpdate.Properties;
-using Ixnemex.Shared.Utils;
+// using Ixnemex.LFC.DeviceUpdate.Properties; (namespace declared nowhere in the suite)
+// using Ixnemex.Shared.Utils; (namespace declared nowhere in the suite)
 using System.IO.Compression;
 
 namespace DeviceUpdate

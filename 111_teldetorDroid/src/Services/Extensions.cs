@@ -56,7 +56,7 @@ namespace teldetor.Droid.Services
                 Address = device.Address,
                 Name = device.Name,
                 NativeDevice = device,
-                Status = ConnectionStatus.DisConnected
+                Status = ConnectionStatus.Disconnected
             };
             return ixnemexDevice;
         }

@@ -4,7 +4,7 @@ using Ixnemex.Documentation;
 
 namespace Tordalio.Documentation;
 
-public static class TordalioDocumentation
+public static partial class TordalioDocumentation
 {
     /// <summary>
     /// Registers every product's sections in a fixed order. A null registry fails on the first

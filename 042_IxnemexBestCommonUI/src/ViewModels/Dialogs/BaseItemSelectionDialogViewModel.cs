@@ -5,7 +5,7 @@ using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Windows.Media.Imaging;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.Common.InfoProduct;
+// using Ixnemex.Best.Common.InfoProduct; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Core.Models;

@@ -230,7 +230,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
         {
             // close dialog
             _ = WeakReferenceMessenger.Default.Send(new NotificationMessage(""),
-                Core.Models.Resources.TAG_CLOSE_DIALOG);
+                NotificationMessage.OkClosed);
 
             foreach (KeyValuePair<string, Parameter> result in resultValues)
             {

@@ -6,10 +6,10 @@ using Ixnemex.Best.Common.Services;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-using Ixnemex.Best.Common.UI.ViewModels.MahApps;
+// using Ixnemex.Best.Common.UI.ViewModels.MahApps; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-using Ixnemex.Datalog.Models;
-using Ixnemex.LePack.Collections;
+// using Ixnemex.Datalog.Models; (namespace declared nowhere in the suite)
+// using Ixnemex.LePack.Collections; (namespace declared nowhere in the suite)
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
@@ -118,7 +118,7 @@ public class DatalogSearchCriteriaDialogViewModel : ViewModelBase
         _projectContext = projectContext.ProjectContext;
         _appService = appService;
 
-        mode = GenericDownloadMode.Normal;
+        mode = GenericDownloadMode.All;
 
 
         OkCommand = new RelayCommand(Ok_Executed);
@@ -156,7 +156,7 @@ public class DatalogSearchCriteriaDialogViewModel : ViewModelBase
     protected virtual void Ok_Executed()
     {
         // close dialog
-        _ = WeakReferenceMessenger.Default.Send(new NotificationMessage(Models.Resources.TAG_EXECUTE), Core.Models.Resources.TAG_CLOSE_DIALOG);
+        _ = WeakReferenceMessenger.Default.Send(new NotificationMessage(NotificationMessage.DIALOG_OKCLOSE_TOKEN), NotificationMessage.DIALOG_OKCLOSE_TOKEN);
         // The executed flag keeps a second OK or a later auto-execute from starting the download
         // twice, though the close message is still sent each time.
         if (!executed)
@@ -174,7 +174,7 @@ public class DatalogSearchCriteriaDialogViewModel : ViewModelBase
     private void Cancel_Executed()
     {
         // close dialog
-        _ = WeakReferenceMessenger.Default.Send(new NotificationMessage(Models.Resources.TAG_EXECUTE), Core.Models.Resources.TAG_CLOSE_DIALOG + "Cancel");
+        _ = WeakReferenceMessenger.Default.Send(new NotificationMessage(NotificationMessage.DIALOG_OKCLOSE_TOKEN), NotificationMessage.DIALOG_CANCELCLOSE_TOKEN);
     }
     #endregion
 }

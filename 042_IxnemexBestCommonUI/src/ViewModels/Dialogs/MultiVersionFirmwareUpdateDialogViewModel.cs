@@ -43,7 +43,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
             }
             // The custom entry is not parsable as a Version, which is what DropDownVersion uses to
             // switch into custom mode.
-            _versions.Add(Ixnemex.Best.Shared.Resources.Properties.Resources.CustomFirmwareVersion);
+            _versions.Add(Ixnemex.Best.Common.Properties.Resources.CustomFirmwareVersion);
             // Compares as Version, not as text, so "1.10" ranks above "1.9". If none are
             // compatible this is null and DropDownVersion takes the custom path.
             string SelectedVersion = versionList.Select(v => new Version(v)).OrderBy(v => v).LastOrDefault()?.ToString();

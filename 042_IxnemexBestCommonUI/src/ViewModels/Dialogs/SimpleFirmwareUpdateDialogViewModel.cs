@@ -284,7 +284,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
                 var newVersion = VersionUtility.DecoratedVersion(NewFirmwareVersion);
 #pragma warning restore CS0618,S3236 // Type or member is obsolete,Caller information arguments should not be provided explicitly
 
-                if (Firmware.IsFirmwareDowngrade(currentVersion, newVersion))
+                if (Ixnemex.Core.Models.Firmware.Firmware.IsFirmwareDowngrade(currentVersion, newVersion))
                 {
                     // A non-null result means this downgrade needs a password; a null result means
                     // a plain yes/no confirmation is enough.
@@ -457,7 +457,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
                 // Waits five seconds before writing default values, and only when there is
                 // something to write.
                 Task.Delay(5000).GetAwaiter().GetResult();
-                var res = _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.AllWithDefaultValue, registers.Select(rr => $"{rr.Group}{rr.Item}")).GetAwaiter().GetResult();
+                var res = _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.VisibleAndHidden, registers.Select(rr => $"{rr.Group}{rr.Item}")).GetAwaiter().GetResult();
             }
             // Returns false when the device reports a version other than the selected one,
             // including when it could not be read at all.
@@ -560,7 +560,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
                         string message, caption;
                         // Expert users and above can accept an unsupported package by choosing
                         // Yes; other users only get OK, which always clears the selection.
-                        if (Parameter.UserLevel >= (int)UserLevel.Expert)
+                        if (Parameter.UserLevel >= (int)UserAccessLevel.Expert)
                         {
                             msgBtn = MessageBoxButton.YesNo;
                             message = Resources.TextWarningExpertUnsupportUpgrade + Environment.NewLine + isValidResult.Item2;

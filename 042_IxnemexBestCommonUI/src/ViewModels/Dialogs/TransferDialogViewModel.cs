@@ -19,7 +19,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
     /// and the device. Derived types widen it by overriding the virtual visibility flags and
     /// Ok_Executed.
     /// </summary>
-    public class TransferDialogViewModel : Models.ViewModelBase
+    public class TransferDialogViewModel : Ixnemex.Best.Common.Models.ViewModelBase
     {
         protected readonly IDataService dataService;
         protected readonly Ixnemex.Best.Common.Models.IProjectContext _projectContext;
@@ -131,10 +131,10 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
             get
             {
                 if (!TransferHidden)
-                    return TransferHiddenOption.NotTransferHidden;
+                    return TransferHiddenOption.VisibleOnly;
                 if (OnlyHidden)
-                    return TransferHiddenOption.OnlyHidden;
-                return TransferHiddenOption.CompleteRowOfHidden;
+                    return TransferHiddenOption.HiddenOnly;
+                return TransferHiddenOption.VisibleAndHidden;
             }
         }
 
@@ -217,12 +217,12 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
                 // other mode hides the option.
                 if (mode == TransferMode.UserToActual || mode == TransferMode.ActualToUser)
                 {
-                    return _projectContext.GetHiddenDifferences(DifferenceMode.Parameter).Any();
+                    return _projectContext.GetHiddenDifferences(DifferenceMode.UserActualHidden).Any();
 
                 }
                 else if (mode == TransferMode.DefaultToActual)
                 {
-                    return _projectContext.GetHiddenDifferences(DifferenceMode.Default).Any();
+                    return _projectContext.GetHiddenDifferences(DifferenceMode.DefaultActalHidden).Any();
                 }
 
                 return false;
@@ -332,11 +332,11 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
             // For any other mode the previous DifferencesDetailsMode is left as it was.
             if (mode == TransferMode.DefaultToActual)
             {
-                dataService.DifferencesDetailsMode = DifferenceMode.Default;
+                dataService.DifferencesDetailsMode = DifferenceMode.DefaultActalHidden;
             }
             else if (mode == TransferMode.UserToActual || mode == TransferMode.ActualToUser)
             {
-                dataService.DifferencesDetailsMode = DifferenceMode.Parameter;
+                dataService.DifferencesDetailsMode = DifferenceMode.UserActualHidden;
             }
             WeakReferenceMessenger.Default.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MsgDialogShowDifferences);
         }
@@ -374,7 +374,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
                         // doTransfer ends up true only if the callback has already run with OK by
                         // the time the switch below reads it. That happens only if sending this
                         // message runs the callback synchronously.
-                        WeakReferenceMessenger.Default.Send(new MessageDialogMessage(Resources.MissingCalibrationDataCaption, missingValue.Item2, MessageBoxButton.OKCancel, (x) =>
+                        WeakReferenceMessenger.Default.Send(new MessageDialogMessage(Ixnemex.Best.Common.Properties.Resources.MissingCalibrationDataCaption, missingValue.Item2, MessageBoxButton.OKCancel, (x) =>
                         {
                             if (x == MessageBoxResult.OK)
                             {

@@ -74,18 +74,18 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                 }
                 else
                 {
-                    Editing = parameter.Enum != null ? EditMode.Enum : EditMode.Normal;
+                    Editing = parameter.Enum != null ? EditMode.Choices : EditMode.Text;
                 }
             }
             else
             {
-                Editing = parameter.Enum != null ? EditMode.Enum : EditMode.Normal;
+                Editing = parameter.Enum != null ? EditMode.Choices : EditMode.Text;
             }
             _parameter.PropertyChanged += Parameter_PropertyChanged;
             _parameterValueConverter = new ParameterValueConverter(_parameter.Unit, _unitSystemService.UnitSystem, _unitSystemService.PressureRelation);
             // Error text is only built up front when an error already exists. Otherwise Error
             // stays null until a notification updates it.
-            if (parameter.UserValueError != Parameter.ValueError.None)
+            if (parameter.UserValueError != Parameter.ValueError.Ok)
             {
                 UpdateErrorText();
             }
@@ -366,7 +366,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
         {
             get
             {
-                return _parameter.UserValueError != Parameter.ValueError.None;
+                return _parameter.UserValueError != Parameter.ValueError.Ok;
             }
         }
 
@@ -552,7 +552,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
             {
                 // A user value stays editable even when the parameter is read-only or disabled, as
                 // long as one exists. This lets it be changed or removed.
-                var canEdit = (!ReadOnly && Enabled) || (type == ItemValue.User && ReadOnlyOrDisabledWithUserValue);
+                var canEdit = (!ReadOnly && Enabled) || (type == ItemValue.UserValue && ReadOnlyOrDisabledWithUserValue);
                 // The write level required by the parameter must not exceed the level this view
                 // model was created with.
                 canEdit = canEdit && _parameter.UserLevelWrite <= _userLevel;
@@ -643,7 +643,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                     RaisePropertyChanged(nameof(IsDefaultValueNotActual));
                     RaisePropertyChanged(nameof(IsUserValueNotActual));
                     break;
-                case nameof(ParameterNumeric.NoSubstitutableMapping):
+                case "NoSubstitutableMapping": // ParameterNumeric of this version has no such property
                     // The metadata flag decides whether the unit is hidden and the actual value is
                     // replaced by an indication text. Dependents are raised only when the flag
                     // actually flips.
@@ -714,13 +714,13 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
             var parameterText = _parameter as ParameterText;
             switch (_parameter.UserValueError)
             {
-                case Parameter.ValueError.None:
+                case Parameter.ValueError.Ok:
                     errorText = string.Empty;
                     break;
-                case Parameter.ValueError.NoValidString:
+                case Parameter.ValueError.OutOfRangeNoPossibleValues:
                     errorText = Resources.TextInvalidNumberNoValidString;
                     break;
-                case Parameter.ValueError.MinMaxCombination:
+                case Parameter.ValueError.OutOfRangeOnePossibleValue:
                     if (parameterNumeric != null)
                     {
                         // Only the min value is inserted into this message.
@@ -731,7 +731,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         errorText = Resources.TextInvalidNumber;
                     }
                     break;
-                case Parameter.ValueError.Min:
+                case Parameter.ValueError.OutOfRangeOnlyMin:
                     if (parameterNumeric != null)
                     {
                         errorText = string.Format(Resources.TextInvalidNumberOnlyMinString, _parameterValueConverter.Convert(parameterNumeric, ParameterFormattingExtension.ValueEntry.Min));
@@ -741,7 +741,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         errorText = Resources.TextInvalidNumber;
                     }
                     break;
-                case Parameter.ValueError.Max:
+                case Parameter.ValueError.OutOfRangeOnlyMax:
                     if (parameterNumeric != null)
                     {
                         errorText = string.Format(Resources.TextInvalidNumberOnlyMaxString, _parameterValueConverter.Convert(parameterNumeric, ParameterFormattingExtension.ValueEntry.Max));
@@ -751,7 +751,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         errorText = Resources.TextInvalidNumber;
                     }
                     break;
-                case Parameter.ValueError.NoValidCombination:
+                case Parameter.ValueError.OutOfRangeNoValidCombination:
                     var hintPropertyValue = _projectContext.GetCurrentParameterHintTexts(_parameter.Id, ItemProperty.ValueMapping);
                     // All current mapping hints are shown one per line. The generic combination
                     // message is only used when there are none.
@@ -760,13 +760,13 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                     else
                         errorText = Resources.TextInvalidNumberNoValidCombinationString;
                     break;
-                case Parameter.ValueError.NotAsciiCompliant:
+                case Parameter.ValueError.TextNotAsciiCompliant:
                     // This message only applies to text parameters. Other parameter types get an
                     // empty error text for this case.
                     if (parameterText != null)
                         errorText = Resources.TextInvalidNotAsciiCompliant;
                     break;
-                case Parameter.ValueError.ReadOnlyParameterHasUserValue:
+                case Parameter.ValueError.ValueNotWhenReadOnlyOrDisabled:
                     errorText = Resources.TextReadOnlyParameterHasUserValue;
                     break;
                 default:
@@ -865,32 +865,32 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
         private void EditExecute()
         {
-            EditExecute(ItemValue.User);
+            EditExecute(ItemValue.UserValue);
         }
         private bool EditCanExecute()
         {
-            var value = IsEditAllowed(ItemValue.User);
+            var value = IsEditAllowed(ItemValue.UserValue);
             return value;
         }
 
         private void EditExecuteDefaultValue()
         {
-            EditExecute(ItemValue.Default);
+            EditExecute(ItemValue.DefaultValue);
         }
 
         private bool EditCanExecuteDefaultValue()
         {
-            return IsEditAllowed(ItemValue.Default);
+            return IsEditAllowed(ItemValue.DefaultValue);
         }
 
         private void EditExecuteActualValue()
         {
-            EditExecute(ItemValue.Actual);
+            EditExecute(ItemValue.ActualValue);
         }
 
         private bool EditCanExecuteActualValue()
         {
-            return IsEditAllowed(ItemValue.Actual);
+            return IsEditAllowed(ItemValue.ActualValue);
         }
 
         private void EditClearUserValue()

@@ -120,11 +120,11 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
             {
                 // Parameters format their value with the numeric display format and mask when the
                 // model is numeric; an unset value gives an empty string rather than null.
-                if (this.register is ParameterCore myResult && myResult != null)
+                if (this.register is RegisterNumeric myResult && myResult != null)
                 {
                     if (myResult.ActualValue.HasValue)
                     {
-                        ParameterNumeric pn = this.parameterViewModel.model as ParameterNumeric;
+                        ParameterNumeric pn = this.parameterViewModel._parameter as ParameterNumeric;
 
                         var value = myResult.ActualValue.Value;
 
@@ -132,7 +132,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         {
                             return ValueFormConverter.ValueToString(value,
                                 pn.DisplayFormat,
-                                pn.DisplayMask);
+                                pn.DisplayMask, null, false);
                         }
                         else
                         {
@@ -147,7 +147,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
                 // Other registers fall back to their plain value, which is null when no value is
                 // set.
-                return this.register.ActualValue?.ToString();
+                return this.register.ActualValueObj?.ToString();
             }
         }
 
@@ -155,7 +155,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
         {
             get
             {
-                if (this.register is ParameterCore myResult && myResult != null)
+                if (this.register is RegisterNumeric myResult && myResult != null)
                 {
                     if (myResult.ActualValue.HasValue)
                     {
@@ -207,7 +207,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                 }
 
 
-                return this.register.ActualValue?.ToString();
+                return this.register.ActualValueObj?.ToString();
             }
         }
 
@@ -283,7 +283,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
             // A value change also raises ActualValue explicitly; every other change is forwarded
             // under its own name.
-            if (e.PropertyName == nameof(this.register.ActualValue))
+            if (e.PropertyName == nameof(RegisterNumeric.ActualValue))
             {
                 this.RaisePropertyChanged(nameof(this.ActualValue));
             }

@@ -1,12 +1,12 @@
 using Ixnemex;
 using Ixnemex.Best;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Best.Common.UI.Util;
+// using Ixnemex.Best.Common.UI.Util; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Modbus;
-using Ixnemex.Device.Models;
+// using Ixnemex.Device.Modbus; (namespace declared nowhere in the suite)
+// using Ixnemex.Device.Models; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping;
-using Ixnemex.Shared.Resources;
+// using Ixnemex.Shared.Resources; (namespace declared nowhere in the suite)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -149,7 +149,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
             if (Model.OutputKey == "localClient")
             {
                 toReturn.Add(new ColumnContent { Text = Model.Id });
-                toReturn.Add(new ColumnContent { Text = Ixnemex.Shared.Resources.Properties.Resources.ResourceManager.GetString(Model.NameKey), Image = this.Image });
+                toReturn.Add(new ColumnContent { Text = Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager.GetString(Model.NameKey), Image = this.Image });
                 toReturn.Add(new ColumnContent { Text = $"{Model.NameAndInfo[2]}:{Model.NameAndInfo[3]}\n" });
             }
             else

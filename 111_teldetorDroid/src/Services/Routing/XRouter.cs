@@ -100,7 +100,7 @@ namespace teldetor.Droid.Services.Routing
         // An empty result means no move was made because the device is offline.
         return new NavItem[] { };
       }
-      NavItem[] ret = base.GoTo(navItem, animated, context);
+      NavItem[] ret = base.GoTo(navItem, animated, context, completionHandler);
       return ret;
     }
 

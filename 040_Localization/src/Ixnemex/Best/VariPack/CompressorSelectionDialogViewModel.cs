@@ -10,7 +10,6 @@ using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Best.VariPack.CompressorSelection;
-using Ixnemex.Best.VariPack.Extensions;
 using Ixnemex.Core.Models;
 
 namespace Ixnemex.Best.VariPack

@@ -51,8 +51,8 @@ namespace Ixnemex.Best.ViewModel
 		/// </summary>
 		protected override void UpdateItemsList()
 		{
-			var setupItemComponents = _dataService.ChoiceHandler.GetSetupItems(CurrentSetup != null ? CurrentSetup.Model : SetupItemCache.SetupItem);
-			SetupItemViewModel[] setupItems = setupItemComponents.Select(item => new SetupItemViewModel(item, _applicationService, ProductImageProviderHolder.ProductImageProvider)).ToArray();
+			var setupItemComponents = _dataService.ChoiceHandler.GetSetupItems(CurrentSetup != null ? CurrentSetup.Model : SetupItem.RootSetupItem);
+			SetupItemViewModel[] setupItems = setupItemComponents.Select(item => new SetupItemViewModel(item, _applicationService, this)).ToArray();
 			_finalSelect = setupItems.Length == 0;
 			if (!_finalSelect)
 			{

@@ -64,7 +64,7 @@ namespace Ixnemex.LFC.Device
             }
         }
 
-        public IEnumerable<(Register Parameter, object Value)> UpdateDeviceTime(IEnumerable<Register> registers, DateTime now)
+        public IEnumerable<(Register, object)> UpdateDeviceTime(IEnumerable<Register> registers, DateTime now)
         {
             var parameters = new List<(Register Parameter, object Value)>();
             // Date Register

@@ -8,9 +8,9 @@ using System.Xml;
 using System.Xml.Linq;
 using Ixnemex.Common.Functional;
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Core;
-using Ixnemex.LFC.Data;
-using Ixnemex.LFC.Services;
+// using Ixnemex.Device.Core; (namespace declared nowhere in the suite)
+// using Ixnemex.LFC.Data; (namespace declared nowhere in the suite)
+// using Ixnemex.LFC.Services; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.LFC.DeviceUpdate
 {

@@ -39,9 +39,9 @@ namespace vellevo.Droid.Services
             // the three-second timeout.
             _awaitingCoordinates.OnNext(true);
 
-            // Always returned, even on failure; Geometry stays unset when no position was
+            // Always returned, even on failure; latitude and longitude stay unset when no position was
             // obtained.
-            var result = new GpsCoordinate { Type = "Point" };
+            var result = new GpsCoordinate();
 
             try
             {
@@ -53,10 +53,8 @@ namespace vellevo.Droid.Services
 
                 if (location is object)
                 {
-                    result.Geometry = new Geometry { 
-                        Type = "Point",
-                        Coordinates = new List<double> { location.Latitude, location.Longitude }
-                    };
+                    result.Latitude = location.Latitude;
+                    result.Longitude = location.Longitude;
                 }
             }
             catch (FeatureNotSupportedException)

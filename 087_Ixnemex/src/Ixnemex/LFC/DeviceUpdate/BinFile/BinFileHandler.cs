@@ -1,4 +1,4 @@
-using Ixnemex.LFC.DeviceUpdate.Common;
+// using Ixnemex.LFC.DeviceUpdate.Common; (namespace declared nowhere in the suite)
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,13 +1,13 @@
 using DeviceUpdate;
 using Ixnemex.Core.Models;
 using Ixnemex.Data;
-using Ixnemex.Data.Models;
+// using Ixnemex.Data.Models; (namespace declared nowhere in the suite)
 using Ixnemex.Device;
 using Ixnemex.LePack;
-using Ixnemex.LFC.Common.Utils;
-using Ixnemex.LFC.Core.Models;
+// using Ixnemex.LFC.Common.Utils; (namespace declared nowhere in the suite)
+// using Ixnemex.LFC.Core.Models; (namespace declared nowhere in the suite)
 using Ixnemex.LFC.DeviceUpdate.BinFile;
-using Ixnemex.Shared.Utils;
+// using Ixnemex.Shared.Utils; (namespace declared nowhere in the suite)
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -7,10 +7,10 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.AlarmRelays;
+// using Ixnemex.Core.Models.AlarmRelays; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models.DeviceFunctions;
 using Ixnemex.Core.Models.Firmware;
-using Ixnemex.Core.Models.TextSystem;
+// using Ixnemex.Core.Models.TextSystem; (namespace declared nowhere in the suite)
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Core.SetupVariants.Generations;
 using Microsoft.Extensions.Logging;
@@ -18,8 +18,8 @@ using Ixnemex.Best.Common.Properties;
 using Ixnemex.Common.Logging;
 using Ixnemex.Leloc;
 using Ixnemex.Leloc.DataProvider;
-using Ixnemex.Leloc.Extensions;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Leloc.Extensions; (namespace declared nowhere in the suite)
+// using Ixnemex.Core.Extensions; (namespace declared nowhere in the suite)
 using Ixnemex.Common.Extensions;
 
 namespace Ixnemex.Best.VariSpeed.DataProvider.Database
@@ -734,7 +734,7 @@ namespace Ixnemex.Best.VariSpeed.DataProvider.Database
       return rows.Any() ? rows.First().Value : throw new Exception($"Database info row with name {infoName} not found.");
     }
 
-    public bool AreCalibrationDataMissing(bool transferringAllDefaultValues, out (string desktopTitle, string desktopText) missingCalibrationDataDesktopMessage, out (string mobileTitle, string mobileText) missingCalibrationDataMobileMessage)
+    public bool AreCalibrationDataMissing(bool transferringAllDefaultValues, out (string Desktop, string Mobile) missingCalibrationDataDesktopMessage, out (string Desktop, string Mobile) missingCalibrationDataMobileMessage)
     {
       missingCalibrationDataDesktopMessage = (string.Empty, string.Empty);
       missingCalibrationDataMobileMessage = (string.Empty, string.Empty);
