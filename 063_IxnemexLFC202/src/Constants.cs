@@ -1,7 +1,7 @@
 // using Ixnemex.Core.DataHandling;
 using Ixnemex.LFC;
 using Ixnemex.LFC202;
-// using Ixnemex.LFC202.Properties;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.LFC202
 {

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Reflection;
 using Ixnemex.DataFoundation;
-// using Ixnemex.LFC202.Properties;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.LFC202;
 

@@ -15,7 +15,7 @@ using Ixnemex.Core.SetupVariants;
 using Ixnemex.Core.SetupVariants.Generations;
 using Ixnemex.Datalog.Decorators;
 using Ixnemex.LFC202.Device;
-// using Ixnemex.LFC202.Properties;
+using Ixnemex.LFC202.Properties;
 using Ixnemex.Leloc.DataProvider;
 using Ixnemex.Mapping;
 

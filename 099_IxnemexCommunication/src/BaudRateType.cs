@@ -9,5 +9,6 @@ namespace Ixnemex.Communication
       Baud19200 = 2,
       Baud38400 = 3,
       Baud115200 = 4,
+      Baud57600 = 5,
    }
 }

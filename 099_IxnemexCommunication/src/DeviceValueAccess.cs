@@ -35,6 +35,14 @@ namespace Ixnemex.Communication
             return device.ReadValues(device.ValueInfoList.ToArray(), forceRead, progressCallback);
         }
 
+        /// <summary>
+        /// The display text of each value (empty when a value could not be read).
+        /// </summary>
+        public static string[] ReadValuesAsString(this IDevice device, IEnumerable<string> ids, bool forceRead)
+        {
+            return device.ReadValues(ids, forceRead).Select(v => v?.ToString() ?? string.Empty).ToArray();
+        }
+
         public static void WriteValue(this IDevice device, Value value)
         {
             device.WriteValues(new[] { value }, null);

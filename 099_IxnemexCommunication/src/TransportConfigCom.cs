@@ -44,6 +44,7 @@ namespace Ixnemex.Communication
                 case BaudRateType.Baud19200: return 19200;
                 case BaudRateType.Baud38400: return 38400;
                 case BaudRateType.Baud115200: return 115200;
+                case BaudRateType.Baud57600: return 57600;
                 default: throw new ArgumentOutOfRangeException(nameof(baudRate));
             }
         }

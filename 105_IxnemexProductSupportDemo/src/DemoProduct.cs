@@ -3,7 +3,7 @@ using Ixnemex.Comm.Core;
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.Common.Functional;
-using Ixnemex.Core.Models.DataStreams;
+// using Ixnemex.Core.Models.DataStreams; (declared nowhere in the suite)
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.ProductSupport.Cmrc01;

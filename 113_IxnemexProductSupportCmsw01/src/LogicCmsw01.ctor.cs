@@ -24,6 +24,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
                 variants => new SetupVariantManager(variants, config.Value.Registers),
                 cr => new IcpDeviceHandling(config.Value.Parameters, config.Value.Registers, cr))
         {
+            _screenUnitSystemService = unitSystemService;
         }
     }
 }

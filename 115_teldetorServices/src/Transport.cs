@@ -48,7 +48,7 @@ namespace teldetor.Services
                     {
                         return (x.EventArgs.ToTransportStatus(), (IDataStream)dataStream);
                     }), deviceConnectionChangeSubject).StartWith((TransportStatus.Closed, default(IDataStream)))
-                .Publish(); // allow multiple subscribers to work, but need to call Connect when suitable
+                .Replay(1); // allow multiple subscribers to work, but need to call Connect when suitable (the latest status is replayed: the master of a session subscribes after the stream opened)
 
             // Connecting at construction keeps the event handler attached until Dispose, even with
             // no subscribers.

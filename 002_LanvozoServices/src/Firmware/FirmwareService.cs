@@ -91,7 +91,8 @@ namespace Lanvozo.Services.Firmware
                     : -1L;
                 var canReportProgress = total != -1;
 
-                var filePath = FileSystem.AppDataDirectory + "/firmware-" + firmwareId + ".lep";
+                // the app's files folder (on Android the folder FileSystem.AppDataDirectory names; that call throws off-device)
+                var filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/firmware-" + firmwareId + ".lep";
 
                 // OpenOrCreate does not truncate: if an older, longer file exists under this name,
                 // its trailing bytes remain after the new data.

@@ -73,7 +73,7 @@ public class IQBUSService : IIQBUSService, INotifyPropertyChanged, IDisposable
 
     private void ProjectContext_ProjectStatusChanged(object sender, ProjectChangedEventArgs e)
     {
-        if (e.Status == ProjectStatus.Loaded)
+        if (e.Status == ProjectStatus.ProjectActive)
         {
             // Unhook the previous extension point first, or each project load would add another
             // handler to it.

@@ -1,5 +1,5 @@
 using Ixnemex.LFC.Device;
-// using Ixnemex.LFC202.Properties;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.LFC202.Device;
 

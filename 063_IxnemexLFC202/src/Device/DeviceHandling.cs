@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.Core.Models;
-// using Ixnemex.LFC202.Properties;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.LFC202.Device;
 

@@ -255,10 +255,10 @@ namespace Ixnemex.LFC202.DeviceUpdate
                 return false;
             }
 
-            var newFirmwareVersion = new FirmwareVersion();
+            var newFirmwareVersion = new FirmwareVersion(0, 0);
             // A wanted version that is present but empty is treated like no wanted version at all,
             // so the default sources are used.
-            if (WantedFirmwareVersion != null && !WantedFirmwareVersion.IsEmpty)
+            if (IsDefaultLFCFirmwareVersion(WantedFirmwareVersion))
             {
                 newFirmwareVersion = WantedFirmwareVersion;
             }

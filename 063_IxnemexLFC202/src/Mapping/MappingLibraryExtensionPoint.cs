@@ -1,6 +1,7 @@
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.LFC202.Mapping
 {

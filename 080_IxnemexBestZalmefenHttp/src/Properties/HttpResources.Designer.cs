@@ -152,5 +152,101 @@ namespace Ixnemex.Best.Zalmefen.Http.Properties {
                 return ResourceManager.GetString("Unknown", resourceCulture);
             }
         }
+        
+        public static string RestZalmefenWebNoResponse {
+            get {
+                return ResourceManager.GetString("RestZalmefenWebNoResponse", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusTransferred {
+            get {
+                return ResourceManager.GetString("FirmwareStatusTransferred", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdate300 {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdate300", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusUpdateDone300 {
+            get {
+                return ResourceManager.GetString("FirmwareStatusUpdateDone300", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdateRoot {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdateRoot", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusUpdateRootDone {
+            get {
+                return ResourceManager.GetString("FirmwareStatusUpdateRootDone", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdateKernel {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdateKernel", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusUpdateKernelDone {
+            get {
+                return ResourceManager.GetString("FirmwareStatusUpdateKernelDone", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdate {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdate", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdateBootDone {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdateBootDone", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusStartUpdateFs {
+            get {
+                return ResourceManager.GetString("FirmwareStatusStartUpdateFs", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusUpdateFsDone {
+            get {
+                return ResourceManager.GetString("FirmwareStatusUpdateFsDone", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareStatusExit {
+            get {
+                return ResourceManager.GetString("FirmwareStatusExit", resourceCulture);
+            }
+        }
+        
+        public static string FirmwareRebootResult {
+            get {
+                return ResourceManager.GetString("FirmwareRebootResult", resourceCulture);
+            }
+        }
+        
+        public static string WaitForLup200ToUpgrade {
+            get {
+                return ResourceManager.GetString("WaitForLup200ToUpgrade", resourceCulture);
+            }
+        }
+        
+        public static string WemLukStatusDone {
+            get {
+                return ResourceManager.GetString("WemLukStatusDone", resourceCulture);
+            }
+        }
     }
 }

@@ -92,7 +92,7 @@ namespace DeviceUpdate
         {
             // The whole update runs on a thread-pool thread. The final report below is sent only
             // after every step has finished or failed.
-            await Task.Run(() => DoUpdate()).ConfigureAwait(false);
+            await System.Threading.Tasks.Task.Run(() => DoUpdate()).ConfigureAwait(false);
 
             if (Result == DeviceUpdateResult.Success)
             {
@@ -103,11 +103,11 @@ namespace DeviceUpdate
                 Result == DeviceUpdateResult.CancelledByUserBeforeStart
                 || Result == DeviceUpdateResult.CancelledByUserDuringUpdate)
             {
-                Report(new ProgressInfo(Application, Notice, Resources.ProgressEndCancel, 100));
+                Report(new ProgressInfo(Application, ProgressSeverity.Warning, Resources.ProgressEndCancel, 100));
             }
             else
             {
-                Report(new ProgressInfo(Application, Error, Resources.ProgressEndFailed, 100));
+                Report(new ProgressInfo(Application, ProgressSeverity.Error, Resources.ProgressEndFailed, 100));
             }
         }
 
@@ -136,7 +136,7 @@ namespace DeviceUpdate
             }
             catch (Exception ex)
             {
-                Report(new ProgressInfo(Phase, Warn, string.Format(Resources.CouldNoDeleteOldTempFilesFormatStr, ex.Message)));
+                Report(new ProgressInfo(Stage, ProgressSeverity.Warning, string.Format(Resources.CouldNoDeleteOldTempFilesFormatStr, ex.Message)));
             }
         }
 
@@ -146,7 +146,7 @@ namespace DeviceUpdate
             string folderName = string.Format("{0}{1}.tmp", "TDD", Guid.NewGuid());
             TempFolder = Path.Combine(Path.GetTempPath(), folderName);
             var info = Directory.CreateDirectory(TempFolder);
-            Report(new ProgressInfo(Phase, Info, string.Format(Resources.TempFolderFormatStr, folderName)));
+            Report(new ProgressInfo(Stage, ProgressSeverity.Info, string.Format(Resources.TempFolderFormatStr, folderName)));
         }
 
         [SuppressMessage("Design", "CA1031:Do not catch general exception types", Justification = "<Pending>")]
@@ -173,8 +173,8 @@ namespace DeviceUpdate
                     // A step failed. This reports the message and the step name, then ends the
                     // chain. Result stays Failed unless cancellation was requested, because a
                     // cancelled token can itself cause the exception.
-                    ProgressReporter.Report(new ProgressInfo(Application, Error, Exception.Message));
-                    ProgressReporter.Report(new ProgressInfo(Application, Error, string.Format(Resources.DeviceUpdateStateFailedFormatString, State.StepName)));
+                    ProgressReporter.Report(new ProgressInfo(Application, ProgressSeverity.Error, Exception.Message));
+                    ProgressReporter.Report(new ProgressInfo(Application, ProgressSeverity.Error, string.Format(Resources.DeviceUpdateStateFailedFormatString, State.StepName)));
 
                     State = null;
 
@@ -370,7 +370,7 @@ namespace DeviceUpdate
                             break;
 
                         case Activity:
-                        case Phase:
+                        case Stage:
                             ProgressLogWriter?.WriteLine("------------------------------------------------------------");
                             break;
 

@@ -171,12 +171,12 @@ namespace DeviceUpdate
                     // overwriteWithSameVersionNumber false; only the file server id, taken from
                     // the file name, tells the items apart.
                     var item = new Ixnemex.LePack.Item(
-                        appType: Ixnemex.LePack.AppType.DataController, 
-                        applicationID: this.Context.DeviceUpdateInfo.ApplicationId,
+                        applicationType: Ixnemex.LePack.AppType.DataController, 
+                        applicationId: this.Context.DeviceUpdateInfo.ApplicationId,
                         hardwareId: hardwareId,
-                        fileServerID: (byte)fileId, 
+                        destinationLink: (byte)fileId, 
                         destinationAddress: this.Context.DeviceUpdateInfo.ConfigDestinationAddress,
-                        overwriteWithSameVersionNumber: false,
+                        forcedUpdate: false,
                         versionNumber: new ushort[4]);
                     item.Data = File.ReadAllBytes(Path.Combine(tempSubFolder, fileName));
                     package.Items.Add(item);

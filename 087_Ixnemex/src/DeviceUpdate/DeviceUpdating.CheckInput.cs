@@ -9,6 +9,7 @@ using Ixnemex.Core.Models;
 using Ixnemex.LFC.DeviceUpdate;
 
 using Properties = Ixnemex.LFC.Properties;
+using DeviceUpdating = Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
 
 namespace DeviceUpdate
 {

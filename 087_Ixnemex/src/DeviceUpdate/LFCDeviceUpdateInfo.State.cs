@@ -21,7 +21,7 @@ internal class FirmwareUpdateState: UpdateStepBase {
           // Skip this state if indicated
           if(Context.DeviceUpdateInfo.SkipFirmwareUpdate) {
               Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Informational,
-                string.Format(IxnemexCoreResources.DeviceUpdateStateProgressSkipFormatString, StepName)
+                string.Format(Resources.DeviceUpdateStateProgressSkipFormatString, StepName)
               ));
               Context.ChangeState(new AnalyzeDeviceConfigState(Context));
               return;
@@ -116,7 +116,7 @@ internal class FirmwareUpdateState: UpdateStepBase {
                 ProgressLevel.Step, ProgressSeverity.Error,
                 string.Format(Resources.ModuleVersionIsExpectedFormatStr,
                   FirmwareModule.moduleCategory,
-                  ActualFirmwareVersion.ToString()??constants.NULLVAL,
+                  ActualFirmwareVersion.ToString()??Resources.Null,
                   LFCDeviceUpdateInfo.GetLFCFirmwareVersionString(FirmwareModule.version, null))
 
               ));
@@ -171,7 +171,7 @@ internal class AnalyzeDeviceConfigState: UpdateStepBase {
         // Skip this state if indicated
         if(Context.DeviceUpdateInfo.SkipConfigUpdate && !Context.DeviceUpdateInfo.ForceConfigGeneration) {
             Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Informational,
-              string.Format(IxnemexCoreResources.DeviceUpdateStateProgressSkipFormatString, StepName)
+              string.Format(Resources.DeviceUpdateStateProgressSkipFormatString, StepName)
             ));
             Context.ChangeState(new FirmwareUpdateState2(Context));
             return;

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using Ixnemex.Core.Data;
 using System.IO;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Ixnemex.Communication.LeProt
 {
@@ -26,8 +28,8 @@ namespace Ixnemex.Communication.LeProt
 		{
 			if (transportConfig is TransportConfigCom)
 				return new LeProtCommunicator(transportConfig);
-			if (transportConfig is TransportConfigBt)
-				return new LeProtBluetoothCommunicator(transportConfig);
+			if (CreateByProvider(transportConfig) is LeProtBaseCommunicator communicator)
+				return communicator;
 
 			throw new Exception("Transport not supported");
 		}
@@ -39,10 +41,31 @@ namespace Ixnemex.Communication.LeProt
 		{
 			if (transportConfig is TransportConfigCom)
 				return new LeProtCommunicator(transportConfig, fallbackBaudRate);
-			if (transportConfig is TransportConfigBt)
-				return new LeProtBluetoothCommunicator(transportConfig);
+			if (CreateByProvider(transportConfig) is LeProtBaseCommunicator communicator)
+				return communicator;
 
 			throw new Exception("Transport not supported");
+		}
+
+		private static readonly List<ICommunicatorProvider> Providers = new List<ICommunicatorProvider>();
+
+		/// <summary>
+		/// Registers the communicator of another transport (TransportConfigBt registers the
+		/// Bluetooth one), which CreateCommunicator asks for configs other than serial.
+		/// </summary>
+		public static void Add(ICommunicatorProvider provider)
+		{
+			lock (Providers)
+			{
+				if (!Providers.Exists(p => p.Name == provider.Name))
+					Providers.Add(provider);
+			}
+		}
+
+		private static Communicator CreateByProvider(ITransportConfig transportConfig)
+		{
+			lock (Providers)
+				return Providers.Select(p => p.CreateCommunicator(transportConfig)).FirstOrDefault(c => c != null);
 		}
 
 		protected LeProtBaseCommunicator(ITransportConfig transportConfig)

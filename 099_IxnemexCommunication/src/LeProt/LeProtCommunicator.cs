@@ -128,10 +128,11 @@ namespace Ixnemex.Communication.LeProt
 				
 				Trace.WriteLine("Opening " + TransportConfig.Port);
 				serialPort.Open();
-
-				// The master is given the rate the port was actually opened at.
-				LeProtMaster.Open(TransportStream, serialPort?.BaudRate ?? 0, port);
 			}
+
+			// The master is given the rate the port was actually opened at (a stream that a
+			// transport provider opened has no serial speed).
+			LeProtMaster.Open(TransportStream, (TransportStream as SerialStream)?.BaudRate ?? 0, port);
 		}
 	}
 }

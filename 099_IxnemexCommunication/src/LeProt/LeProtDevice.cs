@@ -16,6 +16,9 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Threading;
+using GenericLogSpec = Ixnemex.Comm.LeProt.LeProtLogFilterSpec;
+using Upload1 = Ixnemex.Comm.LeProt.Upload1;
+using Upload2 = Ixnemex.Comm.LeProt.Upload2;
 
 namespace Ixnemex.Communication.LeProt
 {
@@ -25,6 +28,9 @@ namespace Ixnemex.Communication.LeProt
         private const int DefaultTransmitRetries = 3;
         private const int MinTransmitRetries = 0;
         private const int MaxTransmitRetries = 8;
+        // Upload1 feature flags (bit 0: format code instead of scale, bit 2: fast update), as the protocol library reads them.
+        private const byte Upload1FormatFlag = 0x01;
+        private const byte Upload1FastUpdateFlag = 0x04;
 
         /// <summary>
         /// Underlying protocol master
@@ -208,6 +214,8 @@ namespace Ixnemex.Communication.LeProt
 
         private int _transmitRetries = DefaultTransmitRetries;
 
+        private int _responseTimeoutCount;
+
         /// <summary>
         /// Token used to cancel the connect loop.
         /// </summary>
@@ -357,8 +365,8 @@ namespace Ixnemex.Communication.LeProt
             Information = _leProtMaster.GetSwId((byte)AddressAsInt, TransmitRetries);
             if (deviceInformationCheckCallback != null)
             {
-                var result = deviceInformationCheckCallback(Information);
-                if (!result.Success)
+                var result = deviceInformationCheckCallback(Information) as DeviceInformationResult;
+                if (result != null && !result.Success)
                     throw new UnsupportedHardwareException(
                         "Device information check failed.",
                         result.ExpectedIdentifier,
@@ -432,7 +440,7 @@ namespace Ixnemex.Communication.LeProt
                 for (var triesRemaining = 2; triesRemaining > 0; triesRemaining--)
                 {
                     var result = DownloadFile("AppFeat", stream, null);
-                    if (result.Status == LeProtResultStatus.Success)
+                    if (result.Status == LeProtResultStatus.Ok)
                     {
                         // A successful but empty download leaves the empty feature set in place
                         // and stops retrying.
@@ -715,7 +723,7 @@ namespace Ixnemex.Communication.LeProt
             this.DownloadDataLog(stream, progressCallback, token, filespec);
         }
 
-        public void DownloadDataLog(Stream stream, ProgressCallback progressCallback, CancellationToken token, GenericLogSpec logSpec)
+        public void DownloadDataLog(Stream stream, ProgressCallback progressCallback, CancellationToken token, GenericLogSpec logSpec, bool skipHeader = false)
         {
             if (stream == null) throw new ArgumentNullException("stream");
             // Any value of zero or less is left as it is, because the caching interval is already
@@ -732,12 +740,15 @@ namespace Ixnemex.Communication.LeProt
                 // Write to stream if file has been download from device.
                 if (!token.IsCancellationRequested && buffer.Length > 0)
                 {
-                    // Write datalog header.
+                    // Write datalog header (callers that add the log to a file of their own skip it).
+                    if (!skipHeader)
+                    {
                     var datestamp = Encoding.ASCII.GetBytes("Datalog extracted on " + DateTime.Now.ToString("dd-MM-yyyy", DateTimeFormatInfo.InvariantInfo));
                     // The header is always 32 bytes. For example, "Datalog extracted on " plus a
                     // 10-character date is 31 bytes, padded with one zero byte.
                     var dataLogHeader = (datestamp.Concat(Enumerable.Repeat<byte>(0, 32 - datestamp.Length))).ToArray();
                     stream.Write(dataLogHeader, 0, Math.Min(dataLogHeader.Length, 32));
+                    }
 
                     // Write datalog.
                     stream.Write(buffer, 0, buffer.Length);
@@ -876,7 +887,7 @@ namespace Ixnemex.Communication.LeProt
             }
         }
 
-        public LeProtResult DownloadFile(string fileName, Stream stream, ProgressCallback progressCallback)
+        public LeProtResult DownloadFile(string fileName, Stream stream, ProgressCallback progressCallback = null)
         {
             if (stream == null)
                 throw new ArgumentNullException("stream");
@@ -892,7 +903,7 @@ namespace Ixnemex.Communication.LeProt
 
                 // A Failure result is reported here and also returned. Callers should not report
                 // it a second time.
-                if (result.Status == LeProtResultStatus.Failure && result.Exception != null)
+                if (result.Status == LeProtResultStatus.Failed && result.Exception != null)
                     Error.Instance.Report(result.Exception);
 
                 return result;
@@ -926,7 +937,7 @@ namespace Ixnemex.Communication.LeProt
                 // Delete file.
                 LeProtResult result = _leProtMaster.DeleteFile((byte)AddressAsInt, fileName);
 
-                if (result.Status == LeProtResultStatus.Failure && result.Exception != null)
+                if (result.Status == LeProtResultStatus.Failed && result.Exception != null)
                     Error.Instance.Report(result.Exception);
 
                 return result;
@@ -964,7 +975,7 @@ namespace Ixnemex.Communication.LeProt
                 // Download file list.
                 LeProtResult result = _leProtMaster.DownloadFileList((byte)AddressAsInt, stream, progressCallback);
 
-                if (result.Status == LeProtResultStatus.Failure && result.Exception != null)
+                if (result.Status == LeProtResultStatus.Failed && result.Exception != null)
                     Error.Instance.Report(result.Exception);
 
                 return result;
@@ -1310,7 +1321,7 @@ namespace Ixnemex.Communication.LeProt
                 throw new CommunicationException($"Unknown Upload1.Type value ({upload1.Type})");
             }
 
-            var useFormat = ((upload1.FeatureFlags & Upload1.FormatFlag) == Upload1.FormatFlag);
+            var useFormat = ((upload1.FeatureFlags & Upload1FormatFlag) == Upload1FormatFlag);
             byte format = useFormat ? upload1.Format : (byte)0;
             uint? scale = null;
             // A scale is used only when the format flag is off. A reported scale of 0 becomes 1.
@@ -1328,8 +1339,8 @@ namespace Ixnemex.Communication.LeProt
             byte accessLevelRead;
             byte accessLevelWrite;
             var flags = DecodeFlags(upload1.Flag, out accessLevelRead, out accessLevelWrite);
-            var isFastUpdate = ((upload1.FeatureFlags & Upload1.FastUpdateFlag) ==
-                                Upload1.FastUpdateFlag);
+            var isFastUpdate = ((upload1.FeatureFlags & Upload1FastUpdateFlag) ==
+                                Upload1FastUpdateFlag);
             return new LeProtParameterInfo(id, index, type, format, valueSize, flags, accessLevelRead, accessLevelWrite, minValue, maxValue, defaultValue, scale, isFastUpdate);
         }
 

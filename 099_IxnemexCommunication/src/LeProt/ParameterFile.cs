@@ -137,6 +137,7 @@ namespace Ixnemex.Communication.LeProt
         {
             try
             {
+                FileUtility.EnsureFolderExist(FileUtility.GetFolder(xmlFileName));
                 XElement xIxnemexInfoList = null;
                 if (!string.IsNullOrEmpty(ixnemexInfo))
                 {

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IdentityModel.Tokens.Jwt;
+using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reactive.Linq;
 using System.Security.Claims;
 using System.Text;
 using System.Threading.Tasks;
@@ -133,6 +135,29 @@ namespace Best.Tests.LanvozoServices
             var infos = await firmware.CheckDevicesForFirmwareUpdate(new[] { 1, 2 });
 
             Assert.Equal(new[] { "fw1", "fw2" }, infos.Select(i => i.FirmwareId));
+        }
+
+        [Fact]
+        public async Task Firmware_file_is_downloaded_with_progress()
+        {
+            users.AuthToken = "user-token";
+            var firmwareId = Guid.NewGuid().ToString("N");
+            backend.Routes["GET /api/Firmware/firmwarefile/3"] = r => (200, new string('x', 10000));
+            var firmware = new FirmwareService(backend.Factory, users, new AppConfigService(backend.Factory));
+
+            var progress = await firmware.DownloadFirmwareUpdate(3, firmwareId).ToList();
+
+            var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "firmware-" + firmwareId + ".lep");
+            try
+            {
+                Assert.Equal(1f, progress.Last());
+                Assert.Equal(10000, File.ReadAllBytes(file).Length);
+                Assert.Equal("Bearer user-token", backend.Received.Single(c => c.Route == "GET /api/Firmware/firmwarefile/3").Authorization);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]

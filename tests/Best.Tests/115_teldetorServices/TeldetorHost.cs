@@ -12,7 +12,7 @@ using CALMENO.Mobile.Services;
 using CC.OAuth;
 using CC.OAuth.Authentication;
 using CC.Utilities;
-using CC.Utilities.Logers;
+using Microsoft.Extensions.Logging;
 using Ixnemex.Common.Logging;
 using Ixnemex.ProductSupport.Services;
 using Newtonsoft.Json;
@@ -75,7 +75,7 @@ namespace Best.Tests.teldetorServices
             var configFile = Path.Combine(Root, "config.json");
             File.WriteAllText(configFile, JsonConvert.SerializeObject(config));
 
-            ApplicationLogging.LoggerFactory = new CCLoggerFactory(new TraceLoggerProvider());
+            ApplicationLogging.LoggerFactory = new CCLoggers(new TraceLoggerProvider());
             var builder = new Injector();
             Injector.Container = builder;
             builder.RegisterSingleton<IServiceFactory, IBasicServiceFactory<AppConfiguration>, IBasicConfig, ServiceFactory>();
@@ -145,6 +145,19 @@ namespace Best.Tests.teldetorServices
             listener.Stop();
             try { Directory.Delete(Root, true); } catch { }
         }
+    }
+
+    /// <summary>
+    /// The app's logger factory hands out its provider's CC loggers (ServiceFactory.Loger casts to ICCLogger);
+    /// the CC.Utilities stand-in's CCLoggerFactory wraps them in a plain logger, so the host hands them out directly.
+    /// </summary>
+    public sealed class CCLoggers : ILoggerFactory
+    {
+        private readonly ILoggerProvider provider;
+        public CCLoggers(ILoggerProvider provider) => this.provider = provider;
+        public ILogger CreateLogger(string categoryName) => provider.CreateLogger(categoryName);
+        public void AddProvider(ILoggerProvider provider) { }
+        public void Dispose() { }
     }
 
     public class TestReachability : IReachabilityService

@@ -28,7 +28,7 @@ public class StringConstantResolver : IStringConstantResolver
         _projectContextProvider = projectContextProvider;
     }
 
-    private static readonly ILogger logger = ApplicationLogging.CreateLogger();
+    private static readonly ILogger logger = ApplicationLogging.CreateLogger(nameof(StringConstantResolver));
 
     public void RegisterResourceManager(ResourceManager resourceManager)
     {

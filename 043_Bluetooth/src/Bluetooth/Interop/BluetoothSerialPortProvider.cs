@@ -5,7 +5,6 @@ namespace Bluetooth.Interop
 	using Ixnemex.Communication.BT;
 	using Ixnemex.Communication.LeProt;
 
-#if LEPROT_COMMUNICATOR // the LeProt communicator stack of 099 is not in the build (an older LeProt library version)
 	/// <summary>
 	/// Generates a <see cref="Communicator"/> from a given <see cref="ITransportConfig"/>.
 	/// </summary>
@@ -48,7 +47,6 @@ namespace Bluetooth.Interop
 		}
 	}
 
-#endif
 
 	/// <summary>
 	/// Create a port from a given <see cref="ITransportConfig"/>.

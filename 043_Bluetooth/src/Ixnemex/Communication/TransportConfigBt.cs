@@ -52,9 +52,7 @@ namespace Ixnemex.Communication
 		static TransportConfigBt()
 		{
 			TransportFactory.Add(new BluetoothCommunicationProvider());
-#if LEPROT_COMMUNICATOR // the LeProt communicator stack of 099 is not in the build (an older LeProt library version)
 			LeProt.LeProtBaseCommunicator.Add(new BluetoothCommunicatorProvider());
-#endif
 		}
 
 		/// <summary>

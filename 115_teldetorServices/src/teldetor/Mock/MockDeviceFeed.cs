@@ -110,7 +110,9 @@ namespace teldetor.Mock
 
         public async Task DisconnectFromDevice(IxnemexDevice device)
         {
-            await device.CloseConnection();
+            // as the Bluetooth feed: the device closes its session (its CloseConnection comes back here)
+            var request = device.RequestDisconnect();
+            await device.SetDisconnected(true);
             deviceStatusChanged.OnNext(new DeviceEventArgs(device, FeedType));
         }
 

@@ -19,7 +19,7 @@ namespace Ixnemex.Best.TestUtils
             // once.
             var setupIds = new HashSet<int>();
 
-            foreach(var choice in productSelectorExtensionPoint.Choices)
+            foreach(var choice in productSelectorExtensionPoint.GetChoices())
             {
                 ExtractSetupIds(choice, setupIds);
             }

@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Best.Common.Utilities;
-using Ixnemex.Best.Utilities.Extensions;
+// using Ixnemex.Best.Utilities.Extensions;
 
 namespace Ixnemex.Best.Managers
 {
@@ -75,8 +75,10 @@ namespace Ixnemex.Best.Managers
                 { "126", new Customer("126", "Northgate Lumber", Conf.ConfInfo.CustomerPasswordCscvCompressors) },
                 { "250", new Customer("250", "Ixnemex", Conf.ConfInfo.CustomerPasswordIxnemex) },
                 { "251", new Customer("251", "Tordalio", Conf.ConfInfo.CustomerPasswordTordalio) },
-                { "260", new Customer("260", "Quanodex", Conf.ConfInfo.CustomerPasswordQuanodex) },
-                { "265", new Customer("265", "Quanodex2", Conf.ConfInfo.CustomerPasswordQuanodex2) },
+                // ConfInfo holds no password for this customer, so it is not offered for unlocking:
+                // { "260", new Customer("260", "Quanodex", Conf.ConfInfo.CustomerPasswordQuanodex) },
+                // ConfInfo holds no password for this customer, so it is not offered for unlocking:
+                // { "265", new Customer("265", "Quanodex2", Conf.ConfInfo.CustomerPasswordQuanodex2) },
                 { "291", new Customer("291", "CMSW01", Conf.ConfInfo.CustomerPasswordCMSW01) },
                 { "306", new Customer("306", "LFC202", Conf.ConfInfo.CustomerPasswordLfc20x) },
                 { "308", new Customer("308", "New Features", Conf.ConfInfo.CustomerPasswordNewFeatures) },

@@ -1,38 +1,38 @@
-using BEST.Common.UI.Module;
+// using BEST.Common.UI.Module;
 using BEST.Shared.Resources;
 using CommunityToolkit.Mvvm.DependencyInjection;
 using CommunityToolkit.Mvvm.Input;
-using Conf;
-using Ixnemex.Alarms.Alarms.Scheduler;
+// using Conf;
+// using Ixnemex.Alarms.Alarms.Scheduler;
 using Ixnemex.Alarms.Core;
-using Ixnemex.Alarms.Scheduler;
+// using Ixnemex.Alarms.Scheduler;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.Common.Lifecycle;
+// using Ixnemex.Best.Common.Lifecycle;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.ProjectProperties;
 using Ixnemex.Best.Common.Services;
 using Ixnemex.Best.Core.Managers.Project;
-using Ixnemex.Best.Core.Models;
-using Ixnemex.Best.Managers.Csv;
-using Ixnemex.Best.Services;
+// using Ixnemex.Best.Core.Models;
+// using Ixnemex.Best.Managers.Csv;
+// using Ixnemex.Best.Services;
 using Ixnemex.Common;
 using Ixnemex.Communication;
 using Ixnemex.Core;
-using Ixnemex.Core.Builder;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Builder;
+// using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Csv;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.DeviceOperations;
-using Ixnemex.Device.DeviceOperations.Operations.DeviceRegister;
+// using Ixnemex.Device.DeviceOperations;
+// using Ixnemex.Device.DeviceOperations.Operations.DeviceRegister;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.MappingHandler;
+using static Ixnemex.Mapping.Mapping.MappingHandler;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Concurrent;
@@ -43,6 +43,7 @@ using System.Threading;
 using System.Windows.Controls;
 using System.Xml.XPath;
 using Localizer = Ixnemex.Common.Localizer;
+using Ixnemex.Best.UI;
 
 namespace Ixnemex.Best.Managers
 {
@@ -214,10 +215,10 @@ namespace Ixnemex.Best.Managers
         private void OnProjectRegisterPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Only ActualValue changes are forwarded; other register property changes are ignored.
-            if (e.PropertyName == nameof(Register.ActualValue))
+            if (e.PropertyName == nameof(RegisterNumeric.ActualValue))
             {
                 // The null check covers a project opened with no register access extension point.
-                deviceRegisterAccessExtension?.NotifyRegisterActualValueUpdated(((Register)sender).Name);
+                deviceRegisterAccessExtension?.NotifyRegisterActualValueUpdated((Register)sender);
             }
         }
 
@@ -316,7 +317,7 @@ namespace Ixnemex.Best.Managers
         /// </summary>
         public bool CanTransferUserValuesToDevice =>
             IsConnected &&
-            viewPortService != null && viewPortService.Cursor.State == ViewPortTimeMarkerState.Focus &&
+            viewPortService != null && viewPortService.Cursor.State == ViewPortTimeMarkerState.LatestTime &&
             differingParameters.Count > 0 &&
             (Parameter.UserLevel >= UserLevel.Commissioning || hiddenParameters.Count == 0) &&
             deviceHandling.IsDeviceRegisterUserValueTransferAllowed(Parameter.UserLevel >= UserLevel.Commissioning);
@@ -330,7 +331,7 @@ namespace Ixnemex.Best.Managers
         /// Live logging means the selected source is this project's live log and the cursor is in
         /// focus; having the live log selected alone is not enough.
         /// </summary>
-        public bool IsLiveLogging => SourceSelector.CurrentSource == Livelog && viewPortService != null && viewPortService.Cursor.State == ViewPortTimeMarkerState.Focus;
+        public bool IsLiveLogging => SourceSelector.CurrentSource == Livelog && viewPortService != null && viewPortService.Cursor.State == ViewPortTimeMarkerState.LatestTime;
 
         public IEnumerable<CustomRefrigerant> CustomRefrigerants
         {

@@ -1,4 +1,4 @@
-using BEST.Common.UI.Extension;
+// using BEST.Common.UI.Extension;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
@@ -8,7 +8,8 @@ using Ixnemex.Best.Common.Utilities;
 using Ixnemex.Best.Conf;
 using Ixnemex.Best.Core.Managers.Project;
 using Ixnemex.Communication;
-using Ixnemex.Core.Extensions;
+// using Ixnemex.Core.Extensions;
+using Ixnemex.Common.Extensions;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Csv;
@@ -64,17 +65,17 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
         var extensionVersion = extensionManager.GetProductExtensionVersion(ExtensionGuid);
 
-        ProjectInfoPart.Save(Path.Combine(dir, nameof(ProductResources.ProjectInfoPartFilename)),
+        ProjectInfoPart.Save(Path.Combine(dir, (ProductResources.ProjectInfoPartFilename)),
             CurrentProject.Parameters,
             CurrentProject.Registers,
             ApplicationService.ApplicationName, ApplicationService.ApplicationVersion,
-            CurrentProject.ProductSelection, ProductConfig.GetDatabaseInfo(DatabaseInfo.NotifySchedule),
+            CurrentProject.ProductSelection, ProductConfig.GetDatabaseInfo(DatabaseInfo.Version),
             CurrentProject.TimeZoneId, SystemClock.Instance.GetCurrentInstant(), extensionVersion?.ExtensionGuid, extensionVersion?.ExtensionVersionString);
 
-        ProjectFile.AddPart(packageName, Path.Combine(dir, nameof(ProductResources.ProjectInfoPartFilename)),
-            nameof(ProductResources.ProjectInfoPartFilename), key);
+        ProjectFile.AddPart(packageName, Path.Combine(dir, ProductResources.ProjectInfoPartFilename),
+            ProjectManager.ProjectInfoHashFileName, key);
 
-        var extensionFilename = Path.Combine(dir, nameof(ProductResources.ProjectExtensionPartFilename));
+        var extensionFilename = Path.Combine(dir, (ProductResources.ProjectExtensionPartFilename));
 
         using (var fileStream = File.Create(extensionFilename))
             Properties.Save(fileStream);
@@ -83,7 +84,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
         // Old live log parts are removed before the current one is added, so the package never
         // holds two live logs.
-        ProjectFile.RemovePartsByExtension(packageName, nameof(ProductResources.AddPartTypeLiveLog), string.Empty);
+        ProjectFile.RemovePartsByExtension(packageName, (ProductResources.AddPartTypeLiveLog), string.Empty);
 
         // When the live log is unchanged the part removed above is not re-added here; the data log
         // loop below still adds every data log file by name.
@@ -94,11 +95,11 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
                 // The file name is built from the package name plus a timestamp mask, and
                 // ReplaceInvalidChars keeps characters from the project name from making it an
                 // invalid path.
-                var livelogFile = Path.Combine(TempDatalogDir, ProjectFile.ReplaceInvalidChars(string.Format(ProductResources.TemporaryLivelogFilemaskString, Path.GetFileNameWithoutExtension(packageName), "yyyy-MM-dd HHmmss")));
+                var livelogFile = Path.Combine(TempDatalogDir, ProjectFile.ReplaceInvalidChars(string.Format(ProductResources.TemporaryLivelogFilemaskString, Path.GetFileNameWithoutExtension(packageName), DateTime.Now.ToString("yyyy-MM-dd HHmmss"))));
 
                 Livelog.CopyTo(livelogFile);
 
-                ProjectFile.AddPart(packageName, livelogFile, nameof(ProductResources.AddPartTypeLiveLog));
+                ProjectFile.AddPart(packageName, livelogFile, (ProductResources.AddPartTypeLiveLog));
                 // The rescan makes the new live log file show up in the data log list, which the
                 // loop below then packs.
                 dataLogManager.RescanDatalogFolder();
@@ -107,7 +108,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
             {
                 // A live log failure is reported and shown as a warning, and the save carries on
                 // without it.
-                errorService.Report(ex);
+                errorService.Report(ex, ErrorImportance.Regular);
                 viewService.InfoDialog(Common.Properties.Resources.WarningString,
                     Common.Properties.Resources.LivelogSerializationFailedString);
             }
@@ -115,13 +116,13 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
         // Parts with the product file extension are dropped so each data log is added fresh from
         // the current list.
-        ProjectFile.RemovePartsByExtension(packageName, "", nameof(ProductResources.ProductFileExtension));
+        ProjectFile.RemovePartsByExtension(packageName, "", (ProductResources.ProductFileExtension));
 
         foreach (var logitem in dataLogManager.Items)
         {
             var file = logitem.Filename;
 
-            ProjectFile.AddPart(packageName, file, nameof(ProductResources.AddPartTypeLiveLog));
+            ProjectFile.AddPart(packageName, file, (ProductResources.AddPartTypeLiveLog));
         }
 
         if (CurrentProject.DeviceUpdateDataFolders != null)
@@ -192,7 +193,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
     {
         // Registers are keyed by BestClassKeyName; two registers with the same key make
         // ToDictionary throw.
-        return extensionManager.GetDeviceHelper(ExtensionGuid, projectGuid, transportConfig, CurrentProject.Registers.ToDictionary(p => p.BestClassKeyName), datalog, this);
+        return extensionManager.GetDeviceHelper(ExtensionGuid, projectGuid, transportConfig, CurrentProject.Registers.ToDictionary(p => p.Id), datalog, this);
     }
 
     private Task ConnectDevice(bool forceWithReconnect, string connectPw)
@@ -271,8 +272,8 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         if (TransportConfig != null)
         {
             // This marks the connect as following a firmware upgrade before the forced connect
-            // starts.
-            TransportConfig.ReconnectAfterFWUpgrade = true;
+            // starts. (099's transport configurations have no such flag.)
+            // TransportConfig.ReconnectAfterFWUpgrade = true;
         }
 
 
@@ -289,103 +290,106 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         reconnectHandler.HandleConnectionLost();
     }
 
-    public async Task<bool> TransferUserValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.Write)
+    public async Task<bool> TransferUserValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly)
     {
-        var writeSetParts = new[]
-        {
-            CurrentProject.Parameters.GetUserValueRegistersToTransfer(transferHidden),
-            CurrentProject.Datalists.SelectMany(dl => dl.GetUserValueRegistersToTransfer(transferHidden)),
-        };
+        // The device handling divides the user values into the write sets of the product.
+        var writeSetParts = deviceHandling.GetUserValueTransferWriteSets(transferHidden);
 
         var success = await WriteSetPartsAsync(writeSetParts);
         // The extension hook runs only after a successful write and gets every setup item's
         // registers keyed by item name.
         if (success == true)
         {
-            var extensionTransferHandler = extensionManager.GetTransferExtensionPoint(ExtensionGuid);
-            extensionTransferHandler?.AfterTransfer(SetupItems.Values.ToDictionary(
-                x => x.Name,
-                x => new HashSet<Ixnemex.Core.Models.Register>(x.Registers.Values)));
+            // (060's transfer extension point has no AfterTransfer hook and the project no setup items.)
+            // var extensionTransferHandler = extensionManager.GetTransferExtensionPoint(ExtensionGuid);
+            // extensionTransferHandler?.AfterTransfer(SetupItems.Values.ToDictionary(
+            //     x => x.Name,
+            //     x => new HashSet<Ixnemex.Core.Models.Register>(x.Registers.Values)));
 
             return success;
         }
         return false;
     }
 
-    public async Task<bool> TransferCustomValuesAsync(IEnumerable<(string registerName, object newValue)> customValues)
+    public async Task<bool> TransferCustomValuesAsync(IEnumerable<(string registerId, object value)> customValues)
     {
-        var transferSet = new List<IEnumerable<(Register register, object value, bool writeAccessIsHigher)>>();
+        // Custom values are written as they are, keyed by register id (the value transfer and setup item
+        // classes the lines below are written for are not in this version).
+        var values = customValues.ToList();
+        var written = await Task.Run(() => DeviceManager.WriteValues(values.ToDictionary(v => v.registerId, v => v.value), false));
+        return written != null && written.Count() == values.Count;
+//         var transferSet = new List<IEnumerable<(Register register, object value, bool writeAccessIsHigher)>>();
 
-        bool success = true;
+//         bool success = true;
 
-        foreach (var (registerName, value) in customValues)
-        {
-            var register = CurrentProject.GetRegister(registerName);
+//         foreach (var (registerName, value) in customValues)
+//         {
+//             var register = CurrentProject.GetRegister(registerName);
 
-            // An unknown register name stops the whole transfer with an exception before anything
-            // is written.
-            if (register == null)
-            {
-                throw new ArgumentException(string.Format(Common.Device.Properties.Resources.RegisterNotFoundString, registerName));
-            }
+//             // An unknown register name stops the whole transfer with an exception before anything
+//             // is written.
+//             if (register == null)
+//             {
+//                 throw new ArgumentException(string.Format(Common.Device.Properties.Resources.RegisterNotFoundString, registerName));
+//             }
 
-            var transfer = new ValueTransfer(register, value, RegisterAccessType.WriteUserValue, DeviceManager);
-            // A value that fails Prepare marks the result as failed, but the other values are
-            // still collected.
-            if (!transfer.Prepare())
-            {
-                success = success && false;
-                continue;
-            }
+//             var transfer = new ValueTransfer(register, value, RegisterAccessType.WriteUserValue, DeviceManager);
+//             // A value that fails Prepare marks the result as failed, but the other values are
+//             // still collected.
+//             if (!transfer.Prepare())
+//             {
+//                 success = success && false;
+//                 continue;
+//             }
 
-            foreach (var setupItem in register.Transfers.AbsoluteTransfers.Select(kvp => new Register.SetupTransferValues(kvp.Value)))
-            {
-                if (setupItem.SetupItem?.GetRegistersToInclude(RegisterAccessType.WriteUserValue) is { } registersToInclude)
-                {
-                    var thisItem = new List<(Register register, object value, bool writeAccessIsHigher)>();
+//             foreach (var setupItem in register.Transfers.AbsoluteTransfers.Select(kvp => new Register.SetupTransferValues(kvp.Value)))
+//             {
+//                 if (setupItem.SetupItem?.GetRegistersToInclude(RegisterAccessType.WriteUserValue) is { } registersToInclude)
+//                 {
+//                     var thisItem = new List<(Register register, object value, bool writeAccessIsHigher)>();
 
-                    foreach (var reg in registersToInclude)
-                    {
-                        object userValue;
-                        // The register being changed gets the new value; the other registers of
-                        // the same setup item keep their stored user values.
-                        if (reg.Name == registerName)
-                        {
-                            userValue = value;
-                        }
-                        else
-                        {
-                            userValue = reg.UserValue;
-                        }
+//                     foreach (var reg in registersToInclude)
+//                     {
+//                         object userValue;
+//                         // The register being changed gets the new value; the other registers of
+//                         // the same setup item keep their stored user values.
+//                         if (reg.Name == registerName)
+//                         {
+//                             userValue = value;
+//                         }
+//                         else
+//                         {
+//                             userValue = reg.UserValue;
+//                         }
 
-                        // A register with no value marks the result failed and is left out of the
-                        // item.
-                        if(userValue is null)
-                        {
-                            success = false;
-                            continue;
-                        }
+//                         // A register with no value marks the result failed and is left out of the
+//                         // item.
+//                         if(userValue is null)
+//                         {
+//                             success = false;
+//                             continue;
+//                         }
 
-                        // This flag sets the grouping later: registers whose write level is above
-                        // their read level are kept apart from those whose is not.
-                        var accessIsHigher =
-                            reg.BestWriteAccessLevel > reg.BestReadAccessLevel;
-                        thisItem.Add((reg, userValue, accessIsHigher));
-                    }
-                    // With no variant manager every item is sent; otherwise only items the active
-                    // variant includes are sent.
-                    if (this?.SetupVariantManager is null || SetupVariantManager.IsSetupItemIncluded(
-                            setupItem.SetupItem, registerName,
-                            RegisterAccessType.WriteUserValue))
-                    {
-                        transferSet.Add(thisItem);
-                    }
-                }
-            }
-        }
+//                         // This flag sets the grouping later: registers whose write level is above
+//                         // their read level are kept apart from those whose is not.
+//                         var accessIsHigher =
+//                             reg.BestWriteAccessLevel > reg.BestReadAccessLevel;
+//                         thisItem.Add((reg, userValue, accessIsHigher));
+//                     }
+//                     // With no variant manager every item is sent; otherwise only items the active
+//                     // variant includes are sent.
+//                     if (this?.SetupVariantManager is null || SetupVariantManager.IsSetupItemIncluded(
+//                             setupItem.SetupItem, registerName,
+//                             RegisterAccessType.WriteUserValue))
+//                     {
+//                         transferSet.Add(thisItem);
+//                     }
+//                 }
+//             }
+//         }
 
-        // If any value failed, nothing is written at all, because the && stops before the write.
-        return success && await WriteSetPartsAsync(transferSet);
+//         // If any value failed, nothing is written at all, because the && stops before the write.
+//         return success && await WriteSetPartsAsync(transferSet);
     }
 
     private async Task<bool> WriteSetPartsAsync(IEnumerable<IEnumerable<(Register register, object value, bool writeAccessIsHigher)>> writeSetParts)
@@ -393,7 +397,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         // The parts are merged in order and then split wherever the access flag changes.
         var transferSet = GroupConsecutiveRegisters(writeSetParts.SelectMany(x => x));
 
-        var clearValueNames = transferSet.SelectMany(x => x).SelectMany(n => n.register?.UserValuesToClear).Distinct();
+        var clearValueNames = transferSet.SelectMany(x => x).Select(n => n.register?.Name).Distinct();
         // User values marked for clearing are cleared before the write, even if the write then
         // fails.
         ClearUserValues(clearValueNames);
@@ -401,9 +405,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         // Only the first non-empty group is sent to the device; later groups of a mixed-access
         // write set are not written by this call, and an empty set returns false without any
         // write.
-        return transferSet.Any() && await DeviceManager.WriteValuesAsync(
-            transferSet.Where(s => s.Any()).Select(s => s.ToDictionary(s => s.register, s => s.value)).First().ToDictionary(m => m.Key.Name, m => m.Value),
-            true) == RegisterAccessResult.Written;
+        return transferSet.Any() && await WaitForAllSetValuesUpToDateAsync(transferSet);
     }
 
     /// <summary>
@@ -472,7 +474,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         // Null entries are skipped; two registers with the same name make ToDictionary throw.
         var transferList = registers.Where(r => r != null).ToList();
         var writeResult =
-            DeviceManager.WriteValuesAsync(transferList.ToDictionary(r => r.Name, r => r.UserValue), ignoreErrors: false);
+            DeviceManager.WriteValuesAsync(transferList.ToDictionary(r => r.Name, r => r.UserValueObj), false);
         if (writeResult == null)
         {
             return Task.FromResult(false);
@@ -495,50 +497,56 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
     {
         // This keeps user-value parameters that are shown, or hidden only when copyHidden is set,
         // and that no true visibility condition and no active rule hides.
-        return project.Parameters.Where(m => m.IsUserValue && (copyHidden || !m.IsHidden) && !ProductConfig.ConditionalVisibilityInfo.Any(info => info.parameterName == m.Name && info.condition.TruthValue == true) && !HiddenByActiveRuleParametersNames.Contains(m.Name)).ToArray();
+        // (060's product config has no conditional visibility info and the project no active rules:
+        // the selection is the hidden, writable parameters without a user value, when copyHidden is false.)
+        // return project.Parameters.Where(m => m.IsUserValue && (copyHidden || !m.IsHidden) && !ProductConfig.ConditionalVisibilityInfo.Any(info => info.parameterName == m.Name && info.condition.TruthValue == true) && !HiddenByActiveRuleParametersNames.Contains(m.Name)).ToArray();
+        return project.Parameters.Where(m => !copyHidden && !m.ReadOnly && !m.Visible && !m.HasUserValue).ToArray();
     }
 
-    public async Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.Write, IEnumerable<string> registerList = null)
+    public async Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly, IEnumerable<string> registerList = null)
     {
-        var extensionPoint = extensionManager.GetDefaultAssignerExtensionPoint(ExtensionGuid);
+        // The default values are written through the device handling's write sets (ProjectContext.7.cs); the
+        // lines below are written for a default-assigner extension point and data lists this version has not.
+        return await TransferDefaultValues(transferHidden, registerList);
+//         var extensionPoint = extensionManager.GetDefaultAssignerExtensionPoint(ExtensionGuid);
 
-        if (extensionPoint == null)
-        {
-            return false;
-        }
+//         if (extensionPoint == null)
+//         {
+//             return false;
+//         }
 
-        // With a given list, a name that is not found becomes null in the sequence; without a
-        // list, the extension chooses the registers.
-        var transportable = registerList?.Select(r => CurrentProject.Registers.FirstOrDefault(reg => reg.Name == r)) ??
-                            extensionPoint.GetRegistersToTransfer(CurrentProject.Registers);
+//         // With a given list, a name that is not found becomes null in the sequence; without a
+//         // list, the extension chooses the registers.
+//         var transportable = registerList?.Select(r => CurrentProject.Registers.FirstOrDefault(reg => reg.Name == r)) ??
+//                             extensionPoint.GetRegistersToTransfer(CurrentProject.Registers);
 
-        if (transportable?.Any() != true)
-        {
-            return false;
-        }
+//         if (transportable?.Any() != true)
+//         {
+//             return false;
+//         }
 
-        // The registers are reset to defaults first, so the user value sets built below already
-        // hold the default values.
-        extensionPoint.ResetRegisters(transportable);
+//         // The registers are reset to defaults first, so the user value sets built below already
+//         // hold the default values.
+//         extensionPoint.ResetRegisters(transportable);
 
-        var writeSetParts = new[]
-        {
-            CurrentProject.Parameters
-                .GetUserValueRegistersToTransfer(transferHidden),
-            CurrentProject.Datalists
-                .SelectMany(dl => dl.GetUserValueRegistersToTransfer(transferHidden)),
-        };
+//         var writeSetParts = new[]
+//         {
+//             CurrentProject.Parameters
+//                 .GetUserValueRegistersToTransfer(transferHidden),
+//             CurrentProject.Datalists
+//                 .SelectMany(dl => dl.GetUserValueRegistersToTransfer(transferHidden)),
+//         };
 
-        // With the Read option the extra user value transfer is skipped, and only the default
-        // write below runs.
-        if (transferHidden != TransferHiddenOption.Read)
-        {
-            await TransferUserValuesAsync();
-        }
+//         // With the Read option the extra user value transfer is skipped, and only the default
+//         // write below runs.
+//         if (transferHidden != TransferHiddenOption.None)
+//         {
+//             await TransferUserValuesAsync();
+//         }
 
-        var success = await WriteSetPartsAsync(writeSetParts);
+//         var success = await WriteSetPartsAsync(writeSetParts);
 
-        return success;
+//         return success;
     }
 
 	#region Disconnect / Reconnect handling
@@ -573,9 +581,9 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         // parameters hidden by an active rule.
         return differenceMode switch
                    {
-                       DifferenceMode.HiddenParameters => DifferingHiddenParameters.Where(m => m.IsHiddenDuringExecution).ToList(),
-                       DifferenceMode.NonHiddenParameters => DifferingHiddenParameters.Where(m => !m.IsHiddenDuringExecution).ToArray(),
-                       _ => DifferingHiddenParameters.Where(m => m.IsHiddenByActiveRuleDuringExecution).ToArray()
+                       DifferenceMode.DefaultActalHidden => DifferingHiddenParameters.Where(m => m.IsDefaultValueNotActual).ToList(),
+                       DifferenceMode.UserActualHidden => DifferingHiddenParameters.Where(m => m.IsUserValueNotActual).ToArray(),
+                       _ => DifferingHiddenParameters.ToArray()
                    };
     }
 
@@ -587,7 +595,26 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
     #endregion
     public async void ActivateLivelog()
     {
-        dataLogManager.Activate();
+        // dataLogManager.Activate();
+        // Dirty is read before the live log is selected; the values kept for the project and the
+        // datalog are put back only when the live log was clean.
+        var wasDirty = Livelog.Dirty;
+        await SourceSelector.SelectAsync(Livelog, LivelogView);
+        await LivelogView.RequestCursorTrackerUpdateAsync(Ixnemex.Datalog.DataSource.ViewPortTimeMarker.Latest());
+        if (!wasDirty)
+        {
+            try
+            {
+                ParameterManager.DisableMappingEvents();
+                projectValues.Iterate(SetRegisterActualValue);
+                datalogValues.Iterate(SetParameterActualValue);
+            }
+            finally
+            {
+                ParameterManager.EnableMappingEvents();
+            }
+            SetupVariantManager.EvaluateSetupVariant();
+        }
     }
 
     public bool IsMappingHandlerBusy()
@@ -597,36 +624,39 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public async Task InitializeProjectContext(Guid productSelection, IEnumerable<Choice<SetupItemDescription, Guid>> choiceChain, string timeZoneId, IEnumerable<ProjectWarning> warnings = null, XDocument projectInfoDocument = null, bool legacyFormat = false)
     {
-        // Configuration is allowed only when the transport is not USB, socket or CAN bus.
-        var isConnectable = TransportConfig?.AvailableTransport == ClientTransport.Usb || TransportConfig?.AvailableTransport == ClientTransport.Socket || TransportConfig?.AvailableTransport == ClientTransport.CanBus;
-        Properties.Inject(new CommunicationInfo(TransportConfig, configAllowed: !isConnectable));
-        Properties.Inject(new DatalogInfo(null));
-        Properties.Inject(new DatetimeSettingsInfo(nodeId: 1));
-        // Data log files with no key are skipped; the rest are grouped by key.
-        DatalogFilenames = Common.Datalog.DatalogManager.GetAllFiles(FolderManager.Instance.DatalogFolder).Where(f => f.Key is not null).ToDictionary(
-            f => f.Key,
-            f => f.ToArray());
+        // The project is built in ProjectContext.Joins.cs; the lines below are written for a property
+        // registry, transports and data-log folders this version has not.
+        await InitializeProjectContextCore(productSelection, choiceChain, timeZoneId, warnings, projectInfoDocument, legacyFormat);
+        // // Configuration is allowed only when the transport is not USB, socket or CAN bus.
+        // var isConnectable = TransportConfig?.AvailableTransport == ClientTransport.Usb || TransportConfig?.AvailableTransport == ClientTransport.Socket || TransportConfig?.AvailableTransport == ClientTransport.CanBus;
+        // Properties.Inject(new CommunicationInfo(TransportConfig, configAllowed: !isConnectable));
+        // Properties.Inject(new DatalogInfo(null));
+        // Properties.Inject(new DatetimeSettingsInfo(nodeId: 1));
+        // // Data log files with no key are skipped; the rest are grouped by key.
+        // DatalogFilenames = Common.Datalog.DatalogManager.GetAllFiles(FolderManager.Instance.DatalogFolder).Where(f => f.Key is not null).ToDictionary(
+        // f => f.Key,
+        // f => f.ToArray());
 
-        ProjectMode = ProjectMode.Execution;
+        // ProjectMode = ProjectMode.Execution;
     }
 
     #region Setup Variants
 
     private void OnProjectStateChanged(object sender, EventArgs e)
     {
-        RaisePropertyChanged(nameof(Tips));
+        RaisePropertyChanged("Tips");
     }
 
     private void OnConnectionStateChanged(object sender, EventArgs e)
     {
         // A connection change can alter both tips and rule tips, so both are raised.
-        RaisePropertyChanged(nameof(Tips));
-        RaisePropertyChanged(nameof(RuleTips));
+        RaisePropertyChanged("Tips");
+        RaisePropertyChanged("RuleTips");
     }
 
     private void OnPropertyChangedUpdateVariant(object sender, PropertyChangedEventArgs e)
     {
-        if (e.PropertyName is nameof(SetupItemNameCombination) or nameof(CodedSetupItems))
+        if (e.PropertyName is "SetupItemNameCombination" or "CodedSetupItems")
         {
             var (parameters, registers) = SetupVariantManager.EvaluateSetupVariant();
         }

@@ -9,7 +9,7 @@ using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog.Csv;
 using Ixnemex.Device;
-using Ixnemex.Mapping.Dictionaries;
+// using Ixnemex.Mapping.Dictionaries;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System;
@@ -20,6 +20,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
+using ConnectionStatus = Ixnemex.Best.Common.Device.ConnectionStatus;
 
 namespace Ixnemex.Best.Managers
 {
@@ -97,11 +98,11 @@ namespace Ixnemex.Best.Managers
                 SetupVariantManager.PendingSetupVariantChanges();
 
             // Refer WORP-1596 for two following checks
-            if (setupVariant != PendingSetupVariantChange.InvalidPendingSetupVariant)
+            if (setupVariant != PendingSetupVariantChange.PendingCommissionChange)
             {
                 if (PendingCommisioninRegisterChanges())
                 {
-                    setupVariant = PendingSetupVariantChange.InvalidPendingSetupVariant;
+                    setupVariant = PendingSetupVariantChange.PendingCommissionChange;
                 }
             }
 
@@ -330,7 +331,7 @@ namespace Ixnemex.Best.Managers
             {
                 return;
             }
-            if (parameter.UserValueError != Parameter.ValueError.None)
+            if (parameter.UserValueError != Parameter.ValueError.Ok)
             {
                 if (!this.hiddenParameters.Contains(parameter))
                 {
@@ -368,10 +369,10 @@ namespace Ixnemex.Best.Managers
 
                 if (oldTime >= TimeSpan.FromHours(2))
                 {
-                    var message = Resources.RtcUnsyncText1 + Environment.NewLine + Resources.RtcUnsyncText2;
+                    var message = Core.Properties.Resources.RtcUnsyncText1 + Environment.NewLine + Core.Properties.Resources.RtcUnsyncText2;
 
                     _ = WeakReferenceMessenger.Default.Send(new MessageDialogMessage(
-                        Resources.RtcUnsyncCaption, message, MessageBoxButton.YesNo, this.HandleDeviceTimeUpdateAsync));
+                        Core.Properties.Resources.RtcUnsyncCaption, message, MessageBoxButton.YesNo, this.HandleDeviceTimeUpdateAsync));
                 }
             }
         }
@@ -379,9 +380,9 @@ namespace Ixnemex.Best.Managers
         private void HandleDeviceConnectionStatus(object sender, ConnectionStatusChangedEventArgs e)
         {
 
-            this.deviceHandling?.ConnectionStatusChanged(e.Status);
+            this.deviceHandling?.ConnectionStatusChanged((Ixnemex.Device.ConnectionStatus)e.Status);
 
-            if (e.Status == ConnectionStatus.NotConnected)
+            if (e.Status == ConnectionStatus.Disconnected)
             {
                 // Connection-lost handling runs before any automatic reconnect starts. The
                 // reconnect is not awaited.
@@ -425,17 +426,17 @@ namespace Ixnemex.Best.Managers
 
             this.RaisePropertyChanged("Context");
             // Invoke on GUI-thread to allow actions to modify GUI components.
-            ApplicationHelper.InvokeOnDispatcher(() => this.DeviceManagerStatusChanged?.Invoke(this, e));
+            ApplicationHelper.InvokeOnDispatcher(() => this.ConnectionStatusChanged?.Invoke(this, e));
         }
 
         private void ForwardProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-            this.connectionProgressChangedHandlers?.Invoke(this, e);
+            this.ConnectionProgressChanged?.Invoke(this, e);
         }
 
         private void ForwardSaveDataLog(object sender, SaveDataLogEventArgs e)
         {
-            this.saveDataLogStateChangedHandlers?.Invoke(this, e);
+            this.SaveDataLogStateChanged?.Invoke(this, e);
         }
 
         /// <summary>
@@ -443,7 +444,7 @@ namespace Ixnemex.Best.Managers
         /// </summary>
         private void ForwardFirmwareProgress(object sender, ProgressChangedEventArgs e)
         {
-            this.saveDataLogProgressChangedHandlers?.Invoke(this, e);
+            this.SaveDataLogProgressChanged?.Invoke(this, e);
         }
 
         private void ForwardFirmwareUpdate(object sender, UpdateFirmwareEventArgs e)
@@ -453,7 +454,7 @@ namespace Ixnemex.Best.Managers
             // Both reconnect sub-states wait a fixed four seconds on the raising thread before
             // reconnecting, so the event source is blocked for that time. The reconnect task is
             // not awaited.
-            if (e.SubState == UpdateFirmwareState.ReconnectByUser || e.SubState == UpdateFirmwareState.ReconnectPowerCycle)
+            if (e.SubState == UpdateFirmwareState.UpdateFirmwareCompletedOk || e.SubState == UpdateFirmwareState.UpdateFirmwareDoneNoResult)
             {
                 Thread.Sleep(4000);
                 _ = this.Reconnect(null);
@@ -470,11 +471,11 @@ namespace Ixnemex.Best.Managers
 
         private void ForwardWritingValues(object sender, WritingValuesEventArgs e)
         {
-            this.writeStatusChangedHandlers?.Invoke(this, e);
+            this.WriteStatusChanged?.Invoke(this, e);
 
             // Parameter lists are rebuilt only once a write leaves the Writing state, not on each
             // progress event during writing.
-            if (e.SubState != WritingState.Writing)
+            if (e.SubState != WritingState.WritingValuesStarted)
             {
                 this.RebuildParameterLists();
             }
@@ -492,13 +493,13 @@ namespace Ixnemex.Best.Managers
 
         private void ForwardResetAllAlarms(object sender, ResetAllAlarmsEventArgs e)
         {
-            this.resetAllAlarmsStatusChangedHandlers?.Invoke(this, e);
+            this.ResetAllAlarmsStatusChanged?.Invoke(this, e);
         }
 
         private void OnParameterPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             // when any of these changes, differing hidden parameter list must be updated
-            if (e.PropertyName == MappingManager.PropertyNameWriteOnlyKvMask
+            if (e.PropertyName == "WriteOnlyKvMask"
                 || e.PropertyName == "DefaultValue_DEVICE"
                 || e.PropertyName == "ActualValue_DEVICE"
                 || e.PropertyName == "UserValue")

@@ -1,39 +1,39 @@
 namespace Ixnemex.Best.Managers
 {
-    using Ixnemex.Best.Common.Commands;
-    using Ixnemex.Best.Common.Device.IO;
+    // using Ixnemex.Best.Common.Commands;
+    // using Ixnemex.Best.Common.Device.IO;
     using Ixnemex.Best.Common.Extension;
-    using Ixnemex.Best.Common.Messaging;
+    // using Ixnemex.Best.Common.Messaging;
     using Ixnemex.Best.Common.Models;
     using Ixnemex.Common;
     using Ixnemex.Common.Collections;
     using Ixnemex.Common.Extensions;
-    using Ixnemex.Common.Threading;
-    using Ixnemex.Common.TypeMapping;
+    // using Ixnemex.Common.Threading;
+    // using Ixnemex.Common.TypeMapping;
     using Ixnemex.Communication;
-    using Ixnemex.Configuration;
-    using Ixnemex.Configuration.Filepaths;
-    using Ixnemex.Configuration.Switches;
+    // using Ixnemex.Configuration;
+    // using Ixnemex.Configuration.Filepaths;
+    // using Ixnemex.Configuration.Switches;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Core.Models;
-    using Ixnemex.Core.Scripting;
-    using Ixnemex.Core.Scripting.HostObjects;
+    // using Ixnemex.Core.Scripting;
+    // using Ixnemex.Core.Scripting.HostObjects;
     using Ixnemex.Datalog;
     using Ixnemex.Datalog.Csv;
-    using Ixnemex.Datalog.DataProvider;
+    // using Ixnemex.Datalog.DataProvider;
     using Ixnemex.Datalog.DataSource;
-    using Ixnemex.Datalog.Livelog;
-    using Ixnemex.Datalog.Livelog.MemoryMapped;
-    using Ixnemex.Datalog.Model;
-    using Ixnemex.Datalog.Utility;
+    // using Ixnemex.Datalog.Livelog;
+    // using Ixnemex.Datalog.Livelog.MemoryMapped;
+    // using Ixnemex.Datalog.Model;
+    // using Ixnemex.Datalog.Utility;
     using Ixnemex.Device.DateTime;
-    using Ixnemex.Device.IO.Serial;
-    using Ixnemex.Device.IO.Status;
-    using Ixnemex.Device.IO.Telnet;
-    using Ixnemex.Mapping.Commission;
+    // using Ixnemex.Device.IO.Serial;
+    // using Ixnemex.Device.IO.Status;
+    // using Ixnemex.Device.IO.Telnet;
+    // using Ixnemex.Mapping.Commission;
     using Ixnemex.Mapping.Mapping;
-    using Ixnemex.Mapping.Parameters.Impact;
-    using Ixnemex.Scripting.HostObjects;
+    // using Ixnemex.Mapping.Parameters.Impact;
+    // using Ixnemex.Scripting.HostObjects;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Logging;
     using System;
@@ -42,9 +42,9 @@ namespace Ixnemex.Best.Managers
     using System.Linq;
     using System.Windows;
     using System.Windows.Threading;
-    using Register = Core.Models.Register;
-    using QuantityParameter = Core.Models.QuantityParameter;
-    using IO.Status;
+    // using Register = Core.Models.Register;
+    // using QuantityParameter = Core.Models.QuantityParameter;
+    // using IO.Status;
 
     /// <summary>
     /// Central object handling the state of a connection.
@@ -67,7 +67,7 @@ namespace Ixnemex.Best.Managers
         /// <param name="e">The event arguments containing collection change details.</param>
         void OnRegistersChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            RaisePropertyChanged(nameof(IProject.PasswordProtected));
+            RaisePropertyChanged("PasswordProtected");
         }
 
         /// <summary>
@@ -77,10 +77,10 @@ namespace Ixnemex.Best.Managers
         /// <param name="e">The event arguments containing collection change details.</param>
         void OnParametersChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            RaisePropertyChanged(nameof(IProject.PasswordProtected));
+            RaisePropertyChanged("PasswordProtected");
         }
 
-        void OnSetupVariantChanged(object sender, Core.SetupVariants.SetupVariantEventArgs e)
+        void OnSetupVariantChanged(object sender, Ixnemex.Core.SetupVariants.SetupVariantEventArgs e)
         {
             // Ensure that configuration profile is in sync with selected setup variant
             ProductConfig.SelectSetupVariant(e.SetupVariantIds);
@@ -92,7 +92,7 @@ namespace Ixnemex.Best.Managers
         /// <param name="propertyName">The name of the property.</param>
         void RaisePropertyChanged(string propertyName)
         {
-            propertyChanged.Raise(this, propertyName);
+            PropertyChanged.Raise(this, propertyName);
         }
 
         public void Dispose()
@@ -165,16 +165,16 @@ namespace Ixnemex.Best.Managers
                     return DeviceConnectionType.Unknown;
 
                 string transportConfigType = TransportConfig.GetType().Name;
-                if (string.Equals(transportConfigType, nameof(SerialConfig)) || string.Equals(transportConfigType, nameof(TopoIPConfig)))
-                    return DeviceConnectionType.Serial;
+                if (string.Equals(transportConfigType, nameof(TransportConfigCom)) || string.Equals(transportConfigType, nameof(TransportConfigStub)))
+                    return DeviceConnectionType.CableDirect;
 
-                if (string.Equals(transportConfigType, nameof(ModbusTCPIPConfig)))
-                    return DeviceConnectionType.ModbusTcpIp;
+                if (string.Equals(transportConfigType, nameof(TransportConfigTcp)))
+                    return DeviceConnectionType.Network;
 
-                if (string.Equals(transportConfigType, nameof(ModbusSerialConfig)))
-                    return DeviceConnectionType.ModbusSerial;
+                if (string.Equals(transportConfigType, "TransportConfigBt"))
+                    return DeviceConnectionType.WirelessDirect;
 
-                return DeviceConnectionType.TcpIp;
+                return DeviceConnectionType.Network;
             }
         }
 
@@ -188,8 +188,8 @@ namespace Ixnemex.Best.Managers
             get
             {
                 var transportConfigType = TransportConfig?.GetType().Name;
-                if (string.Equals(transportConfigType, nameof(ModbusSerialConfig)) ||
-                    string.Equals(transportConfigType, nameof(ModbusTCPIPConfig)))
+                if (string.Equals(transportConfigType, "TransportConfigBt") ||
+                    string.Equals(transportConfigType, nameof(TransportConfigTcp)))
                 {
                     return true;
                 }
@@ -243,7 +243,7 @@ namespace Ixnemex.Best.Managers
             return p.GetParametersDependingOnEitherRegister(targetProperty, sourceRegisterProperties);
         }
 
-        public IEnumerable<(Parameter.ParameterReadOnlyReason parameterReadOnlyReason, ModelId modelId)> GetSuggestedParameterReadOnlyReasons(Parameter parameter)
+        public IEnumerable<(Parameter.ParameterReadOnlyReason reason, ModelId modelId)> GetSuggestedParameterReadOnlyReasons(Parameter parameter)
         {
             var p = ParameterManager;
             return p?.GetSuggestedParameterReadOnlyReasons(parameter) ?? Enumerable.Empty<(Parameter.ParameterReadOnlyReason parameterReadOnlyReason, ModelId modelId)>();
@@ -299,12 +299,12 @@ namespace Ixnemex.Best.Managers
         /// </summary>
         void SetRegisterActualValue(KeyValuePair<string, object> eventArgsUserValue)
         {
-            Core.Models.RegisterExtension.SetActualValue(CurrentProject.Registers.First(x => x.Id == eventArgsUserValue.Key), eventArgsUserValue.Value);
+            Ixnemex.Core.Models.RegisterExtension.SetActualValue(CurrentProject.Registers.First(x => x.Id == eventArgsUserValue.Key), eventArgsUserValue.Value);
         }
 
         void SetParameterActualValue(KeyValuePair<string, object> eventArgsUserValue)
         {
-            Core.Models.ParameterExtensions.SetActualValue(CurrentProject.Parameters.First(x => x.Id == eventArgsUserValue.Key), eventArgsUserValue.Value);
+            Ixnemex.Core.Models.ParameterExtensions.SetActualValue(CurrentProject.Parameters.First(x => x.Id == eventArgsUserValue.Key), eventArgsUserValue.Value);
         }
 
 

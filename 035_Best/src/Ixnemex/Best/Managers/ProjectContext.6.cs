@@ -20,7 +20,7 @@ using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device.DateTime;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.MappingHandler;
+using static Ixnemex.Mapping.Mapping.MappingHandler;
 
 #endregion
 

@@ -1,14 +1,14 @@
-using BEST.Shared.Resources.UI;
+// using BEST.Shared.Resources.UI;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Core.Properties;
-using Ixnemex.Core.Extension;
+// using Ixnemex.Core.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog.Csv;
-using Ixnemex.Device.DataFormatting;
+// using Ixnemex.Device.DataFormatting;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Microsoft.Extensions.Logging;
@@ -20,14 +20,14 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
-using BTimezone = BEST.Common.Timezone;
-using CoreDateTime = Ixnemex.Core.Models.DateTime;
+// using BTimezone = BEST.Common.Timezone;
+// using CoreDateTime = Ixnemex.Core.Models.DateTime;
 
 using DateTime = System.DateTime;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Best.Core.ProductGroup.Tower.LeLoC;
+// using Ixnemex.Best.Core.ProductGroup.Tower.LeLoC;
 using Ixnemex.Communication;
-using Ixnemex.Mapping.Adapter;
+// using Ixnemex.Mapping.Adapter;
 using Ixnemex.Common.Extensions;
 
 namespace Ixnemex.Best.Managers {
@@ -36,7 +36,10 @@ namespace Ixnemex.Best.Managers {
         private async Task<bool> WriteSetupVariants(IEnumerable<(string, object)> customValues) {
             try {
                 viewService.ShowProgress(true, Resources.SetupVariantChangeDeviceReconfiguration);
-                var writeOnChangeRegisters = await Task.Run(() => deviceHandling!.MappingHandler.GetWhenChangeWriteSetups(customValues));
+                // (093's device handling has no mapping handler with write-on-change setups: the setup
+                // variant values are written as they are.)
+                // var writeOnChangeRegisters = await Task.Run(() => deviceHandling!.MappingHandler.GetWhenChangeWriteSetups(customValues));
+                var writeOnChangeRegisters = await Task.Run(() => DeviceManager.WriteValues(customValues.ToDictionary(v => v.Item1, v => v.Item2), false));
 
                 // Fixed pause of two seconds before the result is returned and progress is hidden.
                 await Task.Delay(2000);
@@ -47,7 +50,7 @@ namespace Ixnemex.Best.Managers {
             }
         }
 
-        private async Task<bool> TransferDefaultValues(Device.DeviceHandling.TransferHiddenOption transferHidden, IEnumerable<string> registerList) {
+        private async Task<bool> TransferDefaultValues(Ixnemex.Device.DeviceHandling.TransferHiddenOption transferHidden, IEnumerable<string> registerList) {
             bool successful;
             // Materialized once so every retry pass writes the same chunks instead of
             // re-evaluating the sequence.
@@ -60,7 +63,7 @@ namespace Ixnemex.Best.Managers {
                     var chunk = chunks[i];
                     logger.LogDebug("Logging write setup chunk data:");
                     foreach (var item in chunk) {
-                        logger.LogDebug($"Name: {item.register}, FileString: {item.register.ActualValueFileString}, Value: {item.value}");
+                        logger.LogDebug($"Name: {item.register}, FileString: {item.register.ActualValueFileString}, Value: {item.writeValue}");
                     }
 
                     viewService.ShowProgress(true, Resources.SetupVariantChangeReconfiguringDevice);
@@ -86,10 +89,10 @@ namespace Ixnemex.Best.Managers {
             // Deferred query: the strings are built when enumerated inside Task.Run below. Values
             // are logged from the chunk list whether or not the writes succeeded; a null unit
             // yields an empty symbol.
-            var userValues = chunks.SelectMany(chunk => chunk.Select(item => $"{item.register.Name} ({item.register.Number}) = {item.value} {(item.register.Unit != null ? item.register.Unit.SymbolString : string.Empty)}"));
+            var userValues = chunks.SelectMany(chunk => chunk.Select(item => $"{item.register.Name} ({item.register.Address}) = {item.writeValue} {((item.register as RegisterNumeric)?.Unit?.Text ?? string.Empty)}"));
             await Task.Run(() => {
                 foreach (var userValue in userValues) {
-                    viewService.LoggerFacility.UserValue(userValue);
+                    logger.LogInformation("User value: {UserValue}", userValue);
                 }
             });
 
@@ -107,18 +110,18 @@ namespace Ixnemex.Best.Managers {
 
                 // Listeners are told of the change before any data is written, so a matching
                 // Success or Fail event follows on every later path of this method.
-                if (pending == PendingSetupVariantChange.CommissioningData) {
-                    commissioningChangingHandlers.Raise(this, EventArgs.Empty);
+                if (pending == PendingSetupVariantChange.PendingCommissionChange) {
+                    CommissioningChanging.Raise(this, EventArgs.Empty);
                 }
 
                 var transferExtension = extensionManager.GetTransferExtensionPoint(ExtensionGuid)?.CommissioningDataTransferHandler;
-                if (pending == PendingSetupVariantChange.CommissioningData && transferExtension != null) {
+                if (pending == PendingSetupVariantChange.PendingCommissionChange && transferExtension != null) {
                     // When the extension refuses, the method returns before any user value is
                     // written; Fail is raised here because this return bypasses the shared failure
                     // path at the end.
                     bool success = transferExtension.TransferCommissioningData(this);
                     if (!success) {
-                        commissioningChangedHandlers.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Fail));
+                        CommissioningChanged.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Failed));
                         return false;
                     }
                 }
@@ -133,7 +136,7 @@ namespace Ixnemex.Best.Managers {
                         var chunk = chunks[i];
                         logger.LogDebug("Logging write setup chunk data:");
                         foreach (var item in chunk) {
-                            logger.LogDebug($"Name: {item.register}, Flag: {item.Item3}, FileString: {item.register.ActualValueFileString}, Value: {item.value}");
+                            logger.LogDebug($"Name: {item.register}, Flag: {item.Item3}, FileString: {item.register.ActualValueFileString}, Value: {item.writeValue}");
                         }
 
                         var parts = GroupConsecutiveRegisters(chunk);
@@ -141,7 +144,7 @@ namespace Ixnemex.Best.Managers {
                         // Progress is shown only for configuration or setup changes; commissioning
                         // data writes run without the reconfiguring message.
                         switch (pending) {
-                            case PendingSetupVariantChange.Configuration or PendingSetupVariantChange.Setup:
+                            case PendingSetupVariantChange.PendingNonCommissionChange:
                                 viewService.ShowProgress(true, Resources.SetupVariantChangeReconfiguringDevice);
                                 break;
                         }
@@ -156,11 +159,11 @@ namespace Ixnemex.Best.Managers {
                     ++chunkRetryCount;
                 } while (!successful && chunkRetryCount < 3 && deviceHandling.UseRetryWhenTransferringWriteSetsToDevice);
 
-                var userValues = chunks.SelectMany(chunk => chunk.Select(item => $"{item.register.Name} ({item.register.Number}) = {item.value} {(item.register.Unit != null ? item.register.Unit.SymbolString : string.Empty)}"));
+                var userValues = chunks.SelectMany(chunk => chunk.Select(item => $"{item.register.Name} ({item.register.Address}) = {item.writeValue} {((item.register as RegisterNumeric)?.Unit?.Text ?? string.Empty)}"));
 
                 await Task.Run(() => {
                     foreach (var userValue in userValues) {
-                        viewService.LoggerFacility.UserValue(userValue);
+                        logger.LogInformation("User value: {UserValue}", userValue);
                     }
                 });
 
@@ -168,8 +171,8 @@ namespace Ixnemex.Best.Managers {
 
                 // Success is reported only for commissioning data; the other change kinds return
                 // true without a commissioning event.
-                if (pending == PendingSetupVariantChange.CommissioningData) {
-                    commissioningChangedHandlers.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Success));
+                if (pending == PendingSetupVariantChange.PendingCommissionChange) {
+                    CommissioningChanged.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Success));
                     return true;
                 }
 
@@ -200,7 +203,7 @@ namespace Ixnemex.Best.Managers {
             // Shared failure path for both catch blocks: hides progress, raises Fail even when the
             // change was not commissioning data, and informs the user.
             viewService.ShowProgress(false);
-            commissioningChangedHandlers.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Fail));
+            CommissioningChanged.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Failed));
             viewService.InfoDialog(Resources.TextErrorDialogHeaderString, Resources.TextTransferUserValuesError);
             return false;
         }

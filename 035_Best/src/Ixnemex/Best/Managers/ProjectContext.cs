@@ -10,49 +10,49 @@ using System.Xml.Linq;
 
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Device;
-using Ixnemex.Best.Common.Logging;
+// using Ixnemex.Best.Common.Logging;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.ProjectProperties;
-using Ixnemex.Best.Core.Extension;
+// using Ixnemex.Best.Core.Extension;
 using Ixnemex.Best.Core.Managers.Project;
-using Ixnemex.Best.Core.Models;
-using Ixnemex.Documentation.Web;
-using Ixnemex.Best.Core.Extension.UI;
-using Ixnemex.Best.Core.Logging;
+// using Ixnemex.Best.Core.Models;
+// using Ixnemex.Documentation.Web;
+// using Ixnemex.Best.Core.Extension.UI;
+// using Ixnemex.Best.Core.Logging;
 
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Main;
+// using Ixnemex.Core.Models.Main;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 
-using Ixnemex.DeviceLogDecoder.Models;
+// using Ixnemex.DeviceLogDecoder.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.SerialPort;
-using Ixnemex.Communication.IP;
+// using Ixnemex.Communication.SerialPort;
+// using Ixnemex.Communication.IP;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Csv;
 using Ixnemex.Device;
-using Ixnemex.Device.DataHandling;
+// using Ixnemex.Device.DataHandling;
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.IO;
-using Ixnemex.IO.Reflection;
+// using Ixnemex.IO.Reflection;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Base;
-using Ixnemex.Mapping.Conditions;
+// using Ixnemex.Mapping.Base;
+// using Ixnemex.Mapping.Conditions;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Mapping.MappingHandler;
+using static Ixnemex.Mapping.Mapping.MappingHandler;
 using Ixnemex.Leloc;
 using Ixnemex.Common;
 using Ixnemex.Alarms.Core;
 
 using Microsoft.Extensions.Logging;
-using static Ixnemex.Best.Core.Extension.UI.ExtensionAppSetting;
+// using static Ixnemex.Best.Core.Extension.UI.ExtensionAppSetting;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Best.Common;
 using BEST.Shared.Resources;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using ParameterProperty = Ixnemex.Core.Models.Main.ParameterProperty;
+// using ParameterProperty = Ixnemex.Core.Models.Main.ParameterProperty;
 using System.Collections;
 using static Ixnemex.Datalog.Csv.LoggedDataCsvExport;
 using System.Diagnostics.Eventing.Reader;
@@ -171,7 +171,7 @@ namespace Ixnemex.Best.Managers
             tempDatalogDirPath = tempDatalogDir;
             // The file path is built from the temp project folder and the name of the DeviceUpdate
             // member, so renaming that member changes this path.
-            tempProjectFilePath = Path.Combine(tempProjectDir, nameof(DeviceUpdate));
+            tempProjectFilePath = Path.Combine(tempProjectDir, DeviceUpdateDirectoryName);
             DeviceManager = deviceManager;
             TimeZoneManager = timeZoneManager;
             this.extensionManager = extensionManager ?? throw new ArgumentNullException(nameof(extensionManager));
@@ -186,10 +186,10 @@ namespace Ixnemex.Best.Managers
 
             // Registers the communication property group as the only known protocol property
             // group, so device contexts created later read it from the shared registry.
-            ContextRegistry.SetValue<string[]>(Ixnemex.Device.Device.DeviceContext.KnownProtocolProperties, [Mapping.PropertyGroups.Comm]);
+            ContextRegistry.SetValue<string[]>("KnownProtocolProperties", ["Comm"]);
             // Puts the parameter info callback in the registry as a plain object, so readers must
             // cast it back to the delegate type themselves.
-            ContextRegistry.SetValue<object>(Ixnemex.Device.Device.DeviceContext.ShowParameterInfoFunc, ApplicationService.ShowParameterInfo);
+            ContextRegistry.SetValue<object>("ShowParameterInfoFunc", ApplicationService.ShowParameterInfo);
 
             // Starts with an empty collection so bindings and handlers never see null before a
             // project is loaded.

@@ -1,11 +1,11 @@
-using Conf.Parser;
+// using Conf.Parser;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Best.Common.Project;
+// using Ixnemex.Best.Common.Project;
 using Ixnemex.Best.Common.ProjectProperties;
-using Ixnemex.Best.Common.Resources;
+// using Ixnemex.Best.Common.Resources;
 using Ixnemex.Best.Core.Properties;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Logging;
@@ -112,7 +112,7 @@ namespace Ixnemex.Best.Managers
         {
             if (this.ProjectContext != null)
             {
-                ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.Closing));
+                ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.NoProjectActive, null, null));
                 if (this.ProjectContext.IsConnected)
                 {
                     this.ProjectContext.Disconnect();
@@ -165,7 +165,7 @@ namespace Ixnemex.Best.Managers
 
                 await projectContext.SourceSelector.SelectAsync(projectContext.CurrentProject.LiveLog, projectContext.LivelogView);
 
-                ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.Opened));
+                ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.ProjectActive, null, null));
                 return projectContext;
             }
 
@@ -276,7 +276,7 @@ namespace Ixnemex.Best.Managers
                 try
                 {
                     doc = XDocument.Load(projInfoFile);
-                    projectSetup = ProjectInfoPart.LoadProjectSetup(doc, ref legacyFormat);
+                    projectSetup = ProjectInfoPart.LoadProjectSetup(doc, out legacyFormat);
                 }
                 catch (Exception ex)
                 {
@@ -308,7 +308,7 @@ namespace Ixnemex.Best.Managers
                     {
                         // The old project is closed only after the new file has parsed, so a file
                         // that fails to load leaves the current project open.
-                        this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.Closing, exceptions: warnings));
+                        this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.NoProjectActive, null, warnings));
                         if (this.ProjectContext.IsConnected)
                         {
                             this.ProjectContext.Disconnect();
@@ -331,7 +331,7 @@ namespace Ixnemex.Best.Managers
                         {
                             // The resolved GUID is written into the in-memory document so later
                             // steps see it. The file on disk is not changed.
-                            doc.Root.Add(new XElement(ProjectInfoPart.SetupIdText) { Value = productSelection.ToString() });
+                            doc.Root.Add(new XElement("product") { Value = productSelection.ToString() });
                         }
                     }
 
@@ -377,7 +377,7 @@ namespace Ixnemex.Best.Managers
                     // Reselect monitoring source
                     await projectContext.SourceSelector.SelectAsync(projectContext.CurrentProject.LiveLog, projectContext.LivelogView);
 
-                    this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.Opened, exceptions: warnings));
+                    this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.ProjectActive, null, warnings));
                     // Here the parameter lists are rebuilt after Opened is raised, so handlers of
                     // that event run before the rebuild.
                     projectContext.RebuildParameterLists();
@@ -434,7 +434,7 @@ namespace Ixnemex.Best.Managers
                 }
                 finally
                 {
-                    this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.Closing, e, warnings));
+                    this.ProjectStatusChanged.Raise(this, new ProjectChangedEventArgs(ProjectStatus.NoProjectActive, e, warnings));
                 }
             }
         }

@@ -1,4 +1,5 @@
 using Ixnemex.DataFoundation;
+using Ixnemex.LFC202.Properties;
 
 namespace Ixnemex.DataFoundation.LFC202
 {

@@ -1418,5 +1418,383 @@ namespace Ixnemex.LFC.Properties {
                 return ResourceManager.GetString("WaitingForInverterToReboot", resourceCulture);
             }
         }
+            
+        /// <summary>
+        ///   Looks up a localized string similar to [@CRC].
+        /// </summary>
+        public static string BinFileAttr_CRC {
+            get {
+                return ResourceManager.GetString("BinFileAttr_CRC", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to [@CRCRequiresReset].
+        /// </summary>
+        public static string BinFileAttr_CRCRequiresReset {
+            get {
+                return ResourceManager.GetString("BinFileAttr_CRCRequiresReset", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to [@OutputFilename].
+        /// </summary>
+        public static string BinFileAttr_OutputFilename {
+            get {
+                return ResourceManager.GetString("BinFileAttr_OutputFilename", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to [@TargetCode].
+        /// </summary>
+        public static string BinFileAttr_TargetCode {
+            get {
+                return ResourceManager.GetString("BinFileAttr_TargetCode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Compressor serial number.
+        /// </summary>
+        public static string CompressorSerialNumberEntryDescr {
+            get {
+                return ResourceManager.GetString("CompressorSerialNumberEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Compressor type.
+        /// </summary>
+        public static string CompressorTypeNameEntryDescr {
+            get {
+                return ResourceManager.GetString("CompressorTypeNameEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ExistingConfigFiles.
+        /// </summary>
+        public static string ConfigFolderName {
+            get {
+                return ResourceManager.GetString("ConfigFolderName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Data type {0} has no decimals for value {1}.
+        /// </summary>
+        public static string DataElementWithoutmDecimalsString {
+            get {
+                return ResourceManager.GetString("DataElementWithoutmDecimalsString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ParamValue.
+        /// </summary>
+        public static string DefinitionParamValuesElem {
+            get {
+                return ResourceManager.GetString("DefinitionParamValuesElem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Product.
+        /// </summary>
+        public static string DefinitionProductInDataNameAttr {
+            get {
+                return ResourceManager.GetString("DefinitionProductInDataNameAttr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to FileName.
+        /// </summary>
+        public static string DefinitionProductNameAttr {
+            get {
+                return ResourceManager.GetString("DefinitionProductNameAttr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to FileData.
+        /// </summary>
+        public static string DefinitionProductsElem {
+            get {
+                return ResourceManager.GetString("DefinitionProductsElem", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Name.
+        /// </summary>
+        public static string DefinitionValueNameAttr {
+            get {
+                return ResourceManager.GetString("DefinitionValueNameAttr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device data.
+        /// </summary>
+        public static string DeviceDataString {
+            get {
+                return ResourceManager.GetString("DeviceDataString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device serial number.
+        /// </summary>
+        public static string DeviceSerialNumberEntryDescr {
+            get {
+                return ResourceManager.GetString("DeviceSerialNumberEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Device type.
+        /// </summary>
+        public static string DeviceTypeNameEntryDescr {
+            get {
+                return ResourceManager.GetString("DeviceTypeNameEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} (skipped).
+        /// </summary>
+        public static string DeviceUpdateStateProgressSkipFormatString {
+            get {
+                return ResourceManager.GetString("DeviceUpdateStateProgressSkipFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} (skipped).
+        /// </summary>
+        public static string DeviceUpdateStateProgressSkipStateFormatString {
+            get {
+                return ResourceManager.GetString("DeviceUpdateStateProgressSkipStateFormatString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Module.
+        /// </summary>
+        public static string DeviceUpdateStateProgressSubStringModule {
+            get {
+                return ResourceManager.GetString("DeviceUpdateStateProgressSubStringModule", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to version.
+        /// </summary>
+        public static string DeviceUpdateStateProgressSubStringVersion {
+            get {
+                return ResourceManager.GetString("DeviceUpdateStateProgressSubStringVersion", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to .
+        /// </summary>
+        public static string Empty {
+            get {
+                return ResourceManager.GetString("Empty", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to envelope.
+        /// </summary>
+        public static string EnvelopeBinFileName {
+            get {
+                return ResourceManager.GetString("EnvelopeBinFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Envelope.
+        /// </summary>
+        public static string EnvelopeNameEntryDescr {
+            get {
+                return ResourceManager.GetString("EnvelopeNameEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ..
+        /// </summary>
+        public static string FileExtensionUnderScore {
+            get {
+                return ResourceManager.GetString("FileExtensionUnderScore", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to File definition: .
+        /// </summary>
+        public static string HeaderDefAttributesFormatStr {
+            get {
+                return ResourceManager.GetString("HeaderDefAttributesFormatStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , CRC: .
+        /// </summary>
+        public static string HeaderDefAttributesOutputCRCStr {
+            get {
+                return ResourceManager.GetString("HeaderDefAttributesOutputCRCStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , file version: .
+        /// </summary>
+        public static string HeaderDefAttributesOutputFileVersionStr {
+            get {
+                return ResourceManager.GetString("HeaderDefAttributesOutputFileVersionStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , output file name: .
+        /// </summary>
+        public static string HeaderDefAttributesOutputFilenameStr {
+            get {
+                return ResourceManager.GetString("HeaderDefAttributesOutputFilenameStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to , CRC requires reset: .
+        /// </summary>
+        public static string HeaderDefAttributesOutputResetCriticalFlagCRCStr {
+            get {
+                return ResourceManager.GetString("HeaderDefAttributesOutputResetCriticalFlagCRCStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Invalid data.
+        /// </summary>
+        public static string InvalidDataString {
+            get {
+                return ResourceManager.GetString("InvalidDataString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  &amp; .
+        /// </summary>
+        public static string LogicalAnd {
+            get {
+                return ResourceManager.GetString("LogicalAnd", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to null.
+        /// </summary>
+        public static string Null {
+            get {
+                return ResourceManager.GetString("Null", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to *.lep.
+        /// </summary>
+        public static string PackFileWildCard {
+            get {
+                return ResourceManager.GetString("PackFileWildCard", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Unknown.
+        /// </summary>
+        public static string ProductDataFileProductNameUnknown {
+            get {
+                return ResourceManager.GetString("ProductDataFileProductNameUnknown", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to PackageName.
+        /// </summary>
+        public static string ProductionDataFilePackageAttr {
+            get {
+                return ResourceManager.GetString("ProductionDataFilePackageAttr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Product.
+        /// </summary>
+        public static string ProductionDataFileProductAttr {
+            get {
+                return ResourceManager.GetString("ProductionDataFileProductAttr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Refrigerant.
+        /// </summary>
+        public static string RefrigerantNameEntryDescr {
+            get {
+                return ResourceManager.GetString("RefrigerantNameEntryDescr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to valvetype2.
+        /// </summary>
+        public static string SecondaryValveTypeBinFileName {
+            get {
+                return ResourceManager.GetString("SecondaryValveTypeBinFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to {0} (skipped).
+        /// </summary>
+        public static string SkipConfigUpdateFormatStr {
+            get {
+                return ResourceManager.GetString("SkipConfigUpdateFormatStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  .
+        /// </summary>
+        public static string Space {
+            get {
+                return ResourceManager.GetString("Space", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to valvetype.
+        /// </summary>
+        public static string ValveTypeBinFileName {
+            get {
+                return ResourceManager.GetString("ValveTypeBinFileName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Valve type.
+        /// </summary>
+        public static string ValveTypeNameEntryDescr {
+            get {
+                return ResourceManager.GetString("ValveTypeNameEntryDescr", resourceCulture);
+            }
+        }
     }
 }

@@ -147,5 +147,59 @@ namespace Ixnemex.Best.Core.Properties {
                 return ResourceManager.GetString("TitleInvalidDeviceTimeZoneId", resourceCulture);
             }
         }
+        
+        public static string RtcUnsyncCaption {
+            get {
+                return ResourceManager.GetString("RtcUnsyncCaption", resourceCulture);
+            }
+        }
+        
+        public static string RtcUnsyncText1 {
+            get {
+                return ResourceManager.GetString("RtcUnsyncText1", resourceCulture);
+            }
+        }
+        
+        public static string RtcUnsyncText2 {
+            get {
+                return ResourceManager.GetString("RtcUnsyncText2", resourceCulture);
+            }
+        }
+        
+        public static string TitleUnknownFirmware {
+            get {
+                return ResourceManager.GetString("TitleUnknownFirmware", resourceCulture);
+            }
+        }
+        
+        public static string TextUnknownFirmware {
+            get {
+                return ResourceManager.GetString("TextUnknownFirmware", resourceCulture);
+            }
+        }
+        
+        public static string TitleDatalogError {
+            get {
+                return ResourceManager.GetString("TitleDatalogError", resourceCulture);
+            }
+        }
+        
+        public static string TextDatalogError {
+            get {
+                return ResourceManager.GetString("TextDatalogError", resourceCulture);
+            }
+        }
+        
+        public static string TitleEraseDatalog {
+            get {
+                return ResourceManager.GetString("TitleEraseDatalog", resourceCulture);
+            }
+        }
+        
+        public static string TextEraseDatalog {
+            get {
+                return ResourceManager.GetString("TextEraseDatalog", resourceCulture);
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ using Ixnemex.Best.Common.Datalog;
 using Ixnemex.Best.Core.Properties;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog;
-using Ixnemex.Datalog.Csv.LoggedDataCsvExport;
+using static Ixnemex.Datalog.Csv.LoggedDataCsvExport;
 
 namespace Ixnemex.Best.Managers.DataLog {
 	/// <summary>
@@ -49,7 +49,7 @@ namespace Ixnemex.Best.Managers.DataLog {
 			};
 			// Deserialization runs on the thread pool so loading a data file does not block the
 			// caller.
-			_dataLogItemSerializationFeature = new DataLogItemSerializationFeature((fileName, stream, progress, token) => Task.Run<IDatalog>(() => SimpleDatalog.DeserializeFromStream(fileName, stream)), "Ixnemex BEST Datafile (*.ldf)|*.ldf");
+			_dataLogItemSerializationFeature = new DataLogItemSerializationFeature((fileName, stream, progress, token) => Task.Run<IDatalog>(() => SimpleDatalog.DeserializeFromStream(fileName, stream)), null /* file filter "Ixnemex BEST Datafile (*.ldf)|*.ldf" */);
 		}
 
 		public string Name {

@@ -13,7 +13,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Properties;
-using Ixnemex.Best.Managers.Device.DataLog;
+// using Ixnemex.Best.Managers.Device.DataLog;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog;
@@ -217,7 +217,7 @@ namespace Ixnemex.Best.Managers.DataLog
                 else if (extension.Equals(FilenameFilters.DeviceDatalog, StringComparison.OrdinalIgnoreCase))
                 {
                     // Decode device log using extension
-                    var extensionPoint = extensionManager.GetDeviceLogExtensionPoint(projectContext.CurrentProject.ExtensionGuid);
+                    var extensionPoint = extensionManager.GetDeviceLogExtensionPoint(projectContext.ExtensionGuid);
                     if (extensionPoint == null)
                         return false;
 
@@ -280,7 +280,7 @@ namespace Ixnemex.Best.Managers.DataLog
 
         private string GetFilePath(string fileExtension)
         {
-            var projectName = extensionManager.GetFileName(projectContext.CurrentProject.ExtensionGuid);
+            var projectName = extensionManager.GetFileName(projectContext.ExtensionGuid);
 
             // Invalid characters are replaced first because Path.GetFileNameWithoutExtension on
             // .NET Framework throws on invalid path characters.

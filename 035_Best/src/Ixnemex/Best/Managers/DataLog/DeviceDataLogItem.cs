@@ -60,7 +60,7 @@ public class DeviceDataLogItem : IDataLogItem
         };
 
         // The filename argument is ignored; decoding works only from the stream.
-        serializationFeature = new DataLogItemSerializationFeature(async (filename, stream, progress, token) => await DeserializeFromStreamAsync(stream,  progress, token));
+        serializationFeature = new DataLogItemSerializationFeature(async (filename, stream, progress, token) => await DeserializeFromStreamAsync(stream,  progress, token), null);
 
         this.extensionManager = extensionManager;
 
@@ -112,7 +112,7 @@ public class DeviceDataLogItem : IDataLogItem
             var loggedData = fileDecoder.DecodeAsync(IO.DevicelogFile.Create(stream), progress, token);
 
             // Awaiting inside the try lets decode faults fall into the catch below.
-            return new(DatalogSource.File, await loggedData);
+            return new(DatalogSource.Devicelog, await loggedData);
         }
         catch(Exception)
         {

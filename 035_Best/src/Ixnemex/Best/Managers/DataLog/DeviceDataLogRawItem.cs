@@ -43,7 +43,7 @@ public class DeviceDataLogRawItem : IDataLogItem
         features = new IDataLogItemExportFeature[] { new DataLogItemExportFeature(Core.Properties.Resources.TextExportDataLogFileString, Extension, (filename, progress) => dataLogManager.ExportDataLog(this, filename, progress). GetAwaiter().GetResult()) };
 
         // A null delegate means this item gives no way to decode from a stream.
-        serializationFeature = new DataLogItemSerializationFeature(null);
+        serializationFeature = new DataLogItemSerializationFeature(null, null);
 
         this.extensionManager = extensionManager;
 

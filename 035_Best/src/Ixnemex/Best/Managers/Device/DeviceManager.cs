@@ -7,12 +7,12 @@ using System.Threading.Tasks;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Best.Core.Datalog;
+// using Ixnemex.Best.Core.Datalog;
 using Ixnemex.Best.Core.Properties;
 using Ixnemex.Common.Collections;
 using Ixnemex.Communication;
 using Ixnemex.Common.Logging;
-using Ixnemex.Communication.Device;
+// using Ixnemex.Communication.Device;
 using Ixnemex.Core.Data;
 using Ixnemex.Datalog;
 using Ixnemex.Device;
@@ -20,6 +20,7 @@ using Ixnemex.IO;
 using Microsoft.Extensions.Logging;
 using NodaTime.Extensions;
 using Ixnemex.Common.Observe;
+using ConnectionStatus = Ixnemex.Best.Common.Device.ConnectionStatus;
 
 namespace Ixnemex.Best.Managers.Device
 {
@@ -80,7 +81,7 @@ namespace Ixnemex.Best.Managers.Device
                 if (value != _lastAsyncTask)
                 {
                     _lastAsyncTask = value;
-                    OnBusyStateChanged(new DeviceManagerBusyChangedEventArgs(IsBusy ? DeviceManagerBusyState.Busy : DeviceManagerBusyState.Ready));
+                    OnBusyStateChanged(new DeviceManagerBusyChangedEventArgs(IsBusy ? DeviceManagerBusyState.Busy : DeviceManagerBusyState.Idle));
                     OnCanCancelAsyncChanged(new EventArgs());
                 }
             }
@@ -198,7 +199,7 @@ namespace Ixnemex.Best.Managers.Device
             else
             {
                 // Refusal is signalled both by the Failed event and by a null return value.
-                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.Failed));
+                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.WritingValuesFailed));
                 return null;
             }
         }
@@ -218,7 +219,7 @@ namespace Ixnemex.Best.Managers.Device
             {
                 // A refused alarm reset is reported on the write-status event, not the
                 // reset-alarms event.
-                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.Failed));
+                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.WritingValuesFailed));
                 return null;
             }
         }
@@ -231,7 +232,7 @@ namespace Ixnemex.Best.Managers.Device
             }
             else
             {
-                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Failed));
+                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogFailed));
                 return null;
             }
         }
@@ -483,7 +484,8 @@ namespace Ixnemex.Best.Managers.Device
                                 // Device value changed handler
                                 Device.ValueChanged += Device_ValueChanged;
                                 Device.ResponseTimeout += Device_ResponseTimeoutSaveDataLog;
-                                Device.CachingIntervalMs = Device.DefaultCachingIntervalMs;
+                                // 099's IDevice has no DefaultCachingIntervalMs: the device keeps the interval it set itself.
+                                // Device.CachingIntervalMs = Device.DefaultCachingIntervalMs;
 
                                 // IsConnected is set before the Connected event is queued, so
                                 // handlers on the dispatcher see it as true.
@@ -545,7 +547,7 @@ namespace Ixnemex.Best.Managers.Device
         {
             try
             {
-                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.Busy));
+                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.WritingValuesStarted));
 
                 // Returns the names that were actually written, which the completion event
                 // carries.
@@ -556,7 +558,7 @@ namespace Ixnemex.Best.Managers.Device
             catch (Exception ex)
             {
                 Error.Instance.Report(ex);
-                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.Error));
+                OnWriteStatusChanged(new WritingValuesEventArgs(WritingState.WritingValuesFailed));
             }
             finally
             {
@@ -572,7 +574,7 @@ namespace Ixnemex.Best.Managers.Device
         /// </summary>
         private void ResetAllAlarmsTask()
         {
-            OnResetAllAlarmsStateChanged(new ResetAllAlarmsEventArgs(ResetAlarmsState.Busy));
+            OnResetAllAlarmsStateChanged(new ResetAllAlarmsEventArgs(ResetAlarmsState.ResetAllAlarmsStarted));
             try
             {
                 ResetAlarmsState state;
@@ -581,9 +583,9 @@ namespace Ixnemex.Best.Managers.Device
                 // here, but the finally block still clears the busy state.
                 if (DeviceHelper.ResetAllAlarms() == false)
                 {
-                    state = ResetAlarmsState.Failed;
+                    state = ResetAlarmsState.ResetAllAlarmsFailed;
                 }
-                else state = ResetAlarmsState.Done;
+                else state = ResetAlarmsState.ResetAllAlarmsCompletedOk;
 
                 OnResetAllAlarmsStateChanged(new ResetAllAlarmsEventArgs(state));
             }
@@ -604,7 +606,7 @@ namespace Ixnemex.Best.Managers.Device
         {
             try
             {
-                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Busy));
+                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogStarted));
 
                 var log = new DevicelogFile(productName);
                 DeviceHelper.DownloadDatalog(log, SaveProgressChanged, token, settings);
@@ -617,22 +619,22 @@ namespace Ixnemex.Best.Managers.Device
                     {
                         log.WriteTo(fileName);
 
-                        OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Done));
+                        OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogCompletedOk));
                     }
                     else
                     {
-                        OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Timeout));
+                        OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogEmptyFile));
                     }
                 }
                 else
                 {
-                    OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Done));
+                    OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogCompletedOk));
                 }
 
             }
             catch (Exception)
             {
-                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.Failed));
+                OnSaveDataLogStateChanged(new SaveDataLogEventArgs(SaveDataLogState.SaveDataLogFailed));
             }
             finally
             {
@@ -664,7 +666,7 @@ namespace Ixnemex.Best.Managers.Device
         private bool IsTransportDirect(CommunicationInfo communicationSettings)
         {
             // Is direct transport
-            if (communicationSettings.TransportConfig as TransportConfigDirect != null) return true;
+            if (communicationSettings.TransportConfig as TransportConfigStub != null) return true;
 
             if (communicationSettings == null) throw new ArgumentNullException(nameof(communicationSettings));
 
@@ -704,7 +706,7 @@ namespace Ixnemex.Best.Managers.Device
             // Always reported as not connected, even when there was no device to tear down.
             IsConnected = false;
 
-            RelayConnectionStatusChanged(new ConnectionStatusChangedEventArgs(ConnectionStatus.NotConnected, e, null, String.Empty));
+            RelayConnectionStatusChanged(new ConnectionStatusChangedEventArgs(ConnectionStatus.Disconnected, e, null, String.Empty));
 
             // Read into a local so the null check and the call use the same instance.
             ILivelog tmp = _livelog;

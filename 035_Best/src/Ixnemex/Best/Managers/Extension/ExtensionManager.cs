@@ -9,7 +9,7 @@ using System.Linq;
 using System.Resources;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using Best.Common.UI;
+// using Best.Common.UI;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.DataProvider;
 using Ixnemex.Best.Common.Device;
@@ -25,6 +25,7 @@ using Ixnemex.Leloc;
 using Ixnemex.Mapping;
 using Ixnemex.Alarms.Core;
 using Microsoft.Extensions.Logging;
+using EmbeddedText;
 
 namespace Ixnemex.Best.Managers.Extension
 {
@@ -237,7 +238,7 @@ namespace Ixnemex.Best.Managers.Extension
         /// wins over a legacy match in an earlier one. Returns an empty extension GUID and no
         /// choices when nothing matches.
         /// </summary>
-        public (string extensionGuid, IEnumerable<Choice<SetupItemDescription, Guid>> choices) GetProductInfo(Guid productSelection)
+        public (string ProductName, IEnumerable<Choice<SetupItemDescription, Guid>> Choices) GetProductInfo(Guid productSelection)
         {
             foreach (var ep in _productSelectors)
             {
@@ -439,9 +440,9 @@ namespace Ixnemex.Best.Managers.Extension
             // null.
             if (ret == null || ret == name)
             {
-                if (projectContext.CurrentLanguageId != Constants.DefaultLanguageCultureInfo)
+                if (projectContext.CurrentLanguageId != SupportedLanguages.Default.Code)
                 {
-                    ret = projectContext.Localizer.Localize(Constants.DefaultLanguageCultureInfo, name);
+                    ret = projectContext.Localizer.Localize(SupportedLanguages.Default.Code, name);
                 }
             }
             // A key echoed back untranslated becomes an empty string, so GetResourceString returns
@@ -598,7 +599,7 @@ namespace Ixnemex.Best.Managers.Extension
         /// Never returns a null task; with no matching extension the task completes with an empty
         /// sequence.
         /// </summary>
-        public Task<IEnumerable<(string name, byte[] bytes)>> LoadModbusDocumentationAsync(string activeExtensionGuid,
+        public Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string activeExtensionGuid,
             string languageCode)
         {
             var extensionPoint = _modbusExtensionPoints.GetExtensionPoint(activeExtensionGuid);

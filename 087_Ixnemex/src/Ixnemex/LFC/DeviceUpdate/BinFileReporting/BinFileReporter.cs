@@ -215,8 +215,8 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFileReporting
             // A missing stored CRC prints "(NA)", but the calculated CRC is still printed, using
             // range 0..0 when the indexes are missing.
             string crc1ValueAsString = binFileHeader.CRC1Value != null ? (binFileHeader.CRC1Value.GetValueOrDefault()).ToString("X8") : "(NA)";
-            string crc1CalcAsString = binFile.GetCalculatedDataCRC32((uint)binFileHeader.CRC1StartIndex.GetValueOrDefault(), 
-                (uint)binFileHeader.CRC1EndIndex.GetValueOrDefault()).ToString("X8");
+            string crc1CalcAsString = binFile.GetCalculatedDataCRC32((int)binFileHeader.CRC1StartIndex.GetValueOrDefault(), 
+                (int)binFileHeader.CRC1EndIndex.GetValueOrDefault()).ToString("X8");
             this.ReportFile.WriteLine("  Layout [{0}], Version [{1}], Size [{2}], CRC Info [{3}, and calc  {4}, ReadOnly [{5}]", 
                     binFileHeader.LayoutVersion, binFileHeader.DataVersion, binFile.HeaderElements["[@AppFileSize]"].FormattedValue,
                     crc1ValueAsString, crc1CalcAsString, binFileHeader.IsBinFileAttrReadOnly);

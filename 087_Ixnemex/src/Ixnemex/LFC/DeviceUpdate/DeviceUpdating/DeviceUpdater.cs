@@ -167,6 +167,7 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
             // These values are set before Begin and before the runner is built, because the runner
             // reads them from the shared DeviceUpdateInfo and port settings.
             CommunicationDevice.SerialPortName = comPort;
+            DeviceUpdateInfo.UserDeviceTypeName = deviceType;
             DeviceUpdateInfo.UserDeviceSerialNumber = deviceSerialNo;
             DeviceUpdateInfo.UserCompressorName = compressorName;
             DeviceUpdateInfo.UserCompressorVariantNumber = compressorVariantNo;

@@ -159,6 +159,12 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
         /// </summary>
         Ok = 1<<0,
         Cancel = 1<<1,
+        // Other names the callers use for the same answers.
+        Nothing = None,
+        Yes = Ok,
+        No = Cancel,
+        YesNo = Ok | Cancel,
+        All = Ok | Cancel,
     }
 
     /// <summary>
@@ -179,5 +185,8 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
         CancelledByUserBeforeStart,
         CancelledByUserDuringUpdate,
         Failed,
+        // Results the analysis step sets when it stops a run before anything is sent.
+        DeviceInformationInvalid,
+        FirmwareAlreadyUpToDate,
     }
 }

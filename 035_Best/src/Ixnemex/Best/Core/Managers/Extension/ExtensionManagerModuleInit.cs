@@ -30,7 +30,7 @@ namespace Ixnemex.Best.Core.Managers.Extension
         public void ComposeParts(IApplicationService applicationService)
         {
             var catalog = new AggregateCatalog();
-            var defaultDirPath = Path.GetFullPath(@"Extension");
+            var defaultDirPath = Path.GetFullPath(@"Extensions");
             // Relative path, resolved against the process working directory.
             catalog.Catalogs.Add(new Ixnemex.Best.Common.Extension.SafeDirectoryCatalog(defaultDirPath, SearchOption.TopDirectoryOnly));
             var userExtensionsDir = new DirectoryInfo(applicationService.ExtensionsFolder);
