@@ -189,8 +189,8 @@ namespace Lanvozo.Services
                 // For example, firmwareId "7" reads AppDataDirectory + "/firmware-7.lep", and the
                 // file is uploaded as "Firmware.lep".
                 var fileName = "/firmware-" + firmwareId + ".lep";
-                // the folder FirmwareService downloads to (on Android the folder FileSystem.AppDataDirectory names)
-                var filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + fileName;
+                // the folder FirmwareService downloads to
+                var filePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + fileName;
                 if (!File.Exists(filePath))
                 {
                     throw new Exception("Transfer firmware file -> The firmware file firmware.lep cannot be found.");

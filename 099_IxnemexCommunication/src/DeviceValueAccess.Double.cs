@@ -12,7 +12,7 @@ namespace Ixnemex.Communication
 
         public static double ReadValueAsDouble(this IDevice device, string id)
         {
-            return device.ReadValue(id, false).ToDouble();
+            return device.ReadValue(id, false).ToDouble() ?? double.NaN;
         }
     }
 }

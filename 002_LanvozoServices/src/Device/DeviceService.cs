@@ -183,9 +183,9 @@ namespace Lanvozo.Services.Device
         public async Task<MobilePageConfigurationDTO> GetConfiguration(int deviceId)
         {
             var url = $"{_factory.Config.CurrentEnvironment.BaseUrl}/GoogleHome/get-device-configuration/{deviceId}";
-            // Stored culture preference, else the thread culture, cut to its language part:
+            // Stored culture preference (the app's preferences: Xamarin.Essentials' Preferences throws off-device), else the thread culture, cut to its language part:
             // "de-AT" becomes "de". An empty culture name gives an empty language.
-            var language = Preferences.Get(Constants.CultureId, System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
+            var language = (_factory.SharedPreferences.StringForKey(Constants.CultureId) ?? System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
             var json = await url.WithLanvozoConfig(_usersService.AuthToken, _factory.Config)
                 .SetQueryParam(Constants.Language, language).GetStringAsync();
 
@@ -218,7 +218,7 @@ namespace Lanvozo.Services.Device
         public async Task<MobilePageConfigurationDTO> GetAlarmDetails(int deviceId, string alarmId)
         {
             var url = $"{_factory.Config.CurrentEnvironment.BaseUrl}/DeviceData/GetAlarmDetails/{deviceId}";
-            var language = Preferences.Get(Constants.CultureId, System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
+            var language = (_factory.SharedPreferences.StringForKey(Constants.CultureId) ?? System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
             var json = await url.WithLanvozoConfig(_usersService.AuthToken, _factory.Config)
                                 .SetQueryParam(Constants.AlarmId, alarmId)
                                 .SetQueryParam(Constants.Language, language)
@@ -231,7 +231,7 @@ namespace Lanvozo.Services.Device
         public async Task<MobilePageConfigurationDTO> GetParameterDetails(int deviceId, string parameterId)
         {
             var url = $"{_factory.Config.CurrentEnvironment.BaseUrl}/DeviceData/GetParameterDetails/{deviceId}";
-            var language = Preferences.Get(Constants.CultureId, System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
+            var language = (_factory.SharedPreferences.StringForKey(Constants.CultureId) ?? System.Threading.Thread.CurrentThread.CurrentCulture.Name).Split('-')[0];
             var json = await url.WithLanvozoConfig(_usersService.AuthToken, _factory.Config)
                                 .SetQueryParam(Constants.ParameterId, parameterId)
                                 .SetQueryParam(Constants.Language, language)

@@ -91,8 +91,8 @@ namespace Lanvozo.Services.Firmware
                     : -1L;
                 var canReportProgress = total != -1;
 
-                // the app's files folder (on Android the folder FileSystem.AppDataDirectory names; that call throws off-device)
-                var filePath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/firmware-" + firmwareId + ".lep";
+                // the app's data folder (FileSystem.AppDataDirectory throws off-device)
+                var filePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "/firmware-" + firmwareId + ".lep";
 
                 // OpenOrCreate does not truncate: if an older, longer file exists under this name,
                 // its trailing bytes remain after the new data.
@@ -136,12 +136,12 @@ namespace Lanvozo.Services.Firmware
                             }
                         } while (isMoreToRead);
                     }
-
-                    // The final 1 is always emitted, so subscribers finish at 100% even when the
-                    // length was unknown.
-                    observer.OnNext(1f);
-                    observer.OnCompleted();
                 }
+
+                // The final 1 is always emitted, so subscribers finish at 100% even when the
+                // length was unknown (after the file is closed, so a subscriber can open it).
+                observer.OnNext(1f);
+                observer.OnCompleted();
             });
         }
 

@@ -21,7 +21,8 @@ namespace Best.Tests.LanvozoServices
         public class DeviceHub : Hub
         {
             public Task Subscribe(string group) => Groups.AddToGroupAsync(Context.ConnectionId, group);
-            public Task Unsubscribe(string group) => Groups.RemoveFromGroupAsync(Context.ConnectionId, group);
+            public static int Unsubscribed;
+            public Task Unsubscribe(string group) => Groups.RemoveFromGroupAsync(Context.ConnectionId, group).ContinueWith(_ => Unsubscribed++);
         }
 
         [Fact]
@@ -38,7 +39,7 @@ namespace Best.Tests.LanvozoServices
             await app.StartAsync();
 
             var received = new ConcurrentQueue<DeviceStatusUpdateArgs>();
-            using var subscription = new DeviceUpdateService(backend.Factory).DeviceStatusChanged(42).Subscribe(received.Enqueue);
+            var subscription = new DeviceUpdateService(backend.Factory).DeviceStatusChanged(42).Subscribe(received.Enqueue);
             var hub = app.Services.GetRequiredService<IHubContext<DeviceHub>>();
             for (var i = 0; i < 100 && received.IsEmpty; i++)
             {
@@ -51,6 +52,11 @@ namespace Best.Tests.LanvozoServices
             Assert.Equal(42, update.DeviceId);
             Assert.True(update.Online);
             Assert.DoesNotContain(received, u => u.DeviceId != 42);
+            // the service leaves the group when unsubscribed (the hub stops only after, or its call fails unobserved)
+            subscription.Dispose();
+            for (var i = 0; i < 100 && DeviceHub.Unsubscribed == 0; i++)
+                await Task.Delay(50);
+            Assert.Equal(1, DeviceHub.Unsubscribed);
             await app.StopAsync();
         }
     }

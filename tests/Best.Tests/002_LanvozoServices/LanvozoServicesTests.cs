@@ -109,18 +109,21 @@ namespace Best.Tests.LanvozoServices
         }
 
         [Fact]
-        public async Task Device_parameter_is_read_and_an_alarm_cleared()
+        public async Task Device_parameter_and_alarm_are_read_and_the_alarm_cleared()
         {
             users.AuthToken = "user-token";
             backend.Routes["GET /api/GoogleHome/get-device-parameter/7"] = r =>
                 r.QueryString["parameterId"] == "Temp.Set" ? (200, "{\"ParameterId\":\"Temp.Set\",\"Value\":\"21.5\"}") : (404, "");
             backend.Routes["POST /api/DeviceData/ClearAlarm/7"] = r => r.QueryString["alarmId"] == "A12" ? (200, "") : (400, "");
+            backend.Routes["GET /api/DeviceData/GetAlarmDetails/7"] = r => r.QueryString["alarmId"] == "A12" ? (200, "{\"Title\":\"High pressure\"}") : (404, "");
             var devices = new DeviceService(backend.Factory, users, new GatewayService(backend.Factory, users, boundaries), boundaries);
 
             var parameter = await devices.GetParameter(7, "Temp.Set");
+            var alarm = await devices.GetAlarmDetails(7, "A12");
             var status = await devices.ClearAlarm(7, "A12");
 
             Assert.Equal("21.5", parameter.Value);
+            Assert.Equal("High pressure", alarm["Title"]);
             Assert.Equal(HttpStatusCode.OK, status);
         }
 
@@ -147,7 +150,7 @@ namespace Best.Tests.LanvozoServices
 
             var progress = await firmware.DownloadFirmwareUpdate(3, firmwareId).ToList();
 
-            var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "firmware-" + firmwareId + ".lep");
+            var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "firmware-" + firmwareId + ".lep");
             try
             {
                 Assert.Equal(1f, progress.Last());

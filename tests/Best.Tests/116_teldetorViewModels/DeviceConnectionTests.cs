@@ -52,17 +52,23 @@ namespace Best.Tests.teldetorViewModels
                     (device, _) => Cmrc01Device.Accept(device) ? F.Some<IDevice>(new Cmrc01Device((LeProtDevice)device)) : F.None,
                     (device, name, logicDevice, dispatcher) => F.None,
                     (guid, name, logicDevice, dispatcher) => guid == LogicLanvozo.ProductGuid ? F.Some<IProduct>(new LogicLanvozo(name, logicDevice, dispatcher, host.Factory.UnitSystemService)) : F.None));
-                var feed = new MockDeviceFeed(host.Factory, new[] { ("1", LogicLanvozo.ProductGuid, "CM-RC-01 Demo 1 (PIN: 1234)", binder, DemoDataStream.Cmrc01Config.With(DateTime.Now)) }) { IsEnabled = true };
+                var feed = new MockDeviceFeed(host.Factory, new[]
+                {
+                    ("1", LogicLanvozo.ProductGuid, "CM-RC-01 Demo 1 (PIN: 1234)", binder, DemoDataStream.Cmrc01Config.With(DateTime.Now)),
+                    ("2", LogicLanvozo.ProductGuid, "CM-RC-01 Demo 2 (PIN: 1234)", binder, DemoDataStream.Cmrc01Config.With(DateTime.Now))
+                }) { IsEnabled = true };
                 host.Factory.DeviceManager.RegisterFeed(feed);
                 var connection = Injector.Container.Resolve<DeviceConnectionViewModel>();
 
                 await connection.StartScanningForDevices();
-                var demo = Assert.Single(connection.Devices);
-                Assert.Equal(("CM-RC-01 Demo 1 (PIN: 1234)", ConnectionStatus.Disconnected), (demo.Name, demo.Status));
+                Assert.Equal(new[] { "CM-RC-01 Demo 1 (PIN: 1234)", "CM-RC-01 Demo 2 (PIN: 1234)" }, connection.Devices.Select(d => d.Name));
+                Assert.All(connection.Devices, d => Assert.Equal(ConnectionStatus.Disconnected, d.Status));
 
-                await connection.Devices.ConnectToDevice(demo, "4321");
-                Assert.Equal(ConnectionStatus.UnlockingFailed, await WaitForEndState(demo));
+                var other = connection.Devices.First();
+                await connection.Devices.ConnectToDevice(other, "4321");
+                Assert.Equal(ConnectionStatus.UnlockingFailed, await WaitForEndState(other));
 
+                var demo = connection.Devices.Last();
                 await connection.Devices.ConnectToDevice(demo, "1234");
                 Assert.Equal(ConnectionStatus.Connected, await WaitForEndState(demo));
                 Assert.Contains("Main.Setp", demo.IxnemexDevice.Features.OfType<Ixnemex.ProductSupport.Model.Features.ILogicParameterFeature>().Single().Ids);
