@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
@@ -51,7 +51,7 @@ internal class DeviceHelperExtension : IDeviceHelperExtensionPoint
                 string.Empty,
                 string.Empty,
                 CommunicationInfo.ProtocolType.LeProt,
-                new TransportConfigCom(BaudRateType.B57600, Parity.None, 8, StopBits.One)
+                new TransportConfigCom(BaudRateType.Baud57600, Parity.None, 8, StopBits.One)
                 {
                     COMDetectString = "@1LADR"
                 })
@@ -78,7 +78,7 @@ internal class DeviceHelperExtension : IDeviceHelperExtensionPoint
             // config; any other type throws here.
             Communicator = (Communicator)LeProtBaseCommunicator.CreateCommunicator(transportConfig);
             // Only device address 1 is used, so one controller per port.
-            Device = Communicator.CreateDevice(1, "");
+            Device = Communicator.CreateDevice(1);
         }
 
         public override void ConnectDevice(Action<int> progress = null)

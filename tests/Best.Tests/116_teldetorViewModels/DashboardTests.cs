@@ -1,9 +1,9 @@
 using System.Threading.Tasks;
 using Best.Tests.teldetorServices;
 using CALMENO.Infrastructure;
+using Ixnemex.Core.Models.Units;
 using teldetor.Services.Localization;
 using teldetor.Services.UnitSystemService;
-using Ixnemex.Core.Models.Units;
 using teldetor.ViewModels;
 using Xunit;
 

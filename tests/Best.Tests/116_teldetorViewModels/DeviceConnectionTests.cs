@@ -47,7 +47,7 @@ namespace Best.Tests.teldetorViewModels
             using (var host = NewHost())
             {
                 // the demo feed as XApplication makes it, its device the simulated CM-RC-01 bound by its product guid
-                // (the app's CM-RC-01 product is in no part: the landed product on that controller is bound instead)
+                // (the app's CM-RC-01 product, 103's LogicCmrc01, needs 011's data foundation resource, not in the source: the Lanvozo product on that controller is bound instead)
                 var binder = ProductBinder.Create(new ProductRecognizer(
                     (device, _) => Cmrc01Device.Accept(device) ? F.Some<IDevice>(new Cmrc01Device((LeProtDevice)device)) : F.None,
                     (device, name, logicDevice, dispatcher) => F.None,

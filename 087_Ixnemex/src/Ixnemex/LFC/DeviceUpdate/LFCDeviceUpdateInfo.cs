@@ -753,14 +753,6 @@ namespace Ixnemex.LFC.DeviceUpdate
             return CommunicationDevice.SetRegisterValue("RefrigerantCode", Convert.ToDouble(digits, CultureInfo.InvariantCulture));
         }
 
-        /// <summary>
-        /// Starts a service command of the device by writing 1 to its command register.
-        /// </summary>
-        protected bool SetServiceDataAndCommand(string commandRegister)
-        {
-            return CommunicationDevice.SetRegisterValue(commandRegister, 1);
-        }
-
         #endregion
 
         private static string Pick(string userValue, string existingValue)
