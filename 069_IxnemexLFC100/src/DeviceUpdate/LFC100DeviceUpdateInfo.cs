@@ -8,7 +8,7 @@ using Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
 
 namespace Ixnemex.LFC100.DeviceUpdate
 {
-	public class LFC100DeviceUpdateInfo : LFCDeviceUpdateInfo
+	public partial class LFC100DeviceUpdateInfo : LFCDeviceUpdateInfo
 	{
 		//################################################################################
 		// FIELDS
@@ -499,10 +499,10 @@ namespace Ixnemex.LFC100.DeviceUpdate
 			}
 			// Check default version determination from product folder file otherwise (or fail).
 			else if (!DetermineNewFirmwareVersionFromDefaultVersionFile(
-				ref newCBCtrlVersion))
+				out newCBCtrlVersion))
 			{
 				if (!DetermineNewFirmwareVersionFromFirmwareDataDirectory(
-					ref newCBCtrlVersion))
+					out newCBCtrlVersion))
 				{
 					return false;
 				}
@@ -754,7 +754,7 @@ namespace Ixnemex.LFC100.DeviceUpdate
 					newFwVersion == null ? 0 : newFwVersion.Minor);
 				// First generation boards, and main modules below 2.10, get no new extension board
 				// version and still succeed.
-				if (xbGen <= LFC100SystemInfo.ExtensionBoardGeneration.Generation1)
+				if (xbGen <= LFC100SystemInfo.ExtensionBoardGeneration.Gen1NoEev)
 					return true;
 				// This assumes a main module version is present; it is read before the unknown
 				// check below.

@@ -37,7 +37,9 @@ namespace Ixnemex.LFC100.DeviceUpdate
         public enum FileFlavour
         {
             Board,
+            Sim,
             LFC,
+            LFCGeneric_AllCustomers,
             Comp
         }
 
@@ -142,7 +144,7 @@ namespace Ixnemex.LFC100.DeviceUpdate
         /// initialised. That makes every member of this class unusable. Keep every added name
         /// unique, including the names read from StringResources.
         /// </summary>
-        public static readonly IDictionary<string, ValueTuple<string, int>> Compressors = new Dictionary<string, ValueTuple<string, int>>()
+        public static readonly IDictionary<string, (string productName, int nominalRpm)> Compressors = new Dictionary<string, (string productName, int nominalRpm)>()
         {
             { "Pitch 5120m3", ("Pitch1", 5120 ) },
             { "Pitch 6400m3", ("Pitch1", 6400 ) },
@@ -216,7 +218,7 @@ namespace Ixnemex.LFC100.DeviceUpdate
         /// <summary>
         /// A value of true identifies a refrigerant or compressor type that shall be hidden. Used for example for types not yet released to market.
         /// </summary>
-        public static readonly IDictionary<string, ValueTuple<string, bool>> EnvelopeNameByEnvelopeFileIdent = new Dictionary<string, ValueTuple<string, bool>>()
+        public static readonly IDictionary<string, (string name, bool usedForSelectionMenu)> EnvelopeNameByEnvelopeFileIdent = new Dictionary<string, (string name, bool usedForSelectionMenu)>()
         {
             { StringResources.ReadPackedString(52055), (StringResources.ReadPackedString(52100), true) },
             { StringResources.ReadPackedString(52133), (StringResources.ReadPackedString(52178), true) },

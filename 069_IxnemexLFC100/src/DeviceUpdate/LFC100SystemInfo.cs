@@ -11,7 +11,7 @@ using Ixnemex.Shared.TORDALIO;
 
 namespace Ixnemex.LFC100.DeviceUpdate
 {
-    public class LFC100SystemInfo : LFCSystemInfo
+    public partial class LFC100SystemInfo : LFCSystemInfo
     {
         public const int EEVMinMajorCbVersion = 2;
         public const int EEVMinMinorCbVersion = 2;
@@ -56,10 +56,10 @@ namespace Ixnemex.LFC100.DeviceUpdate
                 switch ((ColdPlateValveType)valveTypeNo.Value)
                 {
                     case ColdPlateValveType.Mechanical:
-                        return Resources.COLDPLATE_VALVETYPE_MECHANICAL;
+                        return Properties.Resources.COLDPLATE_VALVETYPE_MECHANICAL;
 
                     case ColdPlateValveType.Electrical:
-                        return Resources.COLDPLATE_VALVETYPE_ELECTRICAL;
+                        return Properties.Resources.COLDPLATE_VALVETYPE_ELECTRICAL;
 
                     default:
                         return ((ColdPlateValveType)valveTypeNo.Value).ToString();
@@ -605,10 +605,10 @@ namespace Ixnemex.LFC100.DeviceUpdate
                         case ExtensionBoardGeneration.Gen2Eev:
                             return false;
                         case ExtensionBoardGeneration.Gen2EevFieldTest:
-                            userMessage = Resources.UpdateExtensionBoardBeforeFirmwareUpdate;
+                            userMessage = Properties.Resources.UpdateExtensionBoardBeforeFirmwareUpdate;
                             return true;
                         default:
-                            userMessage = Resources.UnhandledExtensionBoard;
+                            userMessage = Properties.Resources.UnhandledExtensionBoard;
                             return true;
                     }
                 }

@@ -87,7 +87,7 @@ namespace Ixnemex.LFC100.Graph
                 new GraphSeries("Pint", LineType.Solid, Color.FromArgb(0, 0, 0), pressureGraph, UnitType.Pressure,
                     "Pint", false),
                 new GraphSeries("Pic", LineType.Solid, Color.FromArgb(0, 176, 80), pressureGraph, UnitType.Power,"Pic", false),
-                new GraphSeries("p2step", LineType.Solid, Color.FromArgb(198, 89, 17), pressureGraph, UnitType.Steps),
+                new GraphSeries("p2step", LineType.Solid, Color.FromArgb(198, 89, 17), pressureGraph, UnitType.Steps, "p2step"),
                 new GraphSeries("p2feed", LineType.Dash, Color.FromArgb(64, 64, 64), pressureGraph, UnitType.Voltage, "p2feed",true),
                 new GraphSeries("p2feedRaw",
                     LineType.Dash, 

@@ -357,7 +357,7 @@ namespace Ixnemex.LFC100.Mapping
                 // Newer serials need an extension board of generation II or later, derived from
                 // the extension-board firmware major and minor.
                 return BooleanString(LFC100SystemInfo.GetExtensionBoardGeneration(firmwareXM.Major, firmwareXM.Minor) >=
-                                     ExtensionBoardGeneration.GenerationII);
+                                     LFC100SystemInfo.ExtensionBoardGeneration.Gen2EevFieldTest);
             }
 
             return "1";

@@ -97,7 +97,7 @@ namespace Ixnemex.LFC100.Mapping
                 // generation is below the EEV-capable one; a missing extension version counts as
                 // 0.0.
                 return BooleanDouble(!LFC100SystemInfo.IsFirmwareSupportingEEV(fwVersion.Major, fwVersion.Minor) ||
-                       LFC100SystemInfo.GetExtensionBoardGeneration(xmSwVersion?.Major ?? 0, xmSwVersion?.Minor ?? 0) < ExtensionBoardGeneration.ExtensionBoardSupportingEEV);
+                       LFC100SystemInfo.GetExtensionBoardGeneration(xmSwVersion?.Major ?? 0, xmSwVersion?.Minor ?? 0) < LFC100SystemInfo.ExtensionBoardGeneration.Gen2EevFieldTest);
             }
             catch
             {
@@ -175,10 +175,10 @@ namespace Ixnemex.LFC100.Mapping
             // Only current main and extension versions are passed; file and target firmware are
             // null and the exclusion list empty, so this checks whether any update path exists at
             // all. Null versions are passed through as null.
-            var result = LFC100DeviceUpdateInfo.DoCheckPreventCSVUpdates(csvFilename: null, firmWareOfCsvToUpdateTo: null,
-                currentFirmWareMajorVersion: fwVersion?.Major, currentFirmWareMinorVersion: fwVersion?.Minor,
-                currenExtensionFwMajor: xmSwVersion?.Major,
-                currenExtensionFwMinor: xmSwVersion?.Minor, new int[] { }, out _, out _, out _);
+            var result = LFC100DeviceUpdateInfo.DoCheckPreventCSVUpdates(null, null,
+                fwVersion?.Major, fwVersion?.Minor,
+                xmSwVersion?.Major,
+                xmSwVersion?.Minor, new int[] { }, out _, out _, out _);
 
             // The check returns true when updates are prevented, so the result is inverted: valid
             // only when an update is possible.

@@ -312,7 +312,7 @@ namespace Ixnemex.LFC100.Mapping
                 var compressorSerialNumber = this.Parameter.GetUserOrActualAsString("CompressorSerial");
                 // NaN means XM_SW_Ver was not read. The result is null, and the method then treats
                 // the selection as valid.
-                var firmwareVersionXmString = !double.IsNaN(firmwareVersionXm) ? GetLFCFirmwareVersionString(firmwareVersionXm) : null;
+                var firmwareVersionXmString = !double.IsNaN(firmwareVersionXm) ? LFCDeviceUpdateInfo.GetLFCFirmwareVersionString(firmwareVersionXm) : null;
 
                 // Without an XM version or a serial there is nothing to check against, so the
                 // selection passes.

@@ -320,5 +320,32 @@ namespace Ixnemex.LFC100.Properties {
                 return ResourceManager.GetString("XbNotSupportedOrFoundProceedAnyway", resourceCulture);
             }
         }
+            
+        /// <summary>
+        ///   Looks up a localized string similar to Clearing the datalog.
+        /// </summary>
+        public static string ClearingDataLogString {
+            get {
+                return ResourceManager.GetString("ClearingDataLogString", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to No control board data definitions file for firmware version {0}.{1}.
+        /// </summary>
+        public static string NoCbDataDefinitionFileForFwVerFormatStr {
+            get {
+                return ResourceManager.GetString("NoCbDataDefinitionFileForFwVerFormatStr", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to N/A.
+        /// </summary>
+        public static string NotApplicablePlaceholder {
+            get {
+                return ResourceManager.GetString("NotApplicablePlaceholder", resourceCulture);
+            }
+        }
     }
 }

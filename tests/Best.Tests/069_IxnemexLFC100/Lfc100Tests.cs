@@ -1,0 +1,54 @@
+using Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
+using Ixnemex.LFC100.DeviceUpdate;
+using Ixnemex.LFC100.Mapping;
+using Ixnemex.Mapping.Mapping;
+using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Xunit;
+
+namespace Best.Tests.P069_IxnemexLFC100
+{
+    /// <summary>
+    /// The LFC100 product library: its mapping library as the extension point loads it, and the
+    /// rules that stop a device update before anything is sent.
+    /// </summary>
+    public class Lfc100Tests
+    {
+        [Fact]
+        public void BestLibrary_IsFoundByItsIdentity_ShowsAnAlarmWordAndWritesTheControlWordBack()
+        {
+            var libraryType = MappingLibraryLocator.FindMappingLibrary("e99c09a40f757658c472570bd1cda1c3e2e9a44a", new[] { "BEST" });
+            Assert.Equal(typeof(BEST_LFC100LeLocMappingLibrary), libraryType);
+
+            // Built the way MappingLibraryExtensionPoint.GetMappingLibraryFactory builds it.
+            var factory = new RuntimeMappingLibraryFactory(libraryType,
+                (registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, libraryType), null);
+
+            Assert.Equal(57, MappingSource.Show(factory, "AlarmStatus.Alarm4", 57, "AlarmStatus_4"));
+            Assert.Equal(3, MappingSource.WriteBack(factory, "Control.FC_CtrlWord", 3, "Control.FC_CtrlWord"));
+        }
+
+        [Fact]
+        public void UpdatePrevention_FollowsBoardAlarmsAndFieldTestFirmware()
+        {
+            bool Check(int cbMajor, int cbMinor, int xbMajor, int xbMinor, int[] alarms, out bool failure, out string message, out UserChoice choices)
+                => LFC100DeviceUpdateInfo.DoCheckPreventCSVUpdates(null, null, cbMajor, cbMinor, xbMajor, xbMinor, alarms, out failure, out message, out choices);
+
+            // A lost power interface board (alarm 0x39) blocks the update as a failure.
+            Assert.True(Check(2, 20, 1, 0, new[] { 0x39 }, out var failure, out var message, out _));
+            Assert.True(failure);
+            Assert.Contains("PIB", message);
+
+            // Prototype control board firmware below 70.46 and a field-test extension board (50.x) block it.
+            Assert.True(Check(70, 40, 1, 0, new int[0], out failure, out _, out _));
+            Assert.True(Check(2, 20, 50, 1, new int[0], out failure, out _, out _));
+
+            // Alarm 0x2F only warns: the user may go on.
+            Assert.False(Check(2, 20, 1, 0, new[] { 0x2F }, out failure, out message, out var choices));
+            Assert.Equal(UserChoice.All, choices);
+            Assert.NotNull(message);
+
+            Assert.False(Check(2, 20, 1, 0, new int[0], out failure, out message, out _));
+            Assert.Null(message);
+        }
+    }
+}
