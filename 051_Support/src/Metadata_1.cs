@@ -473,6 +473,13 @@ namespace Support
 	[ExportMetadata("ExtensionGuid", "651E5B29-23FE-4014-9AFA-2F051E6C8EC0")]
 	internal class SelveZaDataFoundationExtensionPoint : DataFoundationExtensionPointBase<DataFoundationResource>
 	{
+		// The product's data foundation is located by its extension guid; without one, the one
+		// built into the product library is used.
+		[ImportingConstructor]
+		public SelveZaDataFoundationExtensionPoint(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+			: base(dataFoundationLocator, new Guid("651E5B29-23FE-4014-9AFA-2F051E6C8EC0"), resource => new DataFoundationResource(resource), DataFoundationResource.CreateFromInternalResource)
+		{
+		}
 	}
 }
 namespace Support

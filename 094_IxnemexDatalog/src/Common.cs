@@ -72,6 +72,11 @@ namespace Ixnemex.Datalog
         public bool IsSet => action == DatalogAlarmAction.Set || action == DatalogAlarmAction.SetWithoutDuration;
         public bool IsActiveWithDuration => action == DatalogAlarmAction.Set || action == DatalogAlarmAction.PresentAtConnect;
 
+        /// <summary>
+        /// One line describing the alarm for tooltips: id, device description and severity.
+        /// </summary>
+        public string GetInfoText() => $"{Id}: {OriginalAlarmDescription} ({Severity})";
+
     }
 
     /// <summary>

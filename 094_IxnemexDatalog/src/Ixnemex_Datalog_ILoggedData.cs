@@ -8,7 +8,7 @@ namespace Ixnemex.Datalog
     /// </summary>
     public enum LoggedValueType
     {
-        NA, Alarm, Event, Data, Trace, Measurement, DeviceStatus
+        NA, Alarm, Event, Data, Trace, Measurement, DeviceStatus, Boolean
     }
 
     public interface ILoggedData : IDisposable

@@ -5,12 +5,14 @@ using System.Runtime.CompilerServices;
 
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.UI.Dialogs;
+using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Best.SE_i1.DeviceLog;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Documentation;
 using Ixnemex.SE_i1;
 using Ixnemex.SE_i1.Devicelog;
+using DeviceLogBase = Ixnemex.Best.SE_i1.DeviceLog.DeviceLogBase;
 
 namespace EmbeddedResources
 {

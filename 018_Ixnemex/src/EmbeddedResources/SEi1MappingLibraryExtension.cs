@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Mapping;
 using Ixnemex.ICP.Mapping;
-using Ixnemex.LePack.Internal.Model;
+// using Ixnemex.LePack.Internal.Model; (no such namespace in this version)
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Utils;

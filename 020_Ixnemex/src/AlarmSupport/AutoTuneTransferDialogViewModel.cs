@@ -1,7 +1,7 @@
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-using Ixnemex.Best.VariSpeed.UI.CommissioningDataTransfer;
-using Ixnemex.Communication.Interfaces;
+// using Ixnemex.Best.VariSpeed.UI.CommissioningDataTransfer; (no such namespace in this version)
+// using Ixnemex.Communication.Interfaces; (no such namespace in this version)
 using System.Windows;
 using Ixnemex.Best.VariSpeed.BrataLor;
 using Ixnemex.Best.Common.Models;
@@ -17,7 +17,7 @@ namespace AlarmSupport
         public override bool IsAutoTuneVisible
         {
             // The option is offered only when a device is present.
-            get { return mode == TransferMode.DevicePresent; }
+            get { return mode == TransferMode.DefaultToActual || mode == TransferMode.UserToActual; }
         }
 
         protected override void Ok_Executed()

@@ -5,7 +5,7 @@ using System.Linq;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Alarms.Models;
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Models;
+// using Ixnemex.Device.Models; (no such namespace in this version)
 
 using System.Windows.Threading;
 

@@ -6,7 +6,7 @@ using Ixnemex.Communication;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.Modbus;
 using Ixnemex.Core.Data;
 using Ixnemex.Core.Models;
@@ -96,7 +96,7 @@ namespace AlarmSupport
                                 r.ScalingFactor,
                                 typeof(ushort), // Type
                                 r.RegisterCount * 2, // ByteCount
-                                ModbusRegisterType.HoldingRegister)) // ModbusRegisterType
+                                ModbusRegisterType.Holding)) // ModbusRegisterType
                         .Cast<ValueInfo>()
                         .ToArray();
 
@@ -235,7 +235,7 @@ namespace AlarmSupport
                 new CommunicationInfo(string.Empty,
                                       string.Empty,
                                       CommunicationInfo.ProtocolType.Modbus,
-                                      new TransportConfigCom(baudRate: BaudRateType._38400,
+                                      new TransportConfigCom(baudRate: BaudRateType.Baud38400,
                                                           parity: Parity.None,
                                                           dataBits: 8,
                                                           stopBits: StopBits.Two))

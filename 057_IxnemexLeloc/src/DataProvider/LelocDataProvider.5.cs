@@ -47,7 +47,7 @@ namespace Ixnemex.Leloc.DataProvider
             // bundles become registers. When setupId is null or no setup node is found,
             // setupRegisters is null, the filter rejects every element, and the result is empty.
             var registers =
-                document.Select("DefType").OfType<XPathNavigator>()
+                document.Select("//DefType").OfType<XPathNavigator>()
                     .Where(
                         b =>
                         {
@@ -57,9 +57,9 @@ namespace Ixnemex.Leloc.DataProvider
                     .Select(
                         b =>
                         {
-                            // The lookup here uses the RegNr attribute of the DefType element
-                            // itself, while the filter above reads it from the Parameter child.
-                            var setupRegister = setupRegisters![b.GetAttribute("RegNr", string.Empty)];
+                            // The lookup reads the RegNr of the Parameter child, as the filter
+                            // above does.
+                            var setupRegister = setupRegisters![b.SelectSingleNode("Parameter").GetAttribute("RegNr", string.Empty)];
                             System.Diagnostics.Debug.Assert(
                                 setupRegister != null,
                                 "Setup register found only after check it's not null");

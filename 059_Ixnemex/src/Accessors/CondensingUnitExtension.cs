@@ -6,15 +6,15 @@ using System.Linq;
 using System.Threading;
 
 using Ixnemex.Core.Data;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.IO;
-using Ixnemex.Best.Common.Logging;
+// using Ixnemex.Best.Common.Logging; (no such namespace in this version)
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Device;
-using Ixnemex.Best.Common.Resources;
+// using Ixnemex.Best.Common.Resources; (no such namespace in this version)
 
 using Ixnemex.Core.Models;
 using Ixnemex.Common;

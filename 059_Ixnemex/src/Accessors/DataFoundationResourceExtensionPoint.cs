@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.DataFoundation;
@@ -12,5 +13,16 @@ namespace Accessors
     [Export(typeof(IDataFoundationExtensionPoint))]
     internal class DataFoundationResourceExtensionPoint : DataFoundationExtensionPointBase<Ixnemex.ZALMEFEN.LHV5E7E.DataFoundationResource>
     {
+        /// <summary>
+        /// The product's data foundation is located by its extension guid; without one, the one
+        /// built into the product library is used.
+        /// </summary>
+        [ImportingConstructor]
+        public DataFoundationResourceExtensionPoint(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+            : base(dataFoundationLocator, new Guid("33CE7220-EDD6-4EB2-8FEE-52B5B7B0D619"),
+                  resource => new Ixnemex.ZALMEFEN.LHV5E7E.DataFoundationResource(resource),
+                  Ixnemex.ZALMEFEN.LHV5E7E.DataFoundationResource.CreateFromInternalResource)
+        {
+        }
     }
 }

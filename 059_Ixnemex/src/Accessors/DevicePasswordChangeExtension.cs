@@ -62,7 +62,7 @@ namespace Accessors
             get
             {
                 IProjectContextProvider projectManager = this.ProjectManager;
-                return (projectManager?.ProjectContext?.DeviceConnectionType == DeviceConnectionType.Bluetooth);
+                return (projectManager?.ProjectContext?.DeviceConnectionType == DeviceConnectionType.WirelessDirect);
             }
         }
 
@@ -184,7 +184,7 @@ namespace Accessors
                 IProject currentProject = this.ProjectManager?.ProjectContext?.CurrentProject;
                 if (deviceHelper == null || currentProject == null)
                 {
-                    return (PasswordChangeResult.Failed, false);
+                    return (PasswordChangeResult.Error, false);
                 }
 
                 // Only checks that the old password is numeric: a non-numeric or null value throws
@@ -226,7 +226,7 @@ namespace Accessors
                     // stops here with FailedWhenSet and skips the timing output.
                     if (!written)
                     {
-                        return (PasswordChangeResult.FailedWhenSet, false);
+                        return (PasswordChangeResult.Error, false);
                     }
                 }
 
@@ -238,7 +238,7 @@ namespace Accessors
             {
                 stopwatchIntervals.Add((stopwatch.Elapsed, string.Format("exception {0}", ex)));
                 PrintStopwatchIntervals();
-                return (PasswordChangeResult.FailedWhenSet, false);
+                return (PasswordChangeResult.Error, false);
             }
         }
     }

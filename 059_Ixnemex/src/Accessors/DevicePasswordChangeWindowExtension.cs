@@ -3,6 +3,8 @@ namespace Accessors
     using Ixnemex.Best.Common.Extension;
     using System;
     using System.ComponentModel.Composition;
+    using DevicePasswordChangeWindow = Ixnemex.Best.Common.UI.Dialogs.DevicePasswordChangeDialog;
+    using DevicePasswordChangeViewModel = Ixnemex.Best.Common.UI.ViewModels.Dialogs.DevicePasswordChangeDialogViewModel;
 
     /// <summary>
     /// The WindowId metadata must match the WindowId returned by DevicePasswordChangeExtension,

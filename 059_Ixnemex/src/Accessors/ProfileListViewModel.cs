@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 using System.Linq;
-using BEST.Common;
-using BEST.Common.Behaviours;
+// using BEST.Common; (no such namespace in this version)
+// using BEST.Common.Behaviours; (no such namespace in this version)
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using BEST.Common.Behaviours;
+// using BEST.Common.Behaviours; (no such namespace in this version)
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram;

@@ -36,6 +36,8 @@ public enum AxisPosition
   Balk,
   Hz,
   UpperPercentage,
+  Alarm,
+  Bottom,
 }
 
 public enum UnitType
@@ -48,7 +50,13 @@ public enum UnitType
   Voltage,
   Current,
   KiloWatts,
-  Ohms
+  Ohms,
+  Volume,
+  Flow,
+  Airflow,
+  TotalAirflow,
+  Energy,
+  EnergyConsumed
 }
 
 /// <summary>

@@ -55,7 +55,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             var prevDataBits = transPortConfig.DataBits;
             var prevPort = transPortConfig.Port;
 
-            _ldbId = deviceManager.DeviceHelper.Device.Address;
+            _ldbId = deviceManager.DeviceHelper.Device.AddressAsInt;
 
             // Disconnect and park async operation
             var async = deviceManager.ParkAsyncOperation();
@@ -63,7 +63,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             deviceManager.ResumeAsyncOperation(async);
 
             // Set configuration for LeProt comm
-            _transportConfig = new TransportConfigCom(BaudRateType._115200, prevParity, prevDataBits, prevStopBits)
+            _transportConfig = new TransportConfigCom(BaudRateType.Baud115200, prevParity, prevDataBits, prevStopBits)
             {
                 Port = prevPort
             };
@@ -72,7 +72,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             _communicator = LeProtBaseCommunicator.CreateCommunicator(_transportConfig);
 
             // Set configuration for XYModem file transfer
-            _transportConfigFile = new TransportConfigCom(BaudRateType._115200, Parity.None, 8, StopBits.One)
+            _transportConfigFile = new TransportConfigCom(BaudRateType.Baud115200, Parity.None, 8, StopBits.One)
             {
                 Port = prevPort
             };
@@ -232,7 +232,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             _communicator.Open(SerialPortName);
             // The compatibility mode is set after Open and before Connect, so it applies to the
             // handshake.
-            _device.CompatibilityMode = LeProtCompatibilityMode.Ver200;
+            _device.CompatibilityMode = LeProtCompatibilityMode.Auto;
             if (connectTimeOutMs != null)
             {
                 _device.ConnectTimeOutMs = connectTimeOutMs.Value;
@@ -378,7 +378,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             {
                 // An exception is logged and returns null, so callers cannot tell a failed read
                 // from a null register content.
-                var value = _device.ReadValue(registerName);
+                var value = _device.ReadValue(registerName, true);
                 var content = value?.Content;
                 // The invariant culture keeps decimal separators stable in the log.
                 CommunicationLog?.WriteLine(string.Format(CultureInfo.InvariantCulture, "Get register '{0}' => {1}", registerName, content));

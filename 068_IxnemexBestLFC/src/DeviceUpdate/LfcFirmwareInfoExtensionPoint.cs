@@ -41,7 +41,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             {
                 List<string> versionsWithReleaseNotes = new List<string>();
 
-                string[] allMainModuleVersions = LFCFirmwareData.Value.GetAllMainModuleFirmwareVersions();
+                string[] allMainModuleVersions = LFCFirmwareData.Value.GetAllMainModuleFirmwareVersions(false);
 
                 for (int i = 0; i < allMainModuleVersions.Length; i++)
                 {
@@ -66,7 +66,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             {
                 // Passing this as the comparer orders by FirmwareVersion, so "1.10" sorts above
                 // "1.9", which plain string ordering would reverse.
-                return LFCFirmwareData.Value.GetPossibleMainModuleFirmwareVersions()?.OrderByDescending(s => s, this);
+                return LFCFirmwareData.Value.GetPossibleMainModuleFirmwareVersions(null, Ixnemex.LFC.DeviceUpdate.LFCSystemInfo.MotorType.Unknown, false, false, null, false)?.OrderByDescending(s => s, this);
             }
         }
 

@@ -48,7 +48,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
 
         public bool UpdateSuccess => this.Result == DeviceUpdateResult.Success;
         
-        public bool CancelledSilently => this.Result == DeviceUpdateResult.Cancelled;
+        public bool CancelledSilently => this.Result == DeviceUpdateResult.CancelledByUserBeforeStart;
 
         public DeviceUpdateResult? Result
         {
@@ -152,7 +152,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
         {
             // The reconnect task is discarded, so this returns before the reconnect finishes and
             // its exceptions are not observed here.
-            var _ = projectContext.Reconnect(newDevice: null);
+            var _ = projectContext.Reconnect();
         }
 
        #endregion
@@ -168,7 +168,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
             {
                 // Runs after the XModem transfer; waits for the reconnect to finish and returns
                 // null, or false when no reconnect task was produced.
-                Task reconnectTask = projectContext.Reconnect(newDevice: null);
+                Task reconnectTask = projectContext.Reconnect();
                 if (reconnectTask != null)
                 {
                     Task.Factory.FromAsync(reconnectTask, iar => iar).Wait();

@@ -47,6 +47,18 @@ namespace Ixnemex.Best.LFC.Properties {
             }
         }
         
+        public static string CurrentVersionFixText {
+            get {
+                return ResourceManager.GetString("CurrentVersionFixText", resourceCulture);
+            }
+        }
+        
+        public static string PleaseWaitText {
+            get {
+                return ResourceManager.GetString("PleaseWaitText", resourceCulture);
+            }
+        }
+        
         public static string CurrentVersionText {
             get {
                 return ResourceManager.GetString("CurrentVersionText", resourceCulture);

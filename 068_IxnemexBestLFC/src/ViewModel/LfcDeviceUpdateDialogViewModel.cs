@@ -48,6 +48,13 @@ namespace Ixnemex.Best.LFC.ViewModel
             "LfcDeviceUpdateDialog";
 
         /// <summary>
+        /// Names the view registers its message tokens and notification under.
+        /// </summary>
+        public const String Success = nameof(Success);
+        public const String Error = nameof(Error);
+        public const String DisposeWhenSuccessful = nameof(DisposeWhenSuccessful);
+
+        /// <summary>
         /// Name parameter for the compressor.
         /// </summary>
         private ParameterText compressorNameParameter;
@@ -727,7 +734,7 @@ namespace Ixnemex.Best.LFC.ViewModel
                 case LfcDeviceUpdateOutcome.SingleFileTransferChosen:
                     // Give firmware update time to finish after the status message
                     // from last progress bar has been sent to user.
-                    Report(new ProgressInfo(ProgressLevel.MainActivity, ProgressSeverity.Information, Ixnemex.Best.Shared.Resources.Properties.Resources.PleaseWaitText, null));
+                    Report(new ProgressInfo(ProgressLevel.MainActivity, ProgressSeverity.Information, Properties.Resources.PleaseWaitText, null));
                     IsExecuting = true;
                     await Task.Delay(500);
 

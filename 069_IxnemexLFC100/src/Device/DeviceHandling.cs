@@ -10,6 +10,20 @@ namespace Ixnemex.LFC100.Device
     {
         private readonly string[] _deviceRunningParametersAllowedToTransfer;
 
+        /// <summary>
+        /// The parameter and register maps come from the context registry, where the product configuration stores them
+        /// under "Parameters" and "Registers". The device runs while the "DeviceRun" parameter is nonzero; no list of
+        /// parameters blocked while running ships with this version, so the base rule decides for all of them.
+        /// </summary>
+        public DeviceHandling(IContextRegistry contextRegistry)
+            : base("DeviceRun", null, null, Constants.SW_VER,
+                   contextRegistry.GetValue<IDictionary<string, Parameter>>(Constants.PARAMETERS),
+                   contextRegistry.GetValue<IDictionary<string, Register>>(Constants.REGISTERS),
+                   contextRegistry)
+        {
+            _deviceRunningParametersAllowedToTransfer = new string[0];
+        }
+
         protected override bool IsDeviceParameterValueTransferAllowed(Parameter parameter, bool isExpertLevel)
         {
             // When the device is stopped, every parameter may be transferred, and the base rule is

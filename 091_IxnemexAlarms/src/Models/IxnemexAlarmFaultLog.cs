@@ -21,6 +21,25 @@ namespace Ixnemex.Alarms.Models
 
         #endregion
 
+        #region Constructors
+
+        /// <summary>
+        /// Create a new fault log alarm tracking the five parameters of one fault log entry
+        /// </summary>
+        public IxnemexAlarmFaultLog(ParameterNumeric lastUpdatedMSECParam, ParameterNumeric lastUpdateTimeStoreDateParam, ParameterNumeric errorFaultParam,
+            ParameterNumeric lastUpdateTimeStoreMSECTimeParam, ParameterNumeric ixnemexTimeStampParam, Dictionary<int, AlarmType> alarmTypeDictionary)
+            : base(new Parameter[] { lastUpdatedMSECParam, lastUpdateTimeStoreDateParam, errorFaultParam, lastUpdateTimeStoreMSECTimeParam, ixnemexTimeStampParam }, alarmTypeDictionary)
+        {
+            this.alarmTypeDictionary = alarmTypeDictionary;
+            LastUpdatedMSECParam = lastUpdatedMSECParam;
+            LastUpdateTimeStoreDateParam = lastUpdateTimeStoreDateParam;
+            ErrorFaultParam = errorFaultParam;
+            LastUpdateTimeStoreMSECTimeParam = lastUpdateTimeStoreMSECTimeParam;
+            IxnemexTimeStampParam = ixnemexTimeStampParam;
+        }
+
+        #endregion
+
         #region Methods
         public override void Update()
         {

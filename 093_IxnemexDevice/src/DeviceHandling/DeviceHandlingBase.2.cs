@@ -38,6 +38,10 @@ namespace Ixnemex.Device.DeviceHandling
 
         HiddenOnly = Hidden,
         VisibleOnly = Visible,
+
+        // Named by product device handlings of other versions; no transfer of this version passes them.
+        TransferCoreProgram = 1 << 2,
+        TransferInterface = 1 << 3,
     }
 
     public interface IDeviceHandling

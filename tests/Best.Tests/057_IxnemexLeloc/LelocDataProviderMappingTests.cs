@@ -70,6 +70,29 @@ namespace Best.Tests.P057_IxnemexLeloc
             Assert.Equal(new[] { "R41:get(Mode).Value * 2", "R40:get(Speed).Value" }, registerMappings.Select(m => m.Register.Id + ":" + m.Expression));
         }
 
+        // A register database: the setup's default bundle names the registers of the device (by
+        // their RegNr) and their limits; the DefType elements describe the registers.
+        private const string RegisterDatabase =
+            "<Database><Collections><Databases><Database DatabaseId=\"1\"><Collections>" +
+            "<SetupVariants><SetupVariant SetupVariantId=\"7\" SetupVariantName=\"Default\"><SetupVariantTriggerItems />" +
+            "<DefaultSetup><RegisterSetup RegisterRef=\"7\" /></DefaultSetup></SetupVariant></SetupVariants>" +
+            "<SetupVariantBundles><SetupVariantBundle SetupVariantBundleId=\"7\"><RegisterSetup RegisterRef=\"40\" Min=\"5\" Max=\"80\" /></SetupVariantBundle></SetupVariantBundles>" +
+            "</Collections></Database></Databases></Collections>" +
+            "<DefTypes><DefType DefType=\"Value\" Min=\"0\" Max=\"100\" Default=\"20\"><Parameter RegNr=\"40\" Name=\"Speed\" /></DefType>" +
+            "<DefType DefType=\"Value\" Min=\"0\" Max=\"100\"><Parameter RegNr=\"41\" Name=\"Fan\" /></DefType></DefTypes></Database>";
+
+        [Fact]
+        public void ReadsRegistersOfTheSetupWithTheSetupLimits()
+        {
+            var registers = Load(RegisterDatabase).Registers(1, new Dictionary<string, Unit>()).Cast<RegisterNumeric>().ToList();
+
+            // Only the register the setup names; its limits from the setup, its default from the file.
+            var speed = Assert.Single(registers);
+            Assert.Equal("Speed", speed.Id);
+            Assert.Equal(new double?[] { 5, 80, 20 }, new[] { speed.MinValue, speed.MaxValue, speed.DefaultValue });
+            Assert.Empty(Load(RegisterDatabase).Registers(2, new Dictionary<string, Unit>()));
+        }
+
         [Theory]
         [InlineData("<lel:SimpleMapping Name=\"Missing\" RegNr=\"R40\" RegNrOffset=\"0\" />", typeof(LelocDataProviderException))]
         [InlineData("<lel:SimpleMapping Name=\"Speed\" RegNr=\"R40\" RegNrOffset=\"0\"><lel:Item Property=\"NoSuchProperty\" Expression=\"1\" /></lel:SimpleMapping>", typeof(LelocDataProviderException))]

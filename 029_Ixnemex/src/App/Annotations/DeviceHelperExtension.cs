@@ -12,7 +12,7 @@ using Ixnemex.Communication.DorreviaFc;
 using Ixnemex.Core.Data;
 using Ixnemex.Datalog;
 using Ixnemex.Core.Models;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using System.Threading;
 
 namespace App.Annotations

@@ -3,7 +3,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.Modbus;
 using Ixnemex.Core.Data;
 using Ixnemex.Core.Models;
@@ -50,7 +50,7 @@ namespace App.Attributes
             // stop bit.
             infos[0] = new CommunicationInfo(string.Empty,
               string.Empty,
-                CommunicationInfo.ProtocolType.ModbusSerial,
+                CommunicationInfo.ProtocolType.Modbus,
                 new TransportConfigCom(BaudRateType.Baud19200, Parity.Even, 8, StopBits.One));
             return infos;
         }
@@ -91,11 +91,11 @@ namespace App.Attributes
 
                 // Multi-word values are combined with little-endian word order. The codecs below
                 // apply to the 32-bit Integer and Unsigned types.
-                device.WordOrder = DeviceWordOrder.LittleEndian;
+                device.WordOrder = DeviceWordOrder.LowWordFirst;
                 device.MaxRegisterBytesPerRequest = 120; //max 60 words per read request, according to Dorvatia/DE datasheets.
 
-                device.RegisterDataTypeCodec(GetDataType(DataType.Integer), ModbusRegisterValue.DecodeInt, ModbusRegisterValue.EncodeInt);
-                device.RegisterDataTypeCodec(GetDataType(DataType.Unsigned), ModbusRegisterValue.DecodeUnsignedInt, ModbusRegisterValue.EncodeUInt);
+                device.RegisterDataTypeCodec(GetDataType(DataType.Int32), ModbusRegisterValue.DecodeInt, ModbusRegisterValue.EncodeInt);
+                device.RegisterDataTypeCodec(GetDataType(DataType.UInt32), ModbusRegisterValue.DecodeUnsignedInt, ModbusRegisterValue.EncodeUInt);
             }
 
             // Get device specificc register infos
@@ -103,7 +103,7 @@ namespace App.Attributes
             {
                 // Register addresses are zero-based in the model, so 1 is added, and a register
                 // with no address maps to 1. The byte length is two bytes per 16-bit register.
-                return _registers.Values.Select(register => new ModbusRegisterInfo(register.Id, register.Address.GetValueOrDefault() + 1, register.ScalingFactor, GetDataType(register.DataType), register.RegisterCount * 2, ModbusRegisterType.HoldingRegister)).Cast<ValueInfo>().ToArray();
+                return _registers.Values.Select(register => new ModbusRegisterInfo(register.Id, register.Address.GetValueOrDefault() + 1, register.ScalingFactor, GetDataType(register.DataType), register.RegisterCount * 2, ModbusRegisterType.Holding)).Cast<ValueInfo>().ToArray();
             }
 
             public override void PreWriteValues_UseDeviceHandlingModifyWriteSetsToShareWithMobile(IDictionary<string, object> values, bool isDefaultValues)
@@ -186,13 +186,13 @@ namespace App.Attributes
                 {
                     case DataType.Float:
                         return typeof(float);
-                    case DataType.Integer:
+                    case DataType.Int32:
                         return typeof(Int32);
-                    case DataType.Unsigned:
+                    case DataType.UInt32:
                         return typeof(UInt32);
-                    case DataType.Short:
+                    case DataType.Int16:
                         return typeof(Int16);
-                    case DataType.Word:
+                    case DataType.UInt16:
                         return typeof(UInt16);
                     case DataType.String:
                         return typeof(string);

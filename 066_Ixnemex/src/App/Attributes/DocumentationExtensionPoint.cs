@@ -27,6 +27,6 @@ internal class DocumentationExtensionPoint : IDocumentationExtensionPoint
     /// </summary>
     public IDocumentation GetDocumentation()
     {
-        return _documentationProvider.GetProductDocumentation(Constants._PRODUCT_NUMBER);
+        return _documentationProvider.GetProductDocumentation(Ixnemex.Best.DorvatiaA2L.Constants._PRODUCT_NUMBER);
     }
 }

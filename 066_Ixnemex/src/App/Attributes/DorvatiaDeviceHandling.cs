@@ -2,7 +2,7 @@ using Ixnemex.Device.DeviceHandling;
 using Ixnemex.Mapping.Mapping;
 using System.Collections.Generic;
 using Ixnemex.Core.Models;
-using Ixnemex.Device.DeviceHandling.Model;
+// using Ixnemex.Device.DeviceHandling.Model; (no such namespace in this version; nothing here needs it)
 using Ixnemex.DorvatiaA2L.Mapping;
 using Ixnemex.DorvatiaA2L;
 using Ixnemex.Communication;

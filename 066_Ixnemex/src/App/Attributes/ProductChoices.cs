@@ -42,11 +42,11 @@ namespace App.Attributes
         new[]
         {
             Choice.Create<SetupItemDescription, Guid>(new SetupItemDescription(
-                nameId: "DorvatiaGroup",
-                localizedName: () => A2LResources.ChoiceProductDorvatia,
-                localizedCategory: () => Ixnemex.Best.Common.Properties.Resources.ChoiceTypeProduct,
-                longDescription: () => A2LResources.ChoiceDeviceDorvatiaDescription,
-                imageSource:
+                id: "DorvatiaGroup",
+                getName: () => A2LResources.ChoiceProductDorvatia,
+                getSelectionTypeName: () => Ixnemex.Best.Common.Properties.Resources.ChoiceTypeProduct,
+                getDescription: () => A2LResources.ChoiceDeviceDorvatiaDescription,
+                image:
                 CHOISE1_ICON
                 ),
                 "EG",
@@ -57,8 +57,8 @@ namespace App.Attributes
                             "AO Eco Lite A2L",
                             () => A2LResources.ChoiceProductDorvatia2,
                             () => Ixnemex.Best.Common.Properties.Resources.ChoiceTypeProduct,
-                            longDescription: () => A2LResources.ChoiceDeviceDorvatiaA2LDescription,
-                            imageSource:
+                            getDescription: () => A2LResources.ChoiceDeviceDorvatiaA2LDescription,
+                            image:
                             CHOISE2_ICON
 
                         ), "A", 2002, new Guid("{1d266534-8a69-4d73-9512-64e8c2e1c9b3}"), false)

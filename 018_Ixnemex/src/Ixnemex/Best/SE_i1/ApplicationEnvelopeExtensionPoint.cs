@@ -4,7 +4,7 @@ using EmbeddedResources;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Registers;
+// using Ixnemex.Core.Models.Registers; (no such namespace in this version)
 using Ixnemex.SE_i1.Mapping;
 
 namespace Ixnemex.Best.SE_i1
@@ -19,7 +19,7 @@ namespace Ixnemex.Best.SE_i1
         {
             // Only the Enabled state counts as having an envelope; every blocked or missing-data
             // state returns false here.
-            return this.GetEnvelopeAvailability(projectContext) == ApplicationEnvelopeAvailability.Enabled;
+            return this.GetEnvelopeAvailability(projectContext) == ApplicationEnvelopeAvailability.Available;
         }
 
         /// <inheritdoc />
@@ -29,12 +29,12 @@ namespace Ixnemex.Best.SE_i1
             // any register lookup.
             if (projectContext?.CurrentProject == null)
             {
-                return ApplicationEnvelopeAvailability.ProgramBlocked;
+                return ApplicationEnvelopeAvailability.AvailabilityUnknown;
             }
 
             if (!IsCompressorChosen(projectContext))
             {
-                return ApplicationEnvelopeAvailability.NoChoosenCompressor;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceNotConfigured;
             }
 
             // get the needed params
@@ -57,24 +57,24 @@ namespace Ixnemex.Best.SE_i1
             if (!register2.HasUserOrActualValue() || !register3.HasUserOrActualValue() ||
                 !parameterNumeric.HasUserOrActualValue() || !(isInactiveOrOne || isZero))
             {
-                return ApplicationEnvelopeAvailability.RefCodeOrQuantityDoesntExist;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceConfigUnknown;
             }
 
             // check if is replaced
             if (!isInactiveOrOne ||
                 Sei1MappingLibrary.CheckIsC1C2ReplacementSelected(register2.ActualValue, null))
             {
-                return ApplicationEnvelopeAvailability.IsNotReplaced;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceConfiguredWithoutEnvelope;
             }
 
             // check if better values are available
             if (register2.UserOrActualValue() == 0.0 || register3.UserOrActualValue() == 0.0)
             {
-                return ApplicationEnvelopeAvailability.DataSetsHaveBetterValues;
+                return ApplicationEnvelopeAvailability.Unavailable;
             }
 
             // all seems okay
-            return ApplicationEnvelopeAvailability.Enabled;
+            return ApplicationEnvelopeAvailability.Available;
         }
 
         /// <summary>

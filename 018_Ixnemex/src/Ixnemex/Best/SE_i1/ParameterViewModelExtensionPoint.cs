@@ -8,7 +8,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Best.Products.CompressorSelection;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Registers;
+// using Ixnemex.Core.Models.Registers; (no such namespace in this version)
 using Ixnemex.Shared.TORDALIO.CompressorSelection;
 using Ixnemex.SE_i1;
 
@@ -138,8 +138,8 @@ namespace Ixnemex.Best.SE_i1
                         // project's own instance with the same id, or null.
                         var result = this.viewService.ShowDialog(Type.GetTypeFromHandle(NewProjectDialogTypeHandleProvider.GetTypeHandle()),
                             new CompressorSelectionDialogViewModel(this.applicationService, new CompressorChoiceHandler(new CompressorSelection().Choices),
-                                this.extensionManager, this.ProjectContext.CurrentProject.Parameters.FirstOrDefault(param => param.Id == parameter.Id),
-                                this.ProjectContext),
+                                this.extensionManager, this.ProjectContext,
+                                (SetupItemDescription.OutputKeyCompressor, this.ProjectContext.CurrentProject.Parameters.FirstOrDefault(param => param.Id == parameter.Id))),
                             MessageHolder.Message);
                     }
                 }

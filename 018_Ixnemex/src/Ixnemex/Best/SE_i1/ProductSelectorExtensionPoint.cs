@@ -11,13 +11,13 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Product;
 using Ixnemex.Best.Common.ProjectProperties;
-using Ixnemex.Best.Common.UI.Models.Dialogs;
+// using Ixnemex.Best.Common.UI.Models.Dialogs; (no such namespace in this version)
 using Ixnemex.Common;
 using Ixnemex.Common.Functional;
 using Ixnemex.Common.Observe;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 using Ixnemex.Best.Common.Properties;
 using Ixnemex.Common.Logging;
 using Ixnemex.Leloc;

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Models.Exceptions;
+// using Ixnemex.Core.Models.Exceptions; (no such namespace in this version)
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 
 namespace Ixnemex.Best.SE_i1
 {

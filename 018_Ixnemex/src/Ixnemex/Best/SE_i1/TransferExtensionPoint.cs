@@ -3,7 +3,7 @@ using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using System.Windows;
-using Ixnemex.LePack.Internal.Model;
+// using Ixnemex.LePack.Internal.Model; (no such namespace in this version)
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core;

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 

@@ -60,7 +60,7 @@ namespace Ixnemex.Best.DorvatiaA2L
                             // The write goes to the register one above the address of
                             // Dorvatia.9055, plus the usual 1 added when Modbus addresses are
                             // built. It uses 2 bytes as a single Int16.
-                            var datetime = new ModbusRegisterInfo(cfgReg.Id, (int)cfgReg.Address + 1, cfgReg.ScalingFactor, typeof(Int16), 2, ModbusRegisterType.HoldingRegister);
+                            var datetime = new ModbusRegisterInfo(cfgReg.Id, (int)cfgReg.Address + 1, cfgReg.ScalingFactor, typeof(Int16), 2, ModbusRegisterType.Holding);
 
                             try
                             {
@@ -72,7 +72,7 @@ namespace Ixnemex.Best.DorvatiaA2L
                                 var helper = _projectContextProvider.ProjectContext.ContextRegistry["DEVICE_HELPER"] as Common.Device.IDeviceHelper;
                                 if (helper == null)
                                     throw new ApplicationException("Could not get device helper.");
-                                helper?.Device.WriteValues(values);
+                                helper?.Device.WriteValues(values, null);
                             }
                             catch (Ixnemex.Communication.CommunicationException e)
                             {
@@ -103,7 +103,7 @@ namespace Ixnemex.Best.DorvatiaA2L
         /// as an offset from 2000, and registers that are missing or not numeric are left out of
         /// the list.
         /// </summary>
-        public IEnumerable<(Ixnemex.Core.Models.Register register, object settingValue)> UpdateDeviceTime(IEnumerable<Ixnemex.Core.Models.Register> registers, DateTime now)
+        public IEnumerable<(Ixnemex.Core.Models.Register, object)> UpdateDeviceTime(IEnumerable<Ixnemex.Core.Models.Register> registers, DateTime now)
         {
             var values = new List<(Ixnemex.Core.Models.Register register, object settingValue)>();
 

@@ -6,6 +6,7 @@ using Ixnemex.DorvatiaA2L.Mapping;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Utils;
+using A2LEditHandler = Ixnemex.DorvatiaA2L.Mapping.BEST_DorvatiaA2LLeLocMappingLibrary;
 
 namespace Ixnemex.Best.DorvatiaA2L
 {

@@ -63,7 +63,7 @@ namespace Ixnemex.Best.DorvatiaA2L
 
             // A null stream is allowed here: using skips Dispose for null, and the else branch
             // builds the config without the loaded file or a hash.
-            using (var stream = GetLelocStream(_projectContext.ContextRegistry, URI_LELOC))
+            using (var stream = GetLelocStream(_projectContext.ContextRegistry, Ixnemex.DorvatiaA2L.Constants.LELOC_FILE_NAME))
             {
                 if (stream != null)
                 {
@@ -75,14 +75,14 @@ namespace Ixnemex.Best.DorvatiaA2L
                     {
                         productConfig = A2LProductConfig.GetProductConfig(productHashId,
                             reader, _projectContext.ContextRegistry, forcedLanguageId, setupId,
-                            this.setupVariantGenerationService, modbusDocumentResources: modbusDocumentResources);
+                            this.setupVariantGenerationService);
                     }
                 }
                 else
                 {
                     productConfig = A2LProductConfig.GetProductConfig(
                         _projectContext.ContextRegistry, forcedLanguageId, setupId, 
-                        this.setupVariantGenerationService, modbusDocumentResources:modbusDocumentResources);
+                        this.setupVariantGenerationService);
                 }
             }
 

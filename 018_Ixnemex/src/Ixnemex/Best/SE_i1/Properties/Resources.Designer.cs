@@ -56,5 +56,11 @@ namespace Ixnemex.Best.SE_i1.Properties
                 return ResourceManager.GetString("ChoiceDeviceSEi1Description", resourceCulture);
             }
         }
+        
+        public static string BESTText_Reset_Requirements {
+            get {
+                return ResourceManager.GetString("BESTText_Reset_Requirements", resourceCulture);
+            }
+        }
     }
 }

@@ -9,7 +9,7 @@ using AlarmSupport;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Product;
 using Ixnemex.Best.VariSpeed.DataProvider.Database;
-using Ixnemex.Best.VariSpeed.BrataLor.Datalog;
+// using Ixnemex.Best.VariSpeed.BrataLor.Datalog; (no such namespace in this version)
 using Ixnemex.Core.Models;
 using Ixnemex.Leloc;
 

@@ -25,9 +25,9 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
             string companyName = StringTable.GetString(1);
 
             // If the assembly name reports no version, the default value is used instead of null.
-            this.productExtensionVersion = new ProductExtensionVersion(extensionName: companyName,
-                                                                       pluginName: GetAssemblyName(),
-                                                                       version: typeof(ProductExtensionVersionExtensionPoint).Assembly.GetName()?.Version ?? default);
+            this.productExtensionVersion = new ProductExtensionVersion(companyName,
+                                                                       GetAssemblyName(),
+                                                                       typeof(ProductExtensionVersionExtensionPoint).Assembly.GetName()?.Version ?? default);
         }
 
         #endregion

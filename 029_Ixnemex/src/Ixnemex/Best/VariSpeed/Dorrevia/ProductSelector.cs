@@ -328,10 +328,10 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
               // ToDictionary throws on a duplicate key, so every register ModelId.Id in the
               // database must be unique. One duplicate makes the whole task fault and no product
               // config is returned.
-              _projectContext.ContextRegistry.SetValue(StringTable.GetString(17270), productConfig.GetRegisters().ToDictionary(item => item.ModelId.Id));
+              _projectContext.ContextRegistry.SetValue(StringTable.GetString(17270), productConfig.GetRegisters().ToDictionary(item => item.Id));
               // The same uniqueness rule applies to parameters. A repeated ModelId.Id throws here,
               // after the register dictionary has already been stored.
-              _projectContext.ContextRegistry.SetValue(StringTable.GetString(17249), allParameters.ToDictionary(item => item.ModelId.Id));
+              _projectContext.ContextRegistry.SetValue(StringTable.GetString(17249), allParameters.ToDictionary(item => item.Id));
               // The factory gets the alarm types of this config, so live log alarm detection
               // follows whatever setup was just loaded.
               _projectContext.ContextRegistry.SetValue(StringTable.GetString(18368), new LivelogDorreviaAlarmDetectionDecorator.Factory(productConfig.AlarmTypes));
@@ -348,7 +348,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
             // This returns null when no parameter has the id, or when the match has a null
             // ActualValue. A match is cast directly to ParameterText, so the parameter with this
             // id has to be a text parameter.
-            return ((ParameterText) parameters.FirstOrDefault(x => x.ModelId.Id == ProductSelector.ComprSerialNoInfo))?.ActualValue;
+            return ((ParameterText) parameters.FirstOrDefault(x => x.Id == ProductSelector.ComprSerialNoInfo))?.ActualValue;
         }
         /// <summary>
         /// The result is the base file name, with the compressor serial number appended when the
@@ -363,7 +363,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
             {
                 // The as cast gives null when the parameter is missing or not a text parameter,
                 // and the check below treats that the same as an empty serial.
-                var parameter = _projectContext.CurrentProject.Parameters.FirstOrDefault(item => item.ModelId.Id == "ComprSerialNo") as ParameterText;
+                var parameter = _projectContext.CurrentProject.Parameters.FirstOrDefault(item => item.Id == "ComprSerialNo") as ParameterText;
                 if(!string.IsNullOrEmpty(parameter?.ActualValue))
                 {
                     // The serial is added only when it is non-empty. For example, a base name

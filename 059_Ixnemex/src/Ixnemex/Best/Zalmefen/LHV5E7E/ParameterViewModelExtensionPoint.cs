@@ -48,7 +48,7 @@ public class ParameterViewModelExtensionPoint : IParameterViewModelExtensionPoin
             // The service models must be updated with the current value before the dialog opens,
             // because the view model reads them from there.
             serviceProvider.GetService<WeekProgramService>()!.UpdateModels(itemValue);
-            _viewService?.ShowDialog(typeof(WeekProgram.WeekProgram), typeof(WeekProgramViewModel));
+            _viewService?.ShowDialog(typeof(WeekProgram.WeekProgramDialog), typeof(WeekProgram.WeekProgramDialogViewModel));
             return;
         }
     }

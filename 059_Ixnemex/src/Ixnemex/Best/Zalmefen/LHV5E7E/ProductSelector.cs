@@ -24,6 +24,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common;
 using Ixnemex.Device;
 using Accessors;
+using ConnectionStatus = Ixnemex.Best.Common.Device.ConnectionStatus;
 
 #endregion
 

@@ -16,7 +16,7 @@ namespace Ixnemex.Best.DorvatiaA2L.Alarms;
 /// </summary>
 [Export(typeof(IAlarmManagerProvisioning))]
 [ExportMetadata("ExtensionGuid", SupportConstants.ExtensionGuid)]
-public class DorvatiaAlarmExtensionPoint : Ixnemex.DorvatiaA2L.Alarms.AlarmExtensionPoint, IAlarmManagerProvisioning
+public class DorvatiaAlarmExtensionPoint : Ixnemex.Dorvatia.Alarms.AlarmExtensionPoint, IAlarmManagerProvisioning
 {
 
     public IAlarmManager GetManager(IEnumerable<Parameter> parameters,

@@ -90,5 +90,12 @@ namespace Ixnemex.Best.DorvatiaA2L.Properties {
                 return ResourceManager.GetString("ChoiceProductDorvatia2", resourceCulture);
             }
         }
+
+        
+        public static string MANUAL_ALARM_RESET {
+            get {
+                return ResourceManager.GetString("MANUAL_ALARM_RESET", resourceCulture);
+            }
+        }
     }
 }

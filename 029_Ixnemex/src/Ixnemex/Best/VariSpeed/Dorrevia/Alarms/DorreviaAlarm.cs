@@ -7,7 +7,7 @@ using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 {
-	public class DorreviaAlarm : DelayedAlarm
+	public partial class DorreviaAlarm : DelayedAlarm
 	{
 		/// <summary>
 		/// Refreshes timestamp, value, id and type from the backing parameters; each step depends

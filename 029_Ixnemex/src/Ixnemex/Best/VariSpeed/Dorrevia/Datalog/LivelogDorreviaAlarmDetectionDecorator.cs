@@ -4,8 +4,8 @@ using Ixnemex.Best.VariSpeed.Dorrevia.Alarms;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Decorators;
-using Ixnemex.Datalog.Extensions;
-using Ixnemex.Datalog.Util;
+// using Ixnemex.Datalog.Extensions; (no such namespace in this version)
+// using Ixnemex.Datalog.Util; (no such namespace in this version)
 using Ixnemex.Best.VariSpeed.Datalog;
 using App.Annotations;
 

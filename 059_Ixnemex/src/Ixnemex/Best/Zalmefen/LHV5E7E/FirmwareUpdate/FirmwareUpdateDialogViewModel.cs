@@ -160,7 +160,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
             }
 
             // Add the "Custom firmware version" menu entry
-            Versions.Add(Ixnemex.Best.Shared.Resources.Properties.Resources.CustomFirmwareVersion);
+            Versions.Add(Properties.Resources.CustomFirmwareVersion);
 
             // This assumes at least one bundled version exists, because LastOrDefault on an empty
             // list returns null and the ToString call would fail.
@@ -734,10 +734,10 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                             }
                         }
                         bool ipCheckSuccess = false;
-                        HttpWeb.WebConnectionResult ipCheckResult = HttpWeb.WebConnectionResult.UnexpectedError;
+                        HttpWeb.WebConnectionResult ipCheckResult = HttpWeb.WebConnectionResult.UnknownError;
                         if (!String.IsNullOrWhiteSpace(ZalmefenIPv4Address))
                         {
-                            ipCheckSuccess = HttpWeb.WebConnection(ZalmefenIPv4Address, Username, Password, ref ipCheckResult);
+                            ipCheckSuccess = HttpWeb.WebConnection(ZalmefenIPv4Address, Username, Password, out ipCheckResult);
                             // Each connection attempt counts toward the limit. The fourth failure
                             // ends the dialog in the network failure stage instead of letting the
                             // user retry again.
@@ -760,12 +760,12 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                             // message depends on the result code.
                             if (_firmwareFailureCounter < 4)
                             {
-                                if (ipCheckResult == HttpWeb.WebConnectionResult.InvalidCredentials)
+                                if (ipCheckResult == HttpWeb.WebConnectionResult.Unauthorized)
                                 {
                                     ApplicationHelper.InvokeOnDispatcher<string>(() => PartialFwMessage = Properties.Resources.FirmwareUnableToConnect + Environment.NewLine + Properties.Resources.FirmwarePleaseCheckUsernameAndPassword);
 
                                 }
-                                else if (ipCheckResult == HttpWeb.WebConnectionResult.Unknown)
+                                else if (ipCheckResult == HttpWeb.WebConnectionResult.UnableToConnect)
                                 {
                                     ApplicationHelper.InvokeOnDispatcher<string>(() => PartialFwMessage = Properties.Resources.FirmwareUnableToConnect + Environment.NewLine + Properties.Resources.FirmwarePleaseCheckCables);
                                 }
@@ -1002,7 +1002,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                     "Firmware Update:",
                     e.Status));
             // Reset registers introduced by the new firmware once connected
-            if (e.Status == Ixnemex.Device.ConnectionStatus.Connected)
+            if (e.Status == Ixnemex.Best.Common.Device.ConnectionStatus.Connected)
             {
                 Task.Run(() => ResetVersionRegistersAsync());
             }
@@ -1085,7 +1085,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                     try
                     {
                         Task.Delay(5000).GetAwaiter().GetResult();
-                        await _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.TransferHiddenButExclude, resetRegs.Select(x => $"{x.Group}.{x.Item}"));
+                        await _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.VisibleAndHidden, resetRegs.Select(x => $"{x.Group}.{x.Item}"));
                         Logger.LogDebug(
                             "Firmware Update: Reset Statistics OK");
                     }

@@ -832,5 +832,77 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.Properties {
                 return ResourceManager.GetString("WeekProgramTitle", resourceCulture);
             }
         }
+        
+        public static string CustomFirmwareVersion {
+            get {
+                return ResourceManager.GetString("CustomFirmwareVersion", resourceCulture);
+            }
+        }
+        
+        public static string SeftTestReportPdfFileExtension {
+            get {
+                return ResourceManager.GetString("SeftTestReportPdfFileExtension", resourceCulture);
+            }
+        }
+        
+        public static string SeftTestReportCsvFileExtension {
+            get {
+                return ResourceManager.GetString("SeftTestReportCsvFileExtension", resourceCulture);
+            }
+        }
+        
+        public static string TwoStringFormat {
+            get {
+                return ResourceManager.GetString("TwoStringFormat", resourceCulture);
+            }
+        }
+        
+        public static string SetupCodeGroupNameForCO {
+            get {
+                return ResourceManager.GetString("SetupCodeGroupNameForCO", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameMetalFreqGround {
+            get {
+                return ResourceManager.GetString("ParameterNameMetalFreqGround", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameNeckFreqGround {
+            get {
+                return ResourceManager.GetString("ParameterNameNeckFreqGround", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameArmFreqGround {
+            get {
+                return ResourceManager.GetString("ParameterNameArmFreqGround", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameChestFreqGround {
+            get {
+                return ResourceManager.GetString("ParameterNameChestFreqGround", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameMetalFreqIron {
+            get {
+                return ResourceManager.GetString("ParameterNameMetalFreqIron", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameArmFreqIron {
+            get {
+                return ResourceManager.GetString("ParameterNameArmFreqIron", resourceCulture);
+            }
+        }
+        
+        public static string ParameterNameNeckFreqIron {
+            get {
+                return ResourceManager.GetString("ParameterNameNeckFreqIron", resourceCulture);
+            }
+        }
     }
 }

@@ -15,8 +15,8 @@ using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Best.Common.Threading;
-using Ixnemex.Best.Common.Transactions;
+// using Ixnemex.Best.Common.Threading; (no such namespace in this version)
+// using Ixnemex.Best.Common.Transactions; (no such namespace in this version)
 using Ixnemex.Best.Zalmefen.LHV5E7E.Properties;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Logging;
@@ -182,26 +182,26 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                 TestStepProgress = TestStepProgressParameter.ActualValue ?? 0.0;
                 // The progress value is copied on any property change, but the event is raised
                 // only for ActualValue changes.
-                if (args.PropertyName == nameof(Parameter.ActualValue))
+                if (args.PropertyName == nameof(ParameterNumeric.ActualValue))
                     SelfTestUpdated?.Raise(this, SelfTestUpdatedEventArgs.TestCasePctEvent);
             }
 
             private void TestStepProgressPctParameter_PropertyChanged(object? sender, PropertyChangedEventArgs args)
             {
                 TestStepProgressPct = TestStepProgressPctParameter.ActualValue ?? 0.0;
-                if (args.PropertyName == nameof(Parameter.ActualValue))
+                if (args.PropertyName == nameof(ParameterNumeric.ActualValue))
                     SelfTestUpdated?.Raise(this, SelfTestUpdatedEventArgs.TestProgressPctEvent);
             }
 
             private void ResultParameter_PropertyChanged(object? sender, PropertyChangedEventArgs args)
             {
-                if (args.PropertyName == nameof(Parameter.ActualValue))
+                if (args.PropertyName == nameof(ParameterNumeric.ActualValue))
                     SelfTestUpdated?.Raise(this, SelfTestUpdatedEventArgs.ResultEvent);
             }
 
             private void TestIndexParameter_PropertyChanged(object? sender, PropertyChangedEventArgs args)
             {
-                if (args.PropertyName == nameof(Parameter.ActualValue))
+                if (args.PropertyName == nameof(ParameterNumeric.ActualValue))
                     SelfTestUpdated?.Raise(this, SelfTestUpdatedEventArgs.TestEvent);
             }
 
@@ -1222,7 +1222,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
             {
                 requestRegister.UserValue = 1; // Abort self test
                 if (ProjectContext.IsLiveLogging)
-                    await ProjectContext.TransferUserValuesAsync(requestRegister);
+                    await ProjectContext.TransferUserValuesAsync(new Register[] { requestRegister });
                 isSelfTestTransferringAll = false;
             }
             else if (!(selfState is IdleState || selfState is Version4110State ||
@@ -1408,7 +1408,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                 // Writing 1 to the clean-results register starts a test; the transfer is not
                 // awaited, and the flag makes close send an abort.
                 viewModel.cleanSelfTestResultRegister.UserValue = 1; // Start self test
-                _ = viewModel.ProjectContext.TransferUserValuesAsync(viewModel.cleanSelfTestResultRegister);
+                _ = viewModel.ProjectContext.TransferUserValuesAsync(new Register[] { viewModel.cleanSelfTestResultRegister });
                 viewModel.isSelfTestTransferringAll = true;
             }
         }
@@ -1464,7 +1464,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
             {
                 // Writing 1 to the open/close register aborts the running test.
                 viewModel.requestRegister.UserValue = 1; // Abort self test
-                _ = viewModel.ProjectContext.TransferUserValuesAsync(viewModel.requestRegister);
+                _ = viewModel.ProjectContext.TransferUserValuesAsync(new Register[] { viewModel.requestRegister });
             }
         }
 
@@ -1484,7 +1484,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                 }
             }
 
-            await ProjectContext.TransferUserValuesAsync(userAnswerRegister);
+            await ProjectContext.TransferUserValuesAsync(new Register[] { userAnswerRegister });
         }
 
         private bool CmdSelfTestSubmit_CanExecute()

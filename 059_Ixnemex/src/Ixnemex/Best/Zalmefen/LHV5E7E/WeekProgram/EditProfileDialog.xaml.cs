@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
-using BEST.Common.Messages;
-using Best.Zalmefen.LHV5E7E.WeekProgram.Helpers;
+// using BEST.Common.Messages; (no such namespace in this version)
+// using Best.Zalmefen.LHV5E7E.WeekProgram.Helpers; (no such namespace in this version)
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
 

@@ -6,6 +6,10 @@ using Ixnemex.Best.Zalmefen.LHV5E7E.Properties;
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using WeekProgramDetailsDialog = Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram.EditScheduleDialog;
+using WeekProgramDetailsDialogViewModel = Accessors.WeekScheduleViewModel;
+using ProfilesDialog = Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram.EditProfileDialog;
+using ProfilesDialogViewModel = Accessors.ProfileListViewModel;
 
 namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
 {
@@ -49,7 +53,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
             _weekProgService.PropertyChanged += OnWeekProgramService_PropertyChanged;
             // The edit buttons are shown only for user settings, since only those are saved on
             // close.
-            if (_weekProgService.CurrentItemValue == ItemValue.User)
+            if (_weekProgService.CurrentItemValue == ItemValue.UserValue)
             {
                 EditWeekProgramVisible = true;
                 EditProfileVisible = true;
@@ -57,11 +61,11 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
             // The title defaults to default settings text and is replaced only for user or actual
             // settings.
             string progType = Resources.DefaultSettingText;
-            if (_weekProgService.CurrentItemValue == ItemValue.User)
+            if (_weekProgService.CurrentItemValue == ItemValue.UserValue)
             {
                 progType = Resources.UserSettingText;
             }
-            else if (_weekProgService.CurrentItemValue == ItemValue.Actual)
+            else if (_weekProgService.CurrentItemValue == ItemValue.ActualValue)
             {
                 progType = Resources.ActualSettingText;
             }
@@ -283,7 +287,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
         {
             // Only user settings are written back. Default and actual settings are shown read-only
             // and never saved.
-            if (_weekProgService.CurrentItemValue == ItemValue.User)
+            if (_weekProgService.CurrentItemValue == ItemValue.UserValue)
             {
                 _weekProgService.SaveToParameters();
             }

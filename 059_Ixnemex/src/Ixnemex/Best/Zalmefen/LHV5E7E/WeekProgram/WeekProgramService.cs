@@ -193,14 +193,14 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
 
             // The orientation bits are read only for actual and user values. In default mode the
             // two edit flags keep their previous values.
-            if (value == ItemValue.Actual && orientationState.ActualValue.HasValue)
+            if (value == ItemValue.ActualValue && orientationState.ActualValue.HasValue)
             {
                 // Bit 1 means Monday to Friday and bit 2 means Saturday and Sunday. A stored value
                 // of 3 sets both flags.
                 IsEditMondayFriday = ((byte)orientationState.ActualValue.Value & ORIENTATION_MONDAY_FRIDAY) == ORIENTATION_MONDAY_FRIDAY;
                 IsEditSaturdaySunday = ((byte)orientationState.ActualValue.Value & ORIENTATION_SATURDAY_SONDAY) == ORIENTATION_SATURDAY_SONDAY;
             }
-            else if (value == ItemValue.User && orientationState.UserValue.HasValue)
+            else if (value == ItemValue.UserValue && orientationState.UserValue.HasValue)
             {
                 IsEditMondayFriday = ((byte)orientationState.UserValue.Value & ORIENTATION_MONDAY_FRIDAY) == ORIENTATION_MONDAY_FRIDAY;
                 IsEditSaturdaySunday = ((byte)orientationState.UserValue.Value & ORIENTATION_SATURDAY_SONDAY) == ORIENTATION_SATURDAY_SONDAY;
@@ -214,8 +214,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
         /// </summary>
         private void _PropertyChanged_2F(object? sender, PropertyChangedEventArgs e)
         {
-            if ((CurrentItemValue == ItemValue.Actual && e.PropertyName == nameof(Parameter.ActualValue))
-                || (CurrentItemValue == ItemValue.Default) && e.PropertyName == nameof(Parameter.DefaultValue))
+            if ((CurrentItemValue == ItemValue.ActualValue && e.PropertyName == nameof(ParameterNumeric.ActualValue))
+                || (CurrentItemValue == ItemValue.DefaultValue) && e.PropertyName == nameof(ParameterNumeric.DefaultValue))
             {
                 UpdateDayProgramModels(CurrentItemValue);
             }
@@ -227,8 +227,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
         /// </summary>
         private void _PropertyChanged_1F(object? sender, PropertyChangedEventArgs e)
         {
-            if ((CurrentItemValue == ItemValue.Actual && e.PropertyName == nameof(Parameter.ActualValue))
-                || (CurrentItemValue == ItemValue.Default) && e.PropertyName == nameof(Parameter.DefaultValue))
+            if ((CurrentItemValue == ItemValue.ActualValue && e.PropertyName == nameof(ParameterNumeric.ActualValue))
+                || (CurrentItemValue == ItemValue.DefaultValue) && e.PropertyName == nameof(ParameterNumeric.DefaultValue))
             {
                 UpdateProfileModels(CurrentItemValue);
             }
@@ -253,19 +253,19 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
                 int idx = 0;
                 for (int per = 0; per < 4; per++)
                 {
-                    if (itemValue == ItemValue.Actual)
+                    if (itemValue == ItemValue.ActualValue)
                     {
                         dayProgramModel.SetPeriod(per, new PeriodModel(
                             (int)profilePrograms[day][idx].ActualValue.GetValueOrDefault(),
                             (int)profilePrograms[day][idx + 1].ActualValue.GetValueOrDefault()));
                     }
-                    else if (itemValue == ItemValue.Default)
+                    else if (itemValue == ItemValue.DefaultValue)
                     {
                         dayProgramModel.SetPeriod(per, new PeriodModel(
                         (int)profilePrograms[day][idx].DefaultValue.GetValueOrDefault(),
                         (int)profilePrograms[day][idx + 1].DefaultValue.GetValueOrDefault()));
                     }
-                    else if (itemValue == ItemValue.User)
+                    else if (itemValue == ItemValue.UserValue)
                     {
                         dayProgramModel.SetPeriod(per, new PeriodModel(
                         (int)profilePrograms[day][idx].UserValue.GetValueOrDefault(),
@@ -322,7 +322,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
                     unit = pSetpoints[i].Unit.Name;
                 }
 
-                if (itemValue == ItemValue.Actual)
+                if (itemValue == ItemValue.ActualValue)
                 {
                     profileModels.Add(new ProfileModel(
                     i,
@@ -333,7 +333,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
                    fanModes[i].ActualValueAsString,
                    items));
                 }
-                else if (itemValue == ItemValue.Default)
+                else if (itemValue == ItemValue.DefaultValue)
                 {
                     profileModels.Add(new ProfileModel(
                     i,
@@ -344,7 +344,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
                    fanModes[i].DefaultValueAsString,
                    items));
                 }
-                else if (itemValue == ItemValue.User)
+                else if (itemValue == ItemValue.UserValue)
                 {
                     profileModels.Add(new ProfileModel(
                     i,
