@@ -89,7 +89,7 @@ namespace Best.Tests.P057_IxnemexLeloc
             // Only the register the setup names; its limits from the setup, its default from the file.
             var speed = Assert.Single(registers);
             Assert.Equal("Speed", speed.Id);
-            Assert.Equal(new double?[] { 5, 80, 20 }, new[] { speed.MinValue, speed.MaxValue, speed.DefaultValue });
+            Assert.Equal(new double?[] { 5, 80, 20 }, new[] { speed.MinValue, speed.MaxValue, speed.DeviceDefaultValue });
             Assert.Empty(Load(RegisterDatabase).Registers(2, new Dictionary<string, Unit>()));
         }
 

@@ -41,6 +41,8 @@ namespace Best.Tests.P089_IxnemexMapping
 
             register.ActualValue = 55;
             Assert.Equal(55, parameter.ActualValue);
+            register.MaxValue = 120;
+            Assert.Equal(120, parameter.MaxValue);
 
             parameter.UserValue = 70;
             Assert.Equal(70, register.UserValue);
