@@ -41,7 +41,7 @@ public class ProductConfig
 		// therefore return a fresh stream positioned at the start.
 		using (Stream stream = getLelocResourceStream())
 		{
-			identity = Mapping.Mapping.MappingLibraryIdentity.CreateHash(stream);
+			identity = Ixnemex.Mapping.Mapping.MappingLibraryIdentity.CreateHash(stream);
 		}
 		using Stream input = getLelocResourceStream();
 		return GetProductConfig(identity, XmlReader.Create(input), contextRegistry, forcedLanguageId, setupId, setupVariantGenerationService, keepTextIds, applications);
@@ -63,7 +63,7 @@ public class ProductConfig
 	{
 		// Builds a combined id from the Name child's NameId, the shared prefix and the node's own
 		// NameId; it returns null when there is no Name child.
-		Func<XPathNavigator, string> nameFunc = (XPathNavigator n) => (n.SelectSingleNode("Name") != null) ? (n.SelectSingleNode("Name").GetAttribute("NameId", string.Empty) + Common.Resources.Prefix + n.GetAttribute("NameId", string.Empty)) : null;
+		Func<XPathNavigator, string> nameFunc = (XPathNavigator n) => (n.SelectSingleNode("Name") != null) ? (n.SelectSingleNode("Name").GetAttribute("NameId", string.Empty) + Resources.Prefix + n.GetAttribute("NameId", string.Empty)) : null;
 
 		LelocProductConfig impl;
 
@@ -71,7 +71,7 @@ public class ProductConfig
 		{
 			IsReadOnlyFunc = (XPathNavigator n) => (n.ToInt("UserAccess") ?? 4) >= 4, 
 			IsArtificialFunc = (string id) => id.StartsWith(Resources.AR), 
-			IsCommissioningFunc = (string id) => id == Resources.CMF || id == SetupVariantSets.Constants.K_SetupVariantSetCommissioningParameterId, 
+			IsCommissioningFunc = (string id) => id == Resources.CMF, 
 			IsResetAtVariantChangeFunc = (string id) => id.StartsWith(Resources.FI), 
 			IncludeDefaultValueFunc = (XPathNavigator n) => string.Compare(nameFunc(n), CurrentValue.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), LfcStatus.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), Alarm.Reset.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && !nameFunc(n).StartsWith(SetupParameter.ID), 
 			ExpertParameterFlagRequired = false
@@ -82,7 +82,7 @@ public class ProductConfig
 		// The cast assumes the function is only attached to numeric parameters, which the filter
 		// below ensures.
 		Func<Parameter, Parameter.ParameterPropertyDiffs> customParameterDifferencesFunction = (Parameter parameter) => ((ParameterNumeric)parameter).UpdateDifferencesDateTime(tolerance);
-		impl = new LelocProductConfig(Resources.Product_Title, dataProvider, forcedLanguageId, setupId, () => Ixnemex.Core.Properties.Resources.ProductTypeCompressor, GetSiteNameFromParameters, GetSiteNumberFromParameters, null, setupVariantGenerationService, mapQualifiersToOpeningClosingCharacters: false, null, null, Generator.GeneratorId());
+		impl = new LelocProductConfig(Resources.Product_Title, dataProvider, forcedLanguageId, setupId, () => Ixnemex.Core.Properties.Resources.ProductTypeCompressor, GetSiteNameFromParameters, GetSiteNumberFromParameters, null, setupVariantGenerationService, keepTextIds, null, null);
 		Ixnemex.Core.Models.OverviewConfiguration overviewConfiguration = new Ixnemex.Core.Models.OverviewConfiguration();
 		overviewConfiguration.AddClientView(OverviewPosition.BottomRight, MtAccessViews.Alarms);
 		overviewConfiguration.AddClientView(OverviewPosition.BottomLeft, MtAccessViews.DeviceHandling);
@@ -114,7 +114,7 @@ public class ProductConfig
 		contextRegistry.SetValue("Parameters", impl.Parameters);
 		// The alarm log factory is given 10 and a path format with a two-digit table index, so the
 		// files are named Table00.bin, Table01.bin and so on under the given folder.
-		contextRegistry.SetValue(LivelogIxnemexAlarmIndexedDetectionDecorator.AlarmTableRegistryKey, new LivelogIxnemexAlarmIndexedDetectionDecorator.Factory(impl.AlarmTypes, 10, "{0}/AlarmLog/Table{1:D2}.bin"));
+		contextRegistry.SetValue("LivelogIxnemexAlarmIndexedDetectionDecoratorFactory", new LivelogIxnemexAlarmIndexedDetectionDecorator.Factory(impl.AlarmTypes, 10, "{0}/AlarmLog/Table{1:D2}.bin"));
 		return impl;
 	}
 
@@ -125,9 +125,9 @@ public class ProductConfig
 	private static string GetSiteNameFromParameters(IEnumerable<Parameter> parameters)
 	{
 		// Returns null when the site name parameter is missing or is not a text parameter.
-		if (!(from parameter in parameters
+		if (!((from parameter in parameters
 			where parameter.Id == Resources.SiteName1
-			select parameter).FirstOrDefault() is ParameterText parameterText)
+			select parameter).FirstOrDefault() is ParameterText parameterText))
 		{
 			return null;
 		}
@@ -146,9 +146,9 @@ public class ProductConfig
     private static string GetSiteNumberFromParameters(IEnumerable<Parameter> parameters)
     {
         // Returns null when the parameter is missing or is not a text parameter.
-        if (!(from parameter in parameters
+        if (!((from parameter in parameters
                 where parameter.Id == Resources.WeatherStationSerialNbr
-                select parameter).FirstOrDefault() is ParameterText parameterText)
+                select parameter).FirstOrDefault() is ParameterText parameterText))
         {
             return null;
         }

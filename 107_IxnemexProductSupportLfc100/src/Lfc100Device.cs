@@ -61,8 +61,8 @@ namespace Ixnemex.ProductSupport.Lfc100
             Value? ReadValue(string id)
             {
                 var r = dispatcher.DispatchAndWait(
-                    paramsFeature.ReadParameter(id));
-                return r.Match(@as => @as, _ => null);
+                    paramsFeature.ReadParameter(id), null);
+                return r.Match<Value?>(@as => @as, _ => null);
             }
             if (paramsFeature is null)
                 return false;

@@ -20,11 +20,11 @@ using Ixnemex.Core.Models.Units;
 using Ixnemex.DataProvider;
 using Ixnemex.Datalog;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.Models;
+// using Ixnemex.Device.Models; (declared nowhere in the suite)
 using Ixnemex.LFC;
 using Ixnemex.LFC.Alarms;
 using Ixnemex.LFC100;
-using Ixnemex.LFC100.Alarms;
+// using Ixnemex.LFC100.Alarms; (declared nowhere in the suite)
 using Ixnemex.LFC100.Device;
 using Ixnemex.LFC100.Mapping;
 using Ixnemex.Mapping.Mapping;
@@ -83,37 +83,37 @@ namespace Ixnemex.ProductSupport.Lfc100
             // Commissioning parameters are built normally and then forced read-only. The display
             // language falls back to the current UI culture when the product has none set.
             return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                .With( isEditable: false );
+                .With( IsWritable: false );
         }
 
         /// <summary>
         ///     Initializes a new instance of the <see cref="LogicLfc100" /> class.
         /// </summary>
-        public LogicLfc100()
+        public LogicLfc100( string name, ILogicDeviceSubject logicDevice, Ixnemex.Comm.Core.Operation.IOperationDispatcher dispatcher, IUnitSystemService unitSystemService, Ixnemex.Core.SetupVariants.ISetupVariantGenerationService setupVariantGenerationService )
+            : this( name, logicDevice, dispatcher, unitSystemService, setupVariantGenerationService, new System.Runtime.CompilerServices.StrongBox<Ixnemex.Leloc.IProductConfig>() )
         {
-            // The setup variant configuration is built once here from TotalNumberOfSetupVariants.
-            SetupVariantConfiguration = LFC100.ProductConfig.GetSetupVariantConfiguration( TotalNumberOfSetupVariants );
+        }
 
+        // The product configuration is kept so the setup variant manager can reach its registers.
+        private LogicLfc100( string name, ILogicDeviceSubject logicDevice, Ixnemex.Comm.Core.Operation.IOperationDispatcher dispatcher, IUnitSystemService unitSystemService, Ixnemex.Core.SetupVariants.ISetupVariantGenerationService setupVariantGenerationService, System.Runtime.CompilerServices.StrongBox<Ixnemex.Leloc.IProductConfig> config )
+            : base( name, logicDevice, dispatcher, unitSystemService, setupVariantGenerationService,
+                (cr, lanCode) => config.Value = LFC100.ProductConfig.GetProductConfig( cr, lanCode, 1, setupVariantGenerationService ),
+                variants => new Ixnemex.Core.SetupVariants.SetupVariantManager( variants, config.Value.GetRegisters().ToImmutableDictionary( r => r.Id ) ),
             // The alarm manager is created lazily through this factory with the product ID
             // "LFC100".
-            AlarmManager = (p, at) => new LFCAlarmManager( AlarmManagerProductId, p, at, Resources.ResourceManager, false );
-            CreateDeviceHandling = (contextReg) => new DeviceHandling( contextReg );
-
-
-            // A single logic device is exposed, with the ID LOGICDEVICE_LFC100 and the name "CSV".
-            DeviceConfigurations = ImmutableList.ToImmutableList(
-                new List<IDeviceConfiguration>
-                {
-                    new DeviceConfiguration( LogicDeviceId, LogicDeviceName, 0x100 )
-                } );
-
+                (p, at) => new LFCAlarmManager( AlarmManagerProductId, p, at, Ixnemex.Common.Properties.Resources.ResourceManager, false ),
+                (contextReg) => new DeviceHandling( contextReg ) )
+        {
             // Every ID in ComprStatusParamIDs must exist in Parameters and be a ParameterNumeric.
             // Otherwise construction fails on the lookup or on the cast, and
             // ComprStatusStrWorkAround later relies on the StatusCmd, StatusState, ShCycRemain and
             // StDlyRemain keys being present.
-            _comprStatusStrParams = ProductConfig.ComprStatusParamIDs
+            _comprStatusStrParams = new[] { StatusCmd, StatusState, ShCycRemain, StDlyRemain }
                 .Select( id => ( id, (ParameterNumeric)Parameters[id] ) )
                 .ToImmutableDictionary( x => x.Item1, x => x.Item2 );
+
+            // ComprStatusStr is routed to its special handler instead of normal handling.
+            SpecialHandlers.Add( ComprStatusStr, ComprStatusStrWorkAround );
         }
 
         public string ProductFileName( DateTime dateTime )
@@ -148,7 +148,7 @@ namespace Ixnemex.ProductSupport.Lfc100
                  statusValue == 0 )
             {
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                    .With( actualValueFormatted: Parameters[StatusString].ActualValueAsString ?? string.Empty );
+                    .With( Value: Parameters[StatusString].ActualValueAsString ?? string.Empty );
             }
 
 
@@ -164,7 +164,7 @@ namespace Ixnemex.ProductSupport.Lfc100
                 // Only the Minutes and Seconds components are printed, so a delay of an hour or
                 // more loses its hours. For example, 3725 seconds shows as "(2:05)".
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                    .With( actualValueFormatted: $"{{0}} ({t.Minutes:D1}:{t.Seconds:D2})", actualValueFormatArguments: new[] {((Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty} );
+                    .With( Value: $"{{0}} ({t.Minutes:D1}:{t.Seconds:D2})", LocalizableValueParams: new[] {((Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty} );
             }
 
             // State 4 shows the start-delay countdown in the same "m:ss" form, read from
@@ -175,14 +175,14 @@ namespace Ixnemex.ProductSupport.Lfc100
                 TimeSpan t               = TimeSpan.FromSeconds( statusDelayRemain );
 
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                    .With( actualValueFormatted: $"{{0}} ({t.Minutes:D1}:{t.Seconds:D2})", actualValueFormatArguments: new[] { (  (Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty } );
+                    .With( Value: $"{{0}} ({t.Minutes:D1}:{t.Seconds:D2})", LocalizableValueParams: new[] { (  (Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty } );
             }
 
             // State 10 shows the state text alone, with no command prefix.
             if ( statusValue == 10 )
             {
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                    .With( actualValueFormatted: ((Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty );
+                    .With( Value: ((Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty );
             }
 
             string statusCmdStr   = ((Parameter) _comprStatusStrParams[StatusCmd]).ActualValueAsString ?? string.Empty;
@@ -193,17 +193,17 @@ namespace Ixnemex.ProductSupport.Lfc100
             if ( statusCmdStr == string.Empty && statusStateStr == string.Empty )
             {
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                    .With( actualValueFormatted: string.Empty );
+                    .With( Value: string.Empty );
             }
 
             // Every other state is shown as "command: state".
             return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
-                .With( actualValueFormatted: "{0}: {1}", actualValueFormatArguments: new[] {statusCmdStr, statusStateStr} );
+                .With( Value: "{0}: {1}", LocalizableValueParams: new[] {statusCmdStr, statusStateStr} );
         }
 
 
         /// <inheritdoc />
-        public Task<Result<IParameterDataProvider>> TransformAsync( IEnumerable<LoggedData> loggedDatas, CancellationToken token )
+        public Task<Result<IParameterDataProvider>> TransformAsync( IEnumerable<ILoggedData> loggedDatas, CancellationToken token )
         {
             // Logged data is turned into chart data with a product config built per language code.
             // "EVENT:Power Down" and 20 are passed to the graph processor unchanged.
@@ -230,6 +230,30 @@ namespace Ixnemex.ProductSupport.Lfc100
             }.ToImmutableList();
 
             return new[] { productIds }.ToImmutableList<IImmutableList<string>>();
+        }
+
+        /// <summary>
+        /// Parameters, alarms (reset through the parameters) and the device log, each where the
+        /// device offers the feature it is built on.
+        /// </summary>
+        protected override IDictionary<Type, ILogicFeature> CreateLogicFeatures( IEnumerable<IDeviceFeature> features )
+        {
+            var logicFeatures = base.CreateLogicFeatures( features );
+            var parametersFeature = features.OfType<Ixnemex.Comm.Core.Features.IDeviceParametersFeature<Ixnemex.Comm.LeProt.LeProtParameterInfo>>().FirstOrDefault();
+            if ( parametersFeature != null )
+            {
+                logicFeatures[typeof( ILogicParameterFeature )] = new LogicParameterFeature<Ixnemex.Comm.LeProt.LeProtParameterInfo>( parametersFeature, Dispatcher );
+                logicFeatures[typeof( ILogicAlarmsFeature )] = new LogicLfc100AlarmsFeature( AlarmManager, parametersFeature, Dispatcher );
+            }
+
+            var deviceLogFeature = features.OfType<Ixnemex.Comm.Core.Features.IDeviceLogFeature>().FirstOrDefault();
+            if ( deviceLogFeature != null )
+            {
+                logicFeatures[typeof( ILogicDeviceLogFeature )] = new LogicLfc100LogFeature( () => ProductFileName( DateTime.Now ),
+                    Registers.Values, Parameters.Values, deviceLogFeature, Dispatcher, DeviceHandling, AllParametersRead );
+            }
+
+            return logicFeatures;
         }
     }
 }

@@ -3,7 +3,7 @@ using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Datalog.DataLogging;
+// using Ixnemex.Datalog.DataLogging; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Product;
 using System;

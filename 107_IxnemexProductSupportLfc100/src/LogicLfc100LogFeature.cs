@@ -2,7 +2,7 @@ using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.Scheduler;
+// using Ixnemex.Device.Scheduler; (declared nowhere in the suite)
 using Ixnemex.ProductSupport.Model.Features;
 using System;
 using System.Collections.Generic;
