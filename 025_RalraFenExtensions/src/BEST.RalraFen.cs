@@ -56,7 +56,7 @@ namespace RalraFenExtensions
 			    new global::Ixnemex.Best.Common.Models.CommunicationInfo(
 				    string.Empty, 
 				    string.Empty,
-				    global::Ixnemex.Best.Common.Models.CommunicationInfo.ProtocolType.Com,
+				    global::Ixnemex.Best.Common.Models.CommunicationInfo.ProtocolType.LeProt,
 				    new global::Ixnemex.Communication.TransportConfigCom(
 					    global::Ixnemex.Communication.BaudRateType.Baud9600,
 					    global::System.IO.Ports.Parity.None,
@@ -142,7 +142,7 @@ namespace RalraFenExtensions
             public override bool ResetAllAlarms()
             {
                 // Always returns true; the write's outcome is not inspected here.
-                global::Ixnemex.Communication.DeviceExtensions.WriteValueAsDouble(this.Device, StringPool.ReadString(835), AlarmResetValue);
+                global::Ixnemex.Communication.DeviceValueAccessDouble.WriteValueAsDouble(this.Device, StringPool.ReadString(835), AlarmResetValue);
                 return true;
             }
 
@@ -215,6 +215,12 @@ namespace RalraFenExtensions
     [global::System.ComponentModel.Composition.Export(typeof(global::Ixnemex.Datalog.IDeviceLogExtensionPoint))]
     class DevicelogWindowExtension : global::Ixnemex.RalraFen.Devicelog.DevicelogBase, global::Ixnemex.Best.Common.Extension.IWindowExtensionPoint
     {
+        [global::System.ComponentModel.Composition.ImportingConstructor]
+        public DevicelogWindowExtension(global::Ixnemex.Best.Common.Extension.IExtensionManager extensionManager)
+            : base(new DeviceLogResourceLoader { extensionManager = extensionManager }.LoadDeviceLogStream)
+        {
+        }
+
         public string Name
         {
             get
@@ -467,7 +473,7 @@ namespace Ixnemex.Best.RalraFen
                 global::Ixnemex.Best.Graphs.Properties.Resources.ResourceManager,
                 global::Ixnemex.Best.Products.Properties.Resources.ResourceManager,
                 global::Ixnemex.Best.Common.Properties.Resources.ResourceManager,
-                global::Ixnemex.Shared.Resources.Properties.Resources.ResourceManager,
+                global::Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager,
             });
 
             return resourceManagers;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ixnemex.Best.Graphs.Provider;
+using OperationalBehaviorGraph = Ixnemex.Best.Graphs.Provider.OperationalBehaviorGraph;
 using Ixnemex.Best.Graphs.View;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;

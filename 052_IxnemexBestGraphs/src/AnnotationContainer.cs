@@ -42,6 +42,11 @@ namespace Ixnemex.Best.Graphs
 
         public AxisPosition Position { get; }
 
+        /// <summary>
+        /// The annotations of the container; the container is itself the collection.
+        /// </summary>
+        public AnnotationContainer AnnotationCollection => this;
+
         #region IRenderableSeries
 
         public bool AntiAliasing { set; get; }

@@ -1,13 +1,14 @@
 using System.Runtime.CompilerServices;
 using System.Windows.Media;
 
+using Annotations;
 using Ixnemex.Best.Common.GraphModels;
 
+using SciChart.Charting.Model.ChartData;
 using SciChart.Charting.Model.DataSeries;
 using SciChart.Charting.Visuals.PointMarkers;
 using SciChart.Charting.Visuals.RenderableSeries;
 
-using Support;
 
 namespace Ixnemex.Best.Graphs
 {
@@ -29,6 +30,13 @@ namespace Ixnemex.Best.Graphs
         public DataSeriesContainer()
         {
         }
+
+        /// <summary>
+        /// The legend list the series is shown in, and its entry there.
+        /// </summary>
+        public ChartDataObject Legends { get; set; }
+        public Model.SeriesInfoEx SeriesInfo { get; set; }
+        internal DataSeriesContainer _series => this;
 
         public bool IsDataSeriesEvents { set => _isDataSeriesEvents = value; get => _isDataSeriesEvents; }
         public bool IsDataSeriesAlarms { set => _isDataSeriesAlarms = value; get => _isDataSeriesAlarms; }
@@ -75,7 +83,7 @@ namespace Ixnemex.Best.Graphs
         /// false.
         /// </summary>
         public static DataSeriesContainer InstanceFromGraphModel
-            (OperationalBehaviorGraphModel model, string id, IDataSeries dataSeries)
+            (OperationalBehaviorGraphModel model, string id, IDataSeries dataSeries = null)
         {
             var line = new DataSeriesContainer
             {
@@ -96,10 +104,10 @@ namespace Ixnemex.Best.Graphs
             // (3 on, 3 off), and any other style stays solid.
             switch (model.GraphStyle)
             {
-                case GraphStyle.CurvePointToPoint:
+                case GraphStyle.LongDash:
                     line.StrokeDashArray = new double[] { 1, 5 };
                     break;
-                case GraphStyle.CurveExtendedLinear:
+                case GraphStyle.Dashed:
                     line.StrokeDashArray = new double[] { 3, 3 };
                     break;
             }
@@ -110,7 +118,7 @@ namespace Ixnemex.Best.Graphs
         /// Same as a graph-model line but drawn 3 thick instead of 2.
         /// </summary>
         public static DataSeriesContainer InstanceFromBalkModel
-            (OperationalBehaviorGraphModel model, string id, IDataSeries dataSeries)
+            (OperationalBehaviorGraphModel model, string id, IDataSeries dataSeries = null)
         {
             var line = InstanceFromGraphModel(model, id, dataSeries);
             line.StrokeThickness = 3;
@@ -122,7 +130,7 @@ namespace Ixnemex.Best.Graphs
         /// position is fixed to the first value of AxisPosition.
         /// </summary>
         public static DataSeriesContainer InstanceFromGraphEvent
-            (GraphEventListener e, string id, IDataSeries dataSeries)
+            (GraphEventListener e, string id, IDataSeries dataSeries = null)
         {
             var annotationContainer = new DataSeriesContainer
             {
@@ -139,7 +147,7 @@ namespace Ixnemex.Best.Graphs
 
             // Figures other than Point and Triangle get no marker, so with the transparent stroke
             // nothing of the series is drawn.
-            if (e.Figure == EventPoint.Point)
+            if (e.Figure == EventPoint.Circle)
             {
                 annotationContainer.PointMarker = new EllipsePointMarker
                 {

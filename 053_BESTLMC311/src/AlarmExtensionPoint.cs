@@ -3,7 +3,7 @@ using Ixnemex.Alarms.Core;
 using Ixnemex.Core.Models;
 using System.Collections.Generic;
 using static BEST.LMC311.Internal.LocalizedStrings;
-using Ixnemex.LMC311.Alarms;
+using Ixnemex.LMC310.Alarms;
 
 namespace BEST.LMC311
 {

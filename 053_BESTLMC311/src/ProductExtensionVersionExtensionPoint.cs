@@ -1,6 +1,7 @@
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
+using BEST.LMC311.Internal;
 
 namespace BEST.LMC311
 {

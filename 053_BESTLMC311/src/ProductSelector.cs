@@ -10,6 +10,7 @@ using Ixnemex.Core.SetupVariants;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
 using static BEST.LMC311.Internal.LocalizedStrings;
+using static BEST.LMC311.Internal.ProductInformation;
 using static Ixnemex.Best.Common.Properties.Resources;
 
 namespace BEST.LMC311

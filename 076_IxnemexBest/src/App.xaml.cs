@@ -1,14 +1,14 @@
 using Ixnemex.Best.Common;
-using Ixnemex.Best.Common.Events;
-using Ixnemex.Best.Common.Infrastructure;
-using Ixnemex.Best.Resources.Base;
-using Ixnemex.Best.ViewLocationService;
+// using Ixnemex.Best.Common.Events;
+// using Ixnemex.Best.Common.Infrastructure;
+// using Ixnemex.Best.Resources.Base;
+// using Ixnemex.Best.ViewLocationService;
 using Ixnemex.Best.Utilities;
 using Ixnemex.Common.Functional;
 using Ixnemex.Core.Models;
 using Ixnemex.DataFoundation;
 using Ixnemex.Device;
-using Ixnemex.Device.Services.Interface;
+// using Ixnemex.Device.Services.Interface;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;
@@ -46,6 +46,25 @@ namespace Ixnemex.Best
 
         #region Constructors
 
+        /// <summary>
+        /// Names of the command-line options ("/name=value" or "-name=value"), the extensions folder
+        /// beside the executable, and the data-foundation packages loaded on first use from the
+        /// package files given as operands.
+        /// </summary>
+        static App()
+        {
+            LanguageArgument = "language";
+            UserLevelArgument = "userlevel";
+            PortArgument = "port";
+            DiagnosticsArgument = "diagnostics";
+            ShowParameterInfoArgument = "showparameterinfo";
+            StagingArgument = "staging";
+            BLEArgument = "ble";
+            BaudRateArgument = "baudrate";
+            ExtensionsFolder = Path.Combine(AppContext.BaseDirectory, "Extensions");
+            DataFoundationPackages = new Lazy<IImmutableList<DataFoundationPackage>>(LoadDataFoundationPackages);
+        }
+
         public App()
         {
         }
@@ -59,6 +78,10 @@ namespace Ixnemex.Best
             // Startup handlers run.
             CloseAllInstancesOfBEST();
             base.OnStartup(e);
+            // The main window's constructor sets up the Locator (services, extensions); its view
+            // model comes from the Locator.
+            MainWindow = new Best.MainWindow { DataContext = Locator.Current.GetService<ViewModel.MainViewViewModel>() };
+            MainWindow.Show();
             
             
         }
@@ -218,13 +241,13 @@ namespace Ixnemex.Best
                 // If there is no first operand, or it doesn't end in the project extension, the
                 // result is Constants.StringNone. Any exception from the lookup also yields
                 // StringNone.
-                var startupProjectFilePath = Constants.StringNone;
+                var startupProjectFilePath = DesktopConstants.StringNone;
                 try
                 {
                     // The extension is lowercased before comparing, so the match ignores case. The
                     // operand is trimmed both for the check and for the returned path.
                     if (string.Equals(Path.GetExtension(CommandLineUtility.GetOperand(0).Trim()).ToLower(),
-                        Constants.BTLFileExtension))
+                        DesktopConstants.BTLFileExtension))
                         startupProjectFilePath = CommandLineUtility.GetOperand(0).Trim();
 
                 }

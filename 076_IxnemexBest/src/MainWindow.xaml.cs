@@ -33,6 +33,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Win32;
 using DataLogResourceManager = System.Resources.ResourceManager;
 using Style = System.Windows.Style;
+using Constants = Ixnemex.Best.Common.Constants;
 
 #endregion
 
@@ -70,14 +71,14 @@ public sealed partial class MainWindow : MetroWindow
 			this,
 			Constants.MessageTokens.OpenProject,
 			delegate { viewService.ShowFileDialog(
-				new OpenFileDialog { Title = Ixnemex.Best.Properties.Resources.TitleOpenProjectString, Filter = Common.Properties.Resources.TextProjectFileFilterString + (Common.Properties.Resources.TextProjectFileFilterString.Contains(Constants.FileExtensions.Lwp) ? string.Empty : Constants.FileExtensions.LwpSearch) },
+				new OpenFileDialog { Title = Ixnemex.Best.Properties.Resources.TitleOpenProjectString, Filter = Common.Properties.Resources.TextProjectFileFilterString + (Common.Properties.Resources.TextProjectFileFilterString.Contains(DesktopConstants.FileExtensions.Lwp) ? string.Empty : DesktopConstants.FileExtensions.LwpSearch) },
 				d => WeakReferenceMessenger.Default.Send(new NotificationMessage(d.FileName), Constants.MessageTokens.OpenProjectFileName),
 				null); });
 		WeakReferenceMessenger.Default.Register<NotificationMessage, string>(
 			this,
 			Constants.MessageTokens.SaveProjectAs,
 			delegate { viewService.ShowFileDialog(
-				new SaveFileDialog { Title = Ixnemex.Best.Common.Properties.Resources.TitleSaveProjectString, Filter = Common.Properties.Resources.TextProjectFileFilterString + (Common.Properties.Resources.TextProjectFileFilterString.Contains(Constants.FileExtensions.Lwp) ? string.Empty : Constants.FileExtensions.LwpSearch),
+				new SaveFileDialog { Title = Ixnemex.Best.Common.Properties.Resources.TitleSaveProjectString, Filter = Common.Properties.Resources.TextProjectFileFilterString + (Common.Properties.Resources.TextProjectFileFilterString.Contains(DesktopConstants.FileExtensions.Lwp) ? string.Empty : DesktopConstants.FileExtensions.LwpSearch),
 					FileName = MainViewViewModel.GetProjectFileBaseName(contextProvider.ProjectContext) },
 				d => WeakReferenceMessenger.Default.Send(new NotificationMessage(d.FileName), Constants.MessageTokens.SaveProjectAsFileName),
 				null); });
@@ -209,7 +210,7 @@ public sealed partial class MainWindow : MetroWindow
 	{
 		// The theme brush is copied into the window's local resources, so the local value
 		// overrides the value that was looked up.
-		Resources[Constants.ControlColors.FontColor] = (Brush) FindResource(Constants.ControlColors.FontColor);
+		Resources[DesktopConstants.ControlColors.FontColor] = (Brush) FindResource(DesktopConstants.ControlColors.FontColor);
 	}
 
 	private void MainWindow_Closing(object? sender, CancelEventArgs e)
@@ -287,7 +288,7 @@ public sealed partial class MainWindow : MetroWindow
 	private void ToolBarOpenContextMenuDataLog(NotificationMessage message)
 	{
 		var contextMenu = DataLogToolbarButton.ContextMenu!;
-		var defaultStyle = FindResource(Ixnemex.Best.Resources.Styles.MenuItem) as Style;
+		var defaultStyle = FindResource(DesktopConstants.Styles.MenuItem) as Style;
 		// Every item except the last one is rebuilt each time the menu opens. The last item stays
 		// and always ends up at the bottom. New items are inserted at index 0, so anything
 		// inserted later sits above anything inserted earlier.
@@ -311,7 +312,7 @@ public sealed partial class MainWindow : MetroWindow
 					Command = ViewModel.SelectDataLogCommand,
 					CommandParameter = id,
 					IsCheckable = true,
-					IsEnabled = !id.StartsWith(Constants.RdkDataLogPrefix),
+					IsEnabled = !id.StartsWith(DesktopConstants.RdkDataLogPrefix),
 					IsChecked = ViewModel.SelectedDataLogId == id
 				};
 				contextMenu.Items.Insert(0, menuItem);

@@ -6,5 +6,10 @@ namespace Ixnemex.Communication
       /// Port identifier that reaches ITransportFactory.CreatePort through this config.
       /// </summary>
       string Port { get; set; }
+
+      /// <summary>
+      /// Set when the device is to be reached again after a firmware upgrade.
+      /// </summary>
+      bool ReconnectAfterFWUpgrade { get; set; }
     }
 }

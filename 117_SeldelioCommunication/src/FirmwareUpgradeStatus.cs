@@ -20,6 +20,17 @@ namespace Seldelio.Communication
         FileHeaderWrong = 10,
         FlashProgramComplete = 11,
         ReadyToReceive = 12,
-        Unknown = 13
+        Unknown = 13,
+
+        // The names the VariPack firmware dialog uses for the same states.
+        Succeeded = OK,
+        DeviceLocked = DriveIsLocked,
+        DeviceRunning = DriveIsRunning,
+        NotValidFW = FWNotValid,
+        HeaderReceived = ClientHeaderReceived,
+        HeaderIsWrong = FileHeaderWrong,
+        UpgradeCompleted = FlashProgramComplete,
+        NotReadyToReceive = 14,
+        WaitforConnectionTimeout = 15
     }
 }

@@ -37,6 +37,9 @@ namespace Ixnemex.Core.Models
         LONG = 18,
         // Register kind a data base names as a data type (Modbus holding register); the fallback of 083.
         Holding = 19,
+        // Unsigned forms the VariPack device helper registers codecs for.
+        UInt = uint32,
+        UEnum = 20,
     }
 
     /// <summary>

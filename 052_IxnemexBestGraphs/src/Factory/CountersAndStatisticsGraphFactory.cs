@@ -1,3 +1,4 @@
+using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Graphs.Provider;

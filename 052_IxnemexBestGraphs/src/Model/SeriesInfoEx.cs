@@ -13,9 +13,20 @@ namespace Ixnemex.Best.Graphs.Model
         private bool _hasDataValues;
         private bool _hasBoxAnnotations;
         private LegendVisibility _visibility;
+        private readonly DataSeriesContainer _series;
+
+        public UnitType UnitType => _series.UnitType;
+
+        public LegendColumnInfo LegendInfo { get; } = new LegendColumnInfo();
 
         internal SeriesInfoEx(DataSeriesContainer series, LegendVisibility visibility)
             : this(series, null, visibility)
+        {
+
+        }
+
+        internal SeriesInfoEx(DataSeriesContainer series, BoxAnnotationContainer boxAnnotations)
+            : this(series, boxAnnotations, LegendVisibility.Normal)
         {
 
         }
@@ -24,6 +35,8 @@ namespace Ixnemex.Best.Graphs.Model
             : base(series)
         {
             _visibility = visibility;
+            _series = series;
+            series.SeriesInfo = this;
 
             // This is set before subscribing, so the starting state comes from the series itself
             // and not from a change event.
@@ -75,7 +88,7 @@ namespace Ixnemex.Best.Graphs.Model
         /// &amp;&amp; binds tighter than ||, so Custom always shows the legend, Auto shows it only
         /// when there are data values or box annotations, and any other setting hides it.
         /// </summary>
-        public bool ShowLegend => (HasDataValues || HasBoxAnnotations) && LegendVisibility == LegendVisibility.Auto || LegendVisibility == LegendVisibility.Custom;
+        public bool ShowLegend => (HasDataValues || HasBoxAnnotations) && LegendVisibility == LegendVisibility.Normal || LegendVisibility == LegendVisibility.AlwaysShow;
 
         public LegendVisibility LegendVisibility
         {

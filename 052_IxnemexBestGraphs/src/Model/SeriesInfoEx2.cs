@@ -24,6 +24,16 @@ namespace Ixnemex.Best.Graphs.Model
             series.CollectionChanged += AnnotationsCollectionChanged;
         }
 
+        /// <summary>
+        /// A legend column entry: its name key and the text shown for it.
+        /// </summary>
+        internal SeriesInfoEx2(string seriesNameKey, string seriesName)
+            : base(null)
+        {
+            _seriesName = seriesNameKey;
+            SeriesName = seriesName;
+        }
+
         public string SeriesNameKey
         {
             get { return _seriesName; }
@@ -47,7 +57,7 @@ namespace Ixnemex.Best.Graphs.Model
         /// <summary>
         /// Custom always shows the legend; Auto shows it only when the container holds annotations.
         /// </summary>
-        public bool ShowLegend => (HasDataValues) && LegendVisibility == LegendVisibility.Auto || LegendVisibility == LegendVisibility.Custom;
+        public bool ShowLegend => (HasDataValues) && LegendVisibility == LegendVisibility.Normal || LegendVisibility == LegendVisibility.AlwaysShow;
 
         public LegendVisibility LegendVisibility
         {

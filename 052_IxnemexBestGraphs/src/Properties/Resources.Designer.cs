@@ -46,6 +46,12 @@ namespace Ixnemex.Best.Graphs.Properties {
             }
         }
 
+        public static string TextGraphCountersAndStatisticsHeaderTitle {
+            get {
+                return ResourceManager.GetString("TextGraphCountersAndStatisticsHeaderTitle", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   Looks up a localized string similar to Capacity.
         /// </summary>

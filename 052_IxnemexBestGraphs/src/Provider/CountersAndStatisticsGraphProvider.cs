@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
 using System.Threading.Tasks;
-using BEST.Common.Graphs.Data;
 using Ixnemex.Best.Graphs.Model;
 using Ixnemex.Best.Graphs.Properties;
 using Ixnemex.Common.Extensions;
@@ -60,7 +59,7 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
     private void OnCurrentDatalogChanged(SourceUpdate update) {
         // While a new source is pending, updates from the previous source stop; the provider keeps
         // its old datalog until the update completes.
-        if (update.Status == SourceUpdateStatus.Pending) {
+        if (update.Status == SourceUpdateStatus.Changing) {
             _fullUpdateMonitor?.Dispose();
             return;
         }
@@ -120,12 +119,12 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
             _fullUpdateMonitor = snapshotDatalog.FullUpdateObservable.Subscribe(datalogUpdate => {
                 Action updateHistogramsFromData = UpdateHistogramsFromData;
 
-                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Initial) {
+                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Start) {
                     // An initial update clears the histograms in live mode before any values
                     // arrive.
                     ClearHistograms(true);
                 }
-                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Full) {
+                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Stop) {
                     // A full update flushes whatever is still buffered from the last incremental
                     // timestamp before loading is reported done.
                     updateHistogramsFromData();
@@ -136,14 +135,14 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
 
                     // The in-memory copy is only created after the full update finishes, so
                     // snapshot requests before then do nothing.
-                    _snapshotDatalog = new SimpleDatalog(global::Ixnemex.Datalog.DatalogSource.Memory, data);
+                    _snapshotDatalog = new SimpleDatalog(global::Ixnemex.Datalog.DatalogSource.Devicelog, data);
                     FullUpdateGraph?.Invoke(this, new GraphEventArgs(GraphEventType.Stop, DateTime.Now, DateTime.Now));
                 }
-                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Incremental) {
+                if (datalogUpdate.UpdateMode == DatalogUpdateMode.Data) {
                     // Only ids used by some histogram are kept, and NaN doubles are dropped so
                     // they never count toward a complete timestamp.
                     IDictionary<string, LoggedValue>? updates =
-                                        datalogUpdate.UpdateInfo.UpdatedValues?.Where(p => uniqueBucketIds.Contains(p.Key)).Where(x => !(x.Value.Value is double value && double.IsNaN(value))).ToDictionary();
+                                        datalogUpdate.UpdateInfo.UpdatedValues?.Where(p => uniqueBucketIds.Contains(p.Key)).Where(x => !(x.Value.Value is double value && double.IsNaN(value))).ToDictionary(p => p.Key, p => p.Value);
                     if (updates?.Any() == true) {
                         // Could be a live update, use current cursor to determine if data from the previous timestamp is complete.
                         if (datalogUpdate.UpdateInfo.WindowCursor != cursor && localUpdates != null) {
@@ -162,7 +161,7 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
                                 localUpdates = localUpdates
                                                    .Except(updates, (a, b) => a.Key == b.Key)
                                                    .Concat(updates)
-                                                   .ToDictionary();
+                                                   .ToDictionary(p => p.Key, p => p.Value);
                             }
                         }
                     }
@@ -245,7 +244,7 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
                         updates.Add(current.Key, new LoggedValue(current.Value.Time, (double) current.Value.Value));
                     }
                 }
-                UpdateHistogramsWithLiveDataFromSnapshots(new DatalogUpdateInfo(startTime, endTime, endTime, updates, DatalogUpdateInfoMode.SnapShot));
+                UpdateHistogramsWithLiveDataFromSnapshots(new DatalogUpdateInfo(startTime, endTime, endTime, updates, DatalogUpdateInfoMode.Full));
             }
         }, TaskCreationOptions.LongRunning);
     }
@@ -254,6 +253,21 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
     internal string CapacityLoadsHistogramHeaderKey => "CapacityLoadsHistogramHeader";
     internal string RunTimeHistogramHeaderKey => "RunTimeHistogramHeader";
     internal string StartsHistogramHeaderKey => "StartsHistogramHeader";
+
+    // The names the counters and statistics view reads: the header keys, captions and shares of
+    // the histograms above (captions and GetPercentages follow the same bucket order).
+    internal string CapacityLocalizationKey => CapacityLoadsHistogramHeaderKey;
+    internal string RuntimeLocalizationKey => RunTimeHistogramHeaderKey;
+    internal string StartsPerHourLocalizationKey => StartsHistogramHeaderKey;
+    internal string LivingBedLocalizationKey => ParametersHistogramHeaderKey;
+    internal IEnumerable<string> CapacityLabels => _capacityLoads.BucketCaptions;
+    internal IEnumerable<double> CapacityValues => _capacityLoads.GetPercentages();
+    internal IEnumerable<string> RuntimeLabels => _runTime.BucketCaptions;
+    internal IEnumerable<double> RuntimeValues => _runTime.GetPercentages();
+    internal IEnumerable<string> StartsPerHourLabels => _starts.BucketCaptions;
+    internal IEnumerable<double> StartsPerHourValues => _starts.GetPercentages();
+    internal IEnumerable<(string Caption, ParameterBucket Measured)> HistogramBuckets => _parameters.Buckets.OfType<ParameterBucket>().Select(b => (b.Caption, b));
+    internal string LocalizeText(string languageId, string key) => LocalizeWithFallback(languageId, key);
 
     internal string LocalizeWithFallback(string languageId, string key) {
         var localized = _localizer?.Invoke(languageId, key);

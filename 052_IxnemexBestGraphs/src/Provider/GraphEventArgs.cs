@@ -33,12 +33,25 @@ namespace Ixnemex.Best.Graphs.Provider {
         public GraphEventType Type => _type;
 
         /// <summary>
+        /// True when the event carries a whole snapshot window instead of new data.
+        /// </summary>
+        public bool Snapshot { get; init; }
+
+        /// <summary>
+        /// The state of the datalog's stop event at this update; none by default.
+        /// </summary>
+        public GraphStopEvent StopEvent { get; init; } = new GraphStopEvent(false, false);
+
+        /// <summary>
         /// Each read builds a new instance with both window bounds at DateTime.MinValue.
         /// </summary>
         public static GraphEventArgs Empty => new GraphEventArgs();
 
     }
 
- 
+    /// <summary>
+    /// Whether a recording is being stopped, and whether stopping shortened its grace time.
+    /// </summary>
+    public record GraphStopEvent(bool IsTryingToStop, bool WasGraceplayTimeReduced);
 
 }

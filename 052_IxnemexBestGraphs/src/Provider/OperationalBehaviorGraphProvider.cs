@@ -96,7 +96,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
             controlValue = stopEvent;
             parameterList.Add(controlValue);
         }
-        parameterList.Add(AlarmDescription.AlarmId);
+        parameterList.Add(DatalogConstants.ALARM);
         // Distinct keeps a parameter that is shared by several graphs, the stop event or the alarm
         // id from being processed twice per update.
         ParametersInUse = parameterList
@@ -132,7 +132,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
         lock (reentrancylock)
         {
             ParameterValues.Clear();
-            CachedValues.Iterate(predicate: x => x.Value.Clear());
+            CachedValues.Iterate(x => x.Value.Clear());
             alarmsMap.Clear();
         }
 
@@ -148,7 +148,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
     {
         // Unloading stops both subscriptions but keeps the cached data until the next full update
         // clears it.
-        if (sourceUpdate.Status == SourceUpdateStatus.UnLoad)
+        if (sourceUpdate.Status == SourceUpdateStatus.Changing)
         {
             updateTracker?.Dispose();
             windowTracker?.Dispose();
@@ -170,7 +170,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
             
             // An update containing the alarm id starts a new segment. Every graph and every
             // parameter gets a NaN at the cursor, so curves are not drawn across it.
-            var startGraph = update.UpdatedValues.ContainsKey(AlarmDescription.AlarmId);
+            var startGraph = update.UpdatedValues.ContainsKey(DatalogConstants.ALARM);
             
             lock (reentrancylock)
             {
@@ -190,7 +190,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                 // are logged below.
                 var updatedValues = update.UpdatedValues
                     .Where(x => x.Value.LoggedValueType != LoggedValueType.Boolean)
-                    .ToDictionary();
+                    .ToDictionary(x => x.Key, x => x.Value);
                     
                 foreach (var param in ParametersInUse)
                 {
@@ -202,7 +202,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                     {
                         if (updatedValues.TryGetValue(param, out var loggedValue))
                         {
-                            var inSync = loggedValue.Value.ConvertToNullableDouble();
+                            var inSync = loggedValue.Value.UnBoxToDoubleOrNull();
                             if (inSync is not null)
                             {
                                 // Log it to the data holder
@@ -216,11 +216,11 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                                     // cursor.
                                     if (!graph.Parameters.Contains(param)) continue;
                                     double? value = graph.Data.Function((parm) => ParameterValues.GetValuesAtTime(update.WindowCursor)
-                                        .FirstOrDefault(x => x.Key == parm).Value.ConvertToNullableDouble());
+                                        .FirstOrDefault(x => x.Key == parm).Value.UnBoxToDoubleOrNull());
                                     
                                     if (value is not null)
                                     {
-                                        if (graph.Position != AxisPosition.Fault)
+                                        if (graph.Position != AxisPosition.Balk)
                                             CachedValues[graph.Name].Add(new OperationalBehaviorGraphPoint(
                                                 graph.Name,
                                                 update.WindowCursor,
@@ -260,11 +260,11 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                 }
                     
                 // Do all graph events
-                updateInfo(update, null, ParameterValues.GetValuesAtTimeOrFirst(update.WindowCursor).Where(x => x.Value is not null).Select(x => new KeyValuePair<string, double?>(x.Key, x.Value.ConvertToNullableDouble())).ToDictionary());
+                updateInfo(update, null, ParameterValues.GetValuesAtTimeOrFirst(update.WindowCursor).Where(x => x.Value is not null).Select(x => new KeyValuePair<string, double?>(x.Key, x.Value.UnBoxToDoubleOrNull())).ToDictionary(p => p.Key, p => p.Value));
             }
 
             // Raise the change event to let the host know. But not if the datafile is finished to smooth out the updates
-            if (datalog!.DatalogSource == DatalogSource.File)
+            if (datalog!.DatalogSource == global::Ixnemex.Datalog.DatalogSource.Devicelog)
             {
                 if (update.WindowEnd > oldWindowEnd)
                 {
@@ -309,12 +309,12 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                     FullUpdateGraph?.Invoke(this, new GraphEventArgs(GraphEventType.Start, update.UpdateInfo!.WindowStart, update.UpdateInfo.WindowEnd));
                     return;
                 }
-                else if (update.UpdateMode == DatalogUpdateMode.End)
+                else if (update.UpdateMode == DatalogUpdateMode.Stop)
                 {
                     FullUpdateGraph?.Invoke(this, new GraphEventArgs(GraphEventType.Stop, update.UpdateInfo!.WindowStart, update.UpdateInfo.WindowEnd));
                     return;
                 }
-                else if (update.UpdateMode != DatalogUpdateMode.Update || !(update.UpdateInfo?.UpdatedValues?.Any() ?? false))
+                else if (update.UpdateMode != DatalogUpdateMode.Data || !(update.UpdateInfo?.UpdatedValues?.Any() ?? false))
                 {
                     return;
                 }
@@ -325,9 +325,9 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                     {
                         if (update.UpdateInfo!.UpdatedValues.TryGetValue(param, out var loggedValue))
                         {
-                            if (loggedValue.Value.ConvertToNullableDouble() is not null)
+                            if (loggedValue.Value.UnBoxToDoubleOrNull() is not null)
                             {
-                                if (param == controlValue || param == AlarmDescription.AlarmId)
+                                if (param == controlValue || param == DatalogConstants.ALARM)
                                 {
                                     // Stop data by double registration on previous value with NA and starting value with NA after that such that graph data is not interpolated
                                     foreach (var model in CachedValues.Where(x=>x.Key is "Warning" or "Critical" or "Fault"))
@@ -339,7 +339,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                                         // Only the stop event, never the alarm id, adds the zero
                                         // level. It is added only when the last point belongs to
                                         // an alarm-position graph.
-                                        if (param == controlValue && param != AlarmDescription.AlarmId)
+                                        if (param == controlValue && param != DatalogConstants.ALARM)
                                         {
                                             // For the alarm graphs we tell we have zero alarms
                                             if (Graphs
@@ -357,7 +357,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                                 // latestKnownValue carries values across updates of one full
                                 // update only. It starts as all nulls on every RequestFullUpdate
                                 // call.
-                                latestKnownValue[param] = loggedValue.Value.ConvertToNullableDouble();
+                                latestKnownValue[param] = loggedValue.Value.UnBoxToDoubleOrNull();
 
                                 foreach (var g in Graphs.Where(x => x is OperationalBehaviorGraphModel).Cast<OperationalBehaviorGraphModel>())
                                 {
@@ -370,7 +370,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                                         // On a fault axis, any positive value is drawn as a bar at
                                         // the graph's BalkIndex row. Zero, negative and NaN values
                                         // become NaN, which leaves a gap.
-                                        if (g.Position == AxisPosition.Fault)
+                                        if (g.Position == AxisPosition.Balk)
                                             toValue = value > 0 ? g.BalkIndex : double.NaN;
                                         else
                                             toValue = value!.Value;
@@ -443,7 +443,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
         ImmutableDictionary<string, object>? HeaderInfo,
         IDictionary<string, double?> latestKnownValue)
     {
-        var alarms = ApplyAlarmActions(update.UpdatedValues
+        var alarms = OperationalBehaviorGraphProviderHelper.ApplyAlarmActions(update.UpdatedValues
                 .Where(x => x.Key.StartsWith(AlarmDescription.AlarmPrefix))
                 .Select(x => x.Value.Value)
                 .OfType<DatalogAlarm>(), alarmsMap, reentrancylock)
@@ -484,7 +484,7 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
 
         // An update that carries the alarm id cuts each alarm channel with a NaN point, so markers
         // before and after it are not joined.
-        if (update.UpdatedValues.Any(x=>x.Key == AlarmDescription.AlarmId))
+        if (update.UpdatedValues.Any(x=>x.Key == DatalogConstants.ALARM))
         {
             CachedValues[AlarmWarningChannelName].Add(new OperationalBehaviorGraphPoint(AlarmWarningChannelName,
                 update.WindowCursor, double.NaN, false));

@@ -3,6 +3,7 @@ using SciChart.Charting.Visuals.Annotations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Media;
 
 namespace Ixnemex.Best.Graphs.View
 {
@@ -20,6 +21,19 @@ namespace Ixnemex.Best.Graphs.View
         /// MaxSeverity is None when no alarms are active.
         /// </summary>
         public AlarmSeverity MaxSeverity => ActiveAlarms.Any() ? ActiveAlarms.Max(a => a.Item2) : AlarmSeverity.None;
+
+        /// <summary>
+        /// Fill of a box by its highest severity: Fault red, Critical orange, Warning yellow, Info
+        /// white, anything else gray.
+        /// </summary>
+        public static Color GetAlarmColor(AlarmSeverity severity) => severity switch
+        {
+            AlarmSeverity.Fault => Colors.Red,
+            AlarmSeverity.Critical => Colors.Orange,
+            AlarmSeverity.Warning => Colors.Yellow,
+            AlarmSeverity.Info => Colors.White,
+            _ => Colors.Gray,
+        };
 
         public void Close()
         {

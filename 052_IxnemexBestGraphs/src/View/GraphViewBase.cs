@@ -135,7 +135,7 @@ public class GraphViewBase : UserControl
             // The async lambda is not awaited by Rx, so the next event can arrive while a handler
             // is still awaiting; ProcessQueueAsync is what keeps them in sequence. One queue per
             // provider, so a new provider starts with an empty queue.
-            _cancellationGraphUpdatedSubscriptions = observable.ObserveOn(dispatcher).Subscribe(async evt =>
+            _cancellationGraphUpdatedSubscriptions = observable.ObserveOn(new DispatcherSynchronizationContext(dispatcher)).Subscribe(async evt =>
             {
                 await ProcessQueueAsync(queue, evt);
             });

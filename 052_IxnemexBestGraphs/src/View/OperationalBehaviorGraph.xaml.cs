@@ -9,6 +9,7 @@ namespace Ixnemex.Best.Graphs.View
     using System.Windows;
 
     using Annotations;
+    using OperationalBehaviorGraph = Ixnemex.Best.Graphs.Provider.OperationalBehaviorGraph;
 
     using Ixnemex.Best.Common;
     using Ixnemex.Best.Common.GraphModels;

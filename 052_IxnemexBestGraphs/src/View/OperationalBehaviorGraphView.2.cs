@@ -10,7 +10,6 @@ using SciChart.Charting.Visuals.Axes;
 using SciChart.Charting.Visuals.RenderableSeries;
 using SciChart.Charting.Visuals.Rollover;
 using SciChart.Data.Model;
-using Support;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,6 @@
 namespace Ixnemex.Best.Graphs.View;
 
+using Annotations;
 using Common;
 using Common.GraphModels;
 using Provider;
@@ -434,7 +435,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
 
     void AlarmBoxAnnotationHelper.IContext.AddAlarmBoxAnnotation(
         BoxAnnotationContainer container,
-        IEnumerable<(int channelIndex, AlarmSeverity severity)> activeAlarms,
+        IEnumerable<(int Id, AlarmSeverity Severity)> activeAlarms,
         DateTime time)
     {
         // Annotations are UI objects, so they are created and added on the dispatcher thread.
@@ -466,7 +467,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
         Dispatcher.Invoke(() =>
         {
             // Boxes only grow; false tells the helper the end was already at or past newEnd.
-            if (annotation.X2 < newEnd)
+            if (annotation.X2.CompareTo(newEnd) < 0)
             {
                 annotation.X2 = newEnd;
                 result = true;

@@ -106,7 +106,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
 
     private void CreateYAxis(OperationalBehaviorGraphModel model) {
         string axisId = AxisFromPosition(model.Position).Id;
-        var dsc = DataSeriesContainer.InstanceFromGraphModel(model, axisId);
+        var dsc = Graphs.DataSeriesContainer.InstanceFromGraphModel(model, axisId);
         DataSeriesContainerCapacity.Add(model.Name, dsc);
         // The same series container is registered under the model name, drawn on the main surface
         // and listed in the legend; Add throws if the name is already registered.
@@ -116,7 +116,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
         // The overview copy shares dsc.DataSeries, so both surfaces show the same data; it is
         // added only when the overview surface has the matching prefixed axis.
         if (overviewSurface.YAxes.Any(axis => axis.Id == overviewAxisId)) {
-            var overviewDsc = DataSeriesContainer.InstanceFromGraphModel(model, overviewAxisId, dsc.DataSeries);
+            var overviewDsc = Graphs.DataSeriesContainer.InstanceFromGraphModel(model, overviewAxisId, dsc.DataSeries);
             overviewSurface.RenderableSeries.Add(overviewDsc);
         }
     }

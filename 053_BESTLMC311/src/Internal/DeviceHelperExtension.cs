@@ -8,12 +8,13 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Common.Collections;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.IO;
 using static BEST.LMC311.Internal.LocalizedStrings;
+using static BEST.LMC311.Internal.ProductInformation;
 using static Ixnemex.Best.Common.Properties.Resources;
 
 namespace BEST.LMC311.Internal
@@ -41,7 +42,7 @@ namespace BEST.LMC311.Internal
             // There is a single serial profile, 57600 baud 8N1, and ports are matched by the
             // "LMC311" detect string.
             return new List<CommunicationInfo> {
-                new(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LionOnOffBinary,
+                new(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt,
                     new TransportConfigCom(BaudRateType.Baud57600, Parity.None, 8, StopBits.One)
                     {   
                         COMDetectString = "LMC311"
@@ -91,7 +92,7 @@ namespace BEST.LMC311.Internal
                 // at address 1 with an empty name.
                 Communicator = LeProtBaseCommunicator.CreateCommunicator(transportConfig);
 #pragma warning disable CS0618
-                Device = Communicator.CreateDevice(1, "");
+                Device = Communicator.CreateDevice(1);
 #pragma warning restore CS0618
 
                 CanDownloadDatalog = true;

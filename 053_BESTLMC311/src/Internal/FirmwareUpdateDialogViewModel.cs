@@ -4,7 +4,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.Common.Serial;
+// using Ixnemex.Best.Common.Serial; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Common.Logging;
 using Microsoft.Extensions.Logging;
@@ -26,6 +26,14 @@ namespace BEST.LMC311.Internal
         /// </summary>
         private static string FirmwareTargetDir =>
             Path.Combine(BestConstants.FirmwareTargetBaseDir, "LMC311");
+
+        /// <summary>
+        /// Created by the host's service provider when the firmware update window opens.
+        /// </summary>
+        public FirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider, IExtensionManager extensionManager, ILanguageService languageService)
+            : base(dataService, projectContextProvider, extensionManager, languageService)
+        {
+        }
 
         /// <summary>
         /// Try to execute an action until successful or the maximum number of retries is reached. 

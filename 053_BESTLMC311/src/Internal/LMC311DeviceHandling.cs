@@ -4,7 +4,7 @@ using Ixnemex.Core.SetupVariants;
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.LMC311.Mapping;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Settings;
+// using Ixnemex.Mapping.Settings; (namespace declared nowhere in the suite)
 using System.Collections.Generic;
 namespace BEST.LMC311.Internal
 {

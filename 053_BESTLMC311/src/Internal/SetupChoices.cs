@@ -1,6 +1,7 @@
 using System.Windows.Media.Imaging;
 using Ixnemex.Core.Models;
 using static BEST.LMC311.Internal.LocalizedStrings;
+using static BEST.LMC311.Internal.ProductInformation;
 using static Ixnemex.Best.Common.Properties.Resources;
 
 namespace BEST.LMC311.Internal

@@ -1,18 +1,18 @@
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication.LeProt;
-using Ixnemex.Communication.LeProt.DeviceInformation;
+// using Ixnemex.Communication.LeProt.DeviceInformation; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Mapping;
-using Ixnemex.Datalog.Models;
+// using Ixnemex.Datalog.Models; (namespace declared nowhere in the suite)
 using Ixnemex.LePack;
-using Ixnemex.Leloc.UpdateService;
+// using Ixnemex.Leloc.UpdateService; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.DeviceFirmware;
-using Ixnemex.Mapping.Exceptions;
-using Ixnemex.Mapping.LibraryManagement;
+// using Ixnemex.Mapping.DeviceFirmware; (namespace declared nowhere in the suite)
+// using Ixnemex.Mapping.Exceptions; (namespace declared nowhere in the suite)
+// using Ixnemex.Mapping.LibraryManagement; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Settings;
-using Ixnemex.Mapping.Translator;
+// using Ixnemex.Mapping.Settings; (namespace declared nowhere in the suite)
+// using Ixnemex.Mapping.Translator; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping.Utils;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;

@@ -38,6 +38,9 @@ public enum AxisPosition
   UpperPercentage,
   Alarm,
   Bottom,
+  Right,
+  OuterRight,
+  Third,
 }
 
 public enum UnitType

@@ -12,8 +12,9 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
+using Ixnemex.Core.Data;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.IO;
@@ -97,8 +98,8 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
             new CommunicationInfo(
                 string.Empty,
                 string.Empty,
-                CommunicationInfo.ProtocolType.Serial,
-                new TransportConfigCom(BaudRateType.Baud9600CO, Parity.None, 8, StopBits.One)
+                CommunicationInfo.ProtocolType.LeProt,
+                new TransportConfigCom(BaudRateType.Baud9600, Parity.None, 8, StopBits.One)
                 {
                     COMDetectString = "HE"
                 })
@@ -126,6 +127,12 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
     /// </summary>
     internal class HeatPumpDeviceHelper : DeviceHelper
     {
+        /// <summary>
+        /// The program field the device must report: "PRG=HE" read from its third character on (see
+        /// CheckDeviceInformation), the program named by the port detect string "HE".
+        /// </summary>
+        private const string InvalidDeviceError = "=HE";
+
         /// <summary>
         /// The m_registers.
         /// </summary>
@@ -204,7 +211,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 
             // Settings are converted before the base call, which receives the original settings
             // unchanged.
-            var genericSettings = settings.DatalogDownloadSettingsToLogSpecConverter();
+            var genericSettings = GenericDownloadSettings.DatalogDownloadSettingsToLogSpecConverter(settings);
 
             base.DownloadDatalog(file, progressCallback, token, settings);
 
@@ -213,7 +220,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
             var datalogStream = new MemoryStream();
 
             // Parallel download is turned off for this device.
-            device.DownloadDataLog(datalogStream, progressCallback, token, genericSettings, disableParallelization: true);
+            device.DownloadDataLog(datalogStream, progressCallback, token, genericSettings);
 
             // An empty stream is not added, so a log with no data leaves the file without a new
             // sub-stream.

@@ -4,7 +4,7 @@ using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Common.Logging;
 using Ixnemex.LMC320;
-using Ixnemex.LMC320.Common;
+// using Ixnemex.LMC320.Common; (namespace declared nowhere in the suite)
 using Microsoft.Extensions.Logging;
 using System;
 using System.Diagnostics;
@@ -16,6 +16,14 @@ internal class FirmwareDownloadDialogViewModel : SimpleFirmwareUpdateDialogViewM
     private static readonly ILogger _logger = ApplicationLogging.CreateLogger<FirmwareDownloadDialogViewModel>();
 
     private static string FirmwareTargetDir => Path.Combine(BestConstants.FirmwareTargetBaseDir, ExtensionConstants.MachineGuid);
+
+    /// <summary>
+    /// Created by the host's service provider when the firmware update window opens.
+    /// </summary>
+    public FirmwareDownloadDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider, Ixnemex.Best.Common.Extension.IExtensionManager extensionManager, ILanguageService languageService)
+        : base(dataService, projectContextProvider, extensionManager, languageService)
+    {
+    }
 
     /// <summary>
     /// Returns the last exception instead of throwing, or null on success. For example, 10 attempts

@@ -24,7 +24,7 @@ internal class FirmwareUpdateWindowExtension : IWindowExtensionPoint
 
     public Type GetWindowType()
     {
-        return typeof(Ixnemex.Best.Common.UI.Views.Dialogs.SimpleFirmwareUpdateDialog);
+        return typeof(Ixnemex.Best.Common.UI.Dialogs.SimpleFirmwareUpdateDialog);
     }
 
     public Type GetViewModelType()

@@ -5,18 +5,18 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Cloud.Core.Models;
-using Ixnemex.Cloud.Core.LeLoc;
+// using Ixnemex.Cloud.Core.LeLoc; (namespace declared nowhere in the suite)
 using Ixnemex.Best.LMC320;
 using Ixnemex.Best.Common.Extension;
 using System.ComponentModel.Composition;
-using Ixnemex.Best.Common.Extension.Data;
-using Ixnemex.Best.Common.Extension.DataProvider;
+// using Ixnemex.Best.Common.Extension.Data; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.Common.Extension.DataProvider; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Models;
 using Ixnemex.DataFoundation;
-using Ixnemex.Best.Common.FIELD.Logging;
-using Ixnemex.Best.Common.FIELD.Models;
-using Ixnemex.Best.Hmi.Foundation.Display;
-using Ixnemex.Best.Hmi.Foundation.Navigation;
+// using Ixnemex.Best.Common.FIELD.Logging; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.Common.FIELD.Models; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.Hmi.Foundation.Display; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.Hmi.Foundation.Navigation; (namespace declared nowhere in the suite)
 
 namespace Support
 {

@@ -5,7 +5,7 @@ using Ixnemex.Best.Common.Firmware;
 using Ixnemex.Best.Common.Utilities;
 using Ixnemex.LePack;
 using Ixnemex.LMC320;
-using Ixnemex.LMC320.Common;
+// using Ixnemex.LMC320.Common; (namespace declared nowhere in the suite)
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.IO;

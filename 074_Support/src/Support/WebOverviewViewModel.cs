@@ -17,7 +17,7 @@ using Ixnemex.IoC.Core.Models;
 using Ixnemex.IoC.Core.Models.Widgets;
 using Ixnemex.Common.Logging;
 using Ixnemex.LMC320;
-using Ixnemex.WebRendering;
+// using Ixnemex.WebRendering; (namespace declared nowhere in the suite)
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 

@@ -3,7 +3,7 @@ namespace Support;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Common.Collections;
-using Ixnemex.LMC320.Common;
+// using Ixnemex.LMC320.Common; (namespace declared nowhere in the suite)
 using System.ComponentModel.Composition;
 
 [Export(typeof(IFirmwareUpdateExtensionPoint)), ExportMetadata("ExtensionGuid", "1309671D-57FA-4FB2-B7A9-EB8051FCC7D6")]

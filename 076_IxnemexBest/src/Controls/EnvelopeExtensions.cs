@@ -1,4 +1,4 @@
-using Ixnemex.Shared.ApplicationEnvelope;
+// using Ixnemex.Shared.ApplicationEnvelope;
 using System;
 using System.Windows;
 using System.Windows.Markup;

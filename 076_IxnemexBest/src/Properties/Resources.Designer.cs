@@ -1587,5 +1587,119 @@ namespace Ixnemex.Best.Properties {
                 return ResourceManager.GetString("WarningParameterDifferencesList", resourceCulture);
             }
         }
+        
+        public static string TextBluetoothNoDevices {
+            get {
+                return ResourceManager.GetString("TextBluetoothNoDevices", resourceCulture);
+            }
+        }
+        
+        public static string TextPasswordNotValidCaptionString {
+            get {
+                return ResourceManager.GetString("TextPasswordNotValidCaptionString", resourceCulture);
+            }
+        }
+        
+        public static string TextPasswordNotValidTextString {
+            get {
+                return ResourceManager.GetString("TextPasswordNotValidTextString", resourceCulture);
+            }
+        }
+        
+        public static string DialogTitle_CustomLeLocation {
+            get {
+                return ResourceManager.GetString("DialogTitle_CustomLeLocation", resourceCulture);
+            }
+        }
+        
+        public static string DialogContent_CustomLeLocation {
+            get {
+                return ResourceManager.GetString("DialogContent_CustomLeLocation", resourceCulture);
+            }
+        }
+        
+        public static string HeaderErrorString {
+            get {
+                return ResourceManager.GetString("HeaderErrorString", resourceCulture);
+            }
+        }
+        
+        public static string HeaderWarningString {
+            get {
+                return ResourceManager.GetString("HeaderWarningString", resourceCulture);
+            }
+        }
+        
+        public static string HeaderConfirmationString {
+            get {
+                return ResourceManager.GetString("HeaderConfirmationString", resourceCulture);
+            }
+        }
+        
+        public static string ErrorRenameDataLogString {
+            get {
+                return ResourceManager.GetString("ErrorRenameDataLogString", resourceCulture);
+            }
+        }
+        
+        public static string ExtensionXmlString {
+            get {
+                return ResourceManager.GetString("ExtensionXmlString", resourceCulture);
+            }
+        }
+        
+        public static string ConfirmDatalogDeletionString {
+            get {
+                return ResourceManager.GetString("ConfirmDatalogDeletionString", resourceCulture);
+            }
+        }
+        
+        public static string GaugePressure {
+            get {
+                return ResourceManager.GetString("GaugePressure", resourceCulture);
+            }
+        }
+        
+        public static string AbsolutePressure {
+            get {
+                return ResourceManager.GetString("AbsolutePressure", resourceCulture);
+            }
+        }
+        
+        public static string DifferentialPressure {
+            get {
+                return ResourceManager.GetString("DifferentialPressure", resourceCulture);
+            }
+        }
+        
+        public static string Bar {
+            get {
+                return ResourceManager.GetString("Bar", resourceCulture);
+            }
+        }
+        
+        public static string Psi {
+            get {
+                return ResourceManager.GetString("Psi", resourceCulture);
+            }
+        }
+        
+        public static string Celsius {
+            get {
+                return ResourceManager.GetString("Celsius", resourceCulture);
+            }
+        }
+        
+        public static string Fahrenheit {
+            get {
+                return ResourceManager.GetString("Fahrenheit", resourceCulture);
+            }
+        }
+        
+        public static string UpdateServiceBaseUrl {
+            get {
+                return ResourceManager.GetString("UpdateServiceBaseUrl", resourceCulture);
+            }
+        }
     }
 }

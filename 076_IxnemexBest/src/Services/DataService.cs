@@ -159,7 +159,7 @@ namespace Ixnemex.Best.Services
             var viewExtensions =
                 this.extensionManager.GetParameterViewExtensionPoint(this.projectManager.ProjectContext.ExtensionGuid);
 
-            if (args.Status == ProjectStatus.ProjectOpened)
+            if (args.Status == ProjectStatus.ProjectActive)
             {
                 var viewModelExtensionPoint =
                     this.extensionManager.GetParameterViewModelExtensionPoint(this.projectManager.ProjectContext.ExtensionGuid);

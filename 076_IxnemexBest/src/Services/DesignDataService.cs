@@ -26,7 +26,7 @@ namespace Ixnemex.Best.Services
         /// Always reports ShowAllValues; assignments are ignored, so views cannot switch the mode
         /// at design time.
         /// </summary>
-        public DifferenceMode DifferencesDetailsMode { get => DifferenceMode.ShowAllValues; set { } }
+        public DifferenceMode DifferencesDetailsMode { get => DifferenceMode.DefaultAndUserToHidden; set { } }
 
         public AlarmType SelectedAlarmType { get => selectedAlarmType; set => selectedAlarmType = value; }
 

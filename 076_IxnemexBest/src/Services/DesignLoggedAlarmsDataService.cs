@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 
-using Ixnemex.Shared.ApplicationEnvelope;
+// using Ixnemex.Shared.ApplicationEnvelope;
 using Ixnemex.Datalog;
 using Ixnemex.Core.Models;
 

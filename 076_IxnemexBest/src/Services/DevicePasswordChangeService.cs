@@ -16,14 +16,14 @@ namespace Ixnemex.Best.Services
             this.projectContextProvider = projectContextProvider;
         }
 
-        public Task<(PasswordChangeResult ChangeResult, bool ReconnectRequired)> ChangeDevicePasswordAsync(string newPassword)
+        public Task<(PasswordChangeResult, bool)> ChangeDevicePasswordAsync(string newPassword)
         {
             // Passes a null old password; the extension point decides whether it may change the
             // password without one.
             return ChangeDevicePasswordInternalAsync(null, newPassword);
         }
 
-        public Task<(PasswordChangeResult ChangeResult, bool ReconnectRequired)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
+        public Task<(PasswordChangeResult, bool)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
         {
             return ChangeDevicePasswordInternalAsync(oldPassword, newPassword);
         }
@@ -33,12 +33,12 @@ namespace Ixnemex.Best.Services
             // Checked before looking up the extension point, so a disconnected device reports
             // DeviceNotConnected even when no extension exists.
             if (!projectContextProvider.ProjectContext.IsConnected)
-                return Task.FromResult((PasswordChangeResult.DeviceNotConnected, false));
+                return Task.FromResult((PasswordChangeResult.None, false));
 
             var extensionPoint = projectContextProvider.ExtensionManager.GetDevicePasswordChangeExtensionPoint(projectContextProvider.ProjectContext.ExtensionGuid);
             // With no extension point for the project's extension GUID, the result is NotSupported
             // with no reconnect instead of a null task.
-            return extensionPoint?.ChangeDevicePasswordAsync(oldPassword, newPassword) ?? Task.FromResult((PasswordChangeResult.NotSupported, false));
+            return extensionPoint?.ChangeDevicePasswordAsync(oldPassword, newPassword) ?? Task.FromResult((PasswordChangeResult.None, false));
         }
     }
 }

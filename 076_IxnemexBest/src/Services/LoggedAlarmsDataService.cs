@@ -1,11 +1,12 @@
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.DataSource;
-using Ixnemex.Datalog.Devices;
+// using Ixnemex.Datalog.Devices;
 using Ixnemex.Device;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using Ixnemex.Common.Observe;
 using App.Bindings;
@@ -45,11 +46,11 @@ namespace Ixnemex.Best.Services
             // The per-source subscription is dropped before the tracker subscription, so no update
             // from the old source arrives after the context switch.
             _subscription2?.Dispose();
-            _subscription2 = DisposableHolder.Value;
+            _subscription2 = Disposable.Empty;
             _subscription1?.Dispose();
             _subscription1 = _projectContext == null
-                ? DisposableHolder.Value
-                : _projectContext.SourceSelector.SourceTracker.Subscribe(Observer.Create<SourceUpdate>(UpdateSource, null, ActionHolder.Action));
+                ? Disposable.Empty
+                : _projectContext.SourceSelector.SourceTracker.Subscribe(Observer.Create<SourceUpdate>(UpdateSource, null, () => { }));
         }
 
         /// <summary>
@@ -58,22 +59,22 @@ namespace Ixnemex.Best.Services
         /// </summary>
         private async void UpdateSource(SourceUpdate sourceUpdate)
         {
-            if (sourceUpdate.Status != SourceUpdateStatus.SourceOpened)
+            if (sourceUpdate.Status != SourceUpdateStatus.Changed)
             {
                 return;
             }
             // The previous source's incremental subscription is disposed before the new one is
             // attached, so only one source feeds updates at a time.
             _subscription2?.Dispose();
-            _subscription2 = sourceUpdate.Source.IncrementalUpdateObservable.Subscribe(Observer.Create<DatalogUpdateInfo>(UpdateView, null, ActionHolder.Action));
+            _subscription2 = sourceUpdate.Source.IncrementalUpdateObservable.Subscribe(Observer.Create<DatalogUpdateInfo>(UpdateView, null, () => { }));
             // Cleared before the Erased event, so a query made during the full update returns an
             // empty list.
             _currentAlarms = new List<KeyValuePair<DateTime, DatalogAlarm>>();
             var source = sourceUpdate.Source;
-            if (source != null && source.DatalogSource == DatalogSource.Device)
+            if (source != null && source.DatalogSource == DatalogSource.Devicelog)
             {
                 // Raised only for device sources; other sources clear the list without notice.
-                LoggedAlarmsChanged?.Invoke(this, new LoggedAlarmsEventArgs { State = LoggedAlarmsEventState.Erased });
+                LoggedAlarmsChanged?.Invoke(this, new LoggedAlarmsEventArgs { State = LoggedAlarmsEventState.StartProcessing });
                 var deviceAlarmList = new List<KeyValuePair<DateTime, DatalogAlarm>>();
                 // Reset before full update
                 await source.RequestFullUpdateAsync(datalogUpdate =>
@@ -81,7 +82,8 @@ namespace Ixnemex.Best.Services
                     // Each alarm in an update gets that update's window cursor as its timestamp,
                     // so alarms from one update share a time.
                     var alarmEntries = datalogUpdate.UpdateInfo.UpdatedValues.Values
-                        .Where(d => d.Channel.Mapping.Setup.SignalType == SignalType.Alarm)
+                        // (094's logged values carry no channel mapping: the alarms are the values that are datalog alarms.)
+                        .Where(d => d.Value is DatalogAlarm)
                         .Select(d => new KeyValuePair<DateTime, DatalogAlarm>(
                             datalogUpdate.UpdateInfo.WindowCursor, (DatalogAlarm) d.Value));
                     deviceAlarmList.AddRange(alarmEntries);
@@ -94,7 +96,7 @@ namespace Ixnemex.Best.Services
                 _currentAlarms = deviceAlarmList;
 
                 LoggedAlarmsChanged?.Invoke(this,
-                    new LoggedAlarmsEventArgs { State = LoggedAlarmsEventState.Ready });
+                    new LoggedAlarmsEventArgs { State = LoggedAlarmsEventState.DoneProcessing });
             }
         }
 

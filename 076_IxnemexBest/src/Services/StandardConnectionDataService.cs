@@ -58,7 +58,8 @@ namespace Ixnemex.Best.Services
                         _extensionManager.GetResourceStringOrNull("ConnectCable", _projectContext) ?? Resources.ConnectCable,
                         _extensionManager.GetResourceStringOrNull("ConnectCableDescription", _projectContext) ?? Resources.ConnectCableDescription,
                         "ConnectCableIcon",
-                        configCom.MaxNodeAddress);
+                        // (099's cable transport has no maximum node address: one address, as the item's default)
+                        1);
                         yield return def;
                 }
                 else if (comInfo.TransportConfig is TransportConfigBt)
@@ -73,6 +74,11 @@ namespace Ixnemex.Best.Services
                 {
                     yield return new ConnectItem("PROJECT_ID", Resources.EthernetString,
                         Resources.EthernetDescription, "ConnectEthernetIcon", 8);
+                }
+                else if (comInfo.TransportConfig is TransportConfigStub simulated)
+                {
+                    // The device simulator (the connect dialog's Simulate choice).
+                    yield return new ConnectItem(BestConnectDialogId.SimulateId, simulated.Port, comInfo.Name, "ConnectSimulateIcon");
                 }
             }
         }

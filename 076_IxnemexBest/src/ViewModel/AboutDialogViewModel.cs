@@ -171,12 +171,12 @@ namespace Ixnemex.Best.ViewModel
             var cancelMe = new System.Threading.CancellationTokenSource();
 
             var progress = _viewService.ShowProgress(
-                isIndeterminate: true,
-                message: Best.Properties.Resources.BestUpdateCheckingForNewVersion,
-                hasCancel: true,
-                cancelable: null,
-                parentIndication: ProgressIndication.BestUpdate,
-                cancelAction: () =>
+                true,
+                Best.Properties.Resources.BestUpdateCheckingForNewVersion,
+                true,
+                0,
+                ProgressIndication.BarOnly,
+                () =>
                 {
                     cancelMe.Cancel();
                 });
@@ -188,22 +188,22 @@ namespace Ixnemex.Best.ViewModel
                 {
                     _languageService.UpdateCurrentThreadCultures();
                     IProgress<int> progress = _viewService.ShowProgress(
-                        isIndeterminate: true,
-                        message: null); // Closes existing progress dialog
+                        false,
+                        null); // Closes existing progress dialog
                     // Reading Result rethrows when the task faulted or was cancelled, so in those
                     // cases the switch below is not reached.
-                    var result = task?.Result?.Result ?? UpdateEventArgs.UpdateResult.Failed;
+                    var result = task?.Result?.Result ?? UpdateEventArgs.UpdateResult.Error;
                     switch (result)
                     {
-                        case UpdateEventArgs.UpdateResult.Failed:
+                        case UpdateEventArgs.UpdateResult.Error:
                             _viewService.InfoDialog(Best.Properties.Resources.BestUpdateCheckNoewResultCaption, Best.Properties.Resources.BestUpdateServiceFailedToRespond);
                             break;
-                        case UpdateEventArgs.UpdateResult.NewVersionActive:
+                        case UpdateEventArgs.UpdateResult.NothingNew:
                             _viewService.InfoDialog(Best.Properties.Resources.BestUpdateCheckNoewResultCaption, Best.Properties.Resources.BestUpdateAlreadyLatestVersionMessage);
                             break;
                         // Any result other than Failed or NewVersionActive also opens the update
                         // dialog.
-                        case UpdateEventArgs.UpdateResult.DownloadDone:
+                        case UpdateEventArgs.UpdateResult.NewVersionAvailable:
                         default:
                             _viewService.ShowUpdateBestDialog();
                             break;

@@ -5,7 +5,7 @@ using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Communication;
 using Ixnemex.Communication.BT;
-using Ixnemex.Core.Logging;
+// using Ixnemex.Core.Logging;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Ixnemex.Common.Functional;
@@ -79,7 +79,7 @@ namespace Ixnemex.Best.ViewModel
                 var radios = _service.GetWMIRadios();
 
                 //Check if there is any errors when trying to initialize bluetooth device
-                if ((_service.ErrorCode != Ixnemex.Communication.BT.BluetoothService.ErrorCodes.NoError) || (!radios.Any()))
+                if ((_service.ErrorCode != Ixnemex.Communication.BT.BluetoothService.ErrorCodes.NO_ERROR) || (!radios.Any()))
                 {
                     // Deferred so the messages go out after construction has finished, by which
                     // time the view can receive them.
@@ -223,7 +223,7 @@ namespace Ixnemex.Best.ViewModel
 
         public string NoDevicesNoteText
         {
-            get => Ixnemex.Core.Properties.Resources.TextBluetoothNoDevices;
+            get => Ixnemex.Best.Properties.Resources.TextBluetoothNoDevices;
         }
 
         public bool IsNoDevicesNoteVisible

@@ -14,7 +14,7 @@ namespace Ixnemex.Best.ViewModel
     using Ixnemex.Best.Common.Models;
     using Ixnemex.Best.Common.UI.Services;
     using Ixnemex.Best.Common.UI.ViewModels.Models;
-    using Ixnemex.Best.Extensions.SetupVariants;
+    // using Ixnemex.Best.Extensions.SetupVariants;
     using Ixnemex.Common.Observe;
     using Ixnemex.Core.Models;
     using Ixnemex.Core.SetupVariants;
@@ -80,7 +80,7 @@ namespace Ixnemex.Best.ViewModel
 
             // Registered under ViewService.ShowMainViewMessageToken, so it only sees messages sent
             // with that token; Cleanup unregisters it again via UnregisterAll.
-            Messenger.Register<ConfigurationViewViewModel, MessageBase, string>(this, ViewService.ShowMainViewMessageToken, (d, e) => d.OnNextView(e));
+            Messenger.Register<ConfigurationViewViewModel, MessageBase, string>(this, global::App.Bindings.ViewService.ShowMainViewMessageToken, (d, e) => d.OnNextView(e));
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace Ixnemex.Best.ViewModel
 
         private void HandleDataChanged(object sender, EventArgs e)
         {
-            var configurationViewModel = this.DataService.GetViewViewModel(ViewIds.Configuration);
+            var configurationViewModel = this.DataService.GetViewViewModel(ViewId.Configuration);
 
             // The list is rebuilt on every data change, so parameters no longer allowed at the
             // current user level disappear. With no configuration view model the list stays empty.
@@ -371,7 +371,7 @@ namespace Ixnemex.Best.ViewModel
         {
             // The mode is reset before either dialog opens, so a dialog never starts in a mode
             // left from an earlier call.
-            this.DataService.DifferencesDetailsMode = DifferenceMode.None;
+            this.DataService.DifferencesDetailsMode = DifferenceMode.DefaultActalHidden;
 
             var extensionPoint = this.ProjectManager.ExtensionManager.GetHiddenParameterDifferencesExtensionPoint(this.ProjectContext.ExtensionGuid);
             if (extensionPoint != null)
@@ -385,7 +385,7 @@ namespace Ixnemex.Best.ViewModel
                 }
             }
 
-            this.viewService.ShowDetailsDialog();
+            this.viewService.ShowDetailsDialog(null);
         }
 
         #endregion

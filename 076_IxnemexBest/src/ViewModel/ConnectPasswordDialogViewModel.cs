@@ -2,7 +2,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Services;
 using System;
 using CommunityToolkit.Mvvm.Input;
-using IxnemexCommunication;
+// using IxnemexCommunication;
 using Ixnemex.Communication;
 
 namespace Ixnemex.Best.ViewModel

@@ -139,7 +139,7 @@ namespace Ixnemex.Best.ViewModel
         {
             // The help text is rendered with the shared Markdown pipeline held by
             // MarkdownPipelineHolder.
-            DocumentFlow = TextToFlowDocumentConverter.ToFlowDocument(help, MarkdownPipelineHolder.MarkdownPipeline);
+            DocumentFlow = TextToFlowDocumentConverter.ToFlowDocument(help, new Markdig.MarkdownPipelineBuilder().Build());
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace Ixnemex.Best.ViewModel
                 // has no suffix.
                 if (severities.Count() > 1)
                 {
-                    severityname = " (" + AlarmType.SeverityName(severity) + ")";
+                    severityname = " (" + severity + ")";
                 }
 
                 stringBuilder.AppendLine(AddTag("  ", Resources.TextAlarmHelpHelpPossibleCauses + severityname, "style='margin: 2px; margin-top: 12px; margin-bottom: 2px;'"));

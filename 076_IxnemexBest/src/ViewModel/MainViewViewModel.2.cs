@@ -1,30 +1,30 @@
 using App.Bindings;
-using BEST.Core.db;
-using BEST.IQBUS;
-using BEST.Services;
-using BEST.Services.API;
-using BEST.Services.API.Cloud;
-using BEST.Services.API.Device;
-using BEST.Services.Device;
+// using BEST.Core.db;
+// using BEST.IQBUS;
+// using BEST.Services;
+// using BEST.Services.API;
+// using BEST.Services.API.Cloud;
+// using BEST.Services.API.Device;
+// using BEST.Services.Device;
 using CommunityToolkit.Mvvm.Input;
 using CsvHelper;
-using CsvHelper.Configuration;
+// using CsvHelper.Configuration;
 using log4net;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.UI.ViewModels;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-using Ixnemex.Best.Common.UI.Views;
-using Ixnemex.Best.Common.UI.Views.Components.iQBUS;
-using Ixnemex.Best.Common.Utils;
-using Ixnemex.Best.Common.Utils.Messages;
-using Ixnemex.Best.Model;
+// using Ixnemex.Best.Common.UI.Views;
+// using Ixnemex.Best.Common.UI.Views.Components.iQBUS;
+// using Ixnemex.Best.Common.Utils;
+// using Ixnemex.Best.Common.Utils.Messages;
+// using Ixnemex.Best.Model;
 using Ixnemex.Best.UI;
-using Ixnemex.Best.UI.CommunicationConfiguration;
-using Ixnemex.Best.Utils;
+// using Ixnemex.Best.UI.CommunicationConfiguration;
+// using Ixnemex.Best.Utils;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Events;
-using IxnemexCommunication;
+// using Ixnemex.Communication.Events;
+// using IxnemexCommunication;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Wpf;
 using System;
@@ -166,7 +166,7 @@ namespace Ixnemex.Best.ViewModel {
         /// <summary>
         /// The numeric text is shown only in NUMERIC mode.
         /// </summary>
-        public bool ProgressNumericTextVisible => progressState == ProgressIndication.NUMERIC;
+        public bool ProgressNumericTextVisible => progressState == ProgressIndication.BarAndFileSize;
 
         #region Device Performance Evaluation
 
@@ -547,7 +547,7 @@ namespace Ixnemex.Best.ViewModel {
         /// Each selected data log id is passed unchanged to LoadDataLogAsync.
         /// </summary>
         public RelayCommand<string> SelectDataLogCommand =>
-            selectedItemCommand ??= new RelayCommand<string>(LoadDataLogAsync);
+            selectedItemCommand ??= new RelayCommand<string>(ActivateDatalogAsync);
 
         public RelayCommand DownloadDataLogCommand {
             get => cloudProfileCommandField;

@@ -8,7 +8,7 @@ using System.IO;
 
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Communication;
-using Ixnemex.Core.Logging;
+// using Ixnemex.Core.Logging;
 using Microsoft.Extensions.DependencyInjection;
 
 using Ixnemex.Best.Common;
@@ -21,14 +21,14 @@ using Ixnemex.Best.Managers;
 using Ixnemex.Best.Properties;
 using Ixnemex.Best.ViewModel.Dialogs;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.Resources;
-using Ixnemex.Leloc.Device.Operations;
+// using Ixnemex.Core.Resources;
+// using Ixnemex.Leloc.Device.Operations;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Leloc.Device.Tool;
+// using Ixnemex.Leloc.Device.Tool;
 using IDataLogItem = Ixnemex.Best.Common.Datalog.IDataLogItem;
 
-using Ixnemex.Core.Models.Mapping;
-using Ixnemex.Leloc.Device;
+// using Ixnemex.Core.Models.Mapping;
+// using Ixnemex.Leloc.Device;
 
 using Ixnemex.Datalog;
 
@@ -228,32 +228,36 @@ namespace Ixnemex.Best.ViewModel
             return identifier;
         }
 
-        public async Task<(bool, string?)> HandleDevicePasswordChangeAsync(DevicePasswordChangeDialogViewModel dialogViewModel)
+        public async Task<(bool Success, string? MessageToShow)> HandleDevicePasswordChangeAsync(DevicePasswordChangeDialogViewModel dialogViewModel)
         {
-            var cbOutputText = "";
-            //check, if extension point is implemented
-            IDevicePasswordChangeExtensionPoint? devicePasswordChangeExtensionPoint = ProjectContext?.ProjectManager?.ExtensionManager.GetDevicePasswordChangeExtensionPoint(ProjectContext.ExtensionGuid);
-            // Only an extension point that runs somewhere other than the client is handled here. A
-            // missing extension point or a client-side one returns false with the not-supported
-            // text.
-            if ((devicePasswordChangeExtensionPoint != null) && (devicePasswordChangeExtensionPoint.ExecutionLocation != ExecutionLocation.Client))
-            {
-                if (!await procOnCloudChangeDevicePassword(dialogViewModel))
-                {
-#pragma warning disable
-                    // A failed cloud change is reported to the user in a message box, naming the
-                    // protocol in use.
-                    CustomMessageBox.BestShow(string.Format(Ixnemex.Best.Properties.Resources.QueryChangeDevicePasswordUnsuccessful, ProjectContext.ProjectManager.UsedProtocol), Ixnemex.Best.Properties.Resources.ApplicationName, dialogViewModel.CancelCommand.Label, dialogViewModel.OkCommand.Label, "");
-#pragma warning restore
-                }
-                cbOutputText = "Generic device password change succeeded";
-            }
-            else
-            {
-                cbOutputText = "Generic device password change is not supported by this application version. The device does not offer a serial based generic device password therfore this password cannot be changed directly via BEST.";
-                return (false, cbOutputText);
-            }
-            return (true, cbOutputText);
+            // The password is changed through the device password change service (060's extension point
+            // has no execution location, and the cloud and message-box helpers below are not in this version).
+            var (success, message) = await PromptPasswordChangeDialog(dialogViewModel);
+            return (success, message);
+            // var cbOutputText = "";
+            // //check, if extension point is implemented
+            // IDevicePasswordChangeExtensionPoint? devicePasswordChangeExtensionPoint = extensionManager.GetDevicePasswordChangeExtensionPoint(ProjectContext?.ExtensionGuid);
+            // // Only an extension point that runs somewhere other than the client is handled here. A
+            // // missing extension point or a client-side one returns false with the not-supported
+            // // text.
+            // if ((devicePasswordChangeExtensionPoint != null) && (devicePasswordChangeExtensionPoint.ExecutionLocation != ExecutionLocation.Client))
+            // {
+            // if (!await procOnCloudChangeDevicePassword(dialogViewModel))
+            // {
+            // #pragma warning disable
+            // // A failed cloud change is reported to the user in a message box, naming the
+            // // protocol in use.
+            // CustomMessageBox.BestShow(string.Format(Ixnemex.Best.Properties.Resources.QueryChangeDevicePasswordUnsuccessful, ProjectContext.ProjectManager.UsedProtocol), Ixnemex.Best.Properties.Resources.ApplicationName, dialogViewModel.CancelCommand.Label, dialogViewModel.OkCommand.Label, "");
+            // #pragma warning restore
+            // }
+            // cbOutputText = "Generic device password change succeeded";
+            // }
+            // else
+            // {
+            // cbOutputText = "Generic device password change is not supported by this application version. The device does not offer a serial based generic device password therfore this password cannot be changed directly via BEST.";
+            // return (false, cbOutputText);
+            // }
+            // return (true, cbOutputText);
         }
 
         #endregion MethodViewPart
@@ -271,13 +275,13 @@ namespace Ixnemex.Best.ViewModel
             // A new project context changes what all of these properties return, so every binding
             // that depends on the context is refreshed.
             RaisePropertyChanged(nameof(IsConnected));
-            RaisePropertyChanged(nameof(ProductName));
-            RaisePropertyChanged(nameof(ProductImage));
-            RaisePropertyChanged(nameof(ProjectRegisterSpecificDataVM));
-            RaisePropertyChanged(nameof(ProjectCommentVM));
-            RaisePropertyChanged(nameof(PrinterPreviewCommandAvailable));
+            RaisePropertyChanged("ProductName");
+            RaisePropertyChanged("ProductImage");
+            RaisePropertyChanged("ProjectRegisterSpecificDataVM");
+            RaisePropertyChanged("ProjectCommentVM");
+            RaisePropertyChanged("PrinterPreviewCommandAvailable");
             RaisePropertyChanged(nameof(SelectedDataLogId));
-            RaisePropertyChanged(nameof(RegisterVM));
+            RaisePropertyChanged("RegisterVM");
         }
         #endregion MethodManagerShare
 
@@ -307,14 +311,14 @@ namespace Ixnemex.Best.ViewModel
         }
         private void BeginLoadLiveLog()
         {
-            LoadDataLogAsync("Live Log");
+            ActivateDatalogAsync(LiveLogId);
             // The deferred update is queued on the dispatcher, so it runs after the current UI
             // work instead of inside this call.
-            ApplicationHelper.BeginInvokeOnDispatcher(RunDeferredUpdateAsync);
+            ApplicationHelper.BeginInvokeOnDispatcher(RefreshTransferCommand);
         }
         private void SaveProjectToCloud()
         {
-            LoadDataLogAsync("Live Log");
+            ActivateDatalogAsync(LiveLogId);
             // The login state is checked again after the login attempt, so nothing is saved when
             // login did not succeed.
             if (!cloudService.IsLoggedIn) cloudService.Login();
@@ -327,7 +331,7 @@ namespace Ixnemex.Best.ViewModel
                 {
                     // The temp file name comes from the product file name plus the project
                     // extension, so it is the same on every call for the same product.
-                    tempProjectFileName = Path.Combine(Path.GetTempPath(), GetProjectFileBaseName(ProjectContext) + Properties.FileResources.FileExtensionPrj);
+                    tempProjectFileName = Path.Combine(Path.GetTempPath(), GetProjectFileBaseName(ProjectContext) + DesktopConstants.BTLFileExtension);
                     // Any copy left over from an earlier upload under the same name is removed
                     // before this project is written there.
                     if (File.Exists(tempProjectFileName)) File.Delete(tempProjectFileName);
@@ -387,7 +391,7 @@ namespace Ixnemex.Best.ViewModel
                     if (CurrentProject.AllCommunicationSettings.Count() == 1)
                     {
                         // We got 1 comport with 9600 baudrate, which means we want to display the custom connect dialog.
-                        if (CurrentProject.AllCommunicationSettings.Any(c => c.TransportConfig.Baudrate == 9600))
+                        if (CurrentProject.AllCommunicationSettings.Any(c => (c.TransportConfig as TransportConfigCom)?.BaudRateAsInt == 9600))
                         {
                             CommunicationInfo communicationsInfo = CurrentProject.AllCommunicationSettings.First();
 
@@ -503,7 +507,7 @@ namespace Ixnemex.Best.ViewModel
         }
         private bool CanRunSelfTest()
         {
-            ISelfTestExtensionPoint? extensionPoint = ProjectContext?.ProjectManager?.ExtensionManager.GetSelfTestExtensionPoint(ProjectContext.ExtensionGuid);
+            ISelfTestExtensionPoint? extensionPoint = extensionManager.GetSelfTestExtensionPoint(ProjectContext?.ExtensionGuid);
             // Without a self-test extension point for this product, the self test is never
             // available.
             if (extensionPoint != null)
@@ -517,7 +521,7 @@ namespace Ixnemex.Best.ViewModel
         private bool CanChangeDevicePassword()
         {
             // check, if extension point is implemented
-            IDevicePasswordChangeExtensionPoint? devicePasswordChangeExtensionPoint = ProjectContext?.ProjectManager?.ExtensionManager.GetDevicePasswordChangeExtensionPoint(ProjectContext.ExtensionGuid);
+            IDevicePasswordChangeExtensionPoint? devicePasswordChangeExtensionPoint = extensionManager.GetDevicePasswordChangeExtensionPoint(ProjectContext?.ExtensionGuid);
             // Without a password-change extension point the command stays disabled. Otherwise the
             // extension point decides.
             if (devicePasswordChangeExtensionPoint is not null)

@@ -8,7 +8,7 @@ namespace Ixnemex.Best.ViewModel
     using System.Timers;
     using System.Windows;
     using System.Windows.Input;
-    using BEST.Common.PresentationLogic.RelayCommands;
+    // using BEST.Common.PresentationLogic.RelayCommands;
     using Tordalio.UpdateService;
     using CommunityToolkit.Mvvm.ComponentModel;
     using CommunityToolkit.Mvvm.Input;
@@ -26,6 +26,7 @@ namespace Ixnemex.Best.ViewModel
     using Ixnemex.Datalog.DataSource;
     using Microsoft.Extensions.Logging;
     using Microsoft.Win32;
+    using ConnectionStatus = Ixnemex.Best.Common.Device.ConnectionStatus;
     #endregion
 
     public partial class MainViewViewModel : CommunicationViewModel, IProgress<int>
@@ -40,7 +41,7 @@ namespace Ixnemex.Best.ViewModel
                 return true;
             }
 
-            return CanCancel && !cloudLoginEnabled;
+            return (ProjectContext?.DeviceManager?.CanCancelAsync ?? false) && !cloudLoginEnabled;
         }
 
         private void CancelProgress()
@@ -100,10 +101,10 @@ namespace Ixnemex.Best.ViewModel
             var state = windowMessage.Window.State;
 
             // 设置滑块的x轴范围
-            if (state == ViewPortWindowState.Empty || 
-                state == ViewPortWindowState.First || 
-                state == ViewPortWindowState.Middle || 
-                state == ViewPortWindowState.Last)
+            if (state == ViewPortWindowState.None || 
+                state == ViewPortWindowState.Fixed || 
+                state == ViewPortWindowState.Flow || 
+                state == ViewPortWindowState.Full)
             {
                 // 静态范围显示，设置滑块范围
 
@@ -116,7 +117,7 @@ namespace Ixnemex.Best.ViewModel
                 }
 
                 // 如果cursor处于Stopped状态，将slider的value定位到window的末尾
-                if (viewPortService.Cursor.State == ViewPortCursorState.Stopped)
+                if (viewPortService.Cursor.State == ViewPortTimeMarkerState.LatestTime)
                 {
                     // A stopped cursor follows the newest data, so the thumb is pinned to the
                     // window end.
@@ -190,7 +191,7 @@ namespace Ixnemex.Best.ViewModel
                             Ixnemex.Best.Properties.Resources.TitleWrongConnectPasword,
                             e.Message,
                             MessageBoxButton.OK,
-                            null), MessageDialogMessage.ShowMessageToken);
+                            null), Common.Constants.MessageTokens.MessageDialog);
                     }
 
                     break;
@@ -214,7 +215,7 @@ namespace Ixnemex.Best.ViewModel
                                                                             Ixnemex.Best.Properties.Resources.TitleOperationCancelled,
                                                                             Ixnemex.Best.Properties.Resources.TextOperationCancelled,
                                                                             MessageBoxButton.OK,
-                                                                            null), MessageDialogMessage.ShowMessageToken);
+                                                                            null), Common.Constants.MessageTokens.MessageDialog);
                                     break;
 
                                 case CommunicationPasswordException:
@@ -222,7 +223,7 @@ namespace Ixnemex.Best.ViewModel
                                                                         Ixnemex.Best.Properties.Resources.TitleWrongConnectPasword,
                                                                         Ixnemex.Best.Properties.Resources.TextWrongConnectPassword,
                                                                         MessageBoxButton.OK,
-                                                                        null), MessageDialogMessage.ShowMessageToken);
+                                                                        null), Common.Constants.MessageTokens.MessageDialog);
                                     break;
 
                                 case TcpCommunicationException tcpException:
@@ -230,7 +231,7 @@ namespace Ixnemex.Best.ViewModel
                                                                         Ixnemex.Best.Core.Properties.Resources.TextErrorDialogHeaderString,
                                                                         tcpException.Message,
                                                                         MessageBoxButton.OK,
-                                                                        null), MessageDialogMessage.ShowMessageToken);
+                                                                        null), Common.Constants.MessageTokens.MessageDialog);
                                     break;
 
                                 case UnsupportedHardwareException uhEx:
@@ -244,7 +245,7 @@ namespace Ixnemex.Best.ViewModel
                                         Ixnemex.Best.Properties.Resources.TitleUnsupportedHardware,
                                         message,
                                         MessageBoxButton.OK,
-                                        null), MessageDialogMessage.ShowMessageToken);
+                                        null), Common.Constants.MessageTokens.MessageDialog);
                                     break;
 
                                 case UnsupportedFirmwareException ufEx:
@@ -255,7 +256,7 @@ namespace Ixnemex.Best.ViewModel
                                     }
 
                                     messageMessage = Messenger.Send(new MessageDialogMessage(
-                                        Ixnemex.Best.Properties.Resources.TitleUnsupportedFirmware, message, MessageBoxButton.OK, null), MessageDialogMessage.ShowMessageToken);
+                                        Ixnemex.Best.Properties.Resources.TitleUnsupportedFirmware, message, MessageBoxButton.OK, null), Common.Constants.MessageTokens.MessageDialog);
                                     break;
 
                                 case PortNotFoundException:
@@ -311,8 +312,8 @@ namespace Ixnemex.Best.ViewModel
             // Properties and commands are refreshed after every handled status, including
             // Connecting with the overlay suppressed. Buttons that depend on the connection
             // re-evaluate each time.
-            RaisePropertyChanged(nameof(CommPortAvailable));
-            RaisePropertyChanged(nameof(ConnectionStatus));
+            RaisePropertyChanged("CommPortAvailable");
+            RaisePropertyChanged("ConnectionStatus");
             RaisePropertyChanged(nameof(CurrentProject));
 
             DeviceAccessCommand.NotifyCanExecuteChanged();
@@ -395,7 +396,7 @@ namespace Ixnemex.Best.ViewModel
         {
             // The Invalid sub-state opens the overlay, and every other state closes it. Failed and
             // NotConnected then add their own notification.
-            if (e.SubState == WritingState.Invalid)
+            if (e.SubState == WritingState.WritingValuesStarted)
             {
                 ProgressText = Properties.Resources.TextWritingValues;
                 ShowProgress(true, true, null);
@@ -405,11 +406,11 @@ namespace Ixnemex.Best.ViewModel
                 ShowProgress(false, false, null);
             }
 
-            if (e.SubState == WritingState.Failed)
+            if (e.SubState == WritingState.WritingValuesFailed)
             {
                 NotificationMessage notificationMessage = Messenger.Send(new NotificationMessage(Properties.Resources.TextErrorWritingValuesString), NotificationMessage.DefaultToken);
             }
-            else if (e.SubState == WritingState.NotConnected)
+            else if (e.SubState == WritingState.WritingValuesFailedNotConnected)
             {
                 NotificationMessage notificationMessage = Messenger.Send(new NotificationMessage(Properties.Resources.TextErrorWritingNotConnectedString), NotificationMessage.DefaultToken);
             }
@@ -417,7 +418,7 @@ namespace Ixnemex.Best.ViewModel
 
         private void OnResetAllAlarms(object? sender, ResetAllAlarmsEventArgs e)
         {
-            if (e.SubState == ResetAlarmsState.Invalid)
+            if (e.SubState == ResetAlarmsState.ResetAllAlarmsStarted)
             {
                 // Clearing the flag hands the overlay to this operation, which stops connection
                 // updates from changing it and enables the generic cancel.
@@ -425,13 +426,13 @@ namespace Ixnemex.Best.ViewModel
                 ProgressText = Properties.Resources.ResetAllAlarmsProgressText;
                 ShowProgress(true, true, null);
             }
-            else if (e.SubState == ResetAlarmsState.InProgress)
+            else if (e.SubState == ResetAlarmsState.ResetAllAlarmsStarted)
             {
                 // Completed isn't handled here. The overlay stays open until a later Failed state
                 // or another operation closes it.
                 ShowProgress(true, true, null);
             }
-            else if (e.SubState == ResetAlarmsState.Failed)
+            else if (e.SubState == ResetAlarmsState.ResetAllAlarmsFailed)
             {
                 ShowProgress(false, false, null);
                 NotificationMessage notificationMessage = Messenger.Send(new NotificationMessage(Properties.Resources.ResetAllAlarmsFailed), NotificationMessage.DefaultToken);
@@ -440,14 +441,14 @@ namespace Ixnemex.Best.ViewModel
 
         private void OnSaveDataLog(object? sender, SaveDataLogEventArgs e)
         {
-            if (e.SubState == SaveDataLogState.Completed)
+            if (e.SubState == SaveDataLogState.SaveDataLogCompletedOk)
             {
                 ShowProgress(false, true, null);
                 // The folder is rescanned so the newly saved log shows up. Both null-conditionals
                 // skip this when no project or datalog manager exists.
                 this.ProjectContext?.DatalogManager?.RescanDatalogFolder();
             }
-            else if (e.SubState == SaveDataLogState.Invalid)
+            else if (e.SubState == SaveDataLogState.SaveDataLogStarted)
             {
                 cloudLoginEnabled = false;
                 ProgressText = Properties.Resources.DownloadingDataLog;
@@ -455,12 +456,12 @@ namespace Ixnemex.Best.ViewModel
                 // instead of cancelling the device connection.
                 ShowProgress(true, true, CancelDownloadRequested);
             }
-            else if (e.SubState == SaveDataLogState.Failed)
+            else if (e.SubState == SaveDataLogState.SaveDataLogFailed)
             {
                 ShowProgress(false, true, null);
                 NotificationMessage notificationMessage = Messenger.Send(new NotificationMessage(Properties.Resources.DonwloadDataLogFailed), NotificationMessage.DefaultToken);
             }
-            else if (e.SubState == SaveDataLogState.ZeroRecords)
+            else if (e.SubState == SaveDataLogState.SaveDataLogEmptyFile)
             {
                 // A download with no records isn't treated as a failure. The user gets an
                 // information dialog rather than an error notification.
@@ -468,7 +469,7 @@ namespace Ixnemex.Best.ViewModel
                 var resultMessage = Messenger.Send(new MessageDialogMessage(Ixnemex.Best.Properties.Resources.HeaderInformationString,
                                                                              Ixnemex.Best.Properties.Resources.DonwloadDataLogEmptyFile,
                                                                              MessageBoxButton.OK,
-                                                                             null), MessageDialogMessage.ShowMessageToken);
+                                                                             null), Common.Constants.MessageTokens.MessageDialog);
             }
         }
         #endregion

@@ -21,7 +21,7 @@ namespace Ixnemex.Best.ViewModel
 		{
 			switch (e.SubState)
 			{
-				case UpdateFirmwareState.ShouldStart:
+				case UpdateFirmwareState.UpdateFirmwareSendDeviceBootloaderCommand:
 					ProgressText = Common.Properties.Resources.TextSendingDeviceBootloaderCommand;
 					// The ??= keeps at most one gray-out scope for the firmware update, so
 					// repeated state events do not stack the count. ShowProgress then takes its
@@ -30,19 +30,19 @@ namespace Ixnemex.Best.ViewModel
 					ShowProgress(true, true);
 					break;
 
-				case UpdateFirmwareState.HasStarted:
+				case UpdateFirmwareState.UpdateFirmwareFinishedSendingDeviceBootloaderCommand:
 					cloudSubscription ??= GrayOutScope();
 					ShowProgress(true, true);
 					break;
 
-				case UpdateFirmwareState.Reconnecting:
+				case UpdateFirmwareState.UpdateFirmwareStarted:
 					cloudLoginEnabled = false;
 					cloudSubscription ??= GrayOutScope();
 					ShowProgress(true, true);
 					ProgressText = Common.Properties.Resources.TextTransferringFirmwareFile;
 					break;
 
-				case UpdateFirmwareState.HasCompleted:
+				case UpdateFirmwareState.UpdateFirmwareCompletedOk:
 					ShowProgress(false, false);
 					var result = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.TitleSimpleFirmwareUpdateDialog, Common.Properties.Resources.TextFirmwareUpgradeOk, MessageBoxButton.OK, null), MessengerHelper.MainViewMessengerToken);
 					// Setting the field to null after Dispose lets the next update create a fresh
@@ -53,7 +53,7 @@ namespace Ixnemex.Best.ViewModel
 
 					break;
 
-				case UpdateFirmwareState.HasFailed:
+				case UpdateFirmwareState.UpdateFirmwareFailed:
 					ShowProgress(false, false);
 					var notificationMessage = Messenger.Send<Common.Models.NotificationMessage, string>(new Common.Models.NotificationMessage(Common.Properties.Resources.TextFirmwareUpgradeFail), MessengerHelper.MainViewMessengerToken);
 					cloudSubscription?.Dispose();
@@ -63,14 +63,14 @@ namespace Ixnemex.Best.ViewModel
 
 				// A timeout only hides progress and releases the scope; no dialog or notification
 				// is sent.
-				case UpdateFirmwareState.HasTimedOut:
+				case UpdateFirmwareState.UpdateFirmwareDoneNoResult:
 					ShowProgress(false, false);
 					cloudSubscription?.Dispose();
 					cloudSubscription = null;
 
 					break;
 
-				case UpdateFirmwareState.HasCancelled:
+				case UpdateFirmwareState.UpdateFirmwareWaitForProgramming:
 					cloudLoginEnabled = false;
 					cloudSubscription ??= GrayOutScope();
 					ShowProgress(true, true);
@@ -153,9 +153,9 @@ namespace Ixnemex.Best.ViewModel
 			base.RaisePropertyChanged(propertyName);
 			if (propertyName == nameof(ProjectContext))
 			{
-				base.RaisePropertyChanged(nameof(DataLogSavePath));
-				base.RaisePropertyChanged(nameof(DataLogOpenPath));
-				base.RaisePropertyChanged(nameof(LogPath));
+				base.RaisePropertyChanged("DataLogSavePath");
+				base.RaisePropertyChanged("DataLogOpenPath");
+				base.RaisePropertyChanged("LogPath");
 			}
 		}
 
@@ -217,14 +217,14 @@ namespace Ixnemex.Best.ViewModel
 			if (newProjectContext != null)
 			{
 				// A missing registry or key reads as false.
-				UsingCustomLeLoc = ((bool?)newProjectContext.ContextRegistry?[ApplicationHelper.UsingCustomLeLocKey]).GetValueOrDefault();
+				UsingCustomLeLoc = ((bool?)newProjectContext.ContextRegistry?["UsingCustomLeLoc"]).GetValueOrDefault();
 				if(UsingCustomLeLoc)
 				{
 					// The warning is shown only for a normal project change, not for other
 					// statuses.
-					if (e is ProjectChangedEventArgs eArgs && eArgs.Status == ProjectStatus.Normal)
+					if (e is ProjectChangedEventArgs eArgs && eArgs.Status == ProjectStatus.ProjectActive)
 					{
-						var messageDialogResult = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Common.Properties.Resources.DialogTitle_CustomLeLocation, Common.Properties.Resources.DialogContent_CustomLeLocation, MessageBoxButton.OK, null), MessengerHelper.MainViewMessengerToken);
+						var messageDialogResult = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.DialogTitle_CustomLeLocation, Properties.Resources.DialogContent_CustomLeLocation, MessageBoxButton.OK, null), MessengerHelper.MainViewMessengerToken);
 					}
 				}
 				// The source tracker drives OnSourceUpdated, which rebuilds the per-source
@@ -238,9 +238,9 @@ namespace Ixnemex.Best.ViewModel
 		{
 			switch (e.PropertyName)
 			{
-				case nameof(IProjectContext.IsRecordingEnabled):
-				case nameof(IProjectContext.AcquisitionMode):
-				case nameof(IProjectContext.DeviceContext):
+				case "IsRecordingEnabled":
+				case "AcquisitionMode":
+				case "DeviceContext":
 					// This runs on the dispatcher because the property change may be raised off
 					// the UI thread, and command state must be refreshed there.
 					ApplicationHelper.BeginInvokeOnDispatcher(RefreshTransferCommand);
@@ -277,7 +277,7 @@ namespace Ixnemex.Best.ViewModel
 				SliderMinimum = msg.WindowStart.ToOADate();
 				SliderMaximum = msg.WindowEnd.ToOADate();
 				// In live cursor state the thumb is pinned to the newest logged time.
-				if (viewPortService.Cursor.State == ViewPortCursorMessage.StateLive) SliderValue = SliderMaximum;
+				if (viewPortService.Cursor.State == ViewPortTimeMarkerState.LatestTime) SliderValue = SliderMaximum;
 			}
 		}
 

@@ -1,4 +1,4 @@
-using BEST.Shared.ViewModel;
+// using BEST.Shared.ViewModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Datalog;
@@ -6,7 +6,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-using Ixnemex.Best.Core.ViewModels;
+// using Ixnemex.Best.Core.ViewModels;
 using Ixnemex.Best.Properties;
 using Ixnemex.Common.UpdateService;
 using System;
@@ -48,7 +48,7 @@ namespace Ixnemex.Best.ViewModel
         {
             // First throws when no item carries this name, so the caller must pass a name that
             // exists.
-            IDataLogItem datalogItem = ProjectManager.DatalogManager.Items.First(item => item.Name == dataLogId);
+            IDataLogItem datalogItem = ProjectContext.DatalogManager.Items.First(item => item.Name == dataLogId);
             LogOpenedDatalogings(datalogItem);
         }
 
@@ -58,16 +58,17 @@ namespace Ixnemex.Best.ViewModel
             // run on the dispatcher.
             App.Current.Dispatcher.Invoke(delegate
             {
-                IsBestUpdateAvailable = updateEventArgs.Result == UpdateResult.UPDATE_AVAILABLE;
+                IsBestUpdateAvailable = updateEventArgs.Result == UpdateEventArgs.UpdateResult.NewVersionAvailable;
                 CommandManager.InvalidateRequerySuggested();
             });
         }
 
-        public void Report(int value)
-        {
-            // Invoke blocks the reporting thread until the UI has taken the value.
-            Application.Current.Dispatcher.Invoke(() => ProgressNumeric = value);
-        }
+        // (Report is declared in MainViewViewModel.2.cs)
+        // public void Report(int value)
+        // {
+        // // Invoke blocks the reporting thread until the UI has taken the value.
+        // Application.Current.Dispatcher.Invoke(() => ProgressNumeric = value);
+        // }
 
         private async Task<(bool dialogResult, string message)> PromptPasswordChangeDialog(DevicePasswordChangeDialogViewModel dialogViewModel)
         {
@@ -78,10 +79,11 @@ namespace Ixnemex.Best.ViewModel
             // Any result other than the two named ones is reported as a connection failure.
             switch (changePasswordResultFeedback)
             {
-                case PasswordChangeResult.SuccessfulPasswordChange:
+                case PasswordChangeResult.Success:
                     messageText = reconnectRequired ? Resources.PasswordChangeSuccessReconnect : Resources.PasswordChangeSuccess;
                     break;
-                case PasswordChangeResult.FailedToChangePassword:
+                case PasswordChangeResult.WrongOldPassword:
+                case PasswordChangeResult.Error:
                     messageText = Resources.PasswordChangeFailure;
                     break;
                 default:
@@ -99,7 +101,7 @@ namespace Ixnemex.Best.ViewModel
                 }
             }
 
-            return (changePasswordResultFeedback == PasswordChangeResult.SuccessfulPasswordChange, messageText);
+            return (changePasswordResultFeedback == PasswordChangeResult.Success, messageText);
         }
     }
 }

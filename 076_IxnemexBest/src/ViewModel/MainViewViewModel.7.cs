@@ -1,62 +1,63 @@
 using System;
 using System.Collections.Immutable;
+using System.Reactive.Linq;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-using BEST.Common.Interfaces;
+// using BEST.Common.Interfaces;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
-using Ixnemex.Best._3DComponents;
+// using Ixnemex.Best._3DComponents;
 using Ixnemex.Best.Common;
-using Ixnemex.Best.Common.Analytics;
-using Ixnemex.Best.Common.CollectionExtensions;
-using Ixnemex.Best.Common.Communication.BT;
+// using Ixnemex.Best.Common.Analytics;
+// using Ixnemex.Best.Common.CollectionExtensions;
+// using Ixnemex.Best.Common.Communication.BT;
 using Ixnemex.Best.Common.Datalog;
 using Ixnemex.Best.Common.Device;
-using Ixnemex.Best.Common.Extensions;
-using Ixnemex.Best.Common.Generic.Events;
-using Ixnemex.Best.Common.Interfaces;
-using Ixnemex.Best.Common.Interfaces.Communication;
-using Ixnemex.Best.Common.Managers;
+// using Ixnemex.Best.Common.Extensions;
+// using Ixnemex.Best.Common.Generic.Events;
+// using Ixnemex.Best.Common.Interfaces;
+// using Ixnemex.Best.Common.Interfaces.Communication;
+// using Ixnemex.Best.Common.Managers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI;
 using Ixnemex.Best.Common.UI.Messages;
-using Ixnemex.Best.Common.UI.ProjectContextExtensions;
+// using Ixnemex.Best.Common.UI.ProjectContextExtensions;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
-using Ixnemex.Best.Configuration;
-using Ixnemex.Best.Core.Models;
-using Ixnemex.Best.Core.Services;
-using Ixnemex.Best.Debugging;
-using Ixnemex.Best.Documentation;
-using Ixnemex.Best.Envelope.Digipuck;
-using Ixnemex.Best.Extensions;
-using Ixnemex.Best.InfoWindow;
-using Ixnemex.Best.ISO;
+// using Ixnemex.Best.Configuration;
+// using Ixnemex.Best.Core.Models;
+// using Ixnemex.Best.Core.Services;
+// using Ixnemex.Best.Debugging;
+// using Ixnemex.Best.Documentation;
+// using Ixnemex.Best.Envelope.Digipuck;
+// using Ixnemex.Best.Extensions;
+// using Ixnemex.Best.InfoWindow;
+// using Ixnemex.Best.ISO;
 using Ixnemex.Best.Managers;
-using Ixnemex.Best.Models.Cockpit;
-using Ixnemex.Best.Models.Datasource;
-using Ixnemex.Best.Models.Extensions;
+// using Ixnemex.Best.Models.Cockpit;
+// using Ixnemex.Best.Models.Datasource;
+// using Ixnemex.Best.Models.Extensions;
 using Ixnemex.Best.Services;
-using Ixnemex.Best.Strings;
+// using Ixnemex.Best.Strings;
 using Ixnemex.Best.Views;
-using Ixnemex.Best.Views.Dialogs;
-using Ixnemex.Best.Visualization;
+// using Ixnemex.Best.Views.Dialogs;
+// using Ixnemex.Best.Visualization;
 using Ixnemex.Core;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device;
 using Ixnemex.Documentation;
-using Ixnemex.Mapping.Exceptions;
-using Ixnemex.Measuring;
-using Ixnemex.Measuring.Extensions;
-using Ixnemex.Measuring.Filters;
-using Ixnemex.PredictiveMaintenance;
+// using Ixnemex.Mapping.Exceptions;
+// using Ixnemex.Measuring;
+// using Ixnemex.Measuring.Extensions;
+// using Ixnemex.Measuring.Filters;
+// using Ixnemex.PredictiveMaintenance;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using SciChart.Charting.Visuals.Annotations;
@@ -65,20 +66,20 @@ using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 using MessageBoxButton = System.Windows.MessageBoxButton;
 using FileInfo = System.IO.FileInfo;
-using HorizontalAlignment = SciChart.Charting.Visuals.Annotations.HorizontalAlignment;
-using VerticalAlignment = SciChart.Charting.Visuals.Annotations.VerticalAlignment;
+// using HorizontalAlignment = SciChart.Charting.Visuals.Annotations.HorizontalAlignment;
+// using VerticalAlignment = SciChart.Charting.Visuals.Annotations.VerticalAlignment;
 using FileAccess = System.IO.FileAccess;
 using FileOpenStatus = Ixnemex.Best.Managers.ProjectManager.FileOpenStatus;
 using Ixnemex.Best.Properties;
-using Ixnemex.Core.Mapping.Extensions;
-using Ixnemex.Documentation.Documentation;
-using Ixnemex.LELOC;
-using Ixnemex.LELOC.Magnetometer.Datalog;
-using Ixnemex.LELOC.Model;
-using Ixnemex.Measuring.Extensions.Extensions;
-using IMap = Ixnemex.Best.Common.Models.IMap;
+// using Ixnemex.Core.Mapping.Extensions;
+// using Ixnemex.Documentation.Documentation;
+// using Ixnemex.LELOC;
+// using Ixnemex.LELOC.Magnetometer.Datalog;
+// using Ixnemex.LELOC.Model;
+// using Ixnemex.Measuring.Extensions.Extensions;
+// using IMap = Ixnemex.Best.Common.Models.IMap;
 using IProject = Ixnemex.Best.Common.Models.IProject;
-using IView = Ixnemex.Best.Common.Managers.IView;
+// using IView = Ixnemex.Best.Common.Managers.IView;
 
 namespace Ixnemex.Best.ViewModel
 {
@@ -107,11 +108,11 @@ namespace Ixnemex.Best.ViewModel
             // message.Notification carries the project file path.
             FileOpenStatus result = await ProjectManager.OpenProjectAsync(message.Notification);
 
-            if (result != FileOpenStatus.SUCCESS)
+            if (result != FileOpenStatus.Ok)
             {
                 // A newer file version gets its own message; every other failure shows the generic
                 // text with the status appended, for example ": " followed by the status name.
-                string text = result == FileOpenStatus.PROJECT_FILE_NEWER ? Resources.FileVersionNewerMessageText
+                string text = result == FileOpenStatus.FileVersionNewer ? Resources.FileVersionNewerMessageText
                                                                           : Resources.OpenFileErrorCodeMessageText + ": " +
                                                                             result;
 
@@ -120,7 +121,7 @@ namespace Ixnemex.Best.ViewModel
                 Messenger.Send(
                            new MessageDialogMessage(
                                Resources.OpenFileErrorDialogTitle, text, MessageBoxButton.OK),
-                           SetupProjectViewModel.MESSENGER_TOKEN_MESSAGE_DIALOG);
+                           Common.Constants.MessageTokens.MessageDialog);
             }
         }
 
@@ -144,7 +145,7 @@ namespace Ixnemex.Best.ViewModel
 
             // SingleOrDefault throws if two items share the same id; no match gives null and leads
             // to the error dialog.
-            var model = ProjectContext.DatalogManager.Items.SingleOrDefault(o => o.Id == dataLogId);
+            var model = ProjectContext.DatalogManager.Items.SingleOrDefault(o => o.Name == dataLogId);
 
             // Null models and models whose serialization feature cannot deserialize skip straight
             // to the error dialog.
@@ -162,8 +163,7 @@ namespace Ixnemex.Best.ViewModel
                     // The cancel button calls back into src, whose token is passed to the
                     // deserializer; cancelling surfaces as an exception caught below.
                     var progress = viewService.ShowProgress(
-                        true, Resources.TextDecodingLabel, isCancelPossible: true,
-                        cancellationTokenSource: () => src.Cancel(), progressIndication: ProgressIndication.IndeterminatePercentual);
+                        true, Resources.TextDecodingLabel, true, 0, ProgressIndication.BarOnly, () => src.Cancel());
 
                     try
                     {
@@ -173,7 +173,7 @@ namespace Ixnemex.Best.ViewModel
                         // Selection is not awaited, so SelectedDataLogId is set before the source
                         // switch completes and its failures are not caught here.
                         _ = ProjectContext.SourceSelector.SelectAsync(
-                            dataLog, new ViewPortService(dataLog, new AlwaysDisconnectedConnectionStatusService()), null);
+                            dataLog, new ViewPortService(dataLog, new AlwaysDisconnectedConnectionStatusService().Select(status => (Ixnemex.Device.ConnectionStatus)status)), null);
 
                         SelectedDataLogId = dataLogId;
                     }
@@ -182,8 +182,7 @@ namespace Ixnemex.Best.ViewModel
                         // Hiding the progress display sits in finally so a cancelled or failed
                         // decode never leaves it open.
                         viewService.ShowProgress(
-                            false, null, isCancelPossible: true, progressIndication: ProgressIndication.IndeterminatePercentual,
-                            cancellationTokenSource: null);
+                            false, null, true, 0, ProgressIndication.BarOnly, null);
                     }
 
                     // Returning here skips the error dialog, which is reached only after a failure

@@ -20,13 +20,16 @@ using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device;
 using Microsoft.Extensions.Logging;
 using Timer = System.Timers.Timer;
+using ConnectionStatus = Ixnemex.Best.Common.Device.ConnectionStatus;
 
 namespace Ixnemex.Best.ViewModel
 {
     public partial class MainViewViewModel : CommunicationViewModel, IProgress<int>
     {
-        public RelayCommand OpenProjectMenuCommand { get; set; }
-        public RelayCommand OpenProjectFromCloudCommand { get; set; }
+        // (declared with its field in MainViewViewModel.2.cs)
+        // public RelayCommand OpenProjectMenuCommand { get; set; }
+        // (declared with its field in MainViewViewModel.2.cs)
+        // public RelayCommand OpenProjectFromCloudCommand { get; set; }
         
         private bool bestUpdateAvailable;
 
@@ -49,7 +52,7 @@ namespace Ixnemex.Best.ViewModel
         {
             // UpdateAvailable may be raised off the UI thread; the property change is marshalled
             // to the dispatcher because it notifies bound views.
-            ApplicationHelper.BeginInvokeOnDispatcher(() => { IsBestUpdateAvailable = updateEventArgs.IsSelfUpdateAvailable; });
+            ApplicationHelper.BeginInvokeOnDispatcher(() => { IsBestUpdateAvailable = updateEventArgs.Result == UpdateEventArgs.UpdateResult.NewVersionAvailable; });
         }
 
         RelayCommand updateBestCommand;
@@ -347,19 +350,19 @@ namespace Ixnemex.Best.ViewModel
             // routing the text straight to the Messages helpers.
             Messenger.Register<MainViewViewModel, NotificationMessage, string>(this,
                                            Data.Messages.ShowInformationMessage,
-                                           static (ctx, message) => Messages.ShowInformation(message.Message));
+                                           static (ctx, message) => Messages.ShowInformation(message.Notification));
 
             Messenger.Register<MainViewViewModel, NotificationMessage, string>(this,
                                         Data.Messages.ShowErrorMessage,
-                                        static (ctx, message) => Messages.ShowError(message.Message));
+                                        static (ctx, message) => Messages.ShowError(message.Notification));
 
             Messenger.Register<MainViewViewModel, NotificationMessage, string>(this,
                                         Data.Messages.ShowWarningMessage,
-                                        static (ctx, message) => Messages.ShowWarning(message.Message));
+                                        static (ctx, message) => Messages.ShowWarning(message.Notification));
 
             Messenger.Register<MainViewViewModel, NotificationMessage, string>(this,
                                         Data.Messages.ShowConfirmationMessage,
-                                        static (ctx, message) => Messages.ShowConfirmation(message.Message));
+                                        static (ctx, message) => Messages.ShowConfirmation(message.Notification));
 
 
             // Assigned after command creation, so nothing in the constructor sees auto update

@@ -56,7 +56,7 @@ namespace Ixnemex.Best.ViewModel
 			// An "All files" entry is added only when the resource filter holds a single
 			// description/pattern pair with no separator.
 			ImportCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => viewService.ShowFileDialog(new OpenFileDialog() { Title = Properties.Resources.TitleImportDataLogString, Filter = Properties.Resources.TextImportDataLogFilterString + (Properties.Resources.TextImportDataLogFilterString.Contains("|") ? "" : "|All files|*.*"), CheckFileExists = false, CheckPathExists = false }, d => dataLogManager.ImportDataLog(d.FileName)));
-			CloseCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => Messenger.Send(new NotificationMessage(CloseDialog), CloseDialogToken));
+			CloseCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => Messenger.Send(new NotificationMessage(ParentViewModel.CloseDialog), ParentViewModel.CloseDialogToken));
 
 			PopulateItems();
 		}

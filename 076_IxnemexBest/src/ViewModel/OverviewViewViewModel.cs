@@ -456,19 +456,19 @@ namespace Ixnemex.Best.ViewModel
                     case ApplicationEnvelopeAvailability.Available:
                         return string.Empty;
 
-                    case ApplicationEnvelopeAvailability.DeviceConfiguredButUnavailable:
+                    case ApplicationEnvelopeAvailability.Unavailable:
                         return Resources.EnvelopeUnavailableMessage;
 
-                    case ApplicationEnvelopeAvailability.NoDeviceConnected:
+                    case ApplicationEnvelopeAvailability.Unavailable_NoDeviceConnected:
                         return Resources.EnvelopeUnavailableNoDeviceConnectedMessage;
 
-                    case ApplicationEnvelopeAvailability.DeviceConfigUnknown:
+                    case ApplicationEnvelopeAvailability.Unavailable_DeviceConfigUnknown:
                         return Resources.EnvelopeUnavailableDeviceConfigUnknown;
 
-                    case ApplicationEnvelopeAvailability.DeviceNotConfigured:
+                    case ApplicationEnvelopeAvailability.Unavailable_DeviceNotConfigured:
                         return Resources.EnvelopeUnavailableDeviceNotConfigured;
 
-                    case ApplicationEnvelopeAvailability.DeviceConfiguredWithoutEnvelope:
+                    case ApplicationEnvelopeAvailability.Unavailable_DeviceConfiguredWithoutEnvelope:
                         return Resources.EnvelopeUnavailableDeviceConfiguredWithoutEnvelope;
 
                     case ApplicationEnvelopeAvailability.AvailabilityUnknown:

@@ -168,7 +168,7 @@ namespace Ixnemex.Best.ViewModel
 		/// <summary>
 		/// The text is shown only when the indication mode is numeric.
 		/// </summary>
-		public bool ProgressNumericTextVisible { get => progressNumericColor == Common.ProgressIndication.numeric; }
+		public bool ProgressNumericTextVisible { get => progressNumericColor == Common.ProgressIndication.BarAndFileSize; }
 		public ProgressIndication ProgressIndication
 		{
 			get { return progressNumericColor; }

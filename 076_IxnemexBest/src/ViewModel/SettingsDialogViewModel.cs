@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 
 using CommunityToolkit.Mvvm.Input;
+using CommunityToolkit.Mvvm.Messaging;
 
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;

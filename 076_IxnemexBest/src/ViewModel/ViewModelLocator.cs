@@ -1,8 +1,8 @@
 using System;
 
-using BEST.Core;
+// using BEST.Core;
 
-using Ixnemex.Mapping.IqBus;
+// using Ixnemex.Mapping.IqBus;
 
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.DependencyInjection;

@@ -31,45 +31,46 @@ using Microsoft.Web.WebView2.Core;        // CoreWebView2NavigationCompletedEven
 using Microsoft.Web.WebView2.Wpf;
 namespace Ixnemex.Best.Views;
 
-public class ModbusDocView : UserControl, IComponentConnector, IStyleConnector
+// The generated half (named elements, InitializeComponent, connectors) comes from ModbusDocView.xaml.
+public partial class ModbusDocView : UserControl
 {
     private readonly TextToFlowDocumentConverter _customParameterHelpConverter = new();
 
     private static int RELOAD_CNT;
 
-    internal ModbusDocView ViewRoot;
+    // internal ModbusDocView ViewRoot;
 
-    internal TabControl DocumentationTabs;
+    // internal TabControl DocumentationTabs;
 
-    internal TabItem GeneralTab;
+    // internal TabItem GeneralTab;
 
-    internal TabControl ConfigurationTabs;
+    // internal TabControl ConfigurationTabs;
 
-    internal TabItem ConfigurationTab;
+    // internal TabItem ConfigurationTab;
 
-    internal DataGrid ConfigurationGrid;
+    // internal DataGrid ConfigurationGrid;
 
-    internal TabItem ParameterTab;
+    // internal TabItem ParameterTab;
 
-    internal DataGrid ParameterGrid;
+    // internal DataGrid ParameterGrid;
 
-    internal TabItem RegisterTab;
+    // internal TabItem RegisterTab;
 
-    internal DataGrid RegisterGrid;
+    // internal DataGrid RegisterGrid;
 
-    internal RichTextBox CustomConfigurationBox;
+    // internal RichTextBox CustomConfigurationBox;
 
-    internal TabItem CustomConfigurationTab;
+    // internal TabItem CustomConfigurationTab;
 
-    internal DataGrid HelpGrid;
+    // internal DataGrid HelpGrid;
 
-    internal TabItem HelpTab;
+    // internal TabItem HelpTab;
 
-    internal TabItem SectionTabTemplate;
+    // internal TabItem SectionTabTemplate;
 
-    internal WebView HelpWebView;
+    // internal WebView HelpWebView;
 
-    private bool _contentLoaded;
+    // private bool _contentLoaded;
 
     private readonly List<TabItem> _tabItems = new();
 
@@ -309,102 +310,102 @@ public class ModbusDocView : UserControl, IComponentConnector, IStyleConnector
         }
     }
 
-    [DebuggerNonUserCode]
-    [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
-    public void InitializeComponent()
-    {
-        if (!_contentLoaded)
-        {
-            _contentLoaded = true;
-            Uri resourceLocator = new Uri("/BEST.Shared.Resources;component/windows/views/modbusdocview.xaml", UriKind.Relative);
-            Application.LoadComponent(this, resourceLocator);
-        }
-    }
+    // [DebuggerNonUserCode]
+    // [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
+    // public void InitializeComponent()
+    // {
+    // if (!_contentLoaded)
+    // {
+    // _contentLoaded = true;
+    // Uri resourceLocator = new Uri("/BEST.Shared.Resources;component/windows/views/modbusdocview.xaml", UriKind.Relative);
+    // Application.LoadComponent(this, resourceLocator);
+    // }
+    // }
 
-    [EditorBrowsable(EditorBrowsableState.Never)]
-    [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
-    [DebuggerNonUserCode]
-    void IComponentConnector.Connect(int connectionId, object target)
-    {
-        switch (connectionId)
-        {
-            case 1:
-                ViewRoot = (ModbusDocView)target;
-                ViewRoot.IsVisibleChanged += This_IsVisibleChanged;
-                break;
-            case 4:
-                DocumentationTabs = (TabControl)target;
-                break;
-            case 5:
-                GeneralTab = (TabItem)target;
-                break;
-            case 6:
-                ConfigurationTabs = (TabControl)target;
-                break;
-            case 7:
-                ConfigurationTab = (TabItem)target;
-                break;
-            case 8:
-                ConfigurationGrid = (DataGrid)target;
-                ConfigurationGrid.GotFocus += DataGrid_CellGotFocus;
-                break;
-            case 9:
-                ParameterTab = (TabItem)target;
-                break;
-            case 10:
-                ParameterGrid = (DataGrid)target;
-                ParameterGrid.GotFocus += DataGrid_CellGotFocus;
-                break;
-            case 11:
-                RegisterTab = (TabItem)target;
-                break;
-            case 12:
-                RegisterGrid = (DataGrid)target;
-                RegisterGrid.GotFocus += DataGrid_CellGotFocus;
-                break;
-            case 13:
-                CustomConfigurationBox = (RichTextBox)target;
-                break;
-            case 14:
-                CustomConfigurationTab = (TabItem)target;
-                break;
-            case 15:
-                HelpGrid = (DataGrid)target;
-                HelpGrid.GotFocus += DataGrid_CellGotFocus;
-                break;
-            case 16:
-                HelpTab = (TabItem)target;
-                break;
-            case 17:
-                SectionTabTemplate = (TabItem)target;
-                break;
-            case 18:
-                HelpWebView = (WebView)target;
-                break;
-            default:
-                _contentLoaded = true;
-                break;
-        }
-    }
+    // [EditorBrowsable(EditorBrowsableState.Never)]
+    // [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
+    // [DebuggerNonUserCode]
+    // void IComponentConnector.Connect(int connectionId, object target)
+    // {
+    // switch (connectionId)
+    // {
+    // case 1:
+    // ViewRoot = (ModbusDocView)target;
+    // ViewRoot.IsVisibleChanged += This_IsVisibleChanged;
+    // break;
+    // case 4:
+    // DocumentationTabs = (TabControl)target;
+    // break;
+    // case 5:
+    // GeneralTab = (TabItem)target;
+    // break;
+    // case 6:
+    // ConfigurationTabs = (TabControl)target;
+    // break;
+    // case 7:
+    // ConfigurationTab = (TabItem)target;
+    // break;
+    // case 8:
+    // ConfigurationGrid = (DataGrid)target;
+    // ConfigurationGrid.GotFocus += DataGrid_CellGotFocus;
+    // break;
+    // case 9:
+    // ParameterTab = (TabItem)target;
+    // break;
+    // case 10:
+    // ParameterGrid = (DataGrid)target;
+    // ParameterGrid.GotFocus += DataGrid_CellGotFocus;
+    // break;
+    // case 11:
+    // RegisterTab = (TabItem)target;
+    // break;
+    // case 12:
+    // RegisterGrid = (DataGrid)target;
+    // RegisterGrid.GotFocus += DataGrid_CellGotFocus;
+    // break;
+    // case 13:
+    // CustomConfigurationBox = (RichTextBox)target;
+    // break;
+    // case 14:
+    // CustomConfigurationTab = (TabItem)target;
+    // break;
+    // case 15:
+    // HelpGrid = (DataGrid)target;
+    // HelpGrid.GotFocus += DataGrid_CellGotFocus;
+    // break;
+    // case 16:
+    // HelpTab = (TabItem)target;
+    // break;
+    // case 17:
+    // SectionTabTemplate = (TabItem)target;
+    // break;
+    // case 18:
+    // HelpWebView = (WebView)target;
+    // break;
+    // default:
+    // _contentLoaded = true;
+    // break;
+    // }
+    // }
 
-    [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
-    [DebuggerNonUserCode]
-    [EditorBrowsable(EditorBrowsableState.Never)]
-    void IStyleConnector.Connect(int connectionId, object target)
-    {
-        switch (connectionId)
-        {
-            case 2:
-                ((Grid)target).AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(DefaultIcon_Click));
-                break;
-            case 3:
-                {
-                    ImageEx obj = (ImageEx)target;
-                    obj.MouseDown += ParameterDocumentationIcon_MouseDown;
-                    obj.MouseLeave += ParameterDocumentationIcon_MouseLeave;
-                    ((FrameworkElement)obj).ToolTipOpening += ParameterDocumentationIcon_ToolTipOpening;
-                    break;
-                }
-        }
-    }
+    // [GeneratedCode("PresentationBuildTasks", "6.0.12.0")]
+    // [DebuggerNonUserCode]
+    // [EditorBrowsable(EditorBrowsableState.Never)]
+    // void IStyleConnector.Connect(int connectionId, object target)
+    // {
+    // switch (connectionId)
+    // {
+    // case 2:
+    // ((Grid)target).AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(DefaultIcon_Click));
+    // break;
+    // case 3:
+    // {
+    // ImageEx obj = (ImageEx)target;
+    // obj.MouseDown += ParameterDocumentationIcon_MouseDown;
+    // obj.MouseLeave += ParameterDocumentationIcon_MouseLeave;
+    // ((FrameworkElement)obj).ToolTipOpening += ParameterDocumentationIcon_ToolTipOpening;
+    // break;
+    // }
+    // }
+    // }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using AssemblyInfoAttribute = Ixnemex.Best.Common.AssemblyInfoAttribute;
+using AssemblyInfoAttribute = Extensions.AssemblyInfoAttribute;
 
 [assembly: InternalsVisibleTo("BEST.LMC310.Test")]
 [assembly: AssemblyInfo("Ixnemex LMC310")]

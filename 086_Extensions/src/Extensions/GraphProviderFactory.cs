@@ -85,8 +85,8 @@ namespace Extensions
                 new OperationalBehaviorGraphModel("CRAC7ElectricPower.Title", Color.FromRgb(0, 255, 192), true, crac7ElectricPowerGraph, AxisPosition.OuterRight),
                 new OperationalBehaviorGraphModel("CRAC8ElectricPower.Title", Color.FromRgb(33, 94, 156), true, crac8ElectricPowerGraph, AxisPosition.OuterRight),
                 new OperationalBehaviorGraphModel("CRAC9ElectricPower.Title", Color.FromRgb(156, 25, 25), true, crac9ElectricPowerGraph, AxisPosition.OuterRight),
-                new OperationalBehaviorGraphModel("CRAC10ElectricPower.Title", Color.FromRgb(174, 54, 214), true, crac10ElectricPowerGraph, AxisPosition.OuterRight, showLegend: LegendVisibility.None),
-                new OperationalBehaviorGraphModel("CRAC11ElectricPower.Title", Color.FromRgb(0, 0, 0), true, crac11ElectricPowerGraph, AxisPosition.OuterRight, showLegend: LegendVisibility.None),
+                new OperationalBehaviorGraphModel("CRAC10ElectricPower.Title", Color.FromRgb(174, 54, 214), true, crac10ElectricPowerGraph, AxisPosition.OuterRight, legendVisibility: LegendVisibility.AlwaysHide),
+                new OperationalBehaviorGraphModel("CRAC11ElectricPower.Title", Color.FromRgb(0, 0, 0), true, crac11ElectricPowerGraph, AxisPosition.OuterRight, legendVisibility: LegendVisibility.AlwaysHide),
                 new OperationalBehaviorGraphModel("CRAC12ElectricPower.Title", Color.FromRgb(7, 110, 13), true, crac12ElectricPowerGraph, AxisPosition.Third),
                 new OperationalBehaviorGraphModel("CRAC13ElectricPower.Title", Color.FromRgb(0, 0, 0), true, crac13ElectricPowerGraph, AxisPosition.Third),
                 new OperationalBehaviorGraphModel("CRAC14ElectricPower.Title", Color.FromRgb(255, 0, 0), true, crac14ElectricPowerGraph, AxisPosition.Third)

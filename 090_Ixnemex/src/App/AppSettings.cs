@@ -25,6 +25,20 @@ namespace App
         /// </summary>
         public static string LOGIN_URL => STAGING ? STAGING_BASE_URL + STAGING_DOMAIN + "/#/login" : IOC_BASE_URL + IOC_DOMAIN + "/#/login";
 
+        /// <summary>
+        /// Port of the loopback callback the login listens on (LoopbackSocketListener on
+        /// OidcAuthenticator.PORT), so the redirect reaches it.
+        /// </summary>
+        public const int CommunicationPort = 7890;
+
+        /// <summary>
+        /// The OpenID client registration of the installation; it is not part of the source, so
+        /// it starts empty and is set by the host.
+        /// </summary>
+        public static string ClientId = string.Empty;
+        public static string ClientSecret = string.Empty;
+        public const string Scope = "openid profile email";
+
         public static string API_URL => STAGING ? STAGING_BASE_URL + STAGING_DOMAIN + "/api" : IOC_BASE_URL + IOC_DOMAIN + "/api";
     }
 }

@@ -12,7 +12,6 @@ using Ixnemex.Best.Common.UI.ViewModels;
 using Ixnemex.Best.Common.Utilities;
 using System;
 using System.Windows;
-using Ixnemex.Best.Cloud.Extensions;
 using Ixnemex.Best.Cloud.Services;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Views;

@@ -4,7 +4,6 @@ using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
 using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
-using Ixnemex.Best.Common.Extensions;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Properties;
 using Ixnemex.Best.Common.Services;
@@ -17,6 +16,7 @@ using System.Linq;
 
 namespace App
 {
+    using Resources = Ixnemex.Best.Cloud.Properties.Resources;
     /// <summary>
     /// Edits a working copy of the key/value details of one file; the message's Infos is replaced
     /// only on OK, so Cancel leaves it as it was.

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Common.Extensions;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels;
 using System.Collections.Generic;

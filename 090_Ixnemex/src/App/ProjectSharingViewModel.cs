@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.View;
 using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;

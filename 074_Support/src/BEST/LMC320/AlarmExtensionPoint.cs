@@ -2,7 +2,7 @@ namespace BEST.LMC320;
 
 using Ixnemex.Alarms.Core;
 using Ixnemex.Core.Models;
-using Ixnemex.LMC320.Alarms;
+using Ixnemex.LMC320DALROTIX.Alarms;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 

@@ -19,6 +19,7 @@ using Ixnemex.Core.SetupVariants;
 using Ixnemex.Leloc;
 using Ixnemex.LMC320;
 using Support;
+using ProductConfig = Ixnemex.LMC320DALROTIX.ProductConfig;
 
 // ReSharper disable once InconsistentNaming
 

@@ -5,7 +5,7 @@ using System.Text;
 
 using Ixnemex.Best.Dialogs;
 using Ixnemex.Core.Models;
-using Ixnemex.Best.Log;
+// using Ixnemex.Best.Log;
 using Ixnemex.Best.Common.Utilities;
 
 namespace App.Bindings
@@ -37,7 +37,7 @@ namespace App.Bindings
             get
             {
                 string appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-                string folderPath = FileUtility.Combine(appDataFolder, "IXNEMEX", "BEST");
+                string folderPath = System.IO.Path.Combine(appDataFolder, "IXNEMEX", "BEST");
                 FileUtility.EnsureFolderExist(folderPath);
                 return FileUtility.Combine(folderPath, "Crash.log");
             }

@@ -20,7 +20,7 @@ namespace App.Bindings
         /// </summary>
         public Task<IEnumerable<KeyValuePair<DateTime, DatalogAlarm>>> GetAlarmsAsync(Func<KeyValuePair<DateTime, DatalogAlarm>, bool> filter)
         {
-            DatalogAlarm alarm = new DatalogAlarm((int)AlarmType.Fan, null, AlarmSeverity.Logged, "Logged variable fan Alarm", DatalogAlarmAction.GoingActive);
+            DatalogAlarm alarm = new DatalogAlarm(0 /* sample alarm code */, null, AlarmSeverity.Logged, "Logged variable fan Alarm", DatalogAlarmAction.GoingActive);
 
             return Task.Run(() =>
             {

@@ -32,13 +32,13 @@ namespace App.Bindings
         /// <summary>
         /// Until the first check this reports CheckFailed, so LatestUpdateInfo never reads null.
         /// </summary>
-        UpdateEventArgs latestUpdateInfo = new UpdateEventArgs(string.Empty, string.Empty, DateTime.Now, string.Empty, UpdateEventArgs.UpdateResult.CheckFailed);
+        UpdateEventArgs latestUpdateInfo = new UpdateEventArgs(string.Empty, string.Empty, DateTime.Now, string.Empty, UpdateEventArgs.UpdateResult.Error);
         public UpdateEventArgs LatestUpdateInfo => latestUpdateInfo;
 
         UpdateEventArgs CheckNow()
         {
             latestUpdateInfo = new UpdateEventArgs(string.Empty, "Dummy Update Version 1.0.1.5",
-                DateTime.Now, "https://www.google.com", UpdateEventArgs.UpdateResult.UpdateAvailable);
+                DateTime.Now, "https://www.google.com", UpdateEventArgs.UpdateResult.NewVersionAvailable);
             UpdateAvailable.Raise(this, latestUpdateInfo);
             return latestUpdateInfo;
         }

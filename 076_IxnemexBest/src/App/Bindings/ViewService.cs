@@ -19,8 +19,8 @@ namespace App.Bindings
     using Ixnemex.Best.Common.UI.Messages;
     using Ixnemex.Best.Common.UI.ViewModels;
     using Ixnemex.Best.Dialogs;
-    using Ixnemex.Best.Helpers;
-    using Ixnemex.Best.IoC;
+    // using Ixnemex.Best.Helpers;
+    // using Ixnemex.Best.IoC;
     using Ixnemex.Best.ViewModel;
     using Ixnemex.Best.ViewModel.Dialogs;
     using Ixnemex.Core.Models;
@@ -31,6 +31,9 @@ namespace App.Bindings
     [Export(typeof(IViewService))]
     internal sealed class ViewService : IViewService
     {
+        /// <summary>Token of the message that shows the main view.</summary>
+        public const string ShowMainViewMessageToken = nameof(ShowMainViewMessageToken);
+
         private static readonly ILogger Log = ApplicationLogging.CreateLogger<ViewService>();
         private Window mMainWindow;
 
@@ -138,7 +141,7 @@ namespace App.Bindings
             // so it can be stacked on top of another open dialog.
             dynamic viewModel = ActivatorUtilities.CreateInstance(
                 Ioc.Default,
-                typeof(DifferenceDetailsDialog).GetEditorViewModelType());
+                typeof(Ixnemex.Best.Common.UI.ViewModels.Dialogs.DifferencesDetailsDialogViewModel));
 
             var dialog = new DifferenceDetailsDialog
             {
@@ -243,7 +246,7 @@ namespace App.Bindings
             string caption = null,
             bool indeterminate = true,
             long total = 0L,
-            ProgressIndication progressIndication = ProgressIndication.None,
+            ProgressIndication progressIndication = ProgressIndication.BarOnly,
             Action cancelDelegate = null)
         {
             return ApplicationHelper.InvokeOnDispatcher(MyShowProgress);
@@ -295,6 +298,12 @@ namespace App.Bindings
             ApplicationHelper.BeginInvokeOnDispatcher(
                 () => ShowDialog<UpdateBestDialog>(null));
         }
+
+        /// <summary>
+        /// The open and save file dialogs take the same way as the other common dialogs.
+        /// </summary>
+        public void ShowFileDialog<T>(T dialog, Action<T> onOkAction = null, Action<T> onCancelAction = null) where T : FileDialog
+            => ShowWinFormsDialog(dialog, onOkAction, onCancelAction);
 
         public void ShowWinFormsDialog<T>(T dialog, Action<T> onOkAction = null, Action<T> onCancelAction = null) where T : CommonDialog
         {

@@ -129,7 +129,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
                     var baudrate = App.BaudRateParameterInfo;
                     if (!string.IsNullOrEmpty(baudrate))
                     {
-                        comportConf.BaudRate = TransportConfigCom.BaudRateAsEnum(baudrate);
+                        comportConf.BaudRateAsInt = int.Parse(baudrate);
                     }
                 }
 

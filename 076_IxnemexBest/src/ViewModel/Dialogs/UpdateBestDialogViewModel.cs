@@ -39,7 +39,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
 
             var updateInfo = this.bestUpdater.LatestUpdateInfo;
             WhatsNewText = updateInfo.WhatsNew;
-            this.canInstall = updateInfo.Result == UpdateResult.AvailableNewVersion;
+            this.canInstall = updateInfo.Result == UpdateEventArgs.UpdateResult.NewVersionAvailable;
         }
 
         #endregion
@@ -76,7 +76,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
             fileName = System.IO.Path.ChangeExtension(fileName, ".exe");
 
             CancellationTokenSource tokenSource = new CancellationTokenSource();
-            var progress = this.viewService.ShowProgress(true, Properties.Resources.UpdateBESTDownloadText, false, 100, ProgressIndication.Percentage, () =>
+            var progress = this.viewService.ShowProgress(true, Properties.Resources.UpdateBESTDownloadText, false, 100, ProgressIndication.BarOnly, () =>
             {
                 tokenSource.Cancel();
             });

@@ -8,14 +8,14 @@ using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Best.Services;
-using Ixnemex.Best.Common.Models.Messages;
+// using Ixnemex.Best.Common.Models.Messages;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Common.Collections;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using Ixnemex.Core.Models;
-using Ixnemex.Best.Common.Models.Messages.ProjectManagement;
+// using Ixnemex.Best.Common.Models.Messages.ProjectManagement;
 using Ixnemex.Best.Properties;
 using System.Diagnostics.CodeAnalysis;
 using Ixnemex.Common.Extensions;
@@ -56,7 +56,7 @@ namespace Ixnemex.Best.ViewModel.Views
             this.CategoryFilter.SelectionChange += this.OnFilterChanged;
             this.Messenger.Register<LoggedAlarmsViewViewModel, MessageBase, string>(
                 this,
-                nameof(LoadLanguageSettingMessage),
+                "LoadLanguageSettingMessage",
                 (r, m) => r.OnLoadLanguageSettingMessage(m));
 
             // Sets the initial message before any project or source is known.
@@ -208,11 +208,12 @@ namespace Ixnemex.Best.ViewModel.Views
                       {
                           switch (args.Status)
                           {
-                              case SourceUpdateStatus.Initializing:
-                                  break;
-                              case SourceUpdateStatus.Finishing:
-                                  break;
-                              case SourceUpdateStatus.Finished:
+                              // (094's source updates know only Changing and Changed.)
+                              // case SourceUpdateStatus.Initializing:
+                              //     break;
+                              // case SourceUpdateStatus.Finishing:
+                              //     break;
+                              case SourceUpdateStatus.Changing:
                                   // A finished source drops its cursor subscription and clears
                                   // alarms and filters; the filters are rebuilt from the alarms of
                                   // the next fetch.
@@ -222,7 +223,7 @@ namespace Ixnemex.Best.ViewModel.Views
                                   this.SeverityFilter.Clear();
                                   this.CategoryFilter.Clear();
                                   break;
-                              case SourceUpdateStatus.Ready:
+                              case SourceUpdateStatus.Changed:
                                   // Live logs get no cursor subscription, so EndTime keeps its
                                   // last value there.
                                   if (args.Source is Livelog == false)
@@ -239,10 +240,10 @@ namespace Ixnemex.Best.ViewModel.Views
                                                   // An interesting marker cuts the list at its fixed
                                                   // time, an active marker shows everything, and any
                                                   // other state cuts at the current time.
-                                                  case ViewPortTimeMarkerState.Interesting:
+                                                  case ViewPortTimeMarkerState.FixedTime:
                                                       this.EndTime = cursor.Cursor.FixedTime;
                                                       break;
-                                                  case ViewPortTimeMarkerState.Active:
+                                                  case ViewPortTimeMarkerState.LatestTime:
                                                       this.EndTime = DateTime.MaxValue;
                                                       break;
                                                   default:
@@ -267,17 +268,17 @@ namespace Ixnemex.Best.ViewModel.Views
         {
             switch (e.State)
             {
-                case LoggedAlarmsEventState.Initializing:
+                case LoggedAlarmsEventState.StartProcessing:
                     this.ShowOverlay = true;
                     break;
 
-                case LoggedAlarmsEventState.Fetched:
-                case LoggedAlarmsEventState.Updated:
+                case LoggedAlarmsEventState.DoneProcessing:
+                case LoggedAlarmsEventState.IncrementalUpdate:
                     // Fetched loads every set alarm from the service. Updated uses only the alarms
                     // carried in the event. In both cases the alarms are added to the list and
                     // existing entries stay.
                     IEnumerable<KeyValuePair<DateTime, DatalogAlarm>> updatedAlarms
-                        = (e.State == LoggedAlarmsEventState.Fetched)
+                        = (e.State == LoggedAlarmsEventState.DoneProcessing)
                             ? await this.loggedAlarmsDataService.GetAlarmsAsync(
                                 x => x.Key <= DateTime.MaxValue && x.Value.IsSet)
                             : e.UpdatedAlarms;
@@ -288,7 +289,7 @@ namespace Ixnemex.Best.ViewModel.Views
                     updatedAlarms.Iterate(d =>
                      this.LoggedAlarms.Add(
                             new LoggedAlarmViewModel(d.Value,
-                                alarmLookup.GetValue(d.Value.Id) ?? alarmLookup.GetValue(DatalogAlarmExtension.UnknownAlarmTypeID),
+                                alarmLookup.GetValue(d.Value.Id) ?? alarmLookup.GetValue(0 /* the unknown alarm type */),
                                 d.Value.Severity, d.Key, this.viewService,
                                 this.ProjectManager.ProjectContext?.AlarmManager.AlarmCategories?.Any() ?? false)
                         ));

@@ -12,7 +12,7 @@ using Ixnemex.Documentation;
 
 using BEST.DocumentationServer;
 
-using Ixnemex.Best.Desktop;
+// using Ixnemex.Best.Desktop;
 using Ixnemex.Best.Properties;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
@@ -187,7 +187,7 @@ namespace Ixnemex.Best.ViewModel.Views
 		/// </summary>
 		private async void ProjectStatusChangedEventHandler(object? sender, ProjectChangedEventArgs e)
 		{
-			if (e.Status == ProjectStatus.Opened && sender != null)
+			if (e.Status == ProjectStatus.ProjectActive && sender != null)
 			{
 				var provider = sender as IProjectContextProvider;
 
@@ -204,7 +204,7 @@ namespace Ixnemex.Best.ViewModel.Views
 				var ext = extensionManager.GetDocumentationExtensionPoint(provider.ProjectContext.ExtensionGuid);
 				if (ext != null)
 				{
-					foreach (var doc in ext.GetDocumentation().GetDocuments(DocumentationSection.MaintenanceRemote, string.Empty).OrderBy(c => c.Title))
+					foreach (var doc in ext.GetDocumentation().GetDocuments(DocumentationSection.MaintenanceOnline, string.Empty).OrderBy(c => c.Title))
 					{
 						var item = new SparepartItemViewModel(doc, this);
 
@@ -225,7 +225,8 @@ namespace Ixnemex.Best.ViewModel.Views
 				Ixnemex.Best.Common.ApplicationHelper.BeginInvokeOnDispatcher(() =>
 				{
 					// default show local doc
-					ContentURL = documentationProvider.Uri.AbsoluteUri + $"?{Guid.NewGuid()}";
+					// The documentation server's local address (DocumentationServer.LocalUrl; 078's provider has no Uri).
+					ContentURL = new Uri("http://localhost:8000/").AbsoluteUri + $"?{Guid.NewGuid()}";
 
 					SparepartItems.Clear();
 					items.ForEach(i => SparepartItems.Add(i));
@@ -277,7 +278,7 @@ namespace Ixnemex.Best.ViewModel.Views
 			var msg = String.Format(Resources.TextMaintenanceDocDownloading, viewModel.Name);
 			// The cancel callback only signals the token; the download task observes it and then
 			// finishes through the finally block like any other outcome.
-			var progress = viewService.ShowProgress(true, msg, true, 0, ProgressIndication.Horisontal, () =>
+			var progress = viewService.ShowProgress(true, msg, true, 0, ProgressIndication.BarOnly, () =>
 			{
 				// handle the cancel button
 				source.Cancel();

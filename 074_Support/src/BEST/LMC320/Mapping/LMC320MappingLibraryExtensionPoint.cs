@@ -1,6 +1,8 @@
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.LMC320.Mapping;
+using Ixnemex.LMC320DALROTIX.Mapping;
+using Support;
 using Ixnemex.Mapping;
 using BEST.LMC320.Mapping;
 using System.Collections.Generic;

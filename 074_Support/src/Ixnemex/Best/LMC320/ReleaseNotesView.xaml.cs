@@ -23,7 +23,7 @@ public partial class ReleaseNotesView : UserControl
             _loaded = true;
             // DataContext must be a WebViewModel by the time Loaded fires; any other value makes
             // the cast null and this line throws.
-            this.htmlViewer.SetSource((this.DataContext as WebViewModel).HtmlSource);
+            this.htmlViewer.SetSource((this.DataContext as IWebViewModel).HtmlSource);
         }
     }
     bool _loaded;

@@ -47,6 +47,30 @@ namespace Ixnemex.Best.Cloud.Properties {
             }
         }
         
+        public static string TextCloudLoggedIn {
+            get {
+                return ResourceManager.GetString("TextCloudLoggedIn", resourceCulture);
+            }
+        }
+        
+        public static string TextCloudLoggedOut {
+            get {
+                return ResourceManager.GetString("TextCloudLoggedOut", resourceCulture);
+            }
+        }
+        
+        public static string ExceptionListenerExceptionMessage {
+            get {
+                return ResourceManager.GetString("ExceptionListenerExceptionMessage", resourceCulture);
+            }
+        }
+        
+        public static string ExceptionDisposeListenerMessage {
+            get {
+                return ResourceManager.GetString("ExceptionDisposeListenerMessage", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Additional informationen....
         /// </summary>

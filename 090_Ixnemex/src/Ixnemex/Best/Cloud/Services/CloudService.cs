@@ -8,8 +8,9 @@ using System.Windows;
 using App;
 using ProtoBuf;
 using Ixnemex.Best.Cloud.Model;
+using Ixnemex.Best.Cloud.Dialogs;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModels;
+using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Cloud.Views;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Services;
@@ -57,6 +58,8 @@ namespace Ixnemex.Best.Cloud.Services
         }
 
         public static ILogger Logger => _logger ??= ApplicationLogging.CreateLogger<CloudService>();
+
+        public bool IsLoggedIn => _userIdentity != null;
 
         public string LoggedInUser => _userIdentity?.Name ?? string.Empty;
 
@@ -183,13 +186,13 @@ namespace Ixnemex.Best.Cloud.Services
         public void ShowCloudFilesDialog()
         {
 
-            _viewService.ShowDialog(typeof(CloudFilesView), typeof(CloudFilesViewModel), null);
+            _viewService.ShowDialog(typeof(CloudFilesDialog), typeof(CloudProjectDialogViewModel), null);
         }
 
         public void OpenProjectFromCloud()
         {
 
-            _viewService.ShowDialog(typeof(CloudProjectFilesView), typeof(CloudFilePickerViewModel), null);
+            _viewService.ShowDialog(typeof(CloudProjectFilesView), typeof(ProjectFilesCloudDialogViewModel), null);
         }
 
         public async Task SaveProjectFileToCloud(string filePath, bool deleteWhenDone)

@@ -102,7 +102,7 @@ namespace Ixnemex.Best.Cloud.ViewModel
         {
             
                 // A message goes out only when the user answers Yes; No sends nothing.
-                if (_viewService.MessageDialog(title: Resources.TextRemoveInformation, 
+                if (_viewService.MessageDialog(caption: Resources.TextRemoveInformation, 
                                                message: Resources.TextAreYouSure,
                                                MessageBoxButton.YesNo) == MessageBoxResult.Yes)
                 {

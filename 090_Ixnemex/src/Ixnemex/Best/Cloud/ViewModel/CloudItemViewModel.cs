@@ -225,7 +225,7 @@ public class CloudItemViewModel : ViewModelBase
             Infos = cloudProjFile.AdditionalInfos
         };
 
-        var result = viewService.ShowDialog(typeof(AdditionalInfoHelpFilesViewModel), typeof(AdditionalInfoHelpFile), message);
+        var result = viewService.ShowDialog(typeof(Views.CloudProjectInfoView), typeof(CloudProjectInfoViewModel), message);
 
         // result is a nullable bool; .Value throws if the dialog returns null.
         if (result.Value == true)
@@ -308,7 +308,7 @@ public class CloudItemViewModel : ViewModelBase
             Emails = cloudProjFile.SharedTo
         };
 
-        var result = viewService.ShowDialog(typeof(ShareCloudProjectsViewModel), typeof(ShareCloudProjects), message);
+        var result = viewService.ShowDialog(typeof(Views.ProjectSharingView), typeof(ProjectSharingViewModel), message);
 
         if (result.Value == true)
         {

@@ -1,6 +1,5 @@
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Common.Extensions;
 using Ixnemex.Best.Common.Models;
 
 

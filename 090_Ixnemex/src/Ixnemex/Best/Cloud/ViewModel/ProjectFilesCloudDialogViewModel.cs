@@ -117,15 +117,14 @@ public class ProjectFilesCloudDialogViewModel : ViewModelBase
                 if (filePath.Length <= tempFolder.Length ||
                     !filePath.StartsWith(tempFolder, StringComparison.OrdinalIgnoreCase))
                     throw new InvalidOperationException("Invalid file name: " + SelectedItem.FileName);
-                var progress = viewService.ShowProgress(isActive: true, content: Resources.TextOpeningBestProjFile,
-                    isIndeterminate: true, maximum: 0, progressIndication: ProgressIndication.None,
-                    swallowError: false);
+                var progress = viewService.ShowProgress(visible: true, caption: Resources.TextOpeningBestProjFile,
+                    indeterminate: true, total: 0, progressIndication: ProgressIndication.BarOnly);
                 var stream = await cloudService.GetFileContentsAsync(SelectedItem.FileId, cloudService.GetAccessToken());
                 using (stream)
                 {
                     // Progress is hidden once the stream arrives, before the copy to disk.
-                    progress = viewService.ShowProgress(isActive: false, content: null, isIndeterminate: true,
-                        maximum: 0, progressIndication: ProgressIndication.None, swallowError: false);
+                    progress = viewService.ShowProgress(visible: false, caption: null, indeterminate: true,
+                        total: 0, progressIndication: ProgressIndication.BarOnly);
                     // FileMode.Create overwrites a file of the same name left in the temp folder
                     // by an earlier open.
                     using (var file = new FileStream(filePath, FileMode.Create))
@@ -151,8 +150,8 @@ public class ProjectFilesCloudDialogViewModel : ViewModelBase
         finally
         {
             // Hides the progress indicator whether the download succeeded or failed.
-            var progress = viewService.ShowProgress(isActive: false, content: null, isIndeterminate: true,
-                maximum: 0, progressIndication: ProgressIndication.None, swallowError: false);
+            var progress = viewService.ShowProgress(visible: false, caption: null, indeterminate: true,
+                total: 0, progressIndication: ProgressIndication.BarOnly);
         }
     }
 }

@@ -1,0 +1,17 @@
+namespace Ixnemex.Best.Graphs.Model
+{
+    /// <summary>
+    /// The custom column of a legend entry (e.g. the unit label of the series).
+    /// </summary>
+    public class LegendColumnInfo
+    {
+        public SeriesInfoEx2 LegendColumn { get; private set; }
+
+        public string LegendColumnProperty => LegendColumn?.SeriesName;
+
+        public void LegendColumnCustomSet(SeriesInfoEx2 column)
+        {
+            LegendColumn = column;
+        }
+    }
+}
