@@ -2,8 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using Ixnemex.LFC.DeviceUpdate.BinFile;
 
-namespace Ixnemex.LFC.DeviceUpdate.BinFile
+namespace Ixnemex.LFC.DeviceUpdate
 {
     /// <summary>
     /// The header of the LFC products' bin files: read from the header elements of a file (written
