@@ -56,8 +56,9 @@ namespace Ixnemex.CM_RC_01
 			// Builds the qualified "Attribute.Parameter" name from the first LELOCAttribute's Name
 			// and the node's own Name, for example "Identification" and "Reserved1" give
 			// "Identification.Reserved1". Returns null when no LELOCAttribute exists.
-			Func<XPathNavigator, string> nameFunc = x => x.SelectSingleNode("leloc:Attributes/leloc:LELOCAttribute") != null
-				? x.SelectSingleNode("leloc:Attributes/leloc:LELOCAttribute").GetAttribute("Name", string.Empty) + "." + x.GetAttribute("Name", string.Empty)
+			// The "leloc" prefix is resolved from the namespaces in scope at the node (the database declares it).
+			Func<XPathNavigator, string> nameFunc = x => x.SelectSingleNode("leloc:Attributes/leloc:LELOCAttribute", x) != null
+				? x.SelectSingleNode("leloc:Attributes/leloc:LELOCAttribute", x).GetAttribute("Name", string.Empty) + "." + x.GetAttribute("Name", string.Empty)
 				: null;
 
 			var commissioningPages = new HashSet<string>();
@@ -78,6 +79,8 @@ namespace Ixnemex.CM_RC_01
 				                   (x.GetAttribute("Category", string.Empty).Trim() == LelocParameterCategories.ReadOnly) ||
 				                   (x.GetAttribute("Access", string.Empty) == "Write")),
 				IsArtificialFunc = x => x.StartsWith("$internal.artificial"),
+				// The register builder needs these as well: every register is used, may become active and keeps its value at a variant change.
+				IsNotUsedFunc = x => false, IsActiveFunc = x => true, IsResetAtVariantChangeFunc = x => false,
 				IsCommissioningFunc = commissioningPages.Contains,
 				IncludeDefaultValueFunc = x => !(string.Compare(nameFunc(x), LelocParameterNames.UnitConfiguration_ActingOn, StringComparison.OrdinalIgnoreCase) == 0 ||
 				                               string.Compare(nameFunc(x), LelocParameterNames.Identification_BasicFirmwareNumber, StringComparison.OrdinalIgnoreCase) == 0 ||

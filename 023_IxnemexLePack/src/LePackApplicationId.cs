@@ -26,6 +26,10 @@ namespace Ixnemex.LePack
     CTS150 = 32779,
     CTS602 = 32780,
     HMI350TWWirelessModuleLMC311=32791,
-    HMI350TWWirelessModuleLMC320=32795
+    HMI350TWWirelessModuleLMC320=32795,
+    // Named by the Lanvozo (065) and CM451 (050) plug-ins; the source gives no numbers, so they
+    // take the next ones.
+    Prog,
+    CM451
   }
 }

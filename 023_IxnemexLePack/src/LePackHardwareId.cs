@@ -26,6 +26,10 @@ namespace Ixnemex.LePack
     Lfc100CbF2 = 0x2F,
     Lfc100CbF4 = 0x59,
     Lfc100Pib = 0x24,
-    Lfc100Xb = 0x49
+    Lfc100Xb = 0x49,
+    // Named by the Lanvozo (065) and CM451 (050) plug-ins; the source gives no numbers, so they
+    // take the next ones.
+    AllHardware,
+    CM451_CM_NC_01
 	}
 }

@@ -110,12 +110,13 @@ namespace teldetor.Services
 
         public IObservable<IEnumerable<ILogicFeature>> FeaturesChanged => _featuresChangedSubject;
 
-        private readonly Subject<Option<RxMasterDetailWidget>> _mainPageChangedSubject =
-            new Subject<Option<RxMasterDetailWidget>>();
+        // The latest page and localizer are replayed: the settings screen subscribes after the device has connected.
+        private readonly ReplaySubject<Option<RxMasterDetailWidget>> _mainPageChangedSubject =
+            new ReplaySubject<Option<RxMasterDetailWidget>>(1);
 
         public IObservable<Option<RxMasterDetailWidget>> WhenMainPageChange => _mainPageChangedSubject;
 
-        private readonly Subject<Localizer> _localizerChangedSubject = new Subject<Localizer>();
+        private readonly ReplaySubject<Localizer> _localizerChangedSubject = new ReplaySubject<Localizer>(1);
         public IObservable<Localizer> WhenLocalizerChange => _localizerChangedSubject;
         
         private readonly Subject<string> _productIdChangedSubject = new Subject<string>();

@@ -203,7 +203,8 @@ namespace teldetor.ViewModels
         {
             try
             {
-                return VisibleParameters(section).ElementAt(row).Data.LocalizedValue(localizer);
+                // A plain value (a number) has no text of its own: the localizer gives null for it, and the value is shown.
+                return VisibleParameters(section).ElementAt(row).Data.Apply(data => data.LocalizedValue(localizer) ?? data.Value);
             }
             catch (Exception ex)
             {

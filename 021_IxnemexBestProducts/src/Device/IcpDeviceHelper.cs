@@ -17,6 +17,7 @@ using Ixnemex.Core.Data;
 using Ixnemex.Core.Models;
 using Ixnemex.Data.Refrigerant;
 using Ixnemex.IO;
+using BtTransportConfig = Ixnemex.Communication.TransportConfigBt;
 
 namespace Ixnemex.Best.Products.Device;
 
@@ -55,7 +56,7 @@ public partial class IcpDeviceHelper : DeviceHelper
 		Device.Connect(progress == null ? null : new ProgressCallback(delegate(int percent)
 		{
 			progress(percent);
-		}), (object r) => CheckDeviceModelFromVersionInfo(r));
+		}), (string r) => CheckDeviceModelFromVersionInfo(r));
 		PasswordUnlockParameterInfo = Device.ValueInfoList.FirstOrDefault((ValueInfo info) => info.Id.Equals("Control.Password")) as LeProtParameterInfo;
 		ParamAccessParameterInfo = Device.ValueInfoList.FirstOrDefault((ValueInfo info) => info.Id.Equals("ClassApplication")) as LeProtParameterInfo;
 		_supportsFlexibleRefrigerants = Device.ApplicationFeatures?.Supports(StringTable.ReadString(1237)) ?? false;
@@ -189,7 +190,7 @@ public partial class IcpDeviceHelper : DeviceHelper
 		base.DownloadDatalog(devicelogFile, progressCallback, token, settings);
 		// Goes through a decorator when the device is wrapped. If no LeProtDevice can be resolved,
 		// nothing extra is downloaded.
-		var leProtDevice = (Device as LeProtDevice) ?? (Device as DeviceDecorator)?.TryResolveDevice<LeProtDevice>();
+		var leProtDevice = (Device as LeProtDevice) ?? (Device as IDeviceDecorator)?.TryResolveDevice<LeProtDevice>();
 		var memoryStream = new MemoryStream();
 		leProtDevice?.DownloadDataLog(memoryStream, progressCallback, token, logSpec, skipHeader: true);
 		// The log stream is added only when it holds data, so an empty download leaves the file as

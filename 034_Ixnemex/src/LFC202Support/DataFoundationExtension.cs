@@ -17,8 +17,9 @@ namespace LFC202Support
 		/// <summary>
 		/// Constructs the extension with the factory for the resource that has been loaded.
 		/// </summary>
-		public DataFoundationExtension()
-			: base(resource => new DataFoundationResource(resource))
+		[ImportingConstructor]
+		public DataFoundationExtension(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+			: base(dataFoundationLocator, new System.Guid(Constants.PRODUCT_GUID), resource => new DataFoundationResource(resource), DataFoundationResource.CreateFromInternalResource)
 		{
 		}
 

@@ -47,10 +47,10 @@ namespace LFC202Support
                     string.Empty,
                     string.Empty,
                     CommunicationInfo.ProtocolType.LeProt,
-                    new TransportConfigCom(BaudRateType._38_4k, Parity.None, 8, StopBits.One))
+                    new TransportConfigCom(BaudRateType.Baud38400, Parity.None, 8, StopBits.One))
             };
 
-            var readOnlyFeatureEnabled = _configManager.GetApplicationValue(BestConstants.ApplicationConfig.READ_ONLY_FEATURE, BestConstants.ApplicationConfig.READ_ONLY_FEATURE, string.Empty, false);
+            var readOnlyFeatureEnabled = _configManager.GetApplicationValue(LfcConstants.ReadOnlyFeature, LfcConstants.ReadOnlyFeature, string.Empty, false);
             // The unlock result is computed but does not change the returned list.
             var isReadOnlyFeatureUnlocked = string.Equals(Customer.UnscramblePassword(readOnlyFeatureEnabled), Ixnemex.Best.Conf.ConfInfo.CustomerPasswordNewFeatures.ToUnsecureString());
             return infos.ToArray();

@@ -16,9 +16,18 @@ namespace LFC202Support
 	internal class DeviceLogWindowExtension : DeviceLogBase, IWindowExtensionPoint
 	{
 		/// <summary>
+		/// The log description is the one of the product's data foundation.
+		/// </summary>
+		[ImportingConstructor]
+		public DeviceLogWindowExtension(IExtensionManager extensionManager)
+			: base(() => ((Ixnemex.LFC202.DataFoundationResource)System.Threading.Tasks.Task.Run(async () => await extensionManager.GetDataFoundationExtensionPoint(LfcConstants.ExtensionGuid).GetDataFoundationResourceAsync().ConfigureAwait(false)).Result).DeviceLogResourceStream())
+		{
+		}
+
+		/// <summary>
 		/// The display name comes from localized resources, so it follows the UI culture.
 		/// </summary>
-		public string Name => Ixnemex.LFC202.Resources.DeviceLog;
+		public string Name => Ixnemex.LFC202.Properties.Resources.DeviceLog;
 
 		/// <summary>
 		/// The raw viewmodel is chosen here so this device's log dialog gets the alarm and

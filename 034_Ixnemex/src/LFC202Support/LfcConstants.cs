@@ -1,6 +1,6 @@
 using System.Collections.Concurrent;
-using Ixnemex.Best.Channel;
-using Ixnemex.Best.Common.Helpers;
+// using Ixnemex.Best.Channel;
+// using Ixnemex.Best.Common.Helpers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Data;
@@ -29,5 +29,10 @@ namespace LFC202Support
 		/// Settings key for allowing single firmware file transfer.
 		/// </summary>
 		internal const string AllowSingleFirmwareFileTransfer = "AllowSingleFirmwareFileTransfer";
+
+		/// <summary>
+		/// Settings section and key of the read-only feature unlock.
+		/// </summary>
+		internal const string ReadOnlyFeature = "ReadOnlyFeature";
 	}
 }

@@ -35,7 +35,7 @@ namespace LFC202Support
             return modbusCommunicationAvailable;
         }
 
-        public async override Task<IEnumerable<(string FileNameWithoutExtensionAndNamespace, byte[] ZipData)>> LoadModbusDocumentationAsync(string languageCode)
+        public async override Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
         {
             var dataFoundationExtensionPoint = _extensionManager.GetDataFoundationExtensionPoint(SetupIds.AsString);
             IDataFoundationResource dataFoundationResource = await dataFoundationExtensionPoint.GetDataFoundationResourceAsync();

@@ -59,14 +59,14 @@ namespace Localization
             var result = new List<CommunicationInfo>();
             result.Add(new CommunicationInfo(string.Empty,
                 string.Empty,
-                CommunicationInfo.ProtocolType.ModbusRtu,
-                new TransportConfigCom(BaudRateType.BR_057_6k, Parity.Even, 8, StopBits.One)
+                CommunicationInfo.ProtocolType.Modbus,
+                new TransportConfigCom(BaudRateType.Baud57600, Parity.Even, 8, StopBits.One)
             ));
             // TCP is offered only when the operating system's major version is above 5.
             if (Environment.OSVersion.Version.Major > 5)
                 result.Add(new CommunicationInfo(string.Empty,
                     string.Empty,
-                    CommunicationInfo.ProtocolType.ModbusRtu,
+                    CommunicationInfo.ProtocolType.Modbus,
                     new TransportConfigTcp()));
             return result.ToArray();
         }
@@ -131,7 +131,7 @@ namespace Localization
 
                 if (transportConfig is TransportConfigCom)
                 {
-                    modbusDevice.WordOrder = DeviceWordOrder.MostSignificantWord;
+                    modbusDevice.WordOrder = DeviceWordOrder.HighWordFirst;
                     (modbusDevice as MultiplexedModbusDevice).MonitoringParameters = monParameters;
                     // Serial connections skip the first-read block in ReadAllValues: the word
                     // order stays most-significant first and the pin code is never written.
@@ -356,7 +356,7 @@ namespace Localization
                         // most-significant-word-first order; any other value selects
                         // least-significant-word first. This must run before any multi-word value
                         // is read.
-                        var serialNrOrder = serialnrValue.ToDouble() == 1.0 ? DeviceWordOrder.MostSignificantWord : DeviceWordOrder.LeastSignificantWord;
+                        var serialNrOrder = serialnrValue.ToDouble() == 1.0 ? DeviceWordOrder.HighWordFirst : DeviceWordOrder.LowWordFirst;
                         variPackDevice.WordOrder = serialNrOrder;
                     }
 
@@ -429,7 +429,7 @@ namespace Localization
                         r => r.Key,
                         i => i.Key,
                         (registerInfo, valueInfo) => valueInfo)
-                    .ToDictionary();
+                    .ToDictionary(p => p.Key, p => p.Value);
                 // Any factory or hidden transfer always includes a reset-factory-settings command,
                 // unless the caller already supplied one.
                 if (this.TransferFactorySettings || this.TransferHidden)

@@ -28,19 +28,19 @@ namespace Localization
         /// <summary>
         /// The register ID of the control variable.
         /// </summary>
-        public static ModbusRegisterInfo TBL_BUSY = new ModbusRegisterInfo("TBL_BUSY", 3449, 1, typeof(float), 8, ModbusRegisterType.HoldingRegister);
+        public static ModbusRegisterInfo TBL_BUSY = new ModbusRegisterInfo("TBL_BUSY", 3449, 1, typeof(float), 8, ModbusRegisterType.Holding);
         /// <summary>
         /// The register ID of the table number.
         /// </summary>
-        public static ModbusRegisterInfo TBL_TBL = new ModbusRegisterInfo("TBL_TBL", 4329, 1, typeof(short), 4, ModbusRegisterType.HoldingRegister);
+        public static ModbusRegisterInfo TBL_TBL = new ModbusRegisterInfo("TBL_TBL", 4329, 1, typeof(short), 4, ModbusRegisterType.Holding);
         /// <summary>
         /// The register ID of the table row.
         /// </summary>
-        public static ModbusRegisterInfo TBL_TRW = new ModbusRegisterInfo("TBL_TRW", 4331, 1, typeof(short), 4, ModbusRegisterType.HoldingRegister);
+        public static ModbusRegisterInfo TBL_TRW = new ModbusRegisterInfo("TBL_TRW", 4331, 1, typeof(short), 4, ModbusRegisterType.Holding);
         /// <summary>
         /// The register ID of the table column.
         /// </summary>
-        public static ModbusRegisterInfo TBL_CLMN = new ModbusRegisterInfo("TBL_CLMN", 4347, 1, typeof(short), 4, ModbusRegisterType.HoldingRegister);
+        public static ModbusRegisterInfo TBL_CLMN = new ModbusRegisterInfo("TBL_CLMN", 4347, 1, typeof(short), 4, ModbusRegisterType.Holding);
         #endregion
         
         /// <summary>

@@ -15,13 +15,13 @@ namespace Localization
   /// </summary>
   [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
   [Export(typeof(IFirmwareInfoExtensionPoint))]
-  internal class FirmwareInfoExtension : FirmwareInfoExtensionBase
+  internal class FirmwareInfoExtension : FirmwareInfoExtensionBase, IFirmwareInfoExtensionPoint
   {
     public FirmwareInfoExtension()
     {
     }
 
-    public override string CurrentFirmwareVersion
+    public string CurrentFirmwareVersion
     {
       get
       {
@@ -29,7 +29,7 @@ namespace Localization
       }
     }
 
-    public override System.Collections.Generic.IEnumerable<string> ReleaseNoteVersions
+    public System.Collections.Generic.IEnumerable<string> ReleaseNoteVersions
     {
       get
       {
@@ -45,7 +45,7 @@ namespace Localization
       }
     }
 
-    public override System.Collections.Generic.IEnumerable<string> FirmwareVersions
+    public System.Collections.Generic.IEnumerable<string> FirmwareVersions
     {
       get
       {
@@ -60,7 +60,7 @@ namespace Localization
     /// Looks first for the language-specific note, for example "1_28_0_de.rtf", then for the
     /// neutral "1_28_0.rtf"; returns null if neither exists.
     /// </summary>
-    public override System.IO.Stream GetReleaseNote(string version, string languageCode)
+    public System.IO.Stream GetReleaseNote(string version, string languageCode)
     {
       // Dots in the version become underscores to match resource names, so "1.28.0" and "1_28_0"
       // find the same files.

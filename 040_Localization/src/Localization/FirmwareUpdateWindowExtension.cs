@@ -1,6 +1,6 @@
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.Common.UI.Views.Dialogs;
+using Ixnemex.Best.Common.UI.Dialogs;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Best.VariPack.Firmware;
 

@@ -178,7 +178,7 @@ namespace Localization
                         Cache.Remove(registerInfo);
                     }
                     Ixnemex.Communication.Error.Instance.Report(exc);
-                    OnResponseTimeout(new Ixnemex.Communication.ResponseTimeoutEventArgs(Address));
+                    OnResponseTimeout(new Ixnemex.Communication.ResponseTimeoutEventArgs(AddressAsInt));
                     // Waits one extra second on an error, on top of the sleep in finally, before
                     // the next try.
                     System.Threading.Thread.Sleep(1000);

@@ -125,7 +125,7 @@ namespace Localization
                 // Skip the write when no supplied identifier maps to this table and column.
                 if (writeValues.Count > 0)
                 {
-                    context.DeviceHelper.Device.WriteValues(writeValues.ToArray());
+                    context.DeviceHelper.Device.WriteValues(writeValues.ToArray(), null);
                 }
 
                 // Every register of the column is written. Registers without a supplied value get

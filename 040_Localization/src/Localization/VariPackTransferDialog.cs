@@ -13,7 +13,7 @@ namespace Localization
         /// <summary>
         /// The factory-defaults checkbox is offered only when uploading.
         /// </summary>
-        public override bool IsProductSettingVisible => mode == TransferMode.Upload;
+        public override bool IsProductSettingVisible => mode == TransferMode.UserToActual;
 
         public override string CheckBoxProductSettingString => Ixnemex.Best.VariPack.Properties.Resources.TextTransferFactoryDefaults;
 

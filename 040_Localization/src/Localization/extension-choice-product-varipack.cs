@@ -69,7 +69,7 @@ namespace Ixnemex.Best.VariPack
         {
             // Order matters if lookups stop at the first manager holding a key: plug-in strings
             // come first, then graph strings, then shared strings.
-            var array = (new List<System.Resources.ResourceManager>{Ixnemex.Best.VariPack.Properties.Resources.ResourceManager, Ixnemex.Best.Graphs.Properties.Resources.ResourceManager, Ixnemex.Shared.Resources.Properties.Resources.ResourceManager}).ToImmutableArray<System.Resources.ResourceManager>();
+            var array = (new List<System.Resources.ResourceManager>{Ixnemex.Best.VariPack.Properties.Resources.ResourceManager, Ixnemex.Best.Graphs.Properties.Resources.ResourceManager, Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager}).ToImmutableArray<System.Resources.ResourceManager>();
             return array;
         }
     }
@@ -147,7 +147,7 @@ namespace Ixnemex.Best.VariPack
 
         public Type GetWindowType()
         {
-            return typeof(VariPack.Views.Dialogs.TransferDialogVariPack);
+            return typeof(Ixnemex.Best.Common.UI.Dialogs.TransferDialog);
         }
 
         public Type GetViewModelType()

@@ -625,6 +625,10 @@ namespace Ixnemex.Best.VariPack
 
         public event EventHandler<EventArgs> DeviceRegisterAccessChanged;
 
+        public object TransportConfig { set => _transportConfig = value; }
+
+        private object _transportConfig;
+
         /// <summary>
         /// Replaces the whole invocation list instead of removing single handlers, so every earlier
         /// subscriber is dropped at once.

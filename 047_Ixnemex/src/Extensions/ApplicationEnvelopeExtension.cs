@@ -27,9 +27,9 @@ namespace Extensions
         public ApplicationEnvelopeAvailability GetEnvelopeAvailability(IProjectContext projectContext)
         {
             if (projectContext == null || projectContext.CurrentProject == null)
-                return ApplicationEnvelopeAvailability.NoProject;
+                return ApplicationEnvelopeAvailability.Unavailable_NoDeviceConnected;
             if (!HasAllFirmwareInfoParameters(projectContext))
-                return ApplicationEnvelopeAvailability.Processing;
+                return ApplicationEnvelopeAvailability.AvailabilityUnknown;
             return ApplicationEnvelopeAvailability.Available;
         }
 

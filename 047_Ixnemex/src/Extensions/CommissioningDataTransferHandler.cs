@@ -15,6 +15,7 @@ using System.Linq;
 using System.Windows;
 using CommunityToolkit.Mvvm.Messaging;
 using static Ixnemex.LFC100.DeviceUpdate.LFC100SystemInfo;
+using Resources = Ixnemex.Best.LFC100.Properties.Resources;
 
 namespace Extensions
 {
@@ -38,7 +39,7 @@ namespace Extensions
             ParameterNumeric compressorRangeLevelParameter = projectContext.CurrentProject.SafeGetParameter<ParameterNumeric>("KGN6006KSH");
             if (motorDesignationParameter == null || communicationBoardHardwareIdParameter == null || coldPlateValveControlParameter == null || compressorRangeLevelParameter == null)
             {
-                return PendingSetupVariantChange.NoChangeInSetupVariant;
+                return PendingSetupVariantChange.None;
             } else
             {
                 // A parameter without a user value counts as unchanged; text parameters compare
@@ -48,11 +49,11 @@ namespace Extensions
                     && (!coldPlateValveControlParameter.HasUserValue || coldPlateValveControlParameter.UserValue == coldPlateValveControlParameter.ActualValue)
                     && (!compressorRangeLevelParameter.HasUserValue || compressorRangeLevelParameter.UserValue == compressorRangeLevelParameter.ActualValue))
                 {
-                    return PendingSetupVariantChange.NoChangeInSetupVariant;
+                    return PendingSetupVariantChange.None;
                 }
                 else
                 {
-                    return PendingSetupVariantChange.SetupVariantChanged;
+                    return PendingSetupVariantChange.PendingCommissionChange;
                 }
             }
         }
@@ -172,7 +173,7 @@ namespace Extensions
                 {
                     if (!string.IsNullOrWhiteSpace(motorDesignation))
                     {
-                        ColdPlateValveType[] possibleColdPlateValveTypes = GetPossibleColdPlateValveTypes(supportEEV: IsFirmwareSupportingEEV(parsedMainModuleFW.Major, parsedMainModuleFW.Minor), extensionBoardGeneration: GetExtensionBoardGeneration(parsedCommunicationBoardActualHardwareId.Major, parsedCommunicationBoardActualHardwareId.Minor), motorDesignation: motorDesignation);
+                        ColdPlateValveType[] possibleColdPlateValveTypes = GetPossibleColdPlateValveTypes(IsFirmwareSupportingEEV(parsedMainModuleFW.Major, parsedMainModuleFW.Minor), GetExtensionBoardGeneration(parsedCommunicationBoardActualHardwareId.Major, parsedCommunicationBoardActualHardwareId.Minor), motorDesignation);
                         // A single possible type is returned directly; with several, the actual
                         // value is used only if visible and in the list.
                         if (possibleColdPlateValveTypes.Length == 1)
@@ -222,12 +223,12 @@ namespace Extensions
            
             string motorDesignation = motorDesignationRegister?.ActualValue;
 
-            string mainModuleMotorTypeCSV = ExtensionManager.GetFirmwareInfoExtensionPoint(projectContext.ExtensionGuid).LFCSystemInfo.Value.GetCPUTypeFromHardwareId(communicationBoardHwId);
+            string mainModuleMotorTypeCSV = ((Ixnemex.Best.LFC.DeviceUpdate.LfcFirmwareInfoExtensionPoint)ExtensionManager.GetFirmwareInfoExtensionPoint(projectContext.ExtensionGuid)).LFCSystemInfo.Value.GetCPUTypeFromHardwareId(communicationBoardHwId);
             LFCSystemInfo.MotorType expectedMotorType = GetCSVMotorType(motorDesignation);
 
             // A null list from the lookup is treated as empty, so the check then fails.
-            return (ExtensionManager.GetFirmwareInfoExtensionPoint(projectContext.ExtensionGuid).LFCFirmwareData.Value
-                .GetPossibleMainModuleFirmwareVersions(mainModuleMotorTypeCSV, expectedMotorType, useActualValue) ?? new string[0])
+            return (((Ixnemex.Best.LFC.DeviceUpdate.LfcFirmwareInfoExtensionPoint)ExtensionManager.GetFirmwareInfoExtensionPoint(projectContext.ExtensionGuid)).LFCFirmwareData.Value
+                .GetPossibleMainModuleFirmwareVersions(mainModuleMotorTypeCSV, expectedMotorType, useActualValue, false, null, false) ?? new string[0])
                 .Contains(firmwareVersionForError);
         }
     }

@@ -67,11 +67,11 @@ namespace Extensions
             // in the order the choices are created.
             int sortNo = 1;
 
-            choices.Add(Choice.Create(new SetupItemDescription(Res.M6024_ChoiceDesc_CSCV, () => Res.M6024_ChoiceDesc_CSCV, () => ResC.ChoiceTypeCompressorFamily, null, () => Res.ChoiceCompFamCSVHDescription), (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture)));
-            choices.AddRange(compressorTypeForCSCV.Values.Select(choice => Choice.Create(choice, (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture))));
+            choices.Add(Choice.Create(new SetupItemDescription(Res.M6024_ChoiceDesc_CSCV, () => Res.M6024_ChoiceDesc_CSCV, () => ResC.ChoiceTypeCompressorFamily, null, () => Res.ChoiceCompFamCSVHDescription), (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture), new Choice<SetupItemDescription, System.Guid>[0]));
+            choices.AddRange(compressorTypeForCSCV.Values.Select(choice => Choice.Create(choice, (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture), new Choice<SetupItemDescription, System.Guid>[0])));
 
-            choices.Add(Choice.Create(new SetupItemDescription(Res.M6024_ChoiceDesc_CSCVW, () => Res.M6024_ChoiceDesc_CSCVW, () => ResC.ChoiceTypeCompressorFamily, null, () => Res.ChoiceCompFamCSVWDescription), (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture)));
-            choices.AddRange(compressorTypeCSCVW.Values.Select(choice => Choice.Create(choice, (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture))));
+            choices.Add(Choice.Create(new SetupItemDescription(Res.M6024_ChoiceDesc_CSCVW, () => Res.M6024_ChoiceDesc_CSCVW, () => ResC.ChoiceTypeCompressorFamily, null, () => Res.ChoiceCompFamCSVWDescription), (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture), new Choice<SetupItemDescription, System.Guid>[0]));
+            choices.AddRange(compressorTypeCSCVW.Values.Select(choice => Choice.Create(choice, (sortNo++).ToString(StringDecoder.GetString(745), CultureInfo.InvariantCulture), new Choice<SetupItemDescription, System.Guid>[0])));
 
             foreach (string compressor in supportedCompressorsShort)
             {

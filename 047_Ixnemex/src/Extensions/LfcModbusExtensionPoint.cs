@@ -16,7 +16,7 @@ namespace Extensions
             return true;
         }
 
-        public override Task<IEnumerable<(string languageCode, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
+        public override Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
         {
             return Task.FromResult(ModbusDoc.GenericLoadModbusDocumentation(
                 languageCode,

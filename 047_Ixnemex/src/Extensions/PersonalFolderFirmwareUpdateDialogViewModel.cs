@@ -4,6 +4,12 @@ namespace Extensions
 {
     internal class PersonalFolderFirmwareUpdateDialogViewModel : SimpleFirmwareUpdateDialogViewModel
     {
+        public PersonalFolderFirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectManager,
+            Ixnemex.Best.Common.Extension.IExtensionManager extensionManager, Ixnemex.Best.Common.ILanguageService languageService)
+            : base(dataService, projectManager, extensionManager, languageService)
+        {
+        }
+
         /// <summary>
         /// Firmware files go to the user's Personal (Documents) folder.
         /// </summary>

@@ -295,19 +295,19 @@ namespace Ixnemex.Leloc.DataProvider
                     // currently lack read/write indication. To work around this, the read/write level is
                     // set to value retrieved from the (rdb) parameter groups. Only rdb parameter group values
                     // that are more restrictive than the given default parameters are applied.
-                    int readLevel = 60;
-                    // Group levels can only raise the defaults, never lower them. A group read
-                    // level of 50 keeps 60, while 80 gives 80. A missing or non-numeric attribute
-                    // keeps the default.
+                    int readLevel = userLevelRead;
+                    // Group levels can only raise the defaults, never lower them. With the default
+                    // 10, a group read level of 5 keeps 10, while 80 gives 80. A missing or
+                    // non-numeric attribute keeps the default.
                     if (p.rdbGroup != null && int.TryParse(GetAttributeOrDefault(p.rdbGroup, "userlevel-read", string.Empty), out int readLevelPg))
                         if (readLevelPg > readLevel)
                             readLevel = readLevelPg;
-                    int writeLevel = 70;
+                    int writeLevel = userLevelWrite;
                     if (p.rdbGroup != null && int.TryParse(GetAttributeOrDefault(p.rdbGroup, "userlevel-write", string.Empty), out int writeLevelPg))
                         if (writeLevelPg > writeLevel)
                             writeLevel = writeLevelPg;
-                    // The levels worked out from the group are passed on here, and the
-                    // userLevelRead and userLevelWrite arguments are not used.
+                    // The levels worked out from the given defaults (userLevelRead and
+                    // userLevelWrite) and the group are passed on here.
                     return CreateRdbParameter(p.nav, languageId, enumTypes: enumTypes, units: units, userLevelRead: readLevel, userLevelWrite: writeLevel, keepTextIds: keepTextIds);
                 })
                 .ToList();

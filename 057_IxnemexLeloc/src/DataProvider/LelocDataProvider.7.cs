@@ -143,7 +143,7 @@ namespace Ixnemex.Leloc.DataProvider
             // Find all ViewParameter and PropViewParameter elements, the extract object from those elements
             var allViewParameters = ApplicationIds
                 .SelectMany(app => document
-                    .Select($"Application[@AppMainId=\"{app}\"]/Owner/Component/*/*/ListOfViewParameters/*")
+                    .Select($"//Application[@AppMainId=\"{app}\"]/Owner/Component/*/*/ListOfViewParameters/*")
                     .OfType<XPathNavigator>()
                     .Select(node => new ViewParameter(
                         node.GetAttribute("ClntViewMainId", string.Empty).ToInt() ?? 0,

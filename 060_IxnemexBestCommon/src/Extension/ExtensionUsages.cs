@@ -265,7 +265,10 @@ public enum PasswordChangeResult
   Success,
   WrongOldPassword,
   Error,
-  InternalError
+  InternalError,
+  // The names the CM-RC-01 plug-in (013) uses for the same results.
+  InvalidOldPassword = WrongOldPassword,
+  Failed = Error
 }
 
 public interface IDeviceHelperExtensionPoint
@@ -435,7 +438,20 @@ public enum ApplicationEnvelopeAvailability
   Unavailable_NoDeviceConnected,
   Unavailable_DeviceConfigUnknown,
   Unavailable_DeviceNotConfigured,
-  Unavailable_DeviceConfiguredWithoutEnvelope
+  Unavailable_DeviceConfiguredWithoutEnvelope,
+  // The reasons the CM-RC-02 (050) and CM-RC-01 (013) plug-ins give; the overview shows them as
+  // unknown availability. OK is their name for Available.
+  ProjectContextMissing,
+  WrongDeltaCalculationMode,
+  MissingParameters,
+  CompressorNotActive,
+  EnvelopeNotRequired,
+  LoadProject,
+  LoadDeviceInfo,
+  LoadAppSpecificData,
+  DeviceOverride,
+  DeviceOff,
+  OK = Available
 }
 
 public interface IIQBUSExtensionPoint : INotifyPropertyChanged

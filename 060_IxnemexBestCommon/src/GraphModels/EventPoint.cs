@@ -8,20 +8,31 @@ namespace Ixnemex.Best.Common.GraphModels;
 public enum EventPoint
 {
   Circle,
-  Triangle
+  Triangle,
+  // Event markers of the CM-RC-01 plug-in (013); they draw no marker.
+  Start,
+  End
 }
 
 public enum GraphLineWeight
 {
   Bold,
-  Normal
+  Normal,
+  Double,
+  Thin
 }
 
 public enum GraphStyle
 {
   Line,
   Dashed,
-  LongDash
+  LongDash,
+  // The names the plug-ins of other versions use for the same styles (LongDash is drawn dotted).
+  Normal = Line,
+  Dotted = LongDash,
+  Solid = Line,
+  // CM-RC-01 (013); drawn solid like other styles without a dash pattern.
+  TripleDash
 }
 
 /// <summary>
@@ -41,6 +52,16 @@ public enum AxisPosition
   Right,
   OuterRight,
   Third,
+  Left,
+  InnerLeft,
+  Outer,
+  Outer2,
+  Off,
+  // Axes of the CM-RC-01 plug-in (013).
+  SecondaryRight,
+  SecondaryLeft,
+  Digital,
+  Annotation,
 }
 
 public enum UnitType
@@ -59,7 +80,14 @@ public enum UnitType
   Airflow,
   TotalAirflow,
   Energy,
-  EnergyConsumed
+  EnergyConsumed,
+  Bool,
+  Digital,
+  Head,
+  Time,
+  // The names the plug-ins of other versions use for the same units.
+  Default = None,
+  Percent = Percentage
 }
 
 /// <summary>
@@ -69,5 +97,8 @@ public enum LegendVisibility
 {
   Normal,
   AlwaysShow,
-  AlwaysHide
+  AlwaysHide,
+  // The names the plug-ins of other versions use for the same behaviours.
+  Visible = Normal,
+  Hidden = AlwaysHide
 }

@@ -1,3 +1,5 @@
+extern alias LFC100;
+
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -9,6 +11,9 @@ using System.Threading.Tasks;
 
 namespace Extensions
 {
+    // 047's helper, reached through the LFC100 alias of its reference (047 lets this assembly see its internals).
+    using ByteArrayHolder = LFC100::Extensions.ByteArrayHolder;
+
     /// <summary>
     /// Wraps a zipped data-foundation resource so that callers see it through the decorator base.
     /// </summary>

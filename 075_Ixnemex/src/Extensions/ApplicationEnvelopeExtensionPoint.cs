@@ -5,7 +5,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.ICP.Device;
-using Ixnemex.ICP.Messages.ResponseDataPoints;
+// using Ixnemex.ICP.Messages.ResponseDataPoints;
 
 namespace Extensions
 {
@@ -19,7 +19,7 @@ namespace Extensions
     {
         public bool HasEnvelope(IProjectContext projectContext)
         {
-            return GetEnvelopeAvailability(projectContext) == ApplicationEnvelopeAvailability.Present;
+            return GetEnvelopeAvailability(projectContext) == ApplicationEnvelopeAvailability.Available;
         }
 
         /// <summary>
@@ -30,12 +30,12 @@ namespace Extensions
         {
             if (projectContext == null || projectContext.CurrentProject == null)
             {
-                return ApplicationEnvelopeAvailability.NotConnected;
+                return ApplicationEnvelopeAvailability.Unavailable_NoDeviceConnected;
             }
 
             if (!HasEmissionThresholdParameters(projectContext))
             {
-                return ApplicationEnvelopeAvailability.ParametersMissing;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceConfigUnknown;
             }
 
             // First throws if any of these three register ids is missing from the project, and the
@@ -55,19 +55,19 @@ namespace Extensions
             // deactivated before the on/off state is looked at.
             if (!turbulationExhaustRegister.HasUserOrActualValue() || !sensorBitRegister.HasUserOrActualValue() || !hasStatus)
             {
-                return ApplicationEnvelopeAvailability.MeasurementPointDeactivated;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceNotConfigured;
             }
             if (!isStatusOn)
             {
-                return ApplicationEnvelopeAvailability.EssentialConditionMissing;
+                return ApplicationEnvelopeAvailability.Unavailable;
             }
             // A reading of exactly 0.0 from either register means no envelope. A user value takes
             // precedence over the actual value.
             if (turbulationExhaustRegister.UserOrActualValue() == 0.0 || sensorBitRegister.UserOrActualValue() == 0.0)
             {
-                return ApplicationEnvelopeAvailability.Absent;
+                return ApplicationEnvelopeAvailability.Unavailable_DeviceConfiguredWithoutEnvelope;
             }
-            return ApplicationEnvelopeAvailability.Present;
+            return ApplicationEnvelopeAvailability.Available;
         }
 
         /// <summary>

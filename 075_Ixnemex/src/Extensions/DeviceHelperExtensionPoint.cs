@@ -47,7 +47,7 @@ namespace Extensions
             var info = new List<CommunicationInfo>();
             // The serial link is always offered: Modbus at 38400 baud, 8 data bits, no parity, one
             // stop bit.
-            info.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.Modbus, new TransportConfigCom(Ixnemex.Communication.BaudRateType._38400, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)));
+            info.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.Modbus, new TransportConfigCom(Ixnemex.Communication.BaudRateType.Baud38400, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)));
 
             // Bluetooth is offered only when the Windows major version is above 5, which excludes
             // XP and older.

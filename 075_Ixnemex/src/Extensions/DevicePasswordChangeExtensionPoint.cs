@@ -57,7 +57,7 @@ namespace Extensions
             get
             {
                 var connectionType = ProjectManager?.ProjectContext?.DeviceConnectionType;
-                return connectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.Bluetooth;
+                return connectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.WirelessDirect;
             }
         }
 
@@ -70,7 +70,7 @@ namespace Extensions
                 var project = ProjectManager?.ProjectContext?.CurrentProject;
                 if (deviceHelper == null || project == null)
                 {
-                    return (PasswordChangeResult.GenericError, false);
+                    return (PasswordChangeResult.Error, false);
                 }
 
                 // Throws a format error on non-numeric input, which the outer catch turns into
@@ -83,7 +83,7 @@ namespace Extensions
                 if (RequiringOldPassword &&
                     !string.Equals(oldPassword, project?.LastEnteredPw))
                 {
-                    return (PasswordChangeResult.OldPasswordWrong, false);
+                    return (PasswordChangeResult.WrongOldPassword, false);
                 }
 
                 // Read-after-write is switched off for the password write and put back afterwards,
@@ -106,11 +106,11 @@ namespace Extensions
 
                 // The second item tells the caller whether the old password was required for this
                 // change.
-                return (PasswordChangeResult.Ok, requiredOldPassword);
+                return (PasswordChangeResult.Success, requiredOldPassword);
             }
             catch (Exception)
             {
-                return (PasswordChangeResult.GenericError, false);
+                return (PasswordChangeResult.Error, false);
             }
         }
     }

@@ -39,7 +39,7 @@ namespace Extensions
     {
         [ImportingConstructor]
         public FirmwareInfoExtension(IExtensionManager extensionManager)
-            : base(extensionManager, "09e30145-73a1-4a30-9c22-6cf348084cae")
+            : base(extensionManager, Ixnemex.CM_SW_01.Constants.ExtensionGuid)
         { }
 
         /// <inheritdoc/>
@@ -88,7 +88,7 @@ namespace Extensions
         {
             get
             {
-                return LePackHardwareId.Default;
+                return LePackHardwareId.Cmsw01;
             }
         }
 
@@ -328,6 +328,12 @@ namespace Extensions
     [ExportMetadata("ExtensionGuid", "30A35D52-EDA5-4F1E-B688-3E19917E9C74")]
     internal class DataFoundationExtension : DataFoundationExtensionPointBase<DataFoundationResource>
     {
+        [ImportingConstructor]
+        public DataFoundationExtension(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+            : base(dataFoundationLocator, new Guid(Ixnemex.CM_SW_01.Constants.PRODUCT_GUID),
+                  resource => new DataFoundationResource(resource), DataFoundationResource.CreateFromInternalResource)
+        {
+        }
     }
 }
 #pragma warning restore 1591

@@ -26,9 +26,9 @@ namespace Extensions
 
             // Texts are supplied as lambdas, so they are looked up in the current culture each
             // time they are read.
-            var deviceDescription = new SetupItemDescription(Version.Best5AndUp, () => Ixnemex.Best.Products.Properties.Resources.TextProductGroupIqModule + "", () => Ixnemex.Best.Common.Properties.Resources.ChoiceTypeDevice,
+            var deviceDescription = new SetupItemDescription("CM-SW-01", () => Ixnemex.Best.Products.Properties.Resources.TextProductGroupIqModule + "", () => Ixnemex.Best.Common.Properties.Resources.ChoiceTypeDevice,
                 null, () => Ixnemex.Best.CM_SW_01.Properties.Resources.ChoiceDeviceCMSW01Description, logo);
-            choices = new[] { Choice.Create(deviceDescription, Version.Best5AndUp, 1, new Guid("DAE1661D-5C19-4218-BE17-D1E1398CB464"), false) };
+            choices = new[] { Choice.Create(deviceDescription, "CM-SW-01", 1, new Guid("DAE1661D-5C19-4218-BE17-D1E1398CB464"), false) };
         }
 
         public static IEnumerable<Choice<SetupItemDescription, Guid>> Choices => choices;

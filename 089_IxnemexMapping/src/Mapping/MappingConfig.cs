@@ -39,6 +39,8 @@ namespace Ixnemex.Mapping.Mapping
             // DependencyBuilder receives arrays copied from the inputs and returns both
             // dictionaries as a tuple. These dictionaries are the ones the later steps add to.
             var factory = mappingLibraryProvisioning.GetMappingLibraryFactory();
+            // A null factory means no mapping library is available: the product then has no mappings.
+            if (factory == null) { (registerMappingDictionary, parameterMappingDictionary) = (new Dictionary<string, RegisterMapping>(), new Dictionary<string, ParameterMapping>()); return; }
             (registerMappingDictionary, parameterMappingDictionary) =
                 factory.DependencyBuilder(registers.ToArray(), parameters.ToArray());
 

@@ -46,7 +46,7 @@ namespace Ixnemex.ProductSupport.Cmrc01
             IUnitSystemService unitSystemService, ISetupVariantGenerationService setupVariantGenerationService, StrongBox<LelocProductConfig> config)
             : base(name, logicDevice, dispatcher, unitSystemService, setupVariantGenerationService,
                 (cr, lanCode) => config.Value = CM_RC_01.ProductConfig.GetProductConfig(
-                    DataFoundationResource.CreateFromInternalResource().LelocResourceStream, cr, lanCode, 1, setupVariantGenerationService, true),
+                    DataFoundationResource.CreateFromInternalResource().LelocResourceStream, cr, lanCode, 1, setupVariantGenerationService, true, new[] { "SOLDETIX", "BEST" }),
                 variants => new SetupVariantManager(variants, config.Value.Registers),
                 (parameters, alarmTypes) => new IxnemexAlarmManager(parameters, alarmTypes),
                 cr => new IcpDeviceHandling(config.Value.Parameters, config.Value.Registers, cr))

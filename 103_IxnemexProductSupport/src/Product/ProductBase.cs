@@ -457,7 +457,8 @@ namespace Ixnemex.ProductSupport.Product
             Registers.Values.Iterate(r => r.Active = false);
         }
 
-        protected override void OnFeaturesUpdated(FeatureRegistry<ILogicFeature> registry) => UpdateDisposableFeatures(registry);
+        // The product's pages are handed on once the device's features are there (after the derived products have set their special handlers).
+        protected override void OnFeaturesUpdated(FeatureRegistry<ILogicFeature> registry) { UpdateDisposableFeatures(registry); LogicDeviceSubject.ChangeMainPage.OnNext(F.Some(RxMasterDetailWidget)); }
 
         public void UpdateDisposableFeatures(FeatureRegistry<ILogicFeature> registry)
         {

@@ -49,14 +49,21 @@ namespace Best.Tests.CALMENOMobileServices010
         {
             var assets = Directory.CreateTempSubdirectory().FullName;
             File.WriteAllText(Path.Combine(assets, "config.json"), "{ \"Server\": \"127.0.0.1\", \"Port\": 5000 }");
+            var previousRoot = Android.Content.Res.AssetManager.Root;
             Android.Content.Res.AssetManager.Root = assets;
             AppContext();
+            try
+            {
+                var config = await new AndroidConfigLoader<Settings>("config.json").LoadConfig();
 
-            var config = await new AndroidConfigLoader<Settings>("config.json").LoadConfig();
-
-            Assert.Equal("127.0.0.1", config.Server);
-            Assert.Equal(5000, config.Port);
-            await Assert.ThrowsAnyAsync<Exception>(() => new AndroidConfigLoader<Settings>("missing.json").LoadConfig());
+                Assert.Equal("127.0.0.1", config.Server);
+                Assert.Equal(5000, config.Port);
+                await Assert.ThrowsAnyAsync<Exception>(() => new AndroidConfigLoader<Settings>("missing.json").LoadConfig());
+            }
+            finally
+            {
+                Android.Content.Res.AssetManager.Root = previousRoot;
+            }
         }
 
         [Fact]

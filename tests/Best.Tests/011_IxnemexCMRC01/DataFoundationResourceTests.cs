@@ -11,9 +11,9 @@ namespace Best.Tests.P011_IxnemexCMRC01
         [Fact]
         public void ProductConfig_LoadsTheLelocDatabaseOfTheEmbeddedDataFoundation()
         {
-            // As the CM-RC-01 product support loads it: the LeLoc stream of the internal resource, setup 1, text ids kept.
+            // As the CM-RC-01 product support loads it: the LeLoc stream of the internal resource, setup 1, text ids kept, its applications.
             var registry = new ContextRegistry();
-            var config = ProductConfig.GetProductConfig(DataFoundationResource.CreateFromInternalResource().LelocResourceStream, registry, "en", 1, new DefaultSetupVariantGenerationService(), true);
+            var config = ProductConfig.GetProductConfig(DataFoundationResource.CreateFromInternalResource().LelocResourceStream, registry, "en", 1, new DefaultSetupVariantGenerationService(), true, new[] { "SOLDETIX", "BEST" });
             config.GetParametersAndViews(out var parameters, out var views);
 
             Assert.Contains(parameters, p => p.Id == LelocParameterNames.Identification_RefrigerantType);

@@ -28,11 +28,13 @@ namespace teldetor.Domain
     }
 
     /// <summary>
-    /// Service UUIDs the Bluetooth feed scans for.
+    /// Service UUIDs the Bluetooth feed scans for, and the characteristic the BLE data stream talks through.
     /// </summary>
     public class BluetoothConfiguration
     {
         public string[] ServiceUUIDs { get; set; } = new string[] { };
+
+        public string CharacteristicUUID { get; set; }
     }
 
     /// <summary>

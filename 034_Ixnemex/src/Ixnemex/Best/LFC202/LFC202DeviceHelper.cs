@@ -5,7 +5,7 @@ using System.Linq;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Utilities;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Data;
 using Ixnemex.IO;
@@ -38,7 +38,7 @@ namespace Ixnemex.Best.LFC202
             Communicator = LeProtBaseCommunicator.CreateCommunicator(transportConfig, fallbackBaudRate);
             Device = Communicator.CreateDevice(1);
             CanDownloadDatalog = true;
-            ((LeProtDevice)Device).CompatibilityMode = LeProtCompatibilityMode.LfxMobile;
+            ((LeProtDevice)Device).CompatibilityMode = LeProtCompatibilityMode.Auto;
         }
 
         public override void ConnectDevice(Action<int> progress = null)
@@ -51,7 +51,7 @@ namespace Ixnemex.Best.LFC202
         private DeviceInformationResult CheckDeviceInformation(object deviceInformationRaw)
         {
             // A null, empty or non-string payload is rejected with an empty reported version.
-            if (string.IsNullOrEmpty(deviceInformationRaw as string)) return new DeviceInformationResult(false, PRODUCTVERSION, "", null);
+            if (string.IsNullOrEmpty(deviceInformationRaw as string)) return new DeviceInformationResult(false, PRODUCTVERSION, "");
 
             // The payload is CRLF-separated lines; the first "PV:" line equal to LFC202 accepts
             // the unit, otherwise the last "PV:" value seen is reported.
@@ -62,10 +62,10 @@ namespace Ixnemex.Best.LFC202
                 if (line.StartsWith("PV:"))
                 {
                     productVersion = line.Substring(3);
-                    if (productVersion.Equals(PRODUCTVERSION)) return new DeviceInformationResult(true, PRODUCTVERSION, productVersion, null);
+                    if (productVersion.Equals(PRODUCTVERSION)) return new DeviceInformationResult(true, PRODUCTVERSION, productVersion);
                 }
             }
-            return new DeviceInformationResult(false, PRODUCTVERSION, productVersion, null);
+            return new DeviceInformationResult(false, PRODUCTVERSION, productVersion);
         }
 
         public override bool ResetAllAlarms()
@@ -155,7 +155,7 @@ namespace Ixnemex.Best.LFC202
                 var value = Device.ReadValue("MasterNaming", false);
                 var isValidMaster = value.Content.Equals(expectedResult);
                 var isValidMaster2 = value.Content.Equals(expectedResult_OtherMaster);
-                return new DeviceInformationResult(isValidMaster || isValidMaster2, expectedResult, value.Content.ToString(), null);
+                return new DeviceInformationResult(isValidMaster || isValidMaster2, expectedResult, value.Content.ToString());
             }
             catch (Exception ex)
             {

@@ -33,7 +33,7 @@ namespace Ixnemex.Best.LFC202
         public LFC202ProductSelectorExtensionPoint(Common.Extension.IExtensionManager extensionManager, ISetupVariantGenerationService setupVariantGenerationService)
         {
             _setupVariantGenerationService = setupVariantGenerationService;
-            _dataFoundationExtensionHelper = (DataFoundationExtension)extensionManager.GetDataFoundationExtensionPoint(Constants.GUID_EXTENSIONPOINT_DATAFOUNDATION);
+            _dataFoundationExtensionHelper = (DataFoundationExtension)extensionManager.GetDataFoundationExtensionPoint(LfcConstants.ExtensionGuid);
         }
 
         public override IEnumerable<Choice<SetupItemDescription, Guid>> GetChoices()
@@ -113,7 +113,7 @@ namespace Ixnemex.Best.LFC202
         {
             if (_projectContext.IsLiveLogging)
             {
-                if (e.PropertyName.Equals(nameof(Ixnemex.Core.Models.Parameter.ActualValue)))
+                if (e.PropertyName.Equals(nameof(Ixnemex.Core.Models.ParameterNumeric.ActualValue)))
                 {
                     var pressureAbsValue = sender as ParameterNumeric;
                     // The first value seen after logging begins is only stored, so nothing is

@@ -6,7 +6,7 @@ using LFC202Support;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Properties;
 using Ixnemex.Best.Graphs.Properties;
-using Ixnemex.Shared.Resources.Properties;
+using Ixnemex.Best.Shared.Resources.Properties;
 
 namespace Ixnemex.Best.LFC202
 {
@@ -26,7 +26,7 @@ namespace Ixnemex.Best.LFC202
                 Ixnemex.LFC.Properties.Resources.ResourceManager,
                 Ixnemex.Best.Products.Properties.Resources.ResourceManager,
                 Ixnemex.Best.Common.Properties.Resources.ResourceManager,
-                Ixnemex.Shared.Resources.Properties.Resources.ResourceManager,
+                Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager,
            }.ToImmutableArray();
         }
     }

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Ixnemex.Best.Common;
-using Ixnemex.Best.Common.Events;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.Common.Helpers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Services;
 using Ixnemex.Best.Common.UI.Services;
@@ -63,7 +61,7 @@ namespace Ixnemex.Best.VariPack
             HeaderText = Properties.Resources.CompressorWizardHeader;
             SearchLabel = Properties.Resources.SearchLabel;
 
-            var setupItems = _choiceHandler.GetSetupItems(VariPackObjectIds.Compressor);
+            var setupItems = _choiceHandler.GetSetupItems(SetupItem.RootSetupItem);
 
             // Each root is passed as its own build-order item; leaves gathered here feed the
             // search list.
@@ -185,7 +183,7 @@ namespace Ixnemex.Best.VariPack
             }
 
             // With no current setup, the top level of the compressor tree is listed.
-            var setupItems = _choiceHandler.GetSetupItems(CurrentSetup?.Model ?? VariPackObjectIds.Compressor);
+            var setupItems = _choiceHandler.GetSetupItems(CurrentSetup?.Model ?? SetupItem.RootSetupItem);
 
             ShowObsoleteVisible = setupItems.Any(p => p.Legacy == true);
 

@@ -41,7 +41,7 @@ namespace Ixnemex.Best.VariPack
             // Builds the runtime library from the parameter and register mappings under the
             // project directory, based on VariPackMappingLibrary, and passes the global message
             // manager key.
-            return CodeGenFactory.GetRuntimeMappingLibraryFactory(projectDirectory, parameterMappingList, registerMappingList, typeof(VariPackMappingLibrary), new[] { RegistryKeys.GlobalMessageManager });
+            return CodeGenFactory.GetRuntimeMappingLibraryFactory(projectDirectory, parameterMappingList, registerMappingList, typeof(VARIPACK_MappingLibrary), new[] { RegistryKeys.GlobalMessageManager });
         }
     }
 }

@@ -4,6 +4,8 @@ using Ixnemex.Best.Common.Choice;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Conf;
+using Ixnemex.Best.Common.Utilities;
+using Ixnemex.Best.LFC100.Properties;
 using Ixnemex.Core.Models;
 using System;
 using System.Collections.Generic;
@@ -123,9 +125,9 @@ namespace Extensions
         /// If any link in this chain is null, the result is false, and no old password is asked
         /// for.
         /// </summary>
-        private bool IsBluetooth => ProjectManager?.ProjectContext?.DeviceConnectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.Bluetooth;
+        private bool IsBluetooth => ProjectManager?.ProjectContext?.DeviceConnectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.WirelessDirect;
 
-        public async Task<(PasswordChangeResult Result, bool IsBT)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
+        public async Task<(PasswordChangeResult, bool)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
         {
             // This is read once, before any await, so the returned IsBT reflects the connection
             // type at the start of the call.
@@ -138,7 +140,7 @@ namespace Extensions
                 // Something went wrong.
                 if (deviceHelper == null || currentProject == null)
                 {
-                    return (PasswordChangeResult.GeneralError, false);
+                    return (PasswordChangeResult.Error, false);
                 }
 
                 // Convert passwords to doubles.
@@ -150,7 +152,7 @@ namespace Extensions
                     // Check if old password matches the last entered password.
                     if (oldPassword != currentProject?.LastEnteredPw)
                     {
-                        return (PasswordChangeResult.IncorrectOldPassword, false);
+                        return (PasswordChangeResult.WrongOldPassword, false);
                     }
                 }
 
@@ -181,7 +183,7 @@ namespace Extensions
             }
             catch (System.Exception)
             {
-                return (PasswordChangeResult.UnknownError, false);
+                return (PasswordChangeResult.InternalError, false);
             }
         }
     }

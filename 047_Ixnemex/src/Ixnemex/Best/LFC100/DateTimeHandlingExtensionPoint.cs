@@ -1,6 +1,6 @@
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Core.Models.Parameters;
+// using Ixnemex.Core.Models.Parameters;
 using Ixnemex.Device;
 using Ixnemex.Device.DateTime;
 using Ixnemex.LFC100;

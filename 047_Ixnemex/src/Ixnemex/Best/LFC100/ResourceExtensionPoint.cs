@@ -29,7 +29,7 @@ namespace Ixnemex.Best.LFC100
         Ixnemex.LFC100.Properties.Resources.ResourceManager,
         Ixnemex.Best.Products.Properties.Resources.ResourceManager,
         Ixnemex.Best.Common.Properties.Resources.ResourceManager,
-        Ixnemex.Shared.Resources.Properties.Resources.ResourceManager
+        Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager
       });
 
       return resourceManagers;

@@ -56,7 +56,7 @@ namespace Ixnemex.Best.CM_SW_01
         public void EditExecute(Parameter parameter, ItemValue itemValue)
         {
             // Only edits of ItemValue.Value1 open the dialog. Other item values do nothing.
-            if (itemValue == ItemValue.Value1)
+            if (itemValue == ItemValue.ActualValue)
             {
                 if (parameter.Id == CmCprTypeRegister || parameter.Id == CmCprTypeParameter)
                 {
@@ -71,7 +71,7 @@ namespace Ixnemex.Best.CM_SW_01
                         viewService.ShowDialog(Type.GetTypeFromHandle(NewProjectDialogHandle.GetNewProjectDialogHandle()),
                             new CompressorSelectionDialogViewModel(applicationService,
                                 new CompressorChoiceHandler(new Ixnemex.CM_SW_01.CompressorSelection().Choices), extensionManager,
-                                projectContext.CurrentProject.Parameters.FirstOrDefault(p => p.Id == parameter.Id), projectContext));
+                                projectContext, (SetupItemDescription.OutputKeyCompressor, projectContext.CurrentProject.Parameters.FirstOrDefault(p => p.Id == parameter.Id))));
                     }
                 }
             }

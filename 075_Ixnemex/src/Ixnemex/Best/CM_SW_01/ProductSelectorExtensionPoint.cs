@@ -17,7 +17,7 @@ using Ixnemex.Common.Functional;
 using Ixnemex.Common.Observe;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 using Ixnemex.DataFoundation;
 using Ixnemex.Leloc;
 using Ixnemex.Leloc.DataProvider;
@@ -80,8 +80,7 @@ namespace Ixnemex.Best.CM_SW_01
                             _projectContext.ContextRegistry,
                             forcedLanguageId,
                             setupId,
-                            _setupVariantGenerationService,
-                            overrideSetupVariantsToLegacy: false);
+                            _setupVariantGenerationService);
                     }
                 }
 
@@ -90,8 +89,7 @@ namespace Ixnemex.Best.CM_SW_01
                     _projectContext.ContextRegistry,
                     forcedLanguageId,
                     setupId,
-                    _setupVariantGenerationService,
-                    overrideSetupVariantsToLegacy: false);
+                    _setupVariantGenerationService);
             }
         }
 
@@ -116,7 +114,7 @@ namespace Ixnemex.Best.CM_SW_01
                 // Registers the flag with a default of false and includes it in transfer. The
                 // subscription is kept only when registration returns a value, so a null result
                 // leaves nothing to dispose.
-                var trackerDisposable = _projectContext.Properties.RegisterProperty(ProductConstants.AllowUniversalRefrigerants, false, doTransfer: true)?.Tracker.Subscribe(Observer.Create(LambdaHelpers.Action<bool>(value =>
+                var trackerDisposable = _projectContext.Properties.RegisterProperty<bool>(ProductConstants.AllowUniversalRefrigerants, false, persist: true)?.Tracker.Subscribe(Observer.Create(LambdaHelpers.Action<bool>(value =>
                         {
                             // This reads the projectContext argument, while the lines below read
                             // the field; both refer to the same context unless ProductCreated runs

@@ -6,7 +6,7 @@ using Ixnemex.Best.CM_SW_01.Properties;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Graphs.Properties;
 using Ixnemex.Best.Products.Properties;
-using Ixnemex.Shared.Resources.Properties;
+using Ixnemex.Best.Shared.Resources.Properties;
 
 namespace Ixnemex.Best.CM_SW_01
 {

@@ -3,8 +3,10 @@ using System.Linq;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.LFC.ViewModel;
-using Ixnemex.Best.LFC.Views;
+// using Ixnemex.Best.LFC.Views;
 using Ixnemex.Core.Models;
+using Ixnemex.Best.UI;
+using LFC202Support;
 
 namespace Ixnemex.Best.LFC202.ViewModel
 {
@@ -23,8 +25,8 @@ namespace Ixnemex.Best.LFC202.ViewModel
                 {
                     // First throws if the project lacks either compressor parameter, so those ids
                     // must exist in every LFC202 project.
-                    CompressorNameParameter = ProjectContext.CurrentProject.Parameters.First(p => p.Id == Lfc202ExtraProperties.CompressorName);
-                    CompressorSerialNumberParameter = ProjectContext.CurrentProject.Parameters.First(p => p.Id == Lfc202ExtraProperties.CompressorSerialNumber);
+                    CompressorNameParameter = ProjectContext.CurrentProject.Parameters.First(p => p.Id == Lfc202ExtraProperties.CompressorName) as ParameterText;
+                    CompressorSerialNumberParameter = ProjectContext.CurrentProject.Parameters.First(p => p.Id == Lfc202ExtraProperties.CompressorSerialNumber) as ParameterText;
                     // Envelope, refrigerant and cold-plate valve inputs are cleared because this
                     // dialog does not use them.
                     EnvelopeFileParameter = null;
@@ -34,7 +36,7 @@ namespace Ixnemex.Best.LFC202.ViewModel
             }
         }
 
-        public override Type SimpleFirmwareUpdateDialogViewModelType => typeof(Lfc202DeviceUpdateDialog);
+        public override Type SimpleFirmwareUpdateDialogViewModelType => typeof(Lfc202DeviceUpdateDialogViewModel);
 
         protected override bool IsSingleFirmwareFileTransferAllowed
         {

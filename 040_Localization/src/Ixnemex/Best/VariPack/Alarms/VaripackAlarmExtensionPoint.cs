@@ -3,10 +3,11 @@ using System.ComponentModel.Composition;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Best.Common.Properties;
 using Ixnemex.Core.Models;
-using Ixnemex.VARIPACK.Alarms;
+using Ixnemex.VARIPACK2.Alarms;
 
 namespace Ixnemex.Best.VariPack.Alarms
 {
+    using Resources = Ixnemex.Best.Common.Properties.Resources;
     /// <summary>
     /// MEF export with the same extension GUID as the device factory, which ties both to the same
     /// extension.

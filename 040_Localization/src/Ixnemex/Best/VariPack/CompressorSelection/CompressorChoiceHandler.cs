@@ -13,6 +13,7 @@ using Ixnemex.Best.Common.Utilities;
 
 namespace Ixnemex.Best.VariPack.CompressorSelection
 {
+    using Resources = Ixnemex.Best.VariPack.Properties.Resources;
     /// <summary>
     /// Builds the product selection tree from the string tables and the customer list that gates
     /// products.
@@ -37,7 +38,7 @@ namespace Ixnemex.Best.VariPack.CompressorSelection
         {
             _configurationManager = configManager;
 
-            _rootChoice = Choice.Create<SetupItemDescription, Guid>(null, Resources.TextProductSelection, Enumerable.Empty<Choice<SetupItemDescription, Guid>>(), false);
+            _rootChoice = Choice.Create<SetupItemDescription, Guid>(null, Resources.TextProductSelection, Enumerable.Empty<Choice<SetupItemDescription, Guid>>().ToArray(), false);
             // Each table entry is merged into the root's children, so entries with the same
             // selector share nodes.
             foreach (var choice in new StringTables().Choices)
@@ -74,7 +75,7 @@ namespace Ixnemex.Best.VariPack.CompressorSelection
             // password. If nothing is stored, the empty default is what gets compared.
             foreach (var customer in CustomerDictionary.Values)
             {
-                var customerPassword = _configurationManager.GetApplicationValue(Application.CustomerProducts, customer.Id, string.Empty, false);
+                var customerPassword = _configurationManager.GetApplicationValue("CustomerKeys", customer.Id, string.Empty, false);
                 var noScramble = Customer.UnscramblePassword(customerPassword);
                 customer.Unlocked = noScramble.Equals(customer.Password.ToUnsecureString());
             }

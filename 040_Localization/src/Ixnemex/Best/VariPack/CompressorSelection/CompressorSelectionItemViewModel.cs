@@ -6,6 +6,7 @@ using System.Windows.Media.Imaging;
 
 namespace Ixnemex.Best.VariPack.CompressorSelection
 {
+    using Resources = Ixnemex.Best.VariPack.Properties.Resources;
     /// <summary>
     /// Row for one setup item. NameAndInfo holds configuration, motor connection code, voltage and
     /// frequency.

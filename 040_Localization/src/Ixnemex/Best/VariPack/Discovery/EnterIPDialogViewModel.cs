@@ -15,6 +15,8 @@ using System.Windows;
 
 namespace Ixnemex.Best.VariPack.Discovery;
 
+using Resources = Ixnemex.Best.VariPack.Properties.Resources;
+
 public class EnterIPDialogViewModel : ViewModelBase
 {
     #region Fields
@@ -64,7 +66,7 @@ public class EnterIPDialogViewModel : ViewModelBase
                         {
                             // The cancel callback cancels the token, and the probe sees it only
                             // before its next attempt.
-                            return _viewService.ShowProgress(true, Ixnemex.Best.VariPack.Properties.Resources.FwUpgradeLocateVariPack, true, 0, ProgressIndication.Indeterminate, () => src.Cancel());
+                            return _viewService.ShowProgress(true, Ixnemex.Best.VariPack.Properties.Resources.FwUpgradeLocateVariPack, true, 0, ProgressIndication.BarOnly, () => src.Cancel());
                         });
                         result = ConnectionProbe.CanConnect(endPoint, src.Token);
                     }
@@ -74,7 +76,7 @@ public class EnterIPDialogViewModel : ViewModelBase
                         // or probing throws.
                         Ixnemex.Best.Common.ApplicationHelper.InvokeOnDispatcher(() =>
                         {
-                            return _viewService.ShowProgress(false, Ixnemex.Best.VariPack.Properties.Resources.FwUpgradeLocateVariPack, true, 0, ProgressIndication.Indeterminate, null);
+                            return _viewService.ShowProgress(false, Ixnemex.Best.VariPack.Properties.Resources.FwUpgradeLocateVariPack, true, 0, ProgressIndication.BarOnly, null);
                         });                       
                     }
                     if (result)

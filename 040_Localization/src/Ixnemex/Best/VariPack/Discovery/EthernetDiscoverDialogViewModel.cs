@@ -28,6 +28,7 @@ using Ixnemex.Common.Logging;
 
 namespace Ixnemex.Best.VariPack.Discovery
 {
+    using Resources = Ixnemex.Best.VariPack.Properties.Resources;
     /// <summary>
     /// Dialog model that lists drives found on the Ethernet network plus an entry for typing an
     /// address by hand; picking an entry sets the project's TCP connection.
@@ -224,7 +225,7 @@ namespace Ixnemex.Best.VariPack.Discovery
             if (_selectedItem.Name.Equals(Resources.EthernetEnterIPManually))
             {
                 StopDiscoverAndHideBusy();
-                var ok = _viewService.ShowDialog(typeof(EnterIPDialog), typeof(EnterIPViewModel), null);
+                var ok = _viewService.ShowDialog(typeof(EnterIPDialog), typeof(EnterIPDialogViewModel), null);
             }
             else if (!_selectedItem.CannotConnect)
             {

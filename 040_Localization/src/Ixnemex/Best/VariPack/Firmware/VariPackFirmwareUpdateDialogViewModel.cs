@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Ixnemex.Best.Common;
-using Ixnemex.Best.Common.Collections;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
@@ -22,6 +21,7 @@ using Ixnemex.Best.VariPack.Properties;
 
 namespace Ixnemex.Best.VariPack.Firmware
 {
+    using Resources = Ixnemex.Best.VariPack.Properties.Resources;
   /// <summary>
   /// Dialog view model that checks the chosen firmware file, finds the device by IP and runs the
   /// upload on a background task.
@@ -32,6 +32,14 @@ namespace Ixnemex.Best.VariPack.Firmware
     private IViewService _viewService;
     private const string RTF_EXTENSION = "rtf";
     string _defaultFirmware;
+
+    public VariPackFirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, IProjectContextProvider projectManager,
+      Ixnemex.Best.Common.Extension.IExtensionManager extensionManager, ILanguageService languageService, IViewService viewService)
+      : base(dataService, projectManager, extensionManager, languageService)
+    {
+      _viewService = viewService;
+      _logger = ApplicationLogging.CreateLogger<VariPackFirmwareUpdateDialogViewModel>();
+    }
 
     public override string FirmwareFile
     {
@@ -292,7 +300,7 @@ namespace Ixnemex.Best.VariPack.Firmware
               // Progress events come on a worker thread, so its culture is set again before the
               // message is built.
               _languageService.UpdateCurrentThreadCultures();
-              _viewService.ShowProgress(true, GetErrorMessage(status), true, 0, ProgressIndication.Normal, () => tSource.Cancel());
+              _viewService.ShowProgress(true, GetErrorMessage(status), true, 0, ProgressIndication.BarOnly, () => tSource.Cancel());
             };
 
             System.IO.Stream stream = null;
@@ -314,7 +322,7 @@ namespace Ixnemex.Best.VariPack.Firmware
               FirmwareUpgradeStatus status = t.Result;
 
               // Device will reset after firmware update. Wait for device to start and get relocated
-              var p = _viewService.ShowProgress(true, Resources.FwUpgradeWaitToBoot, true, 0, ProgressIndication.Normal);
+              var p = _viewService.ShowProgress(true, Resources.FwUpgradeWaitToBoot, true, 0, ProgressIndication.BarOnly);
               // Gives the device 5 seconds to reboot before the result is shown and the project
               // reconnects.
               Thread.Sleep(5000);

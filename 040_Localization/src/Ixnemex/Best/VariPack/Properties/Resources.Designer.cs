@@ -400,5 +400,41 @@ namespace Ixnemex.Best.VariPack.Properties {
                 return ResourceManager.GetString("VARIPACKCannotConnectToolTip", resourceCulture);
             }
         }
+
+        public static string AlertCommCanceled {
+            get {
+                return ResourceManager.GetString("AlertCommCanceled", resourceCulture);
+            }
+        }
+
+        public static string FormatEthernetDiscoveredDevice {
+            get {
+                return ResourceManager.GetString("FormatEthernetDiscoveredDevice", resourceCulture);
+            }
+        }
+
+        public static string TextCloseCommPortDialog {
+            get {
+                return ResourceManager.GetString("TextCloseCommPortDialog", resourceCulture);
+            }
+        }
+
+        public static string TextCompressorConfigurationPw {
+            get {
+                return ResourceManager.GetString("TextCompressorConfigurationPw", resourceCulture);
+            }
+        }
+
+        public static string TextHideBusyMessage {
+            get {
+                return ResourceManager.GetString("TextHideBusyMessage", resourceCulture);
+            }
+        }
+
+        public static string TextProductSelection {
+            get {
+                return ResourceManager.GetString("TextProductSelection", resourceCulture);
+            }
+        }
     }
 }

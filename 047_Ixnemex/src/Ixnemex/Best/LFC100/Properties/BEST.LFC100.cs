@@ -76,6 +76,24 @@ namespace Ixnemex.Best.LFC100.Properties
         /// Each property returns null when its key has no entry in the resource file for the
         /// culture and its fallbacks.
         /// </summary>
+        public static string CustomersUnlockKey {
+            get {
+                return ResourceManager.GetString("CustomersUnlockKey", resourceCulture);
+            }
+        }
+        
+        public static string M6024_ChoiceDesc_CSCV {
+            get {
+                return ResourceManager.GetString("M6024_ChoiceDesc_CSCV", resourceCulture);
+            }
+        }
+        
+        public static string M6024_ChoiceDesc_CSCVW {
+            get {
+                return ResourceManager.GetString("M6024_ChoiceDesc_CSCVW", resourceCulture);
+            }
+        }
+        
         public static string ChoiceCompFamCSCVHDescription
         {
             get
@@ -296,12 +314,12 @@ namespace Ixnemex.Best.LFC100.Graphs
                 Available = false;
                 return;
             }
-            if (update.Source.DatalogSource == DatalogSource.File)
+            if (update.Source.DatalogSource == DatalogSource.Devicelog)
             {
                 Available = false;
                 return;
             }
-            if (update.Source.DatalogSource == DatalogSource.Device)
+            if (update.Source.DatalogSource == DatalogSource.Livelog)
                 Available = true;
         }
     }

@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Best.LFC.ViewModel;
 using Ixnemex.Core.Models;
 using Ixnemex.LFC.DeviceUpdate;
-using Ixnemex.LFC100.Constants;
+using static Ixnemex.LFC100.Constants;
 
 namespace Ixnemex.Best.LFC100.ViewModel
 {
@@ -34,7 +34,7 @@ namespace Ixnemex.Best.LFC100.ViewModel
             }
         }
 
-        public override Type SimpleFirmwareUpdateDialogViewModelType => typeof(LfcSimpleFirmwareUpdateDialogViewModel);
+        public override Type SimpleFirmwareUpdateDialogViewModelType => typeof(Lfc100DeviceUpdateDialogViewModel);
 
         /// <summary>
         /// Experts at user level 100 or more may always transfer single files; other users only
