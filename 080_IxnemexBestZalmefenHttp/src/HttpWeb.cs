@@ -17,7 +17,8 @@ public class HttpWeb
         BadIp,
         UnknownError,
         UnableToConnect,
-        Ok
+        Ok,
+        PingNetworkError
     }
 
     private enum FirmwareStatus

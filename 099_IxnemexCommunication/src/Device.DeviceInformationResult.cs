@@ -26,7 +26,18 @@ namespace Ixnemex.Communication
             {
             }
 
+            /// <summary>
+            /// The protocol the found device talks (the condensing-unit plug-in, 055).
+            /// </summary>
+            public DeviceInformationResult(bool success, string expectedIdentifier, string foundIdentifier, LeProt.LeProtDeviceProtocolType protocolType)
+                : this(success, expectedIdentifier, foundIdentifier, (Exception)null)
+            {
+                ProtocolType = protocolType;
+            }
+
             public bool Success { get; }
+
+            public LeProt.LeProtDeviceProtocolType ProtocolType { get; }
 
             public string ExpectedIdentifier { get; }
 

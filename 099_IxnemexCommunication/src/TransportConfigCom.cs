@@ -23,6 +23,11 @@ namespace Ixnemex.Communication
         /// </summary>
         public string COMDetectString { get; set; }
 
+        /// <summary>
+        /// Highest slave address offered for this line (1: one device on the line).
+        /// </summary>
+        public int MaxNodeAddress { get; set; } = 1;
+
         public TransportConfigCom(int baudRate, Parity parity, byte dataBits, StopBits stopBits)
         {
             BaudRateAsInt = baudRate;

@@ -5,7 +5,7 @@ using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Graphs.Factory;
-using Ixnemex.Best.Graphs.ViewModels;
+// using Ixnemex.Best.Graphs.ViewModels; (namespace declared nowhere in the suite)
 
 namespace EmbeddedResources;
 

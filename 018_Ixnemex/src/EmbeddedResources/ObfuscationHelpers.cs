@@ -70,6 +70,19 @@ namespace EmbeddedResources
     {
         internal static RuntimeTypeHandle GetTypeHandle() => typeof(NewProjectDialog).TypeHandle;
     }
+
+    internal static class LelocProductConfigCast
+    {
+        internal static Ixnemex.Leloc.DataProvider.LelocProductConfig AsLelocProductConfig(Ixnemex.Leloc.IProductConfig productConfig) => (Ixnemex.Leloc.DataProvider.LelocProductConfig)productConfig;
+    }
+
+    /// <summary>
+    /// Formatter of the plain-number histogram buckets; null lets ParameterBucket format the value itself.
+    /// </summary>
+    internal static class NullableDoubleFormatterHolder
+    {
+        internal static readonly Func<double?, string> Formatter = null;
+    }
 }
 
 namespace Ixnemex.Best.SE_i1

@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
@@ -16,8 +16,8 @@ using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Collections;
 using Ixnemex.ZALMEFEN.LHV6.Device;
 using System.Linq;
-using Ixnemex.Core.Enumerators;
-using Ixnemex.Best.Common.Device.Extensions;
+// using Ixnemex.Core.Enumerators; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.Common.Device.Extensions; (namespace declared nowhere in the suite)
 using System.Threading;
 
 namespace CondensingUnit
@@ -225,14 +225,14 @@ namespace CondensingUnit
                 PrepareForWriteModelCode(values, "Param.ModelCode", "Param.ZALMEFENCode", dicRegisterModelCode);
                 PrepareForWriteModelCode(values, "Param.ModelCode", "Control.RFGtype", dicRegisterModelCode);
 
-                var write = values.Select(x => new KeyValuePair<string, object>(x.Key, x.Value)).ToDictionary();
+                var write = Ixnemex.Common.Extensions.Extensions.ToDictionary(values.Select(x => new KeyValuePair<string, object>(x.Key, x.Value)));
                 write = WriteModelCodeBeforeRfgtype(write, "Control.CapMode");
                 write = WriteModelCodeAfterRfgtype(write, "Param.ModelCode", dicRegisterModelCode);
                 write = WriteModelCodeAfterRfgtype(write, "Param.ZALMEFENCode", dicRegisterModelCode);
                 write = WriteModelCodeAfterRfgtype(write, "Control.RFGtype", dicRegisterModelCode);
                 // When the batch shrank, values equal to their register default are dropped. This
                 // assumes every key is in Registers; a missing key throws KeyNotFoundException.
-                write = write.Count != values.Count ? write.Where(x => x.Value != Registers[x.Key].GetDefaultValue()).ToDictionary() : write;
+                write = write.Count != values.Count ? Ixnemex.Common.Extensions.Extensions.ToDictionary(write.Where(x => x.Value != Registers[x.Key].GetDefaultValue())) : write;
 
                 return base.WriteValues(write, isDefaultValues);
             }
@@ -316,7 +316,7 @@ namespace CondensingUnit
                 }
 
                 //When we write control.rfgtype we also need to write the modelcode
-                return write.Where(x => !x.Key.Equals(registerName)).ToDictionary();
+                return Ixnemex.Common.Extensions.Extensions.ToDictionary(write.Where(x => !x.Key.Equals(registerName)));
             }
 
             /// <summary>
@@ -387,7 +387,7 @@ namespace CondensingUnit
         {
             return new List<CommunicationInfo>() {
                 new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt,
-                new TransportConfigCom(BaudRateType.Baudrate_38400, System.IO.Ports.Parity.None, 8, StopBits.One) { COMDetectString="Very" })}.ToArray();
+                new TransportConfigCom(BaudRateType.Baud38400, System.IO.Ports.Parity.None, 8, StopBits.One) { COMDetectString="Very" })}.ToArray();
         }
 
         /// <summary>

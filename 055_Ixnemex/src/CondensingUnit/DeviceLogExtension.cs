@@ -21,6 +21,13 @@ namespace CondensingUnit
         /// The dialog type name serves as the window name, so renaming the dialog class changes
         /// this value.
         /// </summary>
+        [ImportingConstructor]
+        public DeviceLogExtension(IExtensionManager extensionManager, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider)
+            : base(() => IExtensionManagerExtensions.AsyncDataFoundationResourcePreloadFunc<Ixnemex.ZALMEFEN.LHV6.DataFoundationResource>(extensionManager, Constants.ExtensionGuid).Invoke().DeviceLogResourceStream(),
+                projectContextProvider.ProjectContext.ContextRegistry)
+        {
+        }
+
         public string? Name => nameof(DatalogSearchCriteriaDialog);
 
         public Type? GetViewModelType() =>

@@ -5,6 +5,7 @@ namespace CondensingUnit
     using Ixnemex.Best.Common.Extension;
     using Ixnemex.Best.Common.Models;
     using Ixnemex.Best.Zalmefen.LHV6;
+    using Ixnemex.Common.Collections;
 
     /// <summary>
     /// Exported under the shared extension GUID so the host can pair this firmware-update entry
@@ -22,5 +23,12 @@ namespace CondensingUnit
 
         public override string WindowId =>
             Constants.FirmwareUpdateWindowId;
+
+        /// <summary>
+        /// The controller reports its firmware version in the application version parameter; null
+        /// when the read returns no string for it.
+        /// </summary>
+        public override string ReadFirmwareVersionNumber(IDeviceManager deviceManager) =>
+            deviceManager.ReadValues(new[] { Constants.APP_VERSION_PARAM_NAME }, true).GetValue<string, object>(Constants.APP_VERSION_PARAM_NAME) as string;
     }
 }

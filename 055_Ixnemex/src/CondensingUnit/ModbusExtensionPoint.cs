@@ -33,7 +33,7 @@ namespace CondensingUnit
 			return true;
 		}
 
-		public override Task<IEnumerable<(string name, byte[] fileContent)>> LoadModbusDocumentationAsync(string languageCode)
+		public override Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
 		{
 			// This blocks the calling thread until the resource is loaded; the result is then
 			// wrapped in an already completed task.

@@ -76,9 +76,9 @@ namespace CondensingUnit
                             Constants.ChoiceIconPath,
                             2002,
                             new System.Guid("6bcefe99-30d7-4e95-8c69-aa255905a725"),
-                            isChecked: false)
+                            legacy: false)
                     },
-                    isChecked: false)
+                    legacy: false)
             };
     }
 }

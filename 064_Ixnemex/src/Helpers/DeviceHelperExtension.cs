@@ -33,8 +33,8 @@ namespace Helpers
             {
                 new CommunicationInfo(string.Empty,
                     string.Empty,
-                    CommunicationInfo.ProtocolType.Serial,
-                    new TransportConfigCom( BaudRateType.BaudRate9600,
+                    CommunicationInfo.ProtocolType.None, // Serial: the drive's own protocol
+                    new TransportConfigCom( BaudRateType.Baud9600,
                                            System.IO.Ports.Parity.Even,
                                            8,
                                            System.IO.Ports.StopBits.One))
@@ -52,7 +52,7 @@ namespace Helpers
         {
             // Register ids to poll are taken from the project context registry and passed to the
             // device helper.
-            IEnumerable<string> pollRegisterIds = projectContext.ContextRegistry.GetValue<IEnumerable<string>>(Constants.InjectedVariablesPollRegisterIds);
+            IEnumerable<string> pollRegisterIds = projectContext.ContextRegistry.GetValue<IEnumerable<string>>("InjectedVariablesPollRegisterIds"); // the registry key; nothing sets it, the helper does not use it
             return new InvertekDeviceHelper(transportConfig, registers, pollRegisterIds, _languageService, projectContext);
         }
 

@@ -91,9 +91,9 @@ namespace Helpers
                                         // Tordalio pair to one version string.
                                         DataFoundationResource df = DataFoundationResource.CreateFromInternalResource();
                                         // get firmware version number
-                                        string rgVersion = df.GetTordalioVersionFromInvertekVersion(FwType.RG, rgInvertekVersionDouble, rgTordalioVersionDouble);
-                                        string gcVersion = df.GetTordalioVersionFromInvertekVersion(FwType.GC, gcInvertekVersionDouble, gcTordalioVersionDouble);
-                                        string sdVersion = df.GetTordalioVersionFromInvertekVersion(FwType.SD, sdInvertekVersionDouble, sdTordalioVersionDouble);
+                                        string rgVersion = df.GetTordalioVersionFromInvertekVersion(FwType.IOFirmware /* RG */, rgInvertekVersionDouble, rgTordalioVersionDouble);
+                                        string gcVersion = df.GetTordalioVersionFromInvertekVersion(FwType.PowerFirmware /* GC */, gcInvertekVersionDouble, gcTordalioVersionDouble);
+                                        string sdVersion = df.GetTordalioVersionFromInvertekVersion(FwType.KeypadFirmware /* SD */, sdInvertekVersionDouble, sdTordalioVersionDouble);
 
                                         // All three must parse; a single unparsable string yields
                                         // "unknown" rather than a partial minimum.

@@ -5,22 +5,22 @@ using System.Linq;
 using Ixnemex.Best.VariPack2;
 using Ixnemex.Best.VariPack2.Communication;
 using Ixnemex.Best.VariPack2.Properties;
-using Ixnemex.Best.VariPack2.Resources;
-using Ixnemex.Best.VariPack2.Services;
+// using Ixnemex.Best.VariPack2.Resources; (namespace declared nowhere in the suite)
+// using Ixnemex.Best.VariPack2.Services; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Models;
-using Ixnemex.Best.Common.UI.DashboardControls;
+// using Ixnemex.Best.Common.UI.DashboardControls; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Data.Refrigerant;
 using Ixnemex.Core.Data;
 using Ixnemex.Best.Common;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Units;
+// using Ixnemex.Mapping.Units; (namespace declared nowhere in the suite)
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Services;
-using Ixnemex.Best.Common.Messages;
+// using Ixnemex.Best.Common.Messages; (namespace declared nowhere in the suite)
 using System.ComponentModel.Design;
 using Ixnemex.VARIPACK2;
 
@@ -119,7 +119,7 @@ namespace Helpers
 
         private void ProjectContextOnConnectionStatusChanged(object sender, ConnectionStatusChangedEventArgs e)
         {
-            if (e.Status == Ixnemex.Device.ConnectionStatus.Open)
+            if (e.Status == ConnectionStatus.Connected)
             {
                 if (!SkipInitialRead)
                 {
@@ -127,7 +127,7 @@ namespace Helpers
                     // the returned values are not kept here.
                     var valueInfos = Device.ValueInfoList.Where(v => readOnlyValues.Contains(v.Id)).ToList();
 
-                    var values = Device.ReadValues(valueInfos);
+                    var values = Device.ReadValues(valueInfos, true);
                 }
             }
         }
@@ -212,18 +212,18 @@ namespace Helpers
 
                 // The version register is read as a number and rounded to a whole ushort before it
                 // is compared as text against the blocked versions.
-                var readVersion = (ushort)Math.Round((double)Device.ReadValue(Registers.SoftwareVersion).Content);
+                var readVersion = (ushort)Math.Round((double)Device.ReadValue(Registers.SoftwareVersion, true).Content);
 
                 var versionCheck = readVersion.ToString();
 
                 if (unsupported.Contains(versionCheck))
                 {
                     // The message shows the version wrapped between "MC" and "MIS".
-                    throw new UnsupportedFirmwareException(string.Format(Resources.UnsupportedFirmware, "MC" + versionCheck + "MIS"));
+                    throw new Ixnemex.Best.UnsupportedFirmwareException(string.Format(Resources.UnsupportedFirmware, "MC" + versionCheck + "MIS"));
                 }
             }
 
-            return new Ixnemex.Communication.Device.DeviceInformationResult(true);
+            return new Ixnemex.Communication.Device.DeviceInformationResult(true, "", "");
         }
 
         public override Ixnemex.Core.Data.Value[] ReadConnectValues(ProgressCallback progressCallback = null)
@@ -267,7 +267,7 @@ namespace Helpers
 
                 // The pair count is written first, ahead of the pairs themselves; it is the number
                 // of float coefficients, each taking two registers.
-                coefficentList.Add(new InvertekValue(device.Parameters[Registers.NumberOfCoefficientPairs], (double)refrigerant.Data[Temperature.DischargeTemp].Coefficients.Count(), PostRead.Yes));
+                coefficentList.Add(new InvertekValue(device.Parameters[Registers.NumberOfCoefficientPairs], (double)refrigerant.Data[Temperature.DischargeTemp].Coefficients.Count(), device));
 
                 // Coefficient i goes into the register numbered i*2+4 (high word) and i*2+5 (low
                 // word), so coefficient 0 uses 4 and 5 and coefficient 2 uses 8 and 9. Every
@@ -276,28 +276,28 @@ namespace Helpers
                 for (int i = 0; i < refrigerant.Data[Temperature.DischargeTemp].Coefficients.Count(); i++)
                 {
                     string part1 = string.Format(Registers.CoefficientValueRegisters, i * 2 + 4);
-                    coefficentList.Add(new InvertekValue(device.Parameters[part1], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Coefficients[i]), PostRead.Yes));
+                    coefficentList.Add(new InvertekValue(device.Parameters[part1], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Coefficients[i]), device));
 
                     string part2 = string.Format(Registers.CoefficientValueRegisters, i * 2 + 5);
-                    coefficentList.Add(new InvertekValue(device.Parameters[part2], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Coefficients[i]), PostRead.Yes));
+                    coefficentList.Add(new InvertekValue(device.Parameters[part2], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Coefficients[i]), device));
                 }
 
                 // Offset
                 string offset = Registers.CoefficientOffset;
                 // The offset and scale are split into high and low words the same way as the
                 // coefficients, each into its own register pair.
-                coefficentList.Add(new InvertekValue(device.Parameters[offset], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Offset), PostRead.Yes));
+                coefficentList.Add(new InvertekValue(device.Parameters[offset], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Offset), device));
                 offset = Registers.CoefficientOffsetLowerByte;
-                coefficentList.Add(new InvertekValue(device.Parameters[offset], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Offset), PostRead.Yes));
+                coefficentList.Add(new InvertekValue(device.Parameters[offset], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Offset), device));
 
                 // Scale 
                 string scale = Registers.CoefficientScale;
-                coefficentList.Add(new InvertekValue(device.Parameters[scale], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Scale), PostRead.Yes));
+                coefficentList.Add(new InvertekValue(device.Parameters[scale], ConvertValueToCoefficientHigherValue(refrigerant.Data[Temperature.DischargeTemp].Scale), device));
                 scale = Registers.CoefficientScaleLowerByte;
-                coefficentList.Add(new InvertekValue(device.Parameters[scale], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Scale), PostRead.Yes));
+                coefficentList.Add(new InvertekValue(device.Parameters[scale], ConvertValueToCoefficientLowerValue(refrigerant.Data[Temperature.DischargeTemp].Scale), device));
 
 
-                device.WriteValues([.. coefficentList]);
+                device.WriteValues([.. coefficentList], null);
 
                 // This flag carries the "coefficients written" state to the post-write step, which
                 // reactivates the list; if no refrigerant was selected the list is left untouched.

@@ -37,7 +37,7 @@ namespace Helpers {
 				Ixnemex.Core.Models.SetupItemDescription deviceVariInfo = new Ixnemex.Core.Models.SetupItemDescription(EmbeddedStringTable.ReadString(393), () => (EmbeddedStringTable.ReadString(10678)), () => (Ixnemex.Best.Common.Properties.Resources.ChoiceTypeProduct), null, () => (Presentation.Resources.ChoiceDeviceVaripackDescription), largeImageRes, false, false, null);
 				// A single product choice holds one nested device choice with order 1 and a fixed
 				// GUID value, and the device is not locked.
-				return new Ixnemex.Core.Models.Choice<Ixnemex.Core.Models.SetupItemDescription, System.Guid>[] {Ixnemex.Core.Models.Choice.Create(productVariInfo, choice: EmbeddedStringTable.ReadString(412), choices: new Ixnemex.Core.Models.Choice<Ixnemex.Core.Models.SetupItemDescription, System.Guid>[] {Ixnemex.Core.Models.Choice.Create(deviceVariInfo, choice: EmbeddedStringTable.ReadString(415), order: 1, value: new Guid(EmbeddedStringTable.ReadString(1)), isLocked: false)})};
+				return new Ixnemex.Core.Models.Choice<Ixnemex.Core.Models.SetupItemDescription, System.Guid>[] {Ixnemex.Core.Models.Choice.Create(productVariInfo, sortKey: EmbeddedStringTable.ReadString(412), children: new Ixnemex.Core.Models.Choice<Ixnemex.Core.Models.SetupItemDescription, System.Guid>[] {Ixnemex.Core.Models.Choice.Create(deviceVariInfo, sortKey: EmbeddedStringTable.ReadString(415), setupId: 1, choiceKey: new Guid(EmbeddedStringTable.ReadString(1)), legacy: false)})};
 			}
 		}
     }

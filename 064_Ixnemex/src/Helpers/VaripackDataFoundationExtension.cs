@@ -16,4 +16,11 @@ namespace Helpers;
 class VaripackDataFoundationExtension
     : DataFoundationExtensionPointBase<Ixnemex.VARIPACK2.DataFoundationResource>
 {
+    [ImportingConstructor]
+    public VaripackDataFoundationExtension(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+        : base(dataFoundationLocator, new System.Guid(Ixnemex.VARIPACK2.Constants.PRODUCT_GUID),
+              resource => new Ixnemex.VARIPACK2.DataFoundationResource(resource),
+              Ixnemex.VARIPACK2.DataFoundationResource.CreateFromInternalResource)
+    {
+    }
 }

@@ -47,13 +47,13 @@ namespace LanvozoExtensions
             // a Bluetooth LE entry that scans for devices and has empty names and address.
             CommunicationInfo[] communicationInfos = new List<CommunicationInfo>
             {
-                new CommunicationInfo("Communication", "Communication", CommunicationInfo.ProtocolType.RS485,
+                new CommunicationInfo("Communication", "Communication", CommunicationInfo.ProtocolType.LeProt,
                     new TransportConfigCom(BaudRateType.Baud19200, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)
                     {
                         COMDetectString = "LeProt"
                     }
                 ),
-                new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.RS485,
+                new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt,
                     new TransportConfigBt(string.Empty)
                     {
                         BLE = true,
@@ -93,13 +93,13 @@ namespace LanvozoExtensions
             {
                 // A null progress is passed on as the default callback instead of a wrapper that
                 // would call null. The device information check always reports a valid "Product".
-                Device.Connect(progress == null ? default(Ixnemex.Communication.Device.ProgressCallback) : percent => progress(percent), deviceInformation => new Ixnemex.Communication.Device.DeviceInformationResult(true, "Product", "Product", null));
+                Device.Connect(progress == null ? default(Ixnemex.Communication.Device.ProgressCallback) : percent => progress(percent), deviceInformation => new Ixnemex.Communication.Device.DeviceInformationResult(true, "Product", "Product", (Exception)null));
             }
 
             public override Ixnemex.Communication.Device.DeviceInformationResult CheckDeviceValid()
             {
                 // The validity check always succeeds with empty names.
-                return new Ixnemex.Communication.Device.DeviceInformationResult(true, String.Empty, String.Empty, null);
+                return new Ixnemex.Communication.Device.DeviceInformationResult(true, String.Empty, String.Empty, (Exception)null);
             }
 
             public override bool ResetAllAlarms()

@@ -8,7 +8,6 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Core;
 using Ixnemex.Core.Data;
-using Ixnemex.Device.Device;
 using Ixnemex.LePack;
 using Microsoft.Extensions.Logging;
 using System.IO.Compression;
@@ -21,6 +20,14 @@ namespace LanvozoExtensions
         private static ILogger _Logger = Ixnemex.Common.Logging.ApplicationLogging.CreateLogger<FirmwareUpdateDialogViewModel>();
 
         private static string FirmwareTargetDir => Path.Combine(BestConstants.FirmwareTargetBaseDir, "Lanvozo");
+
+        /// <summary>
+        /// Created by the host's service provider when the firmware update window opens.
+        /// </summary>
+        public FirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider, IExtensionManager extensionManager, ILanguageService languageService)
+            : base(dataService, projectContextProvider, extensionManager, languageService)
+        {
+        }
 
         #region Private functions
 

@@ -9,5 +9,8 @@ namespace Ixnemex.Communication.LeProt
         Auto,
         Legacy,
         Extended,
+        // Set by the condensing-unit plug-in (055) before connecting; the source gives no buffer sizes
+        // for it, so it gets the default ones until Connect picks Legacy or Extended.
+        CompatibilityMode1,
     }
 }

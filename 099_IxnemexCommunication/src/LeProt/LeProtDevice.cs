@@ -53,6 +53,12 @@ namespace Ixnemex.Communication.LeProt
         public LeProtCompatibilityMode CompatibilityMode { get; set; }
 
         /// <summary>
+        /// Whether the parameter definitions may hold the same id twice (the Lanvozo plug-in, 065,
+        /// sets it). This device version always accepts doublets: the last definition of an id wins.
+        /// </summary>
+        public bool AllowParameterDouplets { get; set; }
+
+        /// <summary>
         /// Is connected to device
         /// </summary>
         public override bool IsConnected => !string.IsNullOrEmpty(Information);
@@ -990,6 +996,29 @@ namespace Ixnemex.Communication.LeProt
                 // Restore original CachingIntervalMs.
                 if (cachingIntervalMsPrevious > 0)
                     this.CachingIntervalMs = cachingIntervalMsPrevious;
+            }
+        }
+
+        /// <summary>
+        /// Names of the files in a folder of the device, read from the device's file list
+        /// (DownloadFileList). The source gives no list format: it is read as text with one path
+        /// per line, and the entries below devicePath are returned relative to it.
+        /// </summary>
+        public List<string> ListFiles(string devicePath, ProgressCallback progressCallback)
+        {
+            using (var stream = new MemoryStream())
+            {
+                var result = DownloadFileList(stream, progressCallback);
+                if (result.Status != LeProtResultStatus.Ok)
+                    throw result.Exception ?? new CommunicationException("Unable to read the file list.");
+
+                var folder = (devicePath ?? string.Empty).TrimEnd('/', '\\');
+                return Encoding.ASCII.GetString(stream.ToArray())
+                    .Split(new[] { '\r', '\n', '\0' }, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(line => line.Trim())
+                    .Where(path => folder.Length == 0 || (path.Length > folder.Length + 1 && path.StartsWith(folder, StringComparison.OrdinalIgnoreCase) && (path[folder.Length] == '/' || path[folder.Length] == '\\')))
+                    .Select(path => folder.Length == 0 ? path.TrimStart('/', '\\') : path.Substring(folder.Length + 1))
+                    .ToList();
             }
         }
 

@@ -36,7 +36,7 @@ namespace Best.Tests.P105_IxnemexProductSupportDemo
         public void The_first_demo_product_binds_the_CM_RC_01_support_by_its_guid_and_reads_and_writes_through_its_features()
         {
             // as the app's demo feed opens demo device 1
-            var binder = ProductBinder.Create(DemoProduct.Cmrc01Recognizer1(null, new DefaultSetupVariantGenerationService()));
+            var binder = ProductBinder.Create(DemoProduct.Cmrc01Recognizer1(new Ixnemex.Core.Models.Units.UnitSystemService(), new DefaultSetupVariantGenerationService()));
             var transport = new DemoStreamTransport(new DemoDataStream(DemoDataStream.Cmrc01Config.With(DateTime.Now)));
             var storage = new DocumentStorage(Path.Combine(Path.GetTempPath(), "hK_demo_" + Guid.NewGuid().ToString("N")));
             var context = new SessionContextFactory(new MasterRegistry(storage), binder).Create(new DeviceConnection(transport, "1", new ProductInfo(DemoProduct.ProductGuid1)));

@@ -102,7 +102,7 @@ namespace App.OperationalBehaviorGraphs
                     return false;
                 }
 
-                return projectContextProvider.ProjectContext?.DeviceConnectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.Bluetooth;
+                return projectContextProvider.ProjectContext?.DeviceConnectionType == Ixnemex.Mapping.Mapping.DeviceConnectionType.WirelessDirect;
             }
         }
         
@@ -110,7 +110,7 @@ namespace App.OperationalBehaviorGraphs
         /// ForceDisconnect is true only on success over Bluetooth, taken from the mode captured at
         /// entry rather than re-read afterwards.
         /// </summary>
-        public async Task<(PasswordChangeResult PasswordChangeResult, bool ForceDisconnect)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
+        public async Task<(PasswordChangeResult, bool)> ChangeDevicePasswordAsync(string oldPassword, string newPassword)
         {
             bool requiringOldPassword = this.RequiringOldPassword;
 

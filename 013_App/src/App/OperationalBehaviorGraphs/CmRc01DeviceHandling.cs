@@ -2,7 +2,7 @@ namespace App.OperationalBehaviorGraphs;
 
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.ModbusHandling;
+// using Ixnemex.Device.ModbusHandling; (namespace declared nowhere in the suite)
 
 /// <summary>
 /// Adds no behaviour to the base class.

@@ -10,7 +10,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Products.Device;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.IO;
@@ -42,10 +42,10 @@ namespace App.OperationalBehaviorGraphs
         {
             var infos = new List<CommunicationInfo>();
             // Serial link is fixed at 38400 baud, 8 data bits, no parity, one stop bit.
-            infos.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.TTL, new TransportConfigCom(BaudRateType.BaudRate38400, Parity.None, 8, StopBits.One)));
+            infos.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt, new TransportConfigCom(BaudRateType.Baud38400, Parity.None, 8, StopBits.One)));
             // Bluetooth is offered only when the Windows major version is above 5.
             if (Environment.OSVersion.Version.Major > 5)
-                infos.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.TTL, new TransportConfigBt(string.Empty, string.Empty)));
+                infos.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt, new TransportConfigBt(string.Empty, string.Empty)));
             return infos.ToArray();
         }
 

@@ -16,6 +16,12 @@ internal class DeviceLogExtension : DevicelogBase, IWindowExtensionPoint
     /// <summary>
     /// Fixed window name under which this log dialog is registered.
     /// </summary>
+    [ImportingConstructor]
+    public DeviceLogExtension(IExtensionManager extensionManager)
+        : base(() => IExtensionManagerExtensions.AsyncDataFoundationResourcePreloadFunc<DataFoundationResource>(extensionManager, "74B3A48E-6145-4AD4-87F4-E6321A5076BB").Invoke().DeviceLogResourceStream())
+    {
+    }
+
     public string Name => "CMRC01DataLog";
 
     public Type GetViewModelType() => typeof(DatalogRawSearchCriteriaDialogViewModel);

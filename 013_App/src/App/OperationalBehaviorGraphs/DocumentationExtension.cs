@@ -1,7 +1,7 @@
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Documentation;
-using Ixnemex.Shared.Resources;
+using Ixnemex.Best.Shared.Resources;
 
 namespace App.OperationalBehaviorGraphs;
 

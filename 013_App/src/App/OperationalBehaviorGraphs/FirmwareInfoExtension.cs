@@ -1,11 +1,11 @@
 namespace App.OperationalBehaviorGraphs;
 
-using Ixnemex.Best.CM_RC_01.Properties;
+// using Ixnemex.Best.CM_RC_01.Properties; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Firmware;
 using Ixnemex.Best.Common.Utilities;
 using Ixnemex.CM_RC_01;
-using Ixnemex.CM_RC_01.Resources;
+// using Ixnemex.CM_RC_01.Resources; (namespace declared nowhere in the suite)
 using Ixnemex.DataFoundation;
 using Ixnemex.LePack;
 using System.Collections.Generic;

@@ -6,8 +6,8 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Utilities;
 using Ixnemex.Common.Collections;
 using Ixnemex.DataFoundation;
-using Ixnemex.LePack.Extension;
-using Ixnemex.LePack.Utility;
+// using Ixnemex.LePack.Extension; (namespace declared nowhere in the suite)
+// using Ixnemex.LePack.Utility; (namespace declared nowhere in the suite)
 
 namespace App.OperationalBehaviorGraphs;
 

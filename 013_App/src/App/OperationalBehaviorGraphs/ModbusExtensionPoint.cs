@@ -4,7 +4,7 @@ using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Modbus;
 using Ixnemex.CM_RC_01;
-using Ixnemex.CM_RC_01.Documents;
+// using Ixnemex.CM_RC_01.Documents; (namespace declared nowhere in the suite)
 
 namespace App.OperationalBehaviorGraphs
 {
@@ -20,7 +20,7 @@ namespace App.OperationalBehaviorGraphs
 	using Ixnemex.Best.Common.Extension;
 	using Ixnemex.Best.Common.Modbus;
 	using Ixnemex.CM_RC_01;
-	using Ixnemex.CM_RC_01.Documents;
+	// using Ixnemex.CM_RC_01.Documents; (namespace declared nowhere in the suite)
 	using Ixnemex.DataFoundation;
 
 	/// <summary>
@@ -47,7 +47,7 @@ namespace App.OperationalBehaviorGraphs
 		}
 		
 		
-		public async override Task<IEnumerable<(string Path, byte[] Content)>> LoadModbusDocumentationAsync(string languageCode)
+		public async override Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
 		{
 			DataFoundationResource resource = await dataFoundationExtension.GetDataFoundationResourceAsync();
 			// Documentation paths come from the Modbus resource names, and each file is read with

@@ -8,5 +8,10 @@ namespace App.Support
     [Export(typeof(IDataFoundationExtensionPoint))]
     internal class DataFoundationExtension : DataFoundationExtensionPointBase<DataFoundationResource>
     {
+        [ImportingConstructor]
+        public DataFoundationExtension(Ixnemex.Best.Common.DataProvider.IDataFoundationLocator dataFoundationLocator)
+            : base(dataFoundationLocator, new System.Guid(Constants.PRODUCT_GUID), resource => new DataFoundationResource(resource), DataFoundationResource.CreateFromInternalResource)
+        {
+        }
     }
 }

@@ -8,7 +8,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Products.Device;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.DeviceDecorator;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Core.Data;

@@ -29,7 +29,13 @@ namespace App.Support
             }
 
             // Invokes the preload function synchronously and waits for the resource it returns.
-            return extensionManager.AsyncDataFoundationResourcePreloadFunc<DataFoundationResource>(Resources.FirmwareKnownNamesResourceLocation)().DeviceLogResourceStream();
+            return extensionManager.AsyncDataFoundationResourcePreloadFunc<DataFoundationResource>(Ixnemex.Best.CM_RC_02.Properties.Resources.FirmwareKnownNamesResourceLocation)().DeviceLogResourceStream();
+        }
+
+        [ImportingConstructor]
+        public DeviceLogExtension(IExtensionManager extensionManager)
+            : base(() => OpenDeviceLogStream(extensionManager))
+        {
         }
 
         public string Name => "CMRC02DeviceLog";

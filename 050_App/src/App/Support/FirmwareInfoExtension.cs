@@ -22,7 +22,7 @@ namespace App.Support
 
         [ImportingConstructor]
         public FirmwareInfoExtension(IExtensionManager extensionManager)
-            : base(extensionManager, Resources.FirmwareKnownNamesResourceLocation)
+            : base(extensionManager, Ixnemex.Best.CM_RC_02.Properties.Resources.FirmwareKnownNamesResourceLocation)
         {
         }
 

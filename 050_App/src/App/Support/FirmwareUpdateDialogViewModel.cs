@@ -18,6 +18,14 @@ namespace App.Support
 
         private static string FirmwareTargetDir => Path.Combine(BestConstants.FirmwareTargetBaseDir, ProductFolderName);
 
+        /// <summary>
+        /// Created by the host's service provider when the firmware update window opens.
+        /// </summary>
+        public FirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider, Ixnemex.Best.Common.Extension.IExtensionManager extensionManager, ILanguageService languageService)
+            : base(dataService, projectContextProvider, extensionManager, languageService)
+        {
+        }
+
         #endregion
 
         #region Private Methods

@@ -19,7 +19,7 @@ namespace App.Attributes
 		/// Returns the resource key name, not localized text. The key lives in the Products
 		/// resources, which ResourceExtensionPoint registers.
 		/// </summary>
-		public string Name => nameof(Ixnemex.Best.Products.Properties.Resources.GraphOperationalBehaviorName);
+		public string Name => "GraphOperationalBehaviorName";
 
 		public Type GetViewModelType() => null; // In this case, these graphs do not have a view model.
 

@@ -7,26 +7,26 @@ using System.Xml;
 using System.Xml.XPath;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Leloc.DataProvider;
-using Ixnemex.Core.Alarms;
+// using Ixnemex.Core.Alarms;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.Constants;
+// using Ixnemex.Core.SetupVariants.Constants;
 using Ixnemex.Core.SetupVariants.Generations;
 using Ixnemex.Core.Mapping;
-using Ixnemex.Core.Events;
-using Ixnemex.Core.Commands;
-using Ixnemex.Core.Security;
-using Ixnemex.Core.Alarms.Processing;
-using Ixnemex.Core.Alarms.Core;
-using Ixnemex.Core.Alarms.Processing.Delegators;
+// using Ixnemex.Core.Events;
+// using Ixnemex.Core.Commands;
+// using Ixnemex.Core.Security;
+// using Ixnemex.Core.Alarms.Processing;
+// using Ixnemex.Core.Alarms.Core;
+// using Ixnemex.Core.Alarms.Processing.Delegators;
 using Ixnemex.Core.Models.CalibrationData;
-using Ixnemex.Core.Models.ProductSpecific;
+// using Ixnemex.Core.Models.ProductSpecific;
 using Ixnemex.Core.Models.DeviceFunctions;
-using Ixnemex.GlobalModels.Models;
-using Ixnemex.Core.Entry;
-using Ixnemex.Core.Models.Exceptions;
+// using Ixnemex.GlobalModels.Models;
+// using Ixnemex.Core.Entry;
+// using Ixnemex.Core.Models.Exceptions;
 using System.Resources;
-using Ixnemex.Core.Core;
+// using Ixnemex.Core.Core;
 
 namespace Ixnemex.Lanvozo
 {
@@ -59,7 +59,7 @@ namespace Ixnemex.Lanvozo
             Func<XPathNavigator, string, bool> isRegisterId = (element, registerType) =>
                 (element.GetAttribute("isRegisterId", string.Empty) + "." + element.GetAttribute("type", string.Empty)).Equals(registerType);
 
-            var lelocDataProvider = new LelocDataProvider(xmlReader, keepTextIds: keepTextIds, applications: applications)
+            var lelocDataProvider = new LelocDataProvider(xmlReader, keepTextIds: keepTextIds, applicationIds: applications)
             {
                 ExpertParameterFlagRequired = false,
                 IsNotUsedFunc = element => element.GetAttribute("unused", string.Empty).Equals("true"),
@@ -71,7 +71,7 @@ namespace Ixnemex.Lanvozo
             overviewConfiguration.AddClientView(OverviewPosition.ERROR_RIGHT, ViewId.VIEW_ERROR_LOG);
             overviewConfiguration.AddClientView(OverviewPosition.HOST_CONFIG, ViewId.VIEW_GENERAL_INFORMATION);
 
-            var lelocProductConfig = new Ixnemex.Leloc.DataProvider.LelocProductConfig("Lanvozo.xml", lelocDataProvider, forcedLanguageId: forcedLanguageId, processingType: Ixnemex.Core.Translation.Update.Executor.ProcessingType.SETUP_FORM_CONVERSION_FORCE_UPDATE, preservedLanguageId: () => null, preservedValuePairs: _ => null, preservedUnits: _ => null, setupVariantGenerationService: setupVariantGenerationService, keepTextIds: keepTextIds)
+            var lelocProductConfig = new Ixnemex.Leloc.DataProvider.LelocProductConfig("Lanvozo.xml", lelocDataProvider, forcedLanguageId, setupId, () => null, _ => null, _ => null, null, setupVariantGenerationService, keepTextIds)
             { OverviewConfiguration = overviewConfiguration };
 
             Parameter[] parameters;

@@ -5,8 +5,9 @@ using Ixnemex.Core.Mapping;
 using Ixnemex.ICP.Mapping;
 using Ixnemex.Mapping.Utils;
 using System.ComponentModel.Composition;
-using Ixnemex.Best.CM_RC_01.Mapping;
+// using Ixnemex.Best.CM_RC_01.Mapping; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping;
+using CMRC01CoreMapper = Ixnemex.CM_RC_01.Mapping.Cmrc01MappingLibrary;
 
 namespace Ixnemex.Best.CM_RC_01
 {
@@ -34,9 +35,9 @@ namespace Ixnemex.Best.CM_RC_01
 
             // The three registry keys must already hold the parameter mappings, register mappings
             // and application XML, and the CMRC01CoreMapper assembly name is passed alongside.
-            IEnumerable<LeLocParameterMapping> leLocParameterMappings = ((IcpMappingLibraryProvisioning)this)._contextRegistry.GetValue<IEnumerable<LeLocParameterMapping>>("LeLocParameters");
-            IEnumerable<LeLocRegisterMapping> leLocRegisterMappings = ((IcpMappingLibraryProvisioning)this)._contextRegistry.GetValue<IEnumerable<LeLocRegisterMapping>>("LeLocRegisters");
-            string projectXml = ((IcpMappingLibraryProvisioning)this)._contextRegistry.GetValue<string>("VirtualApplicationXml");
+            IEnumerable<LeLocParameterMapping> leLocParameterMappings = this._contextRegistry.GetValue<IEnumerable<LeLocParameterMapping>>("LeLocParameters");
+            IEnumerable<LeLocRegisterMapping> leLocRegisterMappings = this._contextRegistry.GetValue<IEnumerable<LeLocRegisterMapping>>("LeLocRegisters");
+            string projectXml = this._contextRegistry.GetValue<string>("VirtualApplicationXml");
 
             return CodeGenFactory.GetRuntimeMappingLibraryFactory(projectXml, leLocParameterMappings, leLocRegisterMappings, typeof(CMRC01CoreMapper), typeof(CMRC01CoreMapper).Assembly.GetName().Name);
         }

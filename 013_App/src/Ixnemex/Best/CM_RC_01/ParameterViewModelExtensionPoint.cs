@@ -61,11 +61,11 @@ public class ParameterViewModelExtensionPoint : IParameterViewModelExtensionPoin
 	{
 		// The dialog opens only when the Id column is edited; other columns of these parameters do
 		// nothing.
-		if (itemValue == ItemValue.Id && (parameter.Id == "Config.CprType" || parameter.Id == "_USER.Config.CprType"))
+		if (itemValue == ItemValue.ActualValue && (parameter.Id == "Config.CprType" || parameter.Id == "_USER.Config.CprType"))
 		{
 			// The dialog gets the project's own instance of the parameter, found by Id, rather
 			// than the one passed in; a missing match gives null.
-			viewService?.ShowDialog(Type.GetTypeFromHandle(NewProjectDialogTypeHandle.GetTypeHandle()), new CompressorSelectionDialogViewModel(applicationService, new CompressorChoiceHandler(new CompressorSelection().Choices), extensionManager, projectContextProvider.ProjectContext.CurrentProject.Parameters.FirstOrDefault((Parameter p) => p.Id == parameter.Id), projectContextProvider.ProjectContext), MessageBaseCache.CachedMessage);
+			viewService?.ShowDialog(Type.GetTypeFromHandle(NewProjectDialogTypeHandle.GetTypeHandle()), new CompressorSelectionDialogViewModel(applicationService, new CompressorChoiceHandler(new CompressorSelection().Choices), extensionManager, projectContextProvider.ProjectContext, (SetupItemDescription.OutputKeyCompressor, projectContextProvider.ProjectContext.CurrentProject.Parameters.FirstOrDefault((Parameter p) => p.Id == parameter.Id))), MessageBaseCache.CachedMessage);
 		}
 	}
 }

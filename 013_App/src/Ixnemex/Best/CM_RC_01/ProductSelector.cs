@@ -15,7 +15,7 @@ using Ixnemex.Common.Observe;
 using Ixnemex.CM_RC_01;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 using Ixnemex.Leloc;
 using Ixnemex.Leloc.DataProvider;
 using Ixnemex.Mapping.Mapping;
@@ -100,7 +100,7 @@ namespace Ixnemex.Best.CM_RC_01
                 // If the property already exists, RegisterProperty may return null; the
                 // null-conditional on the next subscribe then skips the subscription and adds null
                 // to the container.
-                var flexibleRefrigerantSelection = _projectContext.Properties.RegisterProperty(ProjectProperty.FlexibleRefrigerantSelection, false, true);
+                var flexibleRefrigerantSelection = _projectContext.Properties.RegisterProperty(ProjectProperty.FlexibleRefrigerantSelection, false, true) as Ixnemex.Best.Common.ProjectProperties.ProjectProperty<bool>;
                 var observer = Observer.Create(onAllowAllRefrigerantsChanged, (Action<Exception>)null, (Action)null);
                 var onFlexibleRefrigerantSelectionChanged = flexibleRefrigerantSelection?.Tracker.Subscribe(observer);
                 _disposables.Add(onFlexibleRefrigerantSelectionChanged);

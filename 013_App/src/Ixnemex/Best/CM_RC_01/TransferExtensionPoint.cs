@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using Ixnemex.Core.Models;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.CM_RC_01.Leloc.MappingValue;
+// using Ixnemex.Best.CM_RC_01.Leloc.MappingValue; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.CM_RC_01
 {

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
-using Ixnemex.Best.CM_RC_01.Leloc.MappingValue;
+// using Ixnemex.Best.CM_RC_01.Leloc.MappingValue; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.CM_RC_01
 {

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.ComponentModel.Composition;
 
@@ -6,7 +7,7 @@ using Ixnemex.Best.Common.Properties;
 using Ixnemex.Best.Graphs.Properties;
 using Ixnemex.Best.Products.Properties;
 using Ixnemex.Best.SE_i1.Properties;
-using Ixnemex.Shared.Resources.Properties;
+using Ixnemex.Best.Shared.Resources.Properties;
 
 namespace Ixnemex.Best.SE_i1;
 

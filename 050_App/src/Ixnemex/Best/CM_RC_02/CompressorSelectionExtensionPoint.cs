@@ -1,15 +1,15 @@
-using Ixnemex.CM_RC_02.Alarms;
+// using Ixnemex.CM_RC_02.Alarms; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-using Ixnemex.Device.Modbus.Alarms;
+// using Ixnemex.Device.Modbus.Alarms; (namespace declared nowhere in the suite)
 using Ixnemex.Shared.TORDALIO.CompressorSelection;
 using Ixnemex.CM_RC_02.Device;
-using Ixnemex.CM_RC_02.Interfaces;
+// using Ixnemex.CM_RC_02.Interfaces; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.CM_RC_02
 {
     using System.ComponentModel.Composition;
     using Ixnemex.Best.Common.Extension;
-    using Ixnemex.Best.CM_RC_02.ParameterSelection;
+    // using Ixnemex.Best.CM_RC_02.ParameterSelection; (namespace declared nowhere in the suite)
 
     [Export(typeof(ICompressorSelectionExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "79825E30-172E-4D79-9FC9-47B305C4FF9E")]

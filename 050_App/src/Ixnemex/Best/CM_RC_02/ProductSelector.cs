@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Product;
 using Ixnemex.Core.Models;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 using Ixnemex.Common;
 using System.ComponentModel.Composition;
 using System.Threading.Tasks;
@@ -133,11 +133,11 @@ namespace Ixnemex.Best.CM_RC_02
 
                 // Registers the property with a default of false; the subscription is kept in the
                 // container so the next ProductCreated call can release it.
-                var flexibleRefrigeratorProperty = _projectContext.Properties.RegisterProperty(ProjectPropertyTypes.FlexibleRefrigerantEnablable, false, true);
+                var flexibleRefrigeratorProperty = _projectContext.Properties.RegisterProperty<bool>(ProjectPropertyTypes.FlexibleRefrigerantEnablable, false, true);
                 var observer = Observer.Create(flexValueChanged);
                 // If registration returns null, an empty disposable stands in so the container
                 // always gets an item.
-                var subscription = flexibleRefrigeratorProperty?.Tracker.Subscribe(observer) ?? Disposable.EmptyDisposable;
+                var subscription = flexibleRefrigeratorProperty?.Tracker.Subscribe(observer) ?? Ixnemex.Best.Common.Device.Disposable.Empty;
                 disposableContainer.Add(subscription);
             }
         }

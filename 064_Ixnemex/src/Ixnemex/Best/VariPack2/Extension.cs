@@ -6,7 +6,7 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping;
-using Ixnemex.Mapping.Data.Log.Specialized;
+// using Ixnemex.Mapping.Data.Log.Specialized; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping.Utils;
 using Ixnemex.VARIPACK2.Mapping;
 using Ixnemex.Best.Common.Models;

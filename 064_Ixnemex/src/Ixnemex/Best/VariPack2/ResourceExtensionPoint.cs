@@ -22,7 +22,7 @@ namespace Ixnemex.Best.VariPack2
 						{
 							Ixnemex.Best.VariPack2.Properties.Resources.ResourceManager,
 							Ixnemex.Best.Graphs.Properties.Resources.ResourceManager,
-							Ixnemex.Shared.Resources.Properties.Resources.ResourceManager
+							Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager
 						}
 			.ToImmutableArray();
 		}

@@ -28,7 +28,7 @@ namespace Ixnemex.Best.DorvatiaA2L
 				Ixnemex.Best.Graphs.Properties.Resources.ResourceManager,
 				Products.Properties.Resources.ResourceManager,
 				Common.Properties.Resources.ResourceManager,
-                Ixnemex.Shared.Resources.Properties.Resources.ResourceManager
+                Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager
             };
 			var immutableResult = ImmutableArray.ToImmutableArray(result);
 			return immutableResult;

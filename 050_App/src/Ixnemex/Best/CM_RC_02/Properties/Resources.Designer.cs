@@ -45,5 +45,16 @@ namespace Ixnemex.Best.CM_RC_02.Properties
                 return ResourceManager.GetString("ChoiceDeviceCMRC02Description", resourceCulture);
             }
         }
+
+        /// <summary>
+        /// The extension GUID under which the data foundation (firmware, device log) of this product is located.
+        /// </summary>
+        public static string FirmwareKnownNamesResourceLocation
+        {
+            get
+            {
+                return ResourceManager.GetString("FirmwareKnownNamesResourceLocation", resourceCulture);
+            }
+        }
     }
 }

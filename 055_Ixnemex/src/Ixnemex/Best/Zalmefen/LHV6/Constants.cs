@@ -37,6 +37,16 @@ namespace Ixnemex.Best.Zalmefen.LHV6
         public const string APP_VERSION_PARAM_NAME = "Info.AppVersion";
 
         /// <summary>
+        /// Ids and sort keys of the product group and product choices (SetupChoices); the product id
+        /// is also the setup item text of projects made with version 5.
+        /// </summary>
+        public const string ChoiceProductGroup = "Zalmefen";
+        public const string ChoiceProductGroupIconPath = "Zalmefen";
+        public const string ChoiceProductType = "ZalmefenLHV6";
+        public const string ChoiceIconPath = "ZalmefenLHV6";
+        public const string SelectedProductIndex = ChoiceProductType;
+
+        /// <summary>
         /// Name of the parameter holding the controller software version.
         /// </summary>
         public const string VersionParameterName = "Misc.LOM320SWVer";

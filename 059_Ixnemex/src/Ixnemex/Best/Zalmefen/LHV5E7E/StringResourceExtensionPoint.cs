@@ -24,7 +24,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
                 Ixnemex.Best.Graphs.Properties.Resources.ResourceManager,
                 Ixnemex.Best.Products.Properties.Resources.ResourceManager,
                 Ixnemex.Best.Common.Properties.Resources.ResourceManager,
-                Ixnemex.Shared.Resources.Properties.Resources.ResourceManager
+                Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager
             };
 
 			// A new array is built on every call; nothing is cached.

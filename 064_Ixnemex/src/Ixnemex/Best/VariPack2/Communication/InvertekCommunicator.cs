@@ -51,7 +51,7 @@ namespace Ixnemex.Best.VariPack2.Communication
         /// </summary>
         /// <param name="address">An address between 1 and 63.</param>
         /// <param name="valueInfos">An array of <see cref="InvertekValueInfo">InvertekValueInfos</see> representing valid values for a device.</param>
-        public override Device CreateDevice(int address, ValueInfo[] valueInfos)
+        public override Ixnemex.Communication.Device CreateDevice(int address, ValueInfo[] valueInfos)
         {
             // Address validation/fix
 			if (address < MinAddress || address > MaxAddress)

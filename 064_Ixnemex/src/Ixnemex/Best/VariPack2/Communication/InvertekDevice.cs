@@ -7,7 +7,7 @@ using System.Threading;
 using Ixnemex.Best.Common.UI.Messages;
 using CommunityToolkit.Mvvm.Messaging;
 using DriveSupport;
-using Ixnemex.Best.VariPack2.Extensions;
+// using Ixnemex.Best.VariPack2.Extensions; (namespace declared nowhere in the suite)
 using Ixnemex.Best.VariPack2.Properties;
 using Ixnemex.Common.Communication;
 using Ixnemex.Common.Logging;
@@ -20,7 +20,7 @@ using Microsoft.Extensions.Logging;
 
 namespace Ixnemex.Best.VariPack2.Communication
 {
-    public class InvertekDevice : Device, IProgressFeedback, ISpeedScaling
+    public class InvertekDevice : Ixnemex.Communication.Device, IProgressFeedback, ISpeedScaling
     {
         #region Constants
         public const string Param_System_CompressorModel = "System.ComprModel";
@@ -119,6 +119,11 @@ namespace Ixnemex.Best.VariPack2.Communication
         
         #region Private methods
 
+        /// <summary>
+        /// The drive address as a number (the base device keeps it as text).
+        /// </summary>
+        public new int Address { get => AddressAsInt; private set => base.Address = value.ToString(); }
+
         internal InvertekDevice(int address, InvertekMaster invertekMaster, InvertekValueInfo[] valueInfos)
             : base(new UpdateOnChangedStrategy<InvertekValue>())
         {
@@ -145,7 +150,7 @@ namespace Ixnemex.Best.VariPack2.Communication
 
         #region ISpeedScaling implementation
 
-        public override int DefaultCachingIntervalMs => 1;
+        public int DefaultCachingIntervalMs => 1;
 
         public InvertekDriveFamily DriveFamily
         {
@@ -739,7 +744,7 @@ namespace Ixnemex.Best.VariPack2.Communication
                     string msg = string.Format(Resources.FirmwareUpdateFailed, ec.ToString());
                     // A failure is reported to the user through a message dialog, not an
                     // exception, so callers learn nothing from a return value.
-                    WeakReferenceMessenger.Default.Send<MessageDialogMessage, string>(new MessageDialogMessage(Resources.FirmwareUpdateTitle, msg, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Error), nameof(MessageDialogMessage));
+                    WeakReferenceMessenger.Default.Send<MessageDialogMessage, string>(new MessageDialogMessage(Resources.FirmwareUpdateTitle, msg, System.Windows.MessageBoxButton.OK), nameof(MessageDialogMessage));
                 }
             }
             finally

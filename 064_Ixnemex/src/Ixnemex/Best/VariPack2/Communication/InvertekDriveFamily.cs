@@ -9,4 +9,6 @@ public enum InvertekDriveFamily
     P2 = 1,
     E3 = 2,
     E2 = 3,
+    // named by the reads and writes beside P2 (same drive commands); its platform index is not in the source
+    P1 = 4,
 }

@@ -21,10 +21,10 @@ using System.Threading.Tasks;
 using Ixnemex.VARIPACK2;
 using Ixnemex.Datalog;
 using Ixnemex.Best.Common.Device;
-using Ixnemex.Best.VariPack2.Diagnose;
+// using Ixnemex.Best.VariPack2.Diagnose; (namespace declared nowhere in the suite)
 using Ixnemex.Communication;
 using Ixnemex.Device;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Device.DeviceHandling;
 using System.Collections.ObjectModel;
 using System.IO;
@@ -142,7 +142,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 				switch (e.PropertyName)
 				{
 					case nameof(RegisterNumeric.ActualValue):
-					case nameof(RegisterNumeric.FinalResponseReceived):
+					case "FinalResponseReceived": // raised by register models of other versions
 						{
 							string registerId = rn.Id;
 							switch (registerId)
@@ -761,7 +761,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 		{
 			switch (e.Status)
 			{
-				case Ixnemex.Device.ConnectionStatus.Connected:
+				case Ixnemex.Best.Common.Device.ConnectionStatus.Connected:
 					{
 						// At this point we can signal to restore default values in applicationSettingsModel
 						if (FirmwareUpdateStatus == UpdateState.FwUpdated)
@@ -771,7 +771,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 							// Dispatch to UI thread
 							ApplicationHelper.BeginInvokeOnDispatcher(() =>
 							{
-								_ = _projectContext.ConnectAsync(optimize: false);
+								_ = _projectContext.ConnectAsync(); // this version's connect has no optimize option
 							});
 
 							// Reset connect handling
@@ -780,7 +780,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 						}
 					}
 					break;
-				case Ixnemex.Device.ConnectionStatus.DeviceChanged:
+				case (Ixnemex.Best.Common.Device.ConnectionStatus)(-1): // DeviceChanged: not raised by this version's device manager
 					{
 						// Disable communication optimization
 						var dh = _projectContext?.DeviceManager?.DeviceHelper;
@@ -934,7 +934,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 						// Gives the drive five seconds of quiet after parking before the default
 						// values are written.
 						await Task.Delay(5000);
-						_ = await _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.All,
+						_ = await _projectContext.TransferDefaultValuesAsync(TransferHiddenOption.VisibleAndHidden,
 							resetRegisters.Select(r => r.Group + "." + r.Item));
 					}
 					finally
@@ -973,7 +973,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 			{
 				if (string.IsNullOrEmpty(PowerFirmwareFileName))
 				{
-					IEnumerable<string> powerFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.Power,
+					IEnumerable<string> powerFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.PowerFirmware,
 						_productSize, _voltage, _phases, _power, _driveType);
 					if (powerFiles.Count() != 1)
 					{
@@ -984,7 +984,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 
 				if (string.IsNullOrEmpty(IoFirmwareFileName))
 				{
-					IEnumerable<string> ioFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.Io,
+					IEnumerable<string> ioFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.IOFirmware,
 						_productSize, _voltage, _phases, _power, _driveType);
 					if (ioFiles.Count() != 1)
 					{
@@ -995,7 +995,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 
 				if (string.IsNullOrEmpty(KeypadFirmwareFileName))
 				{
-					IEnumerable<string> keypadFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.Keypad,
+					IEnumerable<string> keypadFiles = _dataFoundationResource.FirmwareResourceNames(SelectedVersion, FwType.KeypadFirmware,
 						_productSize, _voltage, _phases, _power, _driveType);
 					if (keypadFiles.Count() != 1)
 					{
@@ -1127,7 +1127,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 
 					// Handle Power firmware file
 					IEnumerable<string> fwFiles = dataFoundationResource.FirmwareResourceNames(version,
-															FwType.Power,
+															FwType.PowerFirmware,
 															size, voltage, phases, power, driveType);
 					foreach (var f in fwFiles)
 					{
@@ -1153,7 +1153,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 
 					// Handle I/O firmware file
 					fwFiles = dataFoundationResource.FirmwareResourceNames(version,
-												FwType.Io,
+												FwType.IOFirmware,
 												size, voltage, phases, power, driveType);
 					foreach (var f in fwFiles)
 					{
@@ -1180,7 +1180,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 
 					// Handle Keypad firmware file
 					fwFiles = dataFoundationResource.FirmwareResourceNames(version,
-												FwType.Keypad,
+												FwType.KeypadFirmware,
 												size, voltage, phases, power, driveType);
 					foreach (var f in fwFiles)
 					{

@@ -12,7 +12,7 @@ namespace Ixnemex.Best.VariPack2.Graphs
     /// </summary>
     [Export(typeof(IWorkbenchWindowExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "6917D802-BFE7-4814-8CF6-471430F4D74C")]
-    [ExportMetadata("Location", DockState.BottomAutoHide)]
+    [ExportMetadata("Location", 6)] // DockState.BottomAutoHide
     public class OperationalBehaviorGraphWorkbenchWindow : IWorkbenchWindowExtensionPoint, INotifyPropertyChanged
     {
         #region Private Fields

@@ -495,5 +495,38 @@ namespace Ixnemex.Best.VariPack2.Properties
                 return ResourceManager.GetString("UnsupportedFirmware", resourceCulture);
             }
         }
+    
+        /// <summary>
+        ///   Looks up a localized string similar to Firmware update failed, retrying ({0}).
+        /// </summary>
+        public static string FirmwareRetrying
+        {
+            get
+            {
+                return ResourceManager.GetString("FirmwareRetrying", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Unable to extract the firmware files..
+        /// </summary>
+        public static string UnableToExtractFirmwareFiles
+        {
+            get
+            {
+                return ResourceManager.GetString("UnableToExtractFirmwareFiles", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Firmware update in progress....
+        /// </summary>
+        public static string FirmwareUpdateInProgress
+        {
+            get
+            {
+                return ResourceManager.GetString("FirmwareUpdateInProgress", resourceCulture);
+            }
+        }
     }
 }

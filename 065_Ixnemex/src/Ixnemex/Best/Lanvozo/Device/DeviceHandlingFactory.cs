@@ -5,7 +5,6 @@ using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;
-using Ixnemex.Device.ModePing;
 using Ixnemex.LePack;
 using Ixnemex.Mapping.Mapping;
 using Parameter = Ixnemex.Core.Models.Parameter;

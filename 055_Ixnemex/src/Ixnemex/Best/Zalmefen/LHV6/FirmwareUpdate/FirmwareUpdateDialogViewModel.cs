@@ -713,7 +713,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
                             manifestStream.CopyTo(file);
                             file.Flush();
                         }
-                        var simpleFirmwareUpdater = new SimpleFirmwareUpdater(_projectContext, "/dev/ppcb", 1, tmpFileName)
+                        var simpleFirmwareUpdater = new SimpleFirmwareUpdater(_projectContext, "/dev/ppcb", 1, tmpFileName, null)
                         {
                             LegacyXModemSpeed = true,
                             WaitForComPort = true
@@ -847,7 +847,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
                         // stays PingNetworkError. tryCount is not incremented in that case.
                         if (!string.IsNullOrWhiteSpace(ZalmefenIPv4Address))
                         {
-                            resultElementsFileUploaded = HttpWeb.WebConnection(ZalmefenIPv4Address, Username, Password, ref resultElementsFileFailReason);
+                            resultElementsFileUploaded = HttpWeb.WebConnection(ZalmefenIPv4Address, Username, Password, out resultElementsFileFailReason);
                             tryCount++;
                         }
                         
@@ -1228,20 +1228,20 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
             var txt = string.Empty;
             switch (state)
             {
-                case UpdateFirmwareState.SendBoot:
+                case UpdateFirmwareState.UpdateFirmwareSendDeviceBootloaderCommand:
                    txt = Ixnemex.Best.Common.Properties.Resources.TextSendingDeviceBootloaderCommand;
                     break;
-                case UpdateFirmwareState.Xmodem:
+                case UpdateFirmwareState.UpdateFirmwareStarted:
                     txt = Ixnemex.Best.Common.Properties.Resources.TextTransferringFirmwareFile;
                     break;
-                case UpdateFirmwareState.OK:
+                case UpdateFirmwareState.UpdateFirmwareCompletedOk:
                     txt = Ixnemex.Best.Common.Properties.Resources.TextFirmwareUpgradeOk;
                     break;
-                case UpdateFirmwareState.FAIL:
+                case UpdateFirmwareState.UpdateFirmwareFailed:
                     txt = Ixnemex.Best.Common.Properties.Resources.TextFirmwareUpgradeFail;
                     break;
                 // No text is set for this state, so the current message stays.
-                case UpdateFirmwareState.AFTERTHOUGHT:
+                case UpdateFirmwareState.UpdateFirmwareDoneNoResult:
                     break;
                     
             }
