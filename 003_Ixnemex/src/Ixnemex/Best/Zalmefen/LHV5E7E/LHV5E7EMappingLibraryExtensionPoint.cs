@@ -5,6 +5,8 @@ using Ixnemex.Core.Mapping;
 using Ixnemex.ZALMEFEN.LHV5E7E;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
+using Ixnemex.Mapping.Utils;
+using LHV5E7EMappingLibrary = Ixnemex.ZALMEFEN.LHV5E7E.BEST_ZALMEFENLHV5E7ELeLocMappingLibrary;
 
 namespace Ixnemex.Best.Zalmefen.LHV5E7E
 {
@@ -54,7 +56,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
 
             // The parameter and register mappings from the context are combined into a factory
             // that creates LHV5E7EMappingLibrary instances under the configured library name.
-            return MappingLibraryBuilder.CreateFactory(_contextRegistry.GetValue<string>("MappingLibraryName"),
+            return CodeGenFactory.GetRuntimeMappingLibraryFactory(_contextRegistry.GetValue<string>("MappingLibraryName"),
                                                        parameters,
                                                        registers,
                                                        typeof(LHV5E7EMappingLibrary));

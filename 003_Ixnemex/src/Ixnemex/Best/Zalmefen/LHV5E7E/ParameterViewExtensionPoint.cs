@@ -45,7 +45,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
         {
             // A null context or a missing property counts as false. A property value that is not a
             // bool makes the cast below throw.
-            var includeProperty = context?.ProjectProperties.Get(ParameterViewExtensionProperty)?.Value ?? false;
+            var includeProperty = context?.Properties.GetProperty(ParameterViewExtensionProperty)?.Value ?? false;
             if (!(bool)includeProperty)
                 return null;
 
