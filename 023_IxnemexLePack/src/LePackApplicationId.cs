@@ -23,6 +23,8 @@ namespace Ixnemex.LePack
     LMC320 = 32782,
     LMC310 = 32792,
     LMC311 = 32781,
+    // The LMC311 plug-in (053) names its application Lmc311Lkd
+    Lmc311Lkd = LMC311,
     CTS150 = 32779,
     CTS602 = 32780,
     HMI350TWWirelessModuleLMC311=32791,

@@ -19,6 +19,8 @@ namespace Ixnemex.LePack
     Lfc203 = 0x5A,
     Lfc204 = 0x5B,
 		LMC300 = 0x10,
+    // The LMC311 plug-in (053) names its board Hardware1: the LMC3xx controller board (as 074 takes it for the LMC320)
+    Hardware1 = LMC300,
     HMI350TWWirelessModule = 0x55,
     HMI350TW = 0x52,
     Cmrc02 = 0x005C,

@@ -246,6 +246,9 @@ namespace Ixnemex.ProductSupport.Lfc100
                 logicFeatures[typeof( ILogicAlarmsFeature )] = new LogicLfc100AlarmsFeature( AlarmManager, parametersFeature, Dispatcher );
             }
 
+            // A stored device log is decoded with the LFC100 device log description (069) and turned into graph data by TransformAsync.
+            logicFeatures[typeof( ILogicDeviceLogDecodeFeature )] = new LogicDeviceLogDecodeFeature( new Ixnemex.LFC100.DeviceLog.DeviceLogBase(), TransformAsync );
+
             var deviceLogFeature = features.OfType<Ixnemex.Comm.Core.Features.IDeviceLogFeature>().FirstOrDefault();
             if ( deviceLogFeature != null )
             {

@@ -74,6 +74,8 @@ namespace teldetor.Services
 
                 var result = await productResult.Match<Task<Result<IxnemexDevice>>>(async info =>
                 {
+                    // No session hands the offline product its features, so it gets them here as for a device without a connection.
+                    info.UpdateFeatures(Enumerable.Empty<IDeviceFeature>());
                     var logicDeviceLogDecodeFeature = ixnemexDevice.Features.OfType<ILogicDeviceLogDecodeFeature>().FirstOrDefault();
 
                     // A device without log decoding yields an error result instead of an

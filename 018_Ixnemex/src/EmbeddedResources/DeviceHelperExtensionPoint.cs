@@ -75,7 +75,7 @@ namespace EmbeddedResources
             // Here you can define custom communication information
             return new[]
             {
-                new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.Custom, new TransportConfigCom(BaudRateType.BaudRate9600, Parity.None, 8, StopBits.One)),
+                new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt, new TransportConfigCom(BaudRateType.Baud9600, Parity.None, 8, StopBits.One)),
             };
         }
 

@@ -259,6 +259,15 @@ namespace Ixnemex.Best.Products.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Operational behavior graph.
+        /// </summary>
+        public static string GraphOperationalBehaviorName {
+            get {
+                return ResourceManager.GetString("GraphOperationalBehaviorName", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to General.
         /// </summary>
         public static string PARAMETERGROUP_1002 {

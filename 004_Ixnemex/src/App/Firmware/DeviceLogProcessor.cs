@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Ixnemex.Core;
 using Ixnemex.Core.Models;
-using Ixnemex.Devicelog.Domains;
+using Ixnemex.DeviceLog.Domains;
 using Ixnemex.Datalog;
 
 namespace App.Firmware
@@ -34,18 +34,43 @@ namespace App.Firmware
             }
         }
 
+        /// <summary>
+        /// This version's alarm form: the device log alarm above as a datalog alarm (the clear marker clears it, the
+        /// set marker sets it, no marker sets it without duration).
+        /// </summary>
+        Func<Record, DatalogAlarm> IDeviceLogProcessor.AlarmProducer
+        {
+            get
+            {
+                return (Record record) =>
+                {
+                    DeviceLogAlarm alarm = AlarmProducerFunc(record);
+                    DatalogAlarmAction action = alarm.Set == true ? DatalogAlarmAction.Clear : (alarm.Set == false ? DatalogAlarmAction.Set : DatalogAlarmAction.SetWithoutDuration);
+                    return new DatalogAlarm(alarm.Id, null, alarm.Severity, alarm.OriginalAlarmDescription, action);
+                };
+            }
+        }
+
+        public Func<Record, IEnumerable<DeviceLogAbstract>> PostRecordProducer => null;
+
+        public Func<Record, DeviceLogEvent> EventProducer => null;
+
+        public bool SetAlarmsWithDuration => true;
+
+        public bool ClearAlarmsOnPowerCycle => true;
+
         public void RecordPostProcessorProc(Record r)
         {
             RecordItem[] items = r.Items;
             // The record's own item "3133" holds the minute offset; records without it keep their
             // timestamp unchanged.
-            RecordItem val = items.FirstOrDefault((RecordItem item) => item.Name == "3133");
+            RecordItem val = items.FirstOrDefault((RecordItem item) => item.Title == "3133");
             double? val2 = (double?)((val != null) ? new double?(new ValueInfoTextAdapter(val).ValueNumeric) : null);
             if (val2.HasValue)
             {
                 // Negative or fractional values shift the time backwards or by part of a minute,
                 // e.g. 90 moves it 1.5 hours later.
-                r.Timestamp = r.Timestamp.AddMinutes(val2.Value);
+                r.TimeStamp = r.TimeStamp.AddMinutes(val2.Value);
             }
         }
 

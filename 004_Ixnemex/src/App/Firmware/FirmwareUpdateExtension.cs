@@ -17,5 +17,16 @@ namespace App.Firmware
 				return "LFC201FirmwareUpdate";
 			}
 		}
+
+		/// <summary>
+		/// The LFC201 software version ("VerInfoSW.SW_Version"), or the "unknown" text when it cannot be read.
+		/// </summary>
+		public override string ReadFirmwareVersionNumber(Ixnemex.Best.Common.Device.IDeviceManager deviceManager)
+		{
+			var values = deviceManager.ReadValues(new[] { "VerInfoSW.SW_Version" }, true);
+			return values.TryGetValue("VerInfoSW.SW_Version", out object version) && version is double number && !double.IsNaN(number)
+				? System.Convert.ToString(number, System.Globalization.CultureInfo.InvariantCulture)
+				: Ixnemex.Best.Common.Properties.Resources.FirmwareVersionUnknown;
+		}
 	}
 }

@@ -28,12 +28,12 @@ namespace App.Firmware
 
 		public Type GetWindowType()
 		{
-			return typeof(Ixnemex.Best.Common.UI.FirmwareUpdate.FirmwareUpdateWindow);
+			return typeof(Ixnemex.Best.Common.UI.Dialogs.SimpleFirmwareUpdateDialog); // this version's firmware update window (042)
 		}
 
 		public Type GetViewModelType()
 		{
-			return typeof(Ixnemex.Best.Common.UI.FirmwareUpdate.FirmwareUpdateViewModel);
+			return typeof(FirmwareUpdateViewModel);
 		}
 
 		private string sName;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Datalog;
+using Ixnemex.Datalog;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
@@ -37,7 +38,7 @@ namespace App.Firmware
         {
             List<CommunicationInfo> list = new List<CommunicationInfo>();
             // A single LeProt serial profile: 19200 baud, 8 data bits, no parity, one stop bit.
-            list.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt, new SerialConfig(BaudRateType.BaudRate19200, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)));
+            list.Add(new CommunicationInfo(string.Empty, string.Empty, CommunicationInfo.ProtocolType.LeProt, new TransportConfigCom(BaudRateType.Baud19200, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)));
             return list.ToArray();
         }
 

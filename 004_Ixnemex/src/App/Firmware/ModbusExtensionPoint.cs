@@ -26,5 +26,17 @@ namespace App.Firmware
         {
             return Enumerable.Empty<(string ModbusChapter, byte[] Content)>();
         }
+
+        /// <summary>
+        /// This version's form of the documentation load: the documents above, with no custom Modbus content for any view.
+        /// </summary>
+        public System.Threading.Tasks.Task<IEnumerable<(string name, byte[] content)>> LoadModbusDocumentationAsync(string languageCode)
+        {
+            return System.Threading.Tasks.Task.FromResult(LoadModbusDocumentation(languageCode).Select(d => (d.Item1, d.Item2)));
+        }
+
+        public bool HasCustomModbusContent(Ixnemex.Core.Models.ViewId view) => false;
+
+        public byte[] GetCustomModbusContent(Ixnemex.Core.Models.ViewId view) => null;
     }
 }

@@ -1,7 +1,7 @@
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Data;
-using Ixnemex.Communication.Device;
+using Ixnemex.Core.Data; // this version's device values (was Ixnemex.Communication.Data)
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using System;
 using System.Collections.Generic;
@@ -15,7 +15,7 @@ namespace Ixnemex.Best.LFC201
     /// Device helper for the LFC201. It checks identity by the "ID:" token or the device type
     /// value, resets alarms, and writes a reset command after communication settings change.
     /// </summary>
-    public class LFC201DeviceHelper : DeviceHelper
+    public partial class LFC201DeviceHelper : DeviceHelper
     {
         private readonly Guid guidProject;
 
@@ -56,7 +56,7 @@ namespace Ixnemex.Best.LFC201
             ConfigLeProtDevice(transportConfig, fallbackBaudRate);
             ConfigDevice(DeviceAddress, string.Empty, transportConfig);
             ConfigKDRU();
-            ConfigLeProt(LeProtCompatibilityMode.V3_9);
+            ConfigLeProt(LeProtCompatibilityMode.Legacy); // V3_9: the older LeProt framing
         }
 
         public override void ConnectDevice(Action<int> progress = null)
@@ -75,7 +75,7 @@ namespace Ixnemex.Best.LFC201
         {
             if (string.IsNullOrEmpty(channel as string))
             {
-                return new DeviceInformationResult(false, DeviceAddress, "", Core.InformationResultError.None);
+                return new DeviceInformationResult(false, DeviceAddress, "", (Exception)null);
             }
             string[] array = ((string)channel).Split(new string[1]
             {
@@ -92,11 +92,11 @@ namespace Ixnemex.Best.LFC201
                     text = text2.Substring(3);
                     if (text.Equals(DeviceAddress))
                     {
-                        return new DeviceInformationResult(true, DeviceAddress, text, Core.InformationResultError.None);
+                        return new DeviceInformationResult(true, DeviceAddress, text, (Exception)null);
                     }
                 }
             }
-            return new DeviceInformationResult(false, DeviceAddress, text, Core.InformationResultError.None);
+            return new DeviceInformationResult(false, DeviceAddress, text, (Exception)null);
         }
 
         public override bool ResetAllAlarms()
@@ -106,9 +106,9 @@ namespace Ixnemex.Best.LFC201
             return true;
         }
 
-        public override void PreWriteValues(IDictionary<string, object> values, bool isDefaultValues)
+        public override void PreWriteValues_UseDeviceHandlingModifyWriteSetsToShareWithMobile(IDictionary<string, object> values, bool isDefaultValues)
         {
-            base.PreWriteValues(values, isDefaultValues);
+            base.PreWriteValues_UseDeviceHandlingModifyWriteSetsToShareWithMobile(values, isDefaultValues);
             resetParametersAndCommonToDefault = false;
         }
 
@@ -123,9 +123,9 @@ namespace Ixnemex.Best.LFC201
             return result;
         }
 
-        public override void PostWriteValues(bool valuesAltered, bool isDefaultValues)
+        public override void PostWriteValues_UseDeviceHandlingModifyWriteSetsToShareWithMobile(bool valuesAltered, bool isDefaultValues)
         {
-            base.PostWriteValues(valuesAltered, isDefaultValues);
+            base.PostWriteValues_UseDeviceHandlingModifyWriteSetsToShareWithMobile(valuesAltered, isDefaultValues);
             // Runs once after the whole pass rather than after each value, so several baud or
             // format changes still cause one reset. It is skipped if the register table lacks the
             // register. Communication errors are ignored.
@@ -153,12 +153,15 @@ namespace Ixnemex.Best.LFC201
             }
         }
 
-        public override void DownloadDatalog(Stream stream, ProgressCallback progressCallback, CancellationToken token, DownloadDatalogSettings settings)
+        public override void DownloadDatalog(Ixnemex.IO.DevicelogFile devicelogFile, ProgressCallback progressCallback, CancellationToken token, DownloadDatalogSettings settings)
         {
+            // This version's device log file takes the device's log as a sub stream.
+            var stream = new MemoryStream();
             // The log spec is built from the settings before the base download runs.
-            GenericLogSpec logSpec = settings.ToLeProt();
-            base.DownloadDatalog(stream, progressCallback, token, settings);
-            ((LeProtDevice)Comm).DownloadDatalog(stream, progressCallback, token, logSpec);
+            Ixnemex.Comm.LeProt.LeProtLogFilterSpec logSpec = GenericDownloadSettings.DatalogDownloadSettingsToLogSpecConverter(settings);
+            base.DownloadDatalog(devicelogFile, progressCallback, token, settings);
+            ((LeProtDevice)Comm).DownloadDataLog(stream, progressCallback, token, logSpec);
+            devicelogFile.AddSubStream(stream);
         }
 
         public override DeviceInformationResult CheckDeviceValid()
@@ -169,7 +172,7 @@ namespace Ixnemex.Best.LFC201
                 Value value = Comm.ReadValue("DeviceDescription.iDeviceType", false);
                 // A substring match, so any device type value containing "LFC201" counts as valid.
                 // Read errors are returned as an invalid result carrying the exception.
-                return new DeviceInformationResult(value.ToString().Contains(id), id, value.ToString(), Core.InformationResultError.None);
+                return new DeviceInformationResult(value.ToString().Contains(id), id, value.ToString(), (Exception)null);
             }
             catch (Exception ex)
             {

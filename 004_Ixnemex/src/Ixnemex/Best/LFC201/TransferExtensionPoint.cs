@@ -44,5 +44,14 @@ namespace Ixnemex.Best.LFC201
         /// Instance of a level 1 code data commissioning data transfer handler.
         /// </summary>
         public ICommissioningDataTransferHandler CommissioningDataTransferHandler { get { return null; } }
+
+        /// <summary>
+        /// Every parameter set is accepted; no problems are reported.
+        /// </summary>
+        public bool ValidateUserValues(IEnumerable<Ixnemex.Core.Models.Parameter> parameters, out IEnumerable<string> problems)
+        {
+            problems = null;
+            return true;
+        }
     }
 }

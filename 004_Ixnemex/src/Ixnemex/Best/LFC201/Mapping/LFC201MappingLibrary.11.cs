@@ -13,7 +13,7 @@ namespace Ixnemex.Best.LFC201.Mapping
 	/// consumers see. It uses an underscore where the register path uses a dot, so "Envelope.Y8" is
 	/// exposed as "Envelope_Y8".
 	/// </summary>
-	public class LFC201MappingLibrary : MappingLibrary
+	public partial class LFC201MappingLibrary : MappingLibrary
 		{
 /// <summary>
 /// Each mapped getter declares one dependency per item property: Min, NumberOfDecimals, Unit, Type

@@ -206,7 +206,7 @@ namespace Ixnemex.Best.LFC201.Mapping
 		{
 			// The date parameter is converted by the base class's DDMMYY form helper before it
 			// goes to the register, not copied as is.
-			return base.MapRegisterTo_FORM_DDMMYY(base.Parameter.Get("Date"));
+			return MapRegisterTo_FORM_DDMMYY(base.Parameter.Get("Date"));
 		}
 
 		[Ixnemex.Mapping.Mapping.RegisterMappingAttribute("DateAndTime.Time")]
@@ -216,7 +216,7 @@ namespace Ixnemex.Best.LFC201.Mapping
 		{
 			// The time parameter is converted by the base class's HHMMSS form helper, the
 			// counterpart of the date conversion above.
-			return base.MapRegisterTo_FORM_HHMMSS(base.Parameter.Get("Time"));
+			return MapRegisterTo_FORM_HHMMSS(base.Parameter.Get("Time"));
 		}
 
 		[Ixnemex.Mapping.Mapping.RegisterMappingAttribute("SerialCtlCfg.TimeoutFnct")]

@@ -1,15 +1,15 @@
 using System.ComponentModel.Composition;
-using Ixnemex.Communication.Data;
+// using Ixnemex.Communication.Data; (left out: its Value type clashes with ItemProperty.Value; nothing else of it is used)
 using Ixnemex.Core.Mapping;
 using Ixnemex.Leloc;
 using Ixnemex.Mapping.Mapping;
-using static Ixnemex.Mapping.Mapping.MappingDependencyCategory;
+// using static Ixnemex.Mapping.Mapping.MappingDependencyCategory; (left out: its Value now clashes with ItemProperty.Value; every category here is written out)
 using static Ixnemex.Mapping.Mapping.MappingLibrary;
 using static Ixnemex.Core.Mapping.ItemProperty;
-using Ixnemex.Leloc.DataXml;
+// using Ixnemex.Leloc.DataXml; (namespace declared nowhere in the suite)
 using Ixnemex.Communication;
-using Ixnemex.Leloc.Protocol;
-using Ixnemex.Leloc.CommLib;
+// using Ixnemex.Leloc.Protocol; (namespace declared nowhere in the suite)
+// using Ixnemex.Leloc.CommLib; (namespace declared nowhere in the suite)
 using Ixnemex.Core;
 
 namespace Ixnemex.Best.LFC201.Mapping
@@ -19,7 +19,7 @@ namespace Ixnemex.Best.LFC201.Mapping
     /// register or parameter properties it reads, so it is re-evaluated when those change. The
     /// ParameterMapping attribute selects which parameter properties the method supplies.
     /// </summary>
-    public class LFC201MappingLibrary : MappingLibrary
+    public partial class LFC201MappingLibrary : MappingLibrary
     {
         [MappingDependency(MappingDependencyCategory.Register, Max, "CompConfig.AI2PressMin", Max)]
         [MappingDependency(MappingDependencyCategory.Register, IsReadOnly, "CompConfig.AI2PressMin", IsReadOnly)]

@@ -1,6 +1,6 @@
 using System;
 using Ixnemex.Mapping.Mapping;
-using Ixnemex.Mapping.Drawing;
+// using Ixnemex.Mapping.Drawing; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core;
 

@@ -8,7 +8,7 @@ namespace Ixnemex.Best.LFC201.Mapping
 	/// <summary>
 	/// Mapping library for the LFC201.
 	/// </summary>
-	public class LFC201MappingLibrary : MappingLibrary
+	public partial class LFC201MappingLibrary : MappingLibrary
 	{
 		/// <summary>
 		/// 1:1 map of 'AuxTempSensorFC' in RAM to IO_Status.TempInputX2 in Device RAM

@@ -9,7 +9,7 @@ namespace Ixnemex.Best.LFC201.Mapping
     /// parameter names listed in its ParameterMapping attributes. The class holds no state of its
     /// own and reads values through the Register it inherits from MappingLibrary.
     /// </summary>
-    public class LFC201MappingLibrary : MappingLibrary
+    public partial class LFC201MappingLibrary : MappingLibrary
     {
         #region Envelope_ResetLim
 

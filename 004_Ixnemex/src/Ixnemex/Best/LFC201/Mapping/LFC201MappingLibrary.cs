@@ -10,7 +10,7 @@ namespace Ixnemex.Best.LFC201.Mapping
     /// ParameterMapping attribute to one parameter property, and its MappingDependency attributes
     /// list the items whose changes feed into it.
     /// </summary>
-    public class LFC201MappingLibrary : MappingLibrary
+    public partial class LFC201MappingLibrary : MappingLibrary
     {
         public LFC201MappingLibrary(IProperty property, IRegister register, IParameter parameter)
             : base(property, register, parameter)
