@@ -11,7 +11,7 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication;
-using Ixnemex.Communication.Device;
+using static Ixnemex.Communication.Device;
 using Ixnemex.Communication.LeProt;
 using Ixnemex.Communication.Modbus;
 using Ixnemex.Core.Data;
@@ -19,6 +19,7 @@ using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.IO;
 using Ixnemex.Common.Collections;
+using GenericLogSpec = Ixnemex.Comm.LeProt.LeProtLogFilterSpec; // the LeProt log filter under its 097 name
 namespace Runtime.Helpers;
 /// <summary>
 /// Every export in this extension carries the same ExtensionGuid, which ties these parts together
@@ -69,7 +70,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 				// Int and Uint need explicit codecs so that multi-register values are decoded and
 				// encoded as 32-bit quantities.
 				modbusDevice.RegisterDataTypeCodec(GetRegisterDataType(DataType.Int), ModbusRegisterValue.DecodeInt, ModbusRegisterValue.EncodeInt);
-				modbusDevice.RegisterDataTypeCodec(GetRegisterDataType(DataType.Uint), ModbusRegisterValue.DecodeUnsignedInt, ModbusRegisterValue.EncodeUInt);
+				modbusDevice.RegisterDataTypeCodec(GetRegisterDataType(DataType.UInt32), ModbusRegisterValue.DecodeUnsignedInt, ModbusRegisterValue.EncodeUInt);
 				base.Device = modbusDevice;
 				return;
 			}
@@ -131,7 +132,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 
 		public override DeviceInformationResult CheckDeviceValid()
 		{
-			return new DeviceInformationResult(canConnect: true, "", "", new Version(0, 1, 0, 0));
+			return new DeviceInformationResult(true, "", "");
 		}
 
 		/// <summary>
@@ -140,7 +141,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 		/// </summary>
 		private DeviceInformationResult Checker(object o)
 		{
-			return new DeviceInformationResult(canConnect: true, "Tellaren", "Tellaren", new Version(0, 1, 0, 0));
+			return new DeviceInformationResult(true, "Tellaren", "Tellaren");
 		}
 
 		public override bool ResetAllAlarms()
@@ -157,8 +158,8 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 			{
 				DataType.Float => typeof(float), 
 				DataType.Int => typeof(int), 
-				DataType.Uint => typeof(uint), 
-				DataType.Short => typeof(short), 
+				DataType.UInt32 => typeof(uint), 
+				DataType.Int16 => typeof(short), 
 				DataType.Enum => typeof(ushort), 
 				DataType.String => typeof(string), 
 				_ => typeof(short), 
@@ -191,7 +192,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
 	{
 		return new List<CommunicationInfo>
 		{
-			new CommunicationInfo(Resources.CommunicationText, Resources.CommunicationText, CommunicationInfo.ProtocolType.LeProt, (ITransportConfig)new TransportConfigCom(BaudRateType.S57600, Parity.None, 8, StopBits.One)
+			new CommunicationInfo(Resources.CommunicationText, Resources.CommunicationText, CommunicationInfo.ProtocolType.LeProt, (ITransportConfig)new TransportConfigCom(BaudRateType.Baud57600, Parity.None, 8, StopBits.One)
 			{
 				COMDetectString = Resources.DetectTextPassword
 			})

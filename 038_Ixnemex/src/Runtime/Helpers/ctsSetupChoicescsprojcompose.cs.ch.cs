@@ -69,7 +69,7 @@ namespace Ixnemex.Best.CTS602
                         Ixnemex.Best.Graphs.Properties.Resources.ResourceManager,
                         Ixnemex.Best.Products.Properties.Resources.ResourceManager,
                         Ixnemex.Best.Common.Properties.Resources.ResourceManager,
-                        Ixnemex.Shared.Resources.Properties.Resources.ResourceManager
+                        Ixnemex.Best.Shared.Resources.Properties.Resources.ResourceManager
                     });
 
             return c;

@@ -9,7 +9,7 @@ using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Firmware;
 using Ixnemex.Best.Common.Utilities;
-using Ixnemex.Best.Common.ViewModels;
+// using Ixnemex.Best.Common.ViewModels; (namespace declared nowhere in the suite)
 using Ixnemex.LePack;
 using Ixnemex.Best.Common.Properties;
 using Ixnemex.Common.Collections;
@@ -114,9 +114,9 @@ namespace Runtime.Helpers
             return null;
         }
 
-        public LePackApplicationId DefaultApplicationId { get { return LePackApplicationId.Application; } }
+        public LePackApplicationId DefaultApplicationId { get { return LePackApplicationId.CTS602; } } // "Application": the CTS602 application id of 023
 
-        public LePackHardwareId DefaultHardwareId { get { return LePackHardwareId.Lpc11xx; } }
+        public LePackHardwareId DefaultHardwareId { get { return LePackHardwareId.None; } } // "Lpc11xx": 023 names no such board
 
         public string GetVersionNumber(string lepVersionStr, string lepFileName)
         {
@@ -376,6 +376,11 @@ namespace Runtime.Helpers
         static Microsoft.Extensions.Logging.ILogger logger = ApplicationLogging.CreateLogger(StringDecoder.DecodeString(996));
 
         static string FirmwareTargetDir { get { return System.IO.Path.Combine(BestConstants.FirmwareTargetBaseDir, StringDecoder.DecodeString(333)); } }
+
+        public FirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, IProjectContextProvider projectContextProvider, IExtensionManager extensionManager, ILanguageService languageService)
+            : base(dataService, projectContextProvider, extensionManager, languageService)
+        {
+        }
 
         /// <summary>
         /// Runs the action up to the given number of attempts, waiting between tries. On success it

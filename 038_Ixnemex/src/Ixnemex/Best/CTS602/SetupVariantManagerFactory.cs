@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
-using Ixnemex.Core.SetupVariants.UniversalRefrigerants;
+using static Ixnemex.Core.SetupVariants.UniversalRefrigerants;
 namespace Ixnemex.Best.CTS602;
 
 [Export(typeof(ISetupVariantManagerFactory))]
