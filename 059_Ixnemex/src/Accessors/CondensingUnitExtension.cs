@@ -19,10 +19,11 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Core.Models;
 using Ixnemex.Common;
 using Ixnemex.Common.Collections;
-using Ixnemex.Common.Extensions;
+using Ixnemex.Best.Zalmefen.LHV5E7E.Properties;
 
 namespace Accessors
 {
+    using Ixnemex.Common.Extensions; // inside the namespace, so its ToDictionary (an IDictionary) is found before System.Linq's
     [Export(typeof(IDeviceHelperExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "33CE7220-EDD6-4EB2-8FEE-52B5B7B0D619")]
     partial class CondensingUnitExtension : IDeviceHelperExtensionPoint
@@ -44,7 +45,7 @@ namespace Accessors
                 string.Empty,
                 string.Empty,
                 CommunicationInfo.ProtocolType.LeProt,
-                new TransportConfigCom(BaudRateType._9600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)
+                new TransportConfigCom(BaudRateType.Baud9600, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One)
                 {
                     COMDetectString = "COMM1"
                 }
@@ -102,9 +103,9 @@ namespace Accessors
             public override void ConnectDevice(Action<int> progress = null)
             {
                 if (progress != null)
-                    base.Device.Connect(progress: value => progress(value), checkCallback: DeviceInfoCallback);
+                    base.Device.Connect(progressCallback: value => progress(value), deviceInformationCheckCallback: DeviceInfoCallback);
                 else
-                    base.Device.Connect(progress: null, checkCallback: DeviceInfoCallback);
+                    base.Device.Connect(progressCallback: null, deviceInformationCheckCallback: DeviceInfoCallback);
 
                 // These lookups run after Connect so the value list is populated. Either one stays
                 // null if the device does not expose that id, and the unlock and connect-password
@@ -169,7 +170,7 @@ namespace Accessors
                     if (detectedResult.StartsWith("SN="))
                     {
                         deviceType = detectedResult.Substring(3);
-                        if (deviceType.NotEquals("5002"))
+                        if (!deviceType.Equals("5002"))
                         {
                             if (deviceType.Equals("4056") || deviceType.Equals("4057") || deviceType.Equals("4058"))
                             {
@@ -268,7 +269,7 @@ namespace Accessors
 
             public override IEnumerable<string> WriteValues(IDictionary<string, object> values, bool isDefaultValues)
             {
-                var rlve = Ixnemex.Common.Collections.DicitionaryEx.GetValue<string, Ixnemex.Core.Models.Register>(Registers, "Database.LaunchValidation").CastTo<Ixnemex.Core.Models.RegisterNumeric>();
+                var rlve = Ixnemex.Common.Collections.DicitionaryEx.GetValue<string, Ixnemex.Core.Models.Register>(Registers, "Database.LaunchValidation") as Ixnemex.Core.Models.RegisterNumeric;
                 // When Database.LaunchValidation reads 1, the key "Databse.NoValidate" is filtered
                 // out of the write set. It is matched literally as spelled here, not via
                 // DATABASE_VALIDATION.
@@ -365,7 +366,7 @@ namespace Accessors
             {
                 // Only numeric registers are handled. Other types pass through unchanged and are
                 // written with the rest of the batch.
-                if (Registers.TryGetValue(key, out Register register) && register.CastTo<RegisterNumeric>() != null)
+                if (Registers.TryGetValue(key, out Register register) && register is RegisterNumeric)
                 {
                     object desiredValue = alteredValues.GetValue(key);
                     if (desiredValue != null)
@@ -449,7 +450,7 @@ namespace Accessors
                 {
                     // read parameter access state
                     var rd = this.ReadValues(new[] { "Sec.ParamAccess" }).FirstOrDefault();
-                    allowConnection = rd?.Content?.Equals((double)LeProtParamAccess.LeProtParamAccess_FullReadWrite) ?? false;
+                    allowConnection = rd?.Content?.Equals((double)Ixnemex.Comm.LeProt.Features.BluetoothParamAccess.ReadWrite) ?? false;
                     return allowConnection;
                 }
                 else
@@ -486,7 +487,7 @@ namespace Accessors
                 var spec = GenericDownloadSettings.DatalogDownloadSettingsToLogSpecConverter(settings);
                 base.DownloadDatalog(file, progressCallback, token, settings);
                 MemoryStream stream = new MemoryStream();
-                ((Ixnemex.Communication.LeProt.ILeProtDevice)Device).DownloadDataLog(stream, progressCallback, token, spec, true);
+                ((Ixnemex.Communication.LeProt.LeProtDevice)Device).DownloadDataLog(stream, progressCallback, token, spec, true);
                 // The device log is appended as a sub-stream only when data was received, so an
                 // empty download adds nothing to the file.
                 if (stream.Length > 0)

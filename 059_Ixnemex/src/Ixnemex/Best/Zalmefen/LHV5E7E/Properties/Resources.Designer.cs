@@ -257,6 +257,18 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.Properties {
             }
         }
         
+        public static string ErrorDeviceInvalid {
+            get {
+                return ResourceManager.GetString("ErrorDeviceInvalid", resourceCulture);
+            }
+        }
+        
+        public static string ErrorDeviceNoAnswer {
+            get {
+                return ResourceManager.GetString("ErrorDeviceNoAnswer", resourceCulture);
+            }
+        }
+        
         public static string FirmwareDowngradeErrorCaption {
             get {
                 return ResourceManager.GetString("FirmwareDowngradeErrorCaption", resourceCulture);
