@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 
 namespace Ixnemex.Core.Models
 {
@@ -37,7 +38,15 @@ namespace Ixnemex.Core.Models
             return name != null && values.TryGetValue(name, out var value) && value is T typed ? typed : default(T);
         }
 
-        public T GetValue<T>() => GetValue<T>(typeof(T).Name);
+        /// <summary>
+        /// The value stored under the type's name, else the value of that type stored under a name of its own
+        /// (products store e.g. their alarm decorator factory under their own key; the project asks by type).
+        /// </summary>
+        public T GetValue<T>()
+        {
+            var value = GetValue<T>(typeof(T).Name);
+            return value != null ? value : values.Values.OfType<T>().FirstOrDefault();
+        }
 
         public void SetValue<T>(string name, T value)
         {
