@@ -32,6 +32,10 @@ namespace Ixnemex.Core.Mapping
             ItemProperty.Enabled,
             ItemProperty.UserValueCombinationValid,
             ItemProperty.FunctionEnabled,
+            // several validity checks of one parameter (e.g. LFC100's compressor, serial and refrigerant checks)
+            ItemProperty.Valid,
+            ItemProperty.Error,
+            ItemProperty.ValidityReason,
         };
     }
 }
