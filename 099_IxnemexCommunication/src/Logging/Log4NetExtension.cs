@@ -3,6 +3,7 @@ namespace Ixnemex.Communication.Logging
     #region Namespace "using" directives
 
     using System.Reflection;
+    using Ixnemex.Best.Logging;
     using Ixnemex.Common.Logging;
     using Microsoft.Extensions.Logging;
 

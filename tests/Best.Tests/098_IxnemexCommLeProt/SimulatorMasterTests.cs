@@ -15,48 +15,6 @@ namespace Best.Tests.IxnemexCommLeProtSimulator
 {
     public class SimulatorMasterTests
     {
-        // Test wiring: a transport whose stream hands written bytes to the simulated slave and
-        // reads its replies; an empty queue is a timeout, as on a serial port.
-        private sealed class SimulatorTransport : TransportBase, IDataStream
-        {
-            private readonly ConcurrentQueue<byte> _replies = new ConcurrentQueue<byte>();
-            private readonly LeProtAbstraction<DefaultDeviceAbstraction> _slave;
-
-            public SimulatorTransport(DefaultDeviceAbstraction device)
-            {
-                _slave = new LeProtAbstraction<DefaultDeviceAbstraction>(device, 1, F.None, TimeSpan.Zero);
-                _slave.Subscribe(b => _replies.Enqueue(b));
-                ConnectionInfo = TransportInfo.Predefined.Simulated_LeProt;
-                ChangeConnection(this);
-            }
-
-            public bool Silent { get; set; }
-
-            public IEnumerable<byte> Read(int numBytes)
-            {
-                var bytes = new List<byte>();
-                while (bytes.Count < numBytes)
-                {
-                    if (!_replies.TryDequeue(out var b))
-                        throw new TimeoutException();
-                    bytes.Add(b);
-                }
-                return bytes;
-            }
-
-            public void Write(IEnumerable<byte> bytes, int? numBytes = null)
-            {
-                if (!Silent)
-                    foreach (var b in numBytes.HasValue ? bytes.Take(numBytes.Value) : bytes)
-                        _slave.OnNext(b);
-            }
-
-            public void Flush()
-            {
-                while (_replies.TryDequeue(out _)) { }
-            }
-        }
-
         private static LeProtParameterInfo Param(string name, int parameter, ParameterType type)
             => new LeProtParameterInfo(name, new ParameterIndex(0, parameter), type, (byte)ParameterFormat.Form1,
                 LeProtParameterInfo.ValueSize(type, 0), default(DfFlags), 0, 0, -1000, 1000, 0, null, false);

@@ -14,46 +14,13 @@ using Ixnemex.ProductSupport.Cmsw01;
 using Ixnemex.ProductSupport.Services;
 using Ixnemex.ProductSupport.Zalmefen;
 using VelleVo.ProductSupport;
+using Best.Tests.IxnemexCommLeProtSimulator;
 using Xunit;
 
 namespace Best.Tests.P112_VelleVoProductSupport
 {
     public class ProductSupportFactoryTests
     {
-        // Test wiring: a transport whose stream is the 098 simulated slave.
-        private sealed class SimulatorTransport : TransportBase, IDataStream
-        {
-            private readonly ConcurrentQueue<byte> _replies = new ConcurrentQueue<byte>();
-            private readonly LeProtAbstraction<DefaultDeviceAbstraction> _slave;
-
-            public SimulatorTransport(DefaultDeviceAbstraction device)
-            {
-                _slave = new LeProtAbstraction<DefaultDeviceAbstraction>(device, 1, F.None, TimeSpan.Zero);
-                _slave.Subscribe(b => _replies.Enqueue(b));
-                ConnectionInfo = TransportInfo.Predefined.Simulated_LeProt;
-                ChangeConnection(this);
-            }
-
-            public IEnumerable<byte> Read(int numBytes)
-            {
-                var bytes = new List<byte>();
-                while (bytes.Count < numBytes)
-                    bytes.Add(_replies.TryDequeue(out var b) ? b : throw new TimeoutException());
-                return bytes;
-            }
-
-            public void Write(IEnumerable<byte> bytes, int? numBytes = null)
-            {
-                foreach (var b in numBytes.HasValue ? bytes.Take(numBytes.Value) : bytes)
-                    _slave.OnNext(b);
-            }
-
-            public void Flush()
-            {
-                while (_replies.TryDequeue(out _)) { }
-            }
-        }
-
         private static IDevice Decorate(ProductSupportFactory factory, string productCode)
         {
             var parameter = new LeProtParameterInfo("Config.RfgType", new ParameterIndex(0, 0), ParameterType.UChar, (byte)ParameterFormat.Form1,

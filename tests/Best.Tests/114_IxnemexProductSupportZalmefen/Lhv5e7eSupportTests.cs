@@ -15,46 +15,13 @@ using Ixnemex.Comm.LeProt.Utilities;
 using Ixnemex.Common.Functional;
 using Ixnemex.ProductSupport.Zalmefen;
 using Ixnemex.ProductSupport.Zalmefen.Lhv5e7e;
+using Best.Tests.IxnemexCommLeProtSimulator;
 using Xunit;
 
 namespace Best.Tests.P114_IxnemexProductSupportZalmefen
 {
     public class Lhv5e7eSupportTests
     {
-        // Test wiring: a transport whose stream is the 098 simulated slave.
-        private sealed class SimulatorTransport : TransportBase, IDataStream
-        {
-            private readonly ConcurrentQueue<byte> _replies = new ConcurrentQueue<byte>();
-            private readonly LeProtAbstraction<DefaultDeviceAbstraction> _slave;
-
-            public SimulatorTransport(DefaultDeviceAbstraction device)
-            {
-                _slave = new LeProtAbstraction<DefaultDeviceAbstraction>(device, 1, F.None, TimeSpan.Zero);
-                _slave.Subscribe(b => _replies.Enqueue(b));
-                ConnectionInfo = TransportInfo.Predefined.Simulated_LeProt;
-                ChangeConnection(this);
-            }
-
-            public IEnumerable<byte> Read(int numBytes)
-            {
-                var bytes = new List<byte>();
-                while (bytes.Count < numBytes)
-                    bytes.Add(_replies.TryDequeue(out var b) ? b : throw new TimeoutException());
-                return bytes;
-            }
-
-            public void Write(IEnumerable<byte> bytes, int? numBytes = null)
-            {
-                foreach (var b in numBytes.HasValue ? bytes.Take(numBytes.Value) : bytes)
-                    _slave.OnNext(b);
-            }
-
-            public void Flush()
-            {
-                while (_replies.TryDequeue(out _)) { }
-            }
-        }
-
         [Fact]
         public void The_unit_is_connected_with_the_shipped_parameter_definitions_and_decorated_with_its_features()
         {
