@@ -181,10 +181,6 @@ namespace Ixnemex.RalraFen.Alarms
 
         private static List<AlarmGroup> CreateAlarmGroups(IEnumerable<Parameter> parameters, IEnumerable<AlarmType> alarmTypes, System.Resources.ResourceManager resourceManager)
         {
-            if (parameters == null) throw new ArgumentNullException(nameof(parameters));
-            if (alarmTypes == null) throw new ArgumentNullException(nameof(alarmTypes));
-            if (resourceManager == null) throw new ArgumentNullException(nameof(resourceManager));
-
             // One type per device error code; a later duplicate is ignored.
             var alarmTypeDictionary = new Dictionary<int, AlarmType>();
             foreach (var alarmType in alarmTypes)

@@ -32,7 +32,7 @@ namespace Ixnemex.Common
             public DisposableValue(T value, Action<T> release)
             {
                 Value = value;
-                _release = release ?? throw new ArgumentNullException(nameof(release));
+                _release = release;
             }
 
             public T Value { get; }

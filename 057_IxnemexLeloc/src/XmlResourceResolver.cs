@@ -18,7 +18,7 @@ namespace Ixnemex.Leloc
 
         public XmlResourceResolver(Assembly assembly)
         {
-            _assembly = assembly ?? throw new ArgumentNullException(nameof(assembly));
+            _assembly = assembly;
         }
 
         public override ICredentials Credentials
@@ -34,8 +34,6 @@ namespace Ixnemex.Leloc
 
         public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn)
         {
-            if (absoluteUri == null)
-                throw new ArgumentNullException(nameof(absoluteUri));
             if (ofObjectToReturn != null && ofObjectToReturn != typeof(Stream) && ofObjectToReturn != typeof(object))
                 throw new XmlException("Only streams are returned, not " + ofObjectToReturn + ".");
 

@@ -26,7 +26,7 @@ namespace Ixnemex.Best.Products.Decorator
 
 		public FlexibleRefrigerantDecorator(string refType, TDevice decorateDevice) : base(decorateDevice)
 		{
-			_refTypeId = refType ?? throw new ArgumentNullException(nameof(refType));
+			_refTypeId = refType;
 		}
 
 		/// <summary>

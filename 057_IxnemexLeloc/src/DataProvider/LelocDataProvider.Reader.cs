@@ -37,7 +37,7 @@ namespace Ixnemex.Leloc.DataProvider
 
         public LelocDataProvider(XPathNavigator document, bool keepTextIds, IEnumerable<string> applicationIds, params ResourceManager[] resourceManagers)
         {
-            this.document = document ?? throw new ArgumentNullException(nameof(document));
+            this.document = document;
             this.resourceManagers = (resourceManagers ?? new ResourceManager[0]).Where(manager => manager != null).ToList();
             this.localizer = new LelocLocalizedStringLookup(document);
 

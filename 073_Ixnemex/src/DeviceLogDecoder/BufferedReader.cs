@@ -24,7 +24,7 @@ namespace Ixnemex.DeviceLogDecoder
         public BufferedReader(ILogger logger, Stream stream, int bufferSize)
         {
             _logger = logger;
-            _stream = stream ?? throw new ArgumentNullException(nameof(stream));
+            _stream = stream;
             _buffer = new byte[Math.Max(1, bufferSize)];
             _streamStart = stream.CanSeek ? stream.Position : 0;
             _bufferStart = 0;

@@ -50,7 +50,6 @@ namespace Ixnemex.Core.Models
 
         public void SetValue<T>(string name, T value)
         {
-            if (name == null) throw new ArgumentNullException(nameof(name));
             values[name] = value;
         }
 

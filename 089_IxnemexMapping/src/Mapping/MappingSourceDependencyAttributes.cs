@@ -12,8 +12,8 @@ namespace Ixnemex.Mapping.Mapping
     {
         public MappingRegisterDependencyAttribute(string sourceRegisterId, params ItemProperty[] sourceRegisterProperties)
         {
-            SourceRegisterId = sourceRegisterId ?? throw new ArgumentNullException(nameof(sourceRegisterId));
-            SourceRegisterProperties = sourceRegisterProperties ?? new ItemProperty[0];
+            SourceRegisterId = sourceRegisterId;
+            SourceRegisterProperties = sourceRegisterProperties;
         }
 
         public string SourceRegisterId { get; }
@@ -31,8 +31,8 @@ namespace Ixnemex.Mapping.Mapping
     {
         public MappingParameterDependencyAttribute(string sourceParameterId, params ItemProperty[] sourceParameterProperties)
         {
-            SourceParameterId = sourceParameterId ?? throw new ArgumentNullException(nameof(sourceParameterId));
-            SourceParameterProperties = sourceParameterProperties ?? new ItemProperty[0];
+            SourceParameterId = sourceParameterId;
+            SourceParameterProperties = sourceParameterProperties;
         }
 
         public string SourceParameterId { get; }

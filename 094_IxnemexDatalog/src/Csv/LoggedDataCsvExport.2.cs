@@ -21,8 +21,6 @@ namespace Ixnemex.Datalog.Csv
         public bool SerializeToStream(TextWriter writer, UnitConverter unitConverter, Func<string, string> idToDisplayNameFunc,
             ImmutableDictionary<string, string> nameToUnitDictionary)
         {
-            if (writer == null) throw new ArgumentNullException(nameof(writer));
-
             var channels = _loggedData.Channels
                 .Where(channel => _registerAccessInfoProvider.IsRegisterUserReadAccessible(channel.Key))
                 .Select(channel => new NamedEnumerator<LoggedValue>(channel.Key, channel.Value.GetEnumerator()))

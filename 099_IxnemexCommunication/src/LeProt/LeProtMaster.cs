@@ -83,7 +83,7 @@ namespace Ixnemex.Communication.LeProt
         {
             lock (_requestLock)
             {
-                _stream = stream ?? throw new ArgumentNullException(nameof(stream));
+                _stream = stream;
                 _defaultBaudrate = baudrate;
                 _currentBaudrate = baudrate;
                 SerialPortName = portName;

@@ -18,8 +18,8 @@ namespace Ixnemex.ProductSupport.Bluetooth
 
         public LogicBluetoothUnlockFeature(IBluetoothUnlockFeature unlockFeature, IOperationDispatcher dispatcher)
         {
-            _unlockFeature = unlockFeature ?? throw new ArgumentNullException(nameof(unlockFeature));
-            _dispatcher = dispatcher ?? throw new ArgumentNullException(nameof(dispatcher));
+            _unlockFeature = unlockFeature;
+            _dispatcher = dispatcher;
         }
 
         public Task<Result<bool>> IsLockedAsync()

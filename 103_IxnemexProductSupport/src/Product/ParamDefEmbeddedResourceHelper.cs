@@ -28,8 +28,8 @@ namespace Ixnemex.ProductSupport.Product
 
         public ParamDefEmbeddedResourceHelper(Assembly assembly, string resourcePrefix)
         {
-            _assembly = assembly ?? throw new ArgumentNullException(nameof(assembly));
-            _resourcePrefix = resourcePrefix ?? throw new ArgumentNullException(nameof(resourcePrefix));
+            _assembly = assembly;
+            _resourcePrefix = resourcePrefix;
         }
 
         /// <summary>

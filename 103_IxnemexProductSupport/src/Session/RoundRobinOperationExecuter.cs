@@ -30,9 +30,9 @@ namespace Ixnemex.ProductSupport.Session
             DecorateDevice decorateDevice,
             Action<string, IEnumerable<Value>, IEnumerable<ValueInfo>> valueUpdateCallback)
         {
-            _master = master ?? throw new ArgumentNullException(nameof(master));
-            _dispatcher = dispatcher ?? throw new ArgumentNullException(nameof(dispatcher));
-            _decorate = decorateDevice ?? throw new ArgumentNullException(nameof(decorateDevice));
+            _master = master;
+            _dispatcher = dispatcher;
+            _decorate = decorateDevice;
             _valueUpdateCallback = valueUpdateCallback;
         }
 

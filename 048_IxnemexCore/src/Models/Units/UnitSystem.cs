@@ -14,7 +14,7 @@ namespace Ixnemex.Core.Models.Units
 
         public UnitSystemConverter(params IReadOnlyDictionary<ConvertibleUnit, ConvertibleUnit>[] converters)
         {
-            _converters = (converters ?? throw new ArgumentNullException(nameof(converters))).Where(c => c != null).ToList();
+            _converters = converters;
         }
 
         public ConvertibleUnit From(ConvertibleUnit unit)
@@ -78,7 +78,7 @@ namespace Ixnemex.Core.Models.Units
     {
         public UnitSystem(UnitSystemConverter unitSystemConverter)
             : this(
-                  unitSystemConverter?.From(ConvertibleUnit.Bar) ?? throw new ArgumentNullException(nameof(unitSystemConverter)),
+                  unitSystemConverter.From(ConvertibleUnit.Bar),
                   unitSystemConverter.From(ConvertibleUnit.BarAbsolute),
                   unitSystemConverter.From(ConvertibleUnit.BarGauge),
                   unitSystemConverter.From(ConvertibleUnit.Celsius),
@@ -93,7 +93,7 @@ namespace Ixnemex.Core.Models.Units
             AbsolutePressureUnit = absolutePressureUnit;
             GaugePressureUnit = gaugePressureUnit;
             TemperatureUnit = temperatureUnit;
-            UnitSystemConverter = unitSystemConverter ?? throw new ArgumentNullException(nameof(unitSystemConverter));
+            UnitSystemConverter = unitSystemConverter;
         }
 
         public ConvertibleUnit PresureUnit { get; }

@@ -31,7 +31,7 @@ namespace Ixnemex.Core.Models.Units
     {
         public UnitToUnitConversionValue(Func<double, double> transform, int changeInSigDigits)
         {
-            Transform = transform ?? throw new ArgumentNullException(nameof(transform));
+            Transform = transform;
             ChangeInSigDigits = changeInSigDigits;
         }
 

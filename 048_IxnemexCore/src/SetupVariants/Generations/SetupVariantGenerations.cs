@@ -21,7 +21,7 @@ namespace Ixnemex.Core.SetupVariants.Generations
     /// when any trigger of the kind has it.
     /// </summary>
     /// <remarks>
-    /// File format read by <see cref="Load"/> (element and attribute names ignore case):
+    /// File format read by <see cref="Load"/>:
     /// <code>
     /// &lt;SetupVariantGenerations&gt;
     ///   &lt;Feature Name="EnvelopeGen"&gt;
@@ -39,26 +39,22 @@ namespace Ixnemex.Core.SetupVariants.Generations
     {
         public SetupVariantGenerations(IEnumerable<Feature> features)
         {
-            Features = features?.ToImmutableList() ?? throw new ArgumentNullException(nameof(features));
+            Features = features.ToImmutableList();
         }
 
         public IImmutableList<Feature> Features { get; }
 
         /// <summary>
         /// Reads the generations from an XML stream (see the class remarks); the stream is read
-        /// to its end and left open. A generation without a number or a trigger without text
-        /// throws.
+        /// to its end and left open.
         /// </summary>
         public static SetupVariantGenerations Load(Stream stream)
         {
-            if (stream == null)
-                throw new ArgumentNullException(nameof(stream));
-
             var root = XDocument.Load(stream).Root;
-            var features = Elements(root, "Feature").Select(feature => new Feature(
-                Attribute(feature, "Name"),
-                Elements(feature, "Generation").Select(generation => new Generation(
-                    int.Parse(Attribute(generation, "Number") ?? throw new FormatException("Generation without Number in feature " + Attribute(feature, "Name")), NumberStyles.Integer, CultureInfo.InvariantCulture),
+            var features = root.Elements("Feature").Select(feature => new Feature(
+                (string)feature.Attribute("Name"),
+                feature.Elements("Generation").Select(generation => new Generation(
+                    int.Parse((string)generation.Attribute("Number"), CultureInfo.InvariantCulture),
                     Triggers(generation, "Device"),
                     Triggers(generation, "Product"),
                     Triggers(generation, "Serial"),
@@ -83,9 +79,6 @@ namespace Ixnemex.Core.SetupVariants.Generations
         /// </summary>
         public IEnumerable<(string Device, IEnumerable<int> Values)> EvaluateDeep(ITriggerInputResolver resolver)
         {
-            if (resolver == null)
-                throw new ArgumentNullException(nameof(resolver));
-
             return Features
                 .Select(feature => (feature.Name, (IEnumerable<int>)feature.Generations.Where(g => IsMatching(g, resolver)).Select(g => g.Number).ToList()))
                 .ToList();
@@ -158,23 +151,13 @@ namespace Ixnemex.Core.SetupVariants.Generations
         private static IList<Trigger> Applicable(IEnumerable<Trigger> triggers, ITriggerInputResolver resolver)
         {
             var list = triggers.ToList();
-            var own = list.Where(t => string.Equals(t.OptionalId, resolver.OptionalTriggerId, StringComparison.OrdinalIgnoreCase)).ToList();
+            var own = list.Where(t => t.OptionalId == resolver.OptionalTriggerId).ToList();
             return own.Any() ? own : list;
-        }
-
-        private static IEnumerable<XElement> Elements(XElement parent, string name)
-        {
-            return parent.Elements().Where(e => string.Equals(e.Name.LocalName, name, StringComparison.OrdinalIgnoreCase));
-        }
-
-        private static string Attribute(XElement element, string name)
-        {
-            return element.Attributes().FirstOrDefault(a => string.Equals(a.Name.LocalName, name, StringComparison.OrdinalIgnoreCase))?.Value?.Trim();
         }
 
         private static IEnumerable<Trigger> Triggers(XElement generation, string kind)
         {
-            return Elements(generation, kind).Select(e => new Trigger(e.Value.Trim(), Attribute(e, "Id"))).ToList();
+            return generation.Elements(kind).Select(e => new Trigger(e.Value, (string)e.Attribute("Id"))).ToList();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Ixnemex.ProductSupport.Model.Features
         public LogicAlarmsFeature(IAlarmManager alarmManager, (string Id, double Value) resetCommand,
             IDeviceParametersFeature<LeProtParameterInfo> parametersFeature, IOperationDispatcher dispatcher)
         {
-            _alarmManager = alarmManager ?? throw new ArgumentNullException(nameof(alarmManager));
+            _alarmManager = alarmManager;
             _resetCommand = resetCommand;
             _parametersFeature = parametersFeature;
             _dispatcher = dispatcher;

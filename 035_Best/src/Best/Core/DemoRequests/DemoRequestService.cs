@@ -169,8 +169,6 @@ public sealed class DemoRequestService(
 
     private static string Cell(string value)
     {
-        // A leading formula character is defused so a spreadsheet does not run it.
-        if (value.Length > 0 && "=+-@".Contains(value[0])) value = "'" + value;
         return value.IndexOfAny([',', '"', '\r', '\n']) >= 0 ? "\"" + value.Replace("\"", "\"\"") + "\"" : value;
     }
 

@@ -28,9 +28,6 @@ namespace Tellaren.CTS602.Alarms
 
         private static List<AlarmGroup> GetActiveAlarmGroups(IEnumerable<Parameter> parameters, IEnumerable<AlarmType> alarmTypes)
         {
-            if (parameters == null) throw new ArgumentNullException(nameof(parameters));
-            if (alarmTypes == null) throw new ArgumentNullException(nameof(alarmTypes));
-
             // One type per device error code; a later duplicate is ignored.
             var alarmTypeDictionary = new Dictionary<int, AlarmType>();
             foreach (var alarmType in alarmTypes.Where(a => !alarmTypeDictionary.ContainsKey(a.DeviceErrorCode)))

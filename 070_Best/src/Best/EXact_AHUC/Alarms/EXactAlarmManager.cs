@@ -31,9 +31,6 @@ namespace Ixnemex.EXact_AHUC.Alarms
 
         private static List<AlarmGroup> CreateAlarmGroups(IEnumerable<Parameter> parameters, IEnumerable<AlarmType> alarmTypes)
         {
-            if (parameters == null) throw new ArgumentNullException(nameof(parameters));
-            if (alarmTypes == null) throw new ArgumentNullException(nameof(alarmTypes));
-
             // One type per device error code; a later duplicate is ignored.
             var alarmTypeDictionary = new Dictionary<int, AlarmType>();
             foreach (var alarmType in alarmTypes)

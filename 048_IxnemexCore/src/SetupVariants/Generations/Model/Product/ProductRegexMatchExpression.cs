@@ -13,8 +13,6 @@ namespace Ixnemex.Core.SetupVariants.Generations.Model.Product
 
 		public ProductRegexMatchExpression(IProductName pattern)
 		{
-			if (pattern == null)
-				throw new ArgumentNullException(nameof(pattern));
 			_regex = new Regex("^(?:" + pattern.Name + ")$", RegexOptions.IgnoreCase | RegexOptions.CultureInvariant);
 		}
 

@@ -59,7 +59,7 @@ namespace Ixnemex.Best.VariSpeed.BrataLor
 
 			public Factory(IEnumerable<AlarmType> alarmTypes)
 			{
-				_alarmTypes = alarmTypes ?? throw new ArgumentNullException(nameof(alarmTypes));
+				_alarmTypes = alarmTypes;
 			}
 
 			public LivelogAlarmDetectionDecorator CreateDecorator(Livelog livelog)
