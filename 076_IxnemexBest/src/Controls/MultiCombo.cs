@@ -1,11 +1,9 @@
 using System.Windows.Controls;
 
-namespace Ixnemex.Best.Controls
-{
+namespace Ixnemex.Best.Controls {
     /// <summary>
     /// The filter combo box of the logged alarms view.
     /// </summary>
-    public class MultiCombo : ComboBox
-    {
+    public class MultiCombo : ComboBox {
     }
 }

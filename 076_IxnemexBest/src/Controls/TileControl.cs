@@ -2,14 +2,12 @@ using System.Collections.ObjectModel;
 using System.Windows.Controls;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
 
-namespace Ixnemex.Best.Controls
-{
+namespace Ixnemex.Best.Controls {
     /// <summary>
     /// A tile of the IQ bus view: a caption, three header label/content pairs and the parameters shown
     /// on it.
     /// </summary>
-    public class TileControl : Control
-    {
+    public class TileControl : Control {
         public string Caption { get; set; }
 
         public string Header1Label { get; set; }

@@ -747,14 +747,12 @@ namespace Ixnemex.Communication.LeProt
                 if (!token.IsCancellationRequested && buffer.Length > 0)
                 {
                     // Write datalog header (callers that add the log to a file of their own skip it).
-                    if (!skipHeader)
-                    {
                     var datestamp = Encoding.ASCII.GetBytes("Datalog extracted on " + DateTime.Now.ToString("dd-MM-yyyy", DateTimeFormatInfo.InvariantInfo));
                     // The header is always 32 bytes. For example, "Datalog extracted on " plus a
                     // 10-character date is 31 bytes, padded with one zero byte.
                     var dataLogHeader = (datestamp.Concat(Enumerable.Repeat<byte>(0, 32 - datestamp.Length))).ToArray();
-                    stream.Write(dataLogHeader, 0, Math.Min(dataLogHeader.Length, 32));
-                    }
+                    if (!skipHeader)
+                        stream.Write(dataLogHeader, 0, Math.Min(dataLogHeader.Length, 32));
 
                     // Write datalog.
                     stream.Write(buffer, 0, buffer.Length);
