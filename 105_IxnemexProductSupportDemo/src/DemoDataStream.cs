@@ -42,11 +42,11 @@ namespace Ixnemex.ProductSupport.Demo
             DownloadLogResName = @"Ixnemex.ProductSupport.Demo.DeviceLog.bin",
         };
 
-        // Demo with Lfc100Playback.zip datalog and LFC-100 device definition
+        // Demo with LFC-100 device definition; its playback datalog (Lfc100Playback.zip) is not in the source, so it plays an empty log
         public static DemoDataStream.Config Lfc100Config = new DemoDataStream.Config
         {
             DeviceDefResName = "Ixnemex.ProductSupport.Demo.Lfc100DeviceDef.xml",
-            PlaybackLogResName = "Ixnemex.ProductSupport.Demo.Lfc100Playback.zip",
+            LoggedDataTask = Task.FromResult<LoggedData>(new MemoryLoggedData(0, 1000)),
             DownloadLogResName = @"Ixnemex.ProductSupport.Demo.Lfc100DeviceLog.bin",
         };
 
