@@ -39,17 +39,9 @@ namespace SciChart.Charting
     {
         private static readonly Dictionary<string, ResourceDictionary> Themes = new Dictionary<string, ResourceDictionary>();
 
-        public static IEnumerable<string> AllThemes => Themes.Keys;
-
         public static void AddTheme(string themeName, ResourceDictionary dictionary)
         {
             Themes[themeName] = dictionary;
-        }
-
-        public static ResourceDictionary GetThemeResourceDictionary(string themeName)
-        {
-            ResourceDictionary dictionary;
-            return Themes.TryGetValue(themeName, out dictionary) ? dictionary : null;
         }
     }
 }
@@ -170,8 +162,6 @@ namespace SciChart.Charting.Visuals.Axes
 
         public IComparable MinorDelta { get; set; }
 
-        public bool AutoTicks { get; set; } = true;
-
         public IRange GrowBy { get; set; }
 
         public bool IsHorizontalAxis => AxisAlignment == AxisAlignment.Top || AxisAlignment == AxisAlignment.Bottom || (AxisAlignment == AxisAlignment.Default && IsXAxis);
@@ -179,8 +169,6 @@ namespace SciChart.Charting.Visuals.Axes
         public bool IsXAxis { get; set; }
 
         public bool IsPolarAxis => false;
-
-        public string AxisTitle { get; set; }
 
         public ILabelProvider LabelProvider
         {
