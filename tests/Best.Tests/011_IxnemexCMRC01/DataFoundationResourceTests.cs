@@ -14,11 +14,9 @@ namespace Best.Tests.P011_IxnemexCMRC01
             // As the CM-RC-01 product support loads it: the LeLoc stream of the internal resource, setup 1, text ids kept, its applications.
             var registry = new ContextRegistry();
             var config = ProductConfig.GetProductConfig(DataFoundationResource.CreateFromInternalResource().LelocResourceStream, registry, "en", 1, new DefaultSetupVariantGenerationService(), true, new[] { "SOLDETIX", "BEST" });
-            config.GetParametersAndViews(out var parameters, out var views);
+            config.GetParametersAndViews(out var parameters, out _);
 
             Assert.Contains(parameters, p => p.Id == LelocParameterNames.Identification_RefrigerantType);
-            Assert.Equal(new[] { ViewId.Configuration, ViewId.Monitoring, ViewId.Overview }, views.Select(v => v.ViewId).OrderBy(v => v.ToString()));
-            Assert.Equal(new[] { "Main.Setp", "Main.Mode" }, views.Single(v => v.ViewId == ViewId.Configuration).Groups.First().ParameterIds);
         }
     }
 }

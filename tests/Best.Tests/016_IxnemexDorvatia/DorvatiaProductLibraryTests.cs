@@ -1,7 +1,8 @@
+using System;
 using System.Collections.Generic;
-using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Best.Tests.P089_IxnemexMapping;
 using Ixnemex.Core.Models;
-using Ixnemex.Mapping.Mapping;
+using Ixnemex.Mapping;
 using Xunit;
 
 namespace Best.Tests.P016_IxnemexDorvatia
@@ -20,14 +21,20 @@ namespace Best.Tests.P016_IxnemexDorvatia
             return registry;
         }
 
-        [Fact]
-        public void Dorvatia_LibraryOfIdentityAndApplications_RegisterShownAndWrittenBack()
+        private static MappedPair Pair(string identity, Func<IContextRegistry, IMappingLibraryProvisioning> extensionPoint, string registerId)
         {
-            var factory = new Ixnemex.Dorvatia.Mapping.MappingLibraryExtensionPoint(Registry("77903fd9a197605fbb0ca514400ff5d828412a12", "BEST")).GetMappingLibraryFactory();
+            var registry = Registry(identity, "BEST");
+            return new MappedPair(registry, extensionPoint(registry), "Dorvatia", registerId, "_USER." + registerId);
+        }
 
-            Assert.Equal(typeof(Ixnemex.Dorvatia.Mapping.BEST_DorvatiaLeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(4, MappingSource.Show(factory, "Dorvatia.16390", 4, "_USER.Dorvatia.16390"));
-            Assert.Equal(6, MappingSource.WriteBack(factory, "_USER.Dorvatia.16390", 6, "Dorvatia.16390"));
+        [Fact]
+        public void Dorvatia_LibraryOfIdentityAndApplications_RegisterRangeReachesParameter()
+        {
+            using var pair = Pair("77903fd9a197605fbb0ca514400ff5d828412a12", r => new Ixnemex.Dorvatia.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16390");
+
+            Assert.IsType<Ixnemex.Dorvatia.Mapping.BEST_DorvatiaLeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Register.MaxValue = 120;
+            Assert.Equal(120, pair.Parameter.MaxValue);
         }
 
         [Fact]
@@ -40,13 +47,13 @@ namespace Best.Tests.P016_IxnemexDorvatia
         }
 
         [Fact]
-        public void DorvatiaA2L_LibraryOfIdentity_RegisterShownAndWrittenBack()
+        public void DorvatiaA2L_LibraryOfIdentity_UserValueWrittenToRegister()
         {
-            var factory = new Ixnemex.DorvatiaA2L.Mapping.MappingLibraryExtensionPoint(Registry("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", "BEST")).GetMappingLibraryFactory();
+            using var pair = Pair("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", r => new Ixnemex.DorvatiaA2L.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16393");
 
-            Assert.Equal(typeof(Ixnemex.DorvatiaA2L.Mapping.BEST_DorvatiaA2LLeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(2, MappingSource.Show(factory, "Dorvatia.16393", 2, "_USER.Dorvatia.16393"));
-            Assert.Equal(3, MappingSource.WriteBack(factory, "_USER.Dorvatia.16393", 3, "Dorvatia.16393"));
+            Assert.IsType<Ixnemex.DorvatiaA2L.Mapping.BEST_DorvatiaA2LLeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Parameter.UserValue = 3;
+            Assert.Equal(3, pair.Register.UserValue);
         }
 
         private static ParameterNumeric Register(string id, double value)

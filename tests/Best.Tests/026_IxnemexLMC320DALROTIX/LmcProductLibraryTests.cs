@@ -1,72 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Ixnemex.Alarms.Models;
 using Ixnemex.Core.Models;
-using Ixnemex.Mapping;
-using Ixnemex.Mapping.Mapping;
+using Best.Tests.P089_IxnemexMapping;
 using Xunit;
 
 namespace Best.Tests.P026_IxnemexLMC320DALROTIX
 {
-    /// <summary>
-    /// Device registers and shown parameters as a mapping library reads them: values by id, no
-    /// display format.
-    /// </summary>
-    public class MappingSource : DispatchProxy
-    {
-        public Dictionary<string, double> Values { get; } = new Dictionary<string, double>();
-
-        protected override object Invoke(MethodInfo targetMethod, object[] args)
-        {
-            switch (targetMethod.Name)
-            {
-                case "Get": return Values[(string)args[0]];
-                case "GetAsString": return Values[(string)args[0]].ToString(System.Globalization.CultureInfo.InvariantCulture);
-                default: return targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void) ? Activator.CreateInstance(targetMethod.ReturnType) : null;
-            }
-        }
-
-        /// <summary>
-        /// Creates the library the way the mapping runtime does (through the product's factory) and
-        /// runs the mapping method that fills <paramref name="parameterId"/> from the register.
-        /// </summary>
-        public static double Show(RuntimeMappingLibraryFactory factory, string registerId, double raw, string parameterId)
-        {
-            var library = CreateLibrary(factory, registerId, raw, parameterId, double.NaN);
-            return Run(library, m => m.GetCustomAttributes<ParameterMappingAttribute>(false).Any(a => a.ParameterId == parameterId)
-                && m.GetCustomAttributes<MappingRegisterDependencyAttribute>(false).Any(a => a.SourceRegisterId == registerId));
-        }
-
-        /// <summary>
-        /// Runs the mapping method that writes the register back from the user value of the parameter.
-        /// </summary>
-        public static double WriteBack(RuntimeMappingLibraryFactory factory, string parameterId, double userValue, string registerId)
-        {
-            var library = CreateLibrary(factory, registerId, double.NaN, parameterId, userValue);
-            return Run(library, m => m.GetCustomAttributes<RegisterMappingAttribute>(false).Any(a => a.RegisterId == registerId)
-                && m.GetCustomAttributes<MappingParameterDependencyAttribute>(false).Any(a => a.SourceParameterId == parameterId));
-        }
-
-        private static MappingLibrary CreateLibrary(RuntimeMappingLibraryFactory factory, string registerId, double raw, string parameterId, double userValue)
-        {
-            var register = Create<IRegister>();
-            var parameter = Create<IParameter>();
-            ((MappingSource)(object)register).Values[registerId] = raw;
-            ((MappingSource)(object)parameter).Values[parameterId] = userValue;
-            return factory.CreateInstance(Create<IProperty>(), register, parameter);
-        }
-
-        private static double Run(MappingLibrary library, Func<MethodInfo, bool> mapping)
-        {
-            var method = library.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).First(mapping);
-            return (double)method.Invoke(library, null);
-        }
-
-        private static T Create<T>() => DispatchProxy.Create<T, MappingSource>();
-    }
-
     /// <summary>
     /// The LMC controller libraries (LMC310, LMC311, LMC320, LMC320 DALROTIX) as the programs load
     /// them: the product's extension point locates its generated library by the identity the
@@ -74,19 +15,6 @@ namespace Best.Tests.P026_IxnemexLMC320DALROTIX
     /// </summary>
     public class LmcProductLibraryTests
     {
-        [Fact]
-        public void Lmc310_PanelLibraryShowsRegisterAndWritesUserValueBack()
-        {
-            var registry = new ContextRegistry();
-            registry.SetValue("ControllerManufacturer", "d4bd8d46e0609b6ba04260f62dd3005303e1a39d");
-            registry.SetValue("HmiManufacturerAndModelIds", new[] { "HMI350TW" });
-            var factory = new Ixnemex.LMC310.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory();
-
-            Assert.Equal(typeof(Ixnemex.LMC310.Mapping.HMI350TW_LMC310LeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(12, MappingSource.Show(factory, "AirFlow.WinterTemp", 12, "_USER.AirFlow.WinterTemp"));
-            Assert.Equal(15, MappingSource.WriteBack(factory, "_USER.AirFlow.WinterTemp", 15, "AirFlow.WinterTemp"));
-        }
-
         [Fact]
         public void Lmc310_UnknownPanelGetsNoLibrary()
         {
@@ -98,42 +26,35 @@ namespace Best.Tests.P026_IxnemexLMC320DALROTIX
         }
 
         [Fact]
-        public void Lmc311_ExtensionPointFindsLibraryOfStoredIdentity_RegisterShownAndWrittenBack()
+        public void Lmc311_ExtensionPointFindsLibraryOfStoredIdentity_UserValueWrittenToRegister()
         {
             var registry = new ContextRegistry();
             registry.SetValue("identity", "0fa6cbb5562e4cb96712a7e3cab53ed56eff8b2f");
             registry.SetValue("applications", new[] { "HMI350TW" });
-            var factory = new Ixnemex.LMC311.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory();
+            using var pair = new MappedPair(registry, new Ixnemex.LMC311.Mapping.MappingLibraryExtensionPoint(registry), "LMC311", "CentralHeat.SupplyMin", "_USER.CentralHeat.SupplyMin");
 
-            Assert.Equal(typeof(Ixnemex.LMC311.Mapping.HMI350TW_LMC311LeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(21, MappingSource.Show(factory, "CentralHeat.SupplyMin", 21, "_USER.CentralHeat.SupplyMin"));
-            Assert.Equal(25, MappingSource.WriteBack(factory, "_USER.CentralHeat.SupplyMin", 25, "CentralHeat.SupplyMin"));
+            Assert.IsType<Ixnemex.LMC311.Mapping.HMI350TW_LMC311LeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Parameter.UserValue = 25;
+            Assert.Equal(25, pair.Register.UserValue);
         }
 
         [Fact]
-        public void Lmc320_LocatorFindsExportLibraryOfIdentity_WritesParameterToRegister()
+        public void Lmc320_LibraryOfIdentity_WritesParameterToRegister()
         {
-            var type = MappingLibraryLocator.FindMappingLibrary("891821b144be92b9031f54658fc00876f8d65e99", new[] { "BEST" });
-            var factory = new RuntimeMappingLibraryFactory(type, (registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, type));
+            using var pair = new MappedPair(new ContextRegistry(), new LocatedLibrary("891821b144be92b9031f54658fc00876f8d65e99", "BEST"), "LMC320", "Misc.HMI350TUpd", "_USER.Misc.HMI350TUpd");
 
-            Assert.Equal(typeof(Ixnemex.LMC320.Mapping.BEST_LMC320LeLocMappingLibrary), type);
-            Assert.Equal(3, MappingSource.WriteBack(factory, "_USER.Misc.HMI350TUpd", 3, "Misc.HMI350TUpd"));
+            Assert.IsType<Ixnemex.LMC320.Mapping.BEST_LMC320LeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Parameter.UserValue = 3;
+            Assert.Equal(3, pair.Register.UserValue);
         }
 
         [Fact]
-        public void Lmc320Dalrotix_ExtensionPointTakesOnlyItsPanelLibrary()
+        public void Lmc320Dalrotix_ExtensionPointLeavesThePanelOnlyLibraryToAnother()
         {
             var registry = new ContextRegistry();
             registry.SetValue("hmi.DisplayName", "e5188efbffde2fdc5d16252b21d42cb782c52527");
-            registry.SetValue("extensionPackageEngine.Packages", new[] { "BEST", "HMI350TW" });
-            var factory = new Ixnemex.LMC320DALROTIX.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory();
-
-            Assert.Equal(typeof(Ixnemex.LMC320DALROTIX.Mapping.BEST_HMI350TW_LMC320DALROTIXLeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(1, MappingSource.Show(factory, "Output.Compressor1", 1, "_USER.Output.Compressor1"));
-            Assert.Equal(0, MappingSource.WriteBack(factory, "_USER.Output.Compressor1", 0, "Output.Compressor1"));
-
-            // The panel-only library of the same device file is left to another extension point.
             registry.SetValue("extensionPackageEngine.Packages", new[] { "HMI350TW" });
+
             Assert.Null(new Ixnemex.LMC320DALROTIX.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory());
         }
 

@@ -1,4 +1,4 @@
-using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Best.Tests.P089_IxnemexMapping;
 using Ixnemex.Core.Models;
 using Xunit;
 
@@ -11,17 +11,17 @@ namespace Best.Tests.P032_IxnemexVARIPACK
     public class VaripackProductLibraryTests
     {
         [Fact]
-        public void Varipack_LibraryOfElementsHashAndApplications_RegisterShownAndWrittenBack()
+        public void Varipack_LibraryOfElementsHashAndApplications_UserValueWrittenToRegister()
         {
             var registry = new ContextRegistry();
             registry.SetValue("ElementsHash", "2365766867673853a5de71089fb4bbb1dcf64cab");
             registry.SetValue("AvailableApplications", new[] { "BEST" });
 
-            var factory = new Ixnemex.VARIPACK.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory();
+            using var pair = new MappedPair(registry, new Ixnemex.VARIPACK.Mapping.MappingLibraryExtensionPoint(registry), "VARIPACK", "VariPack.798", "_USER.VariPack.798");
 
-            Assert.Equal(typeof(Ixnemex.VARIPACK.Mapping.BEST_VARIPACKLeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(12, MappingSource.Show(factory, "VariPack.798", 12, "_USER.VariPack.798"));
-            Assert.Equal(7, MappingSource.WriteBack(factory, "_USER.VariPack.798", 7, "VariPack.798"));
+            Assert.IsType<Ixnemex.VARIPACK.Mapping.BEST_VARIPACKLeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Parameter.UserValue = 7;
+            Assert.Equal(7, pair.Register.UserValue);
         }
 
         [Fact]

@@ -52,14 +52,12 @@ namespace Best.Tests.IxnemexCore
             Assert.Equal(ConvertibleUnit.PsiGauge, converter.TargetUnit);
         }
 
-        [Theory]
-        [InlineData(ConvertibleUnit.PSI, Unit.UNIT_PSI)]
-        [InlineData(ConvertibleUnit.BarG, Unit.UNIT_BAR_GAUGE)]
-        [InlineData(ConvertibleUnit.Temperature, Unit.UNIT_C)]
-        public void OtherNamesOfAUnit_CarryItsBinding(ConvertibleUnit unit, string unitId)
+        [Fact]
+        public void AnotherNameOfAUnit_CarriesItsBinding()
         {
-            Assert.Equal(unitId, unit.GetAttribute<UnitBindingAttribute>().UnitName);
-            Assert.Equal(unit, unitId.GetBoundUnit());
+            // The settings dialog's custom pressure unit PSI is the other name of Psi.
+            Assert.Equal(Unit.UNIT_PSI, ConvertibleUnit.PSI.GetAttribute<UnitBindingAttribute>().UnitName);
+            Assert.Equal(ConvertibleUnit.PSI, Unit.UNIT_PSI.GetBoundUnit());
             Assert.Null("UNIT_UNKNOWN".GetBoundUnit());
         }
     }

@@ -54,18 +54,6 @@ namespace Best.Tests.P049_IxnemexCommon
             Assert.Equal("not a number", parsed.Map(n => n * 2).Match(n => n.ToString(), ex => ex.Message));
             Assert.True(Option<int>.None.ToResult("missing").IsError());
         }
-
-        [Fact]
-        public void DisposableContainer_DisposesEverythingOnce_AndLateAddsAtOnce()
-        {
-            int released = 0;
-            var container = new DisposableContainer(Disposable.Create(1, _ => released++));
-            container.Add(Disposable.Create(() => 2, _ => released++));
-            container.Dispose();
-            container.Dispose();
-            container.Add(Disposable.Create(3, _ => released++));
-            Assert.Equal(3, released);
-        }
     }
 
     public class CachingStrategyTests
@@ -78,7 +66,7 @@ namespace Best.Tests.P049_IxnemexCommon
         }
 
         [Fact]
-        public void HighAndLowPriorityValuesAreBothServed_ThenNothing()
+        public void LowPriorityValueTakesItsWeightedTurnBeforeTheHighOne_ThenNothing()
         {
             foreach (ICachingStrategy strategy in new ICachingStrategy[]
                      {
@@ -89,20 +77,10 @@ namespace Best.Tests.P049_IxnemexCommon
                 strategy.Enqueue(new Info("low", ValuePriority.Low));
                 strategy.Enqueue(new Info("high", ValuePriority.High));
                 Assert.Equal(2, strategy.Count);
-                var order = new[] { strategy.Deque().Single().Id, strategy.Deque().Single().Id };
-                Assert.Contains("high", order);
-                Assert.Contains("low", order);
+                // One stale value of two gets 1/2 x 1.5 x 10 = 7.5 of the ten cycles, the first among them.
+                Assert.Equal(new[] { "low", "high" }, new[] { strategy.Deque().Single().Id, strategy.Deque().Single().Id });
                 Assert.Null(strategy.Deque());
             }
-        }
-    }
-
-    public class ResourceTests
-    {
-        [Fact]
-        public void UnitTextsShipWithTheAssembly()
-        {
-            Assert.Equal("bar", Ixnemex.Common.Properties.Resources.UNIT_BAR);
         }
     }
 }

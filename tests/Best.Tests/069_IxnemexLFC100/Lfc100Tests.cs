@@ -1,8 +1,8 @@
 using Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
 using Ixnemex.LFC100.DeviceUpdate;
 using Ixnemex.LFC100.Mapping;
-using Ixnemex.Mapping.Mapping;
-using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Ixnemex.Core.Models;
+using Best.Tests.P089_IxnemexMapping;
 using Xunit;
 
 namespace Best.Tests.P069_IxnemexLFC100
@@ -14,17 +14,15 @@ namespace Best.Tests.P069_IxnemexLFC100
     public class Lfc100Tests
     {
         [Fact]
-        public void BestLibrary_IsFoundByItsIdentity_ShowsAnAlarmWordAndWritesTheControlWordBack()
+        public void BestLibrary_IsFoundByItsIdentity_ShowsTheControlWordAndWritesItBack()
         {
-            var libraryType = MappingLibraryLocator.FindMappingLibrary("e99c09a40f757658c472570bd1cda1c3e2e9a44a", new[] { "BEST" });
-            Assert.Equal(typeof(BEST_LFC100LeLocMappingLibrary), libraryType);
+            using var pair = new MappedPair(new ContextRegistry(), new LocatedLibrary("e99c09a40f757658c472570bd1cda1c3e2e9a44a", "BEST"), "LFC100", "Control.FC_CtrlWord", "Control.FC_CtrlWord");
 
-            // Built the way MappingLibraryExtensionPoint.GetMappingLibraryFactory builds it.
-            var factory = new RuntimeMappingLibraryFactory(libraryType,
-                (registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, libraryType), null);
-
-            Assert.Equal(57, MappingSource.Show(factory, "AlarmStatus.Alarm4", 57, "AlarmStatus_4"));
-            Assert.Equal(3, MappingSource.WriteBack(factory, "Control.FC_CtrlWord", 3, "Control.FC_CtrlWord"));
+            Assert.IsType<BEST_LFC100LeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Register.ActualValue = 57;
+            Assert.Equal(57, pair.Parameter.ActualValue);
+            pair.Parameter.UserValue = 3;
+            Assert.Equal(3, pair.Register.UserValue);
         }
 
         [Fact]

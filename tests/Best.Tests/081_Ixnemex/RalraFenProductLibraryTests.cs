@@ -1,4 +1,5 @@
-using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Best.Tests.P089_IxnemexMapping;
+using Ixnemex.Core.Models;
 using Ixnemex.Mapping.Mapping;
 using Xunit;
 
@@ -11,16 +12,15 @@ namespace Best.Tests.P081_Ixnemex
     public class RalraFenProductLibraryTests
     {
         [Fact]
-        public void RalraFen_LocatorFindsLibraryPerApplicationSet_RegisterShownAndWrittenBack()
+        public void RalraFen_LocatorFindsLibraryPerApplicationSet_UserValueWrittenToRegister()
         {
-            var type = MappingLibraryLocator.FindMappingLibrary("247eadaf342e9189c24b2650d9cffeab94e0ceb2", new[] { "BEST" });
-            var factory = new RuntimeMappingLibraryFactory(type, (registers, parameters) => MappingDependencyHelper.BuildMappingDependencies(registers, parameters, type));
+            using var pair = new MappedPair(new ContextRegistry(), new LocatedLibrary("247eadaf342e9189c24b2650d9cffeab94e0ceb2", "BEST"), "RalraFen", "Control.Mevap", "_USER.Control.Mevap");
 
-            Assert.Equal(typeof(Ixnemex.RalraFen.Mapping.BEST_RalraFenLeLocMappingLibrary), type);
+            Assert.IsType<Ixnemex.RalraFen.Mapping.BEST_RalraFenLeLocMappingLibrary>(pair.Config.MappingLibrary);
             Assert.Equal(typeof(Ixnemex.RalraFen.Mapping.BEST_StarView_RalraFenLeLocMappingLibrary),
                 MappingLibraryLocator.FindMappingLibrary("247eadaf342e9189c24b2650d9cffeab94e0ceb2", new[] { "StarView", "BEST" }));
-            Assert.Equal(7, MappingSource.Show(factory, "Control.Mevap", 7, "_USER.Control.Mevap"));
-            Assert.Equal(9, MappingSource.WriteBack(factory, "_USER.Control.Mevap", 9, "Control.Mevap"));
+            pair.Parameter.UserValue = 9;
+            Assert.Equal(9, pair.Register.UserValue);
         }
     }
 }

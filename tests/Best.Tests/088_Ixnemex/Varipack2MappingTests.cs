@@ -1,4 +1,4 @@
-using Best.Tests.P026_IxnemexLMC320DALROTIX;
+using Best.Tests.P089_IxnemexMapping;
 using Ixnemex.Core.Models;
 using Xunit;
 
@@ -11,17 +11,17 @@ namespace Best.Tests.P088_Ixnemex
     public class Varipack2ProductLibraryTests
     {
         [Fact]
-        public void Varipack2_LibraryOfLelocIdentity_RegisterShownAndWrittenBack()
+        public void Varipack2_LibraryOfLelocIdentity_UserValueWrittenToRegister()
         {
             var registry = new ContextRegistry();
             registry.SetValue("LelocLibraryIdentity", "c63c29fc12df54830c3e524187ae06b8e17f3966");
             registry.SetValue("ContextRegApplications", new[] { "BEST" });
 
-            var factory = new Ixnemex.VARIPACK2.Mapping.MappingLibraryExtensionPoint(registry).GetMappingLibraryFactory();
+            using var pair = new MappedPair(registry, new Ixnemex.VARIPACK2.Mapping.MappingLibraryExtensionPoint(registry), "VARIPACK2", "P3.P3-07", "P3-07");
 
-            Assert.Equal(typeof(Ixnemex.VARIPACK2.Mapping.BEST_VARIPACK2LeLocMappingLibrary), factory.LibraryType);
-            Assert.Equal(230, MappingSource.Show(factory, "DriveVars.00", 230, "DriveVars-00"));
-            Assert.Equal(50, MappingSource.WriteBack(factory, "DriveVars-00", 50, "DriveVars.00"));
+            Assert.IsType<Ixnemex.VARIPACK2.Mapping.BEST_VARIPACK2LeLocMappingLibrary>(pair.Config.MappingLibrary);
+            pair.Parameter.UserValue = 50;
+            Assert.Equal(50, pair.Register.UserValue);
         }
     }
 }

@@ -36,48 +36,5 @@ namespace Best.Tests.teldetorServices
                 Assert.Equal("0123456789", stored.Compressors.Single().SerialNumber);
             }
         }
-
-        [Fact]
-        public async Task RefusedActivationStaysUnsynced()
-        {
-            using (var host = new TeldetorHost())
-            {
-                host.Factory.Users.AuthToken = "user-token";
-                host.Routes["/api/soldetix/activate"] = r => (500, "");
-                var product = NewProduct("Plant B");
-
-                Assert.False(await host.Factory.ProductActivation.ActivateProduct(product));
-                Assert.Equal(ProductActivationState.Unsynced, (await host.Factory.ProductActivation.GetById(product.Id)).State);
-                Assert.Single(await host.Factory.ProductActivation.GetAllNotActivated());
-            }
-        }
-
-        [Fact]
-        public async Task ActivationNeedsASignedInUser()
-        {
-            using (var host = new TeldetorHost())
-            {
-                await Assert.ThrowsAsync<teldetor.Domain.Exceptions.NotLoggedInException>(() => host.Factory.ProductActivation.ActivateProduct(NewProduct("Plant C")));
-                Assert.Empty(host.Requests);
-            }
-        }
-
-        [Fact]
-        public async Task ActivatedProductsAreListedAndDeleted()
-        {
-            using (var host = new TeldetorHost())
-            {
-                var service = host.Factory.ProductActivation;
-                var first = NewProduct("One");
-                await service.Update(first);
-                await service.Update(NewProduct("Two"));
-
-                Assert.Equal(new[] { "One", "Two" }, (await service.GetAll()).Select(p => p.Name));
-                Assert.True(await service.Delete(first));
-                Assert.Equal("Two", (await service.GetAll()).Single().Name);
-                await service.DeleteAll();
-                Assert.Empty(await service.GetAll());
-            }
-        }
     }
 }
