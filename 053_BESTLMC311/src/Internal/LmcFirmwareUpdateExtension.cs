@@ -19,7 +19,7 @@ namespace BEST.LMC311.Internal
             WaitForComPort = true;
         }
 
-        public override string WindowId => "FirmwareUpdate";
+        public override string WindowId => "LMC311FirmwareUpdate";
 
         /// <summary>
         /// Writing XmlFileReceiveCommandValue, which is 1, to this register is the command that

@@ -23,7 +23,7 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
         protected abstract LfcDeviceUpdate CreateDeviceUpdateObject(IExtensionManager extensionManager, IProjectContext projectContext, string compressorName, string compressorSerialNo, string compressorVariantNo, int? coldPlateValveType, IProgress<ProgressInfo> progressHandler,
                                                                           IDeviceUpdateUserInteraction userInteraction, string languageCode, string envelopeName, bool skipFirmwareUpdate);
 
-        public override string WindowId => "WNDLFCDEVUPDATE";
+        public override string WindowId => Constants.FirmwareUpdateDialog;
 
         #region Implementation of INotifyPropertyChanged...
 

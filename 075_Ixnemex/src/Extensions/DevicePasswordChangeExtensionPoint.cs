@@ -29,7 +29,7 @@ namespace Extensions
             return projectContext.IsConnected;
         }
 
-        public string WindowId => "CM-SW-01";
+        public string WindowId => "CMSW01DevicePasswordChange";
 
         public string DialogTitle => Resources.TitleChangeBluetoothPassword;
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Mapping;
 using Ixnemex.ZALMEFEN.LHV5E7E;
@@ -14,7 +15,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
     /// Contains information about the library and how to create it.
     /// </summary>
     [ExportMetadata("ExtensionGuid", "33CE7220-EDD6-4EB2-8FEE-52B5B7B0D619")]
-    [Export(typeof(IMappingLibraryExtensionPoint))]
+    [Export(typeof(IMappingLibraryProvisioning))]
     public class LHV5E7EMappingLibraryExtensionPoint : Ixnemex.ZALMEFEN.LHV5E7E.MappingLibraryExtensionPoint
     {
         private readonly IContextRegistry _contextRegistry;
@@ -22,16 +23,16 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
         /// <summary>
         /// Constructor
         /// </summary>
-        /// <param name="contextRegistry">
-        /// A instance of a IContextRegistry.
+        /// <param name="projectContextProvider">
+        /// Gives the context registry of the project being built.
         /// This instance is used to get access to the context variables in <see cref="RuntimeMappingLibraryFactory"/>
         /// To not depend on an instance that might change during execution only the interface is injected into this instance.
         /// </param>
         [ImportingConstructor]
-        public LHV5E7EMappingLibraryExtensionPoint(IContextRegistry contextRegistry)
-            : base(contextRegistry)
+        public LHV5E7EMappingLibraryExtensionPoint([Import] IProjectContextProvider projectContextProvider)
+            : base(projectContextProvider.ProjectContext.ContextRegistry)
         {
-            _contextRegistry = contextRegistry;
+            _contextRegistry = projectContextProvider.ProjectContext.ContextRegistry;
         }
 
         /// <summary>
