@@ -49,7 +49,8 @@ public sealed partial class MainWindow : MetroWindow
 		viewService = Locator.Current.GetService<IViewService>() !;
 		contextProvider = Locator.Current.GetService<IProjectContextProvider>() !;
 
-		Loaded += (_, _) => viewService.MainWindow = this;
+		// Once loaded, the window's view model opens the project given on the command line.
+		Loaded += (_, _) => { viewService.MainWindow = this; ViewModel.LoadedCommand.Execute(null); };
 
 		var languageService = Locator.Current.GetService<ILanguageService>() !;
 		// The UI culture is set before InitializeComponent, so resources loaded from XAML use the

@@ -5,7 +5,6 @@ using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Communication;
 using Ixnemex.Communication.BT;
-// using Ixnemex.Core.Logging;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Ixnemex.Common.Functional;
@@ -99,7 +98,7 @@ namespace Ixnemex.Best.ViewModel
                                         msg,
                                         MessageBoxButton.OK,
                                         null),
-                                    Notify.ShowMessageWindow);
+                                    Common.Constants.MessageTokens.MessageDialog);
 
                             }
                             else
@@ -110,7 +109,7 @@ namespace Ixnemex.Best.ViewModel
                                         Ixnemex.Best.Properties.Resources.TextBluetoothErrorNoRadio,
                                         MessageBoxButton.OK,
                                         null),
-                                    Notify.ShowMessageWindow);
+                                    Common.Constants.MessageTokens.MessageDialog);
                             }
 
                         }), radios);
@@ -326,7 +325,7 @@ namespace Ixnemex.Best.ViewModel
         private void OnCancel()
         {
 
-            var message = Messenger.Send(new NotificationMessage(""), Notify.CloseMessageWindow);
+            var message = Messenger.Send(new NotificationMessage(""), Best.Dialogs.Constants.CloseWindowMessageTag);
 
             ApplicationHelper.BeginInvokeOnDispatcher(
                 () =>
@@ -363,7 +362,7 @@ namespace Ixnemex.Best.ViewModel
                     MessageBoxButton.OK,
                     null);
 
-                Messenger.Send(msg, Notify.ShowMessageWindow);
+                Messenger.Send(msg, Common.Constants.MessageTokens.MessageDialog);
             }
             else
             {
@@ -378,7 +377,7 @@ namespace Ixnemex.Best.ViewModel
                 ProjectContext.CurrentProject.CommunicationSettings = info;
 
 
-                NotificationMessage message2 = Messenger.Send(new NotificationMessage(""), Notify.CloseDeviceMenu);
+                NotificationMessage message2 = Messenger.Send(new NotificationMessage(""), Best.Dialogs.Constants.SaveGVCOnConnectionMessageTag);
             }
         }
 

@@ -2,7 +2,6 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Services;
 using System;
 using CommunityToolkit.Mvvm.Input;
-// using IxnemexCommunication;
 using Ixnemex.Communication;
 
 namespace Ixnemex.Best.ViewModel
@@ -66,9 +65,8 @@ namespace Ixnemex.Best.ViewModel
 
             string password = (Password ?? string.Empty).Trim();
 
-            // The message asks for a wait screen and tells the dialog to disable itself while the
-            // connection runs.
-            NotificationMessage message = Messenger.Send(new NotificationMessage(Notify.DisablePasswordDialog), Notify.ShowWaitScreenMessageWindow);
+            // The dialog closes with OK; the main window shows the connection's progress.
+            NotificationMessage message = Messenger.Send(new NotificationMessage(Best.Dialogs.Constants.OperationCompleted), Best.Dialogs.Constants.ConnectWithPasswordDialogGoTag);
 
             // The connect task is not awaited, so the result and any failure have to be reported
             // through the project context.
@@ -78,7 +76,7 @@ namespace Ixnemex.Best.ViewModel
 
         private void OnCancel()
         {
-            NotificationMessage message = Messenger.Send(new NotificationMessage(Notify.DisablePasswordDialog), Notify.CloseMessageWindow);
+            NotificationMessage message = Messenger.Send(new NotificationMessage(Best.Dialogs.Constants.OperationCompleted), Best.Dialogs.Constants.CloseWindowMessageTag);
         }
 
     }

@@ -118,7 +118,7 @@ namespace Ixnemex.Best.ViewModel
             {
                 // The input dialog is closed before the success message is shown, so that message
                 // appears on its own rather than over this dialog.
-                this.Messenger.Send(new NotificationMessage(nameof(IDialogService.CloseMessage)), MessageTokens.MessageServiceToken);
+                this.Messenger.Send(new NotificationMessage(nameof(Best.Dialogs.DialogResults.OK)), Best.Dialogs.Messages.DialogResult);
 
                 this.Messenger.Send(
                     new MessageDialogMessage(
@@ -126,7 +126,7 @@ namespace Ixnemex.Best.ViewModel
                         string.Format(Resources.TextCustomerProductsUnlockedFormatString, customer.Name),
                         MessageBoxButton.OK,
                         null),
-                    MessageTokens.DialogServiceToken);
+                    Common.Constants.MessageTokens.MessageDialog);
             }
             else
             {
@@ -138,7 +138,7 @@ namespace Ixnemex.Best.ViewModel
                         Resources.TextPasswordNotValidTextString,
                         MessageBoxButton.OK,
                         null),
-                    MessageTokens.DialogServiceToken);
+                    Common.Constants.MessageTokens.MessageDialog);
             }
         }
 
@@ -170,11 +170,11 @@ namespace Ixnemex.Best.ViewModel
         }
 
         /// <summary>
-        /// Notifies closing the message service
+        /// Closes the dialog without unlocking.
         /// </summary>
         private void CloseMessage()
         {
-            this.Messenger.Send(new NotificationMessage(nameof(IDialogService.CloseMessage)), MessageTokens.MessageServiceToken);
+            this.Messenger.Send(new NotificationMessage(nameof(Best.Dialogs.DialogResults.OK)), Best.Dialogs.Messages.CommandCancel);
         }
 
         #endregion

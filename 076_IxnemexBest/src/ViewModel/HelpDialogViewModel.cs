@@ -249,9 +249,8 @@ namespace Ixnemex.Best.ViewModel
             // Alarm requests sent with the empty token no longer reach this instance after close.
             Messenger.Unregister<AlarmDialogMessage, string>(this, string.Empty);
 
-            // The notification goes out with the "CloseDialog" token, so only recipients
-            // registered with that token receive it.
-            var notificationMessage = Messenger.Send<NotificationMessage, string>(new NotificationMessage(nameof(OnClose)), "CloseDialog");
+            // The notification goes out on the dialogs' close token, on which the help dialog closes.
+            var notificationMessage = Messenger.Send<NotificationMessage, string>(new NotificationMessage(nameof(OnClose)), ParentViewModel.CloseDialogToken);
         }
 
         /// <summary>

@@ -1,30 +1,13 @@
 using App.Bindings;
-// using BEST.Core.db;
-// using BEST.IQBUS;
-// using BEST.Services;
-// using BEST.Services.API;
-// using BEST.Services.API.Cloud;
-// using BEST.Services.API.Device;
-// using BEST.Services.Device;
 using CommunityToolkit.Mvvm.Input;
 using CsvHelper;
-// using CsvHelper.Configuration;
 using log4net;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.UI.ViewModels;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-// using Ixnemex.Best.Common.UI.Views;
-// using Ixnemex.Best.Common.UI.Views.Components.iQBUS;
-// using Ixnemex.Best.Common.Utils;
-// using Ixnemex.Best.Common.Utils.Messages;
-// using Ixnemex.Best.Model;
 using Ixnemex.Best.UI;
-// using Ixnemex.Best.UI.CommunicationConfiguration;
-// using Ixnemex.Best.Utils;
 using Ixnemex.Communication;
-// using Ixnemex.Communication.Events;
-// using IxnemexCommunication;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Web.WebView2.Wpf;
 using System;
@@ -251,13 +234,14 @@ namespace Ixnemex.Best.ViewModel {
         public bool SliderFollow {
             // Following asks the view port for the latest time. A fixed marker uses the slider
             // value read as an OLE Automation date. The request is not awaited, so the setter
-            // returns before the cursor has moved.
+            // returns before the cursor has moved; with no view port yet (the first project
+            // change runs in the base constructor) there is nothing to ask.
             get => autoLookForUpdates;
             set {
                 if (autoLookForUpdates != value) {
                     autoLookForUpdates = value;
                     var viewPortTimeMarker = autoLookForUpdates ? Datalog.DataSource.ViewPortTimeMarker.Latest() : Datalog.DataSource.ViewPortTimeMarker.Fixed(DateTime.FromOADate(progressValue));
-                    _ = viewPortService.RequestCursorTrackerUpdateAsync(viewPortTimeMarker);
+                    _ = viewPortService?.RequestCursorTrackerUpdateAsync(viewPortTimeMarker);
                     RaisePropertyChanged(nameof(SliderFollow));
                 }
             }

@@ -8,7 +8,6 @@ using System.IO;
 
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Communication;
-// using Ixnemex.Core.Logging;
 using Microsoft.Extensions.DependencyInjection;
 
 using Ixnemex.Best.Common;
@@ -21,14 +20,8 @@ using Ixnemex.Best.Managers;
 using Ixnemex.Best.Properties;
 using Ixnemex.Best.ViewModel.Dialogs;
 using Ixnemex.Core.Models;
-// using Ixnemex.Core.Resources;
-// using Ixnemex.Leloc.Device.Operations;
 using Ixnemex.Best.Common.Extension;
-// using Ixnemex.Leloc.Device.Tool;
 using IDataLogItem = Ixnemex.Best.Common.Datalog.IDataLogItem;
-
-// using Ixnemex.Core.Models.Mapping;
-// using Ixnemex.Leloc.Device;
 
 using Ixnemex.Datalog;
 
@@ -147,7 +140,7 @@ namespace Ixnemex.Best.ViewModel
                     return null;
                 }
 
-                return "Live Log";
+                return "<livelog>";
             }
         }
 
@@ -231,33 +224,9 @@ namespace Ixnemex.Best.ViewModel
         public async Task<(bool Success, string? MessageToShow)> HandleDevicePasswordChangeAsync(DevicePasswordChangeDialogViewModel dialogViewModel)
         {
             // The password is changed through the device password change service (060's extension point
-            // has no execution location, and the cloud and message-box helpers below are not in this version).
+            // has no execution location to hand the change elsewhere).
             var (success, message) = await PromptPasswordChangeDialog(dialogViewModel);
             return (success, message);
-            // var cbOutputText = "";
-            // //check, if extension point is implemented
-            // IDevicePasswordChangeExtensionPoint? devicePasswordChangeExtensionPoint = extensionManager.GetDevicePasswordChangeExtensionPoint(ProjectContext?.ExtensionGuid);
-            // // Only an extension point that runs somewhere other than the client is handled here. A
-            // // missing extension point or a client-side one returns false with the not-supported
-            // // text.
-            // if ((devicePasswordChangeExtensionPoint != null) && (devicePasswordChangeExtensionPoint.ExecutionLocation != ExecutionLocation.Client))
-            // {
-            // if (!await procOnCloudChangeDevicePassword(dialogViewModel))
-            // {
-            // #pragma warning disable
-            // // A failed cloud change is reported to the user in a message box, naming the
-            // // protocol in use.
-            // CustomMessageBox.BestShow(string.Format(Ixnemex.Best.Properties.Resources.QueryChangeDevicePasswordUnsuccessful, ProjectContext.ProjectManager.UsedProtocol), Ixnemex.Best.Properties.Resources.ApplicationName, dialogViewModel.CancelCommand.Label, dialogViewModel.OkCommand.Label, "");
-            // #pragma warning restore
-            // }
-            // cbOutputText = "Generic device password change succeeded";
-            // }
-            // else
-            // {
-            // cbOutputText = "Generic device password change is not supported by this application version. The device does not offer a serial based generic device password therfore this password cannot be changed directly via BEST.";
-            // return (false, cbOutputText);
-            // }
-            // return (true, cbOutputText);
         }
 
         #endregion MethodViewPart
@@ -286,17 +255,17 @@ namespace Ixnemex.Best.ViewModel
         #endregion MethodManagerShare
 
         #region MethodSectionCallback
-        private void SendDeviceAccessMessage()
+        private void SendNewProjectMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "LoginDeviceProtection");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.NewProject);
         }
-        private void SendCloudProfileMessage()
+        private void SendProjectFileHistoryMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "UnlockedDevice");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.ToolBarOpenContextMenuProjectFileHistory);
         }
-        private void SendCloudLogoutMessage()
+        private void SendOpenProjectMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "ChangeDevicePassword");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.OpenProject);
         }
         private void EnsureCloudLoginAndOpen()
         {
@@ -305,16 +274,20 @@ namespace Ixnemex.Best.ViewModel
             if (!cloudService.IsLoggedIn) cloudService.Login();
             if (cloudService.IsLoggedIn) cloudService.OpenProjectFromCloud();
         }
-        private void SendLoadedMessage()
+        private void SendSaveProjectAsMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "Logout");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.SaveProjectAs);
         }
-        private void BeginLoadLiveLog()
+        private void SaveProject()
         {
             ActivateDatalogAsync(LiveLogId);
             // The deferred update is queued on the dispatcher, so it runs after the current UI
             // work instead of inside this call.
             ApplicationHelper.BeginInvokeOnDispatcher(RefreshTransferCommand);
+            // As in the cloud save, a project that has never been written to disk has no file yet:
+            // it is saved under the name the save-as dialog asks for.
+            if (File.Exists(ProjectContext.ProjectFileName)) ProjectContext.SaveProject(ProjectContext.ProjectFileName);
+            else SendSaveProjectAsMessage();
         }
         private void SaveProjectToCloud()
         {
@@ -366,9 +339,9 @@ namespace Ixnemex.Best.ViewModel
             if (cloudService.IsLoggedIn)
                 cloudService.ShowCloudFilesDialog();
         }
-        private void SendCloseMessage()
+        private void SendSettingsMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "CloudConfigurationChanged");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.Settings);
         }
         private void ConnectOrChoosePort()
         {
@@ -428,7 +401,7 @@ namespace Ixnemex.Best.ViewModel
             {
                 DataLogIds.Add(dataLogItem.Name);
             }
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "UpdateDataLog");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.ToolBarOpenContextMenuDataLog);
         }
         private bool CanDownloadDatalog()
         {
@@ -452,9 +425,9 @@ namespace Ixnemex.Best.ViewModel
             // extension manager is passed along.
             ProjectContext?.DatalogManager?.DownloadDataLogAsync(extensionManager.GetProductName(ProjectContext!.ExtensionGuid), DownloadDatalogSettings.Default);
         }
-        private void SendExportMessage()
+        private void SendManageDataLogsMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "Export");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.ManageDataLogs);
         }
         private bool CanTransferValues()
         {
@@ -470,7 +443,7 @@ namespace Ixnemex.Best.ViewModel
         }
         private void SendTransferMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "FirmwareUpdate");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.TransferToDatalog);
         }
         private bool CanResetAlarms()
         {
@@ -516,7 +489,7 @@ namespace Ixnemex.Best.ViewModel
         }
         private void SendSelfTestMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "ShowEngineerView");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.OnConnectToSelfTest);
         }
         private bool CanChangeDevicePassword()
         {
@@ -531,11 +504,11 @@ namespace Ixnemex.Best.ViewModel
         }
         private void SendChangePasswordMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "ShowDevicePasswordChangeView");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.OnChangeDevicePassword);
         }
-        private void SendCloudMessage()
+        private void SendAboutMessage()
         {
-            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), "ChangeDevicePasswordLogOut");
+            Messenger.Send<NotificationMessage, string>(new NotificationMessage(""), Constants.MessageTokens.ShowAbout);
         }
         private void SendCloudOrLogin()
         {

@@ -8,7 +8,6 @@ namespace Ixnemex.Best.ViewModel
     using System.Timers;
     using System.Windows;
     using System.Windows.Input;
-    // using BEST.Common.PresentationLogic.RelayCommands;
     using Tordalio.UpdateService;
     using CommunityToolkit.Mvvm.ComponentModel;
     using CommunityToolkit.Mvvm.Input;

@@ -44,7 +44,7 @@ namespace Ixnemex.Best.ViewModel
 
 				case UpdateFirmwareState.UpdateFirmwareCompletedOk:
 					ShowProgress(false, false);
-					var result = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.TitleSimpleFirmwareUpdateDialog, Common.Properties.Resources.TextFirmwareUpgradeOk, MessageBoxButton.OK, null), MessengerHelper.MainViewMessengerToken);
+					var result = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.TitleSimpleFirmwareUpdateDialog, Common.Properties.Resources.TextFirmwareUpgradeOk, MessageBoxButton.OK, null), Common.Constants.MessageTokens.MessageDialog);
 					// Setting the field to null after Dispose lets the next update create a fresh
 					// scope. The same pair appears in every terminal state so the count returns to
 					// its earlier value.
@@ -55,7 +55,7 @@ namespace Ixnemex.Best.ViewModel
 
 				case UpdateFirmwareState.UpdateFirmwareFailed:
 					ShowProgress(false, false);
-					var notificationMessage = Messenger.Send<Common.Models.NotificationMessage, string>(new Common.Models.NotificationMessage(Common.Properties.Resources.TextFirmwareUpgradeFail), MessengerHelper.MainViewMessengerToken);
+					var notificationMessage = Messenger.Send<Common.Models.NotificationMessage, string>(new Common.Models.NotificationMessage(Common.Properties.Resources.TextFirmwareUpgradeFail), Common.Models.NotificationMessage.DefaultToken);
 					cloudSubscription?.Dispose();
 					cloudSubscription = null;
 
@@ -203,6 +203,13 @@ namespace Ixnemex.Best.ViewModel
 			if (oldProjectContext != null)
 			{
 				oldProjectContext.PropertyChanged -= OnProjectContextPropertyChanged;
+				oldProjectContext.ConnectionStatusChanged -= OnConnectionStatusChanged;
+				oldProjectContext.ConnectionProgressChanged -= OnProgressChanged;
+				oldProjectContext.WriteStatusChanged -= OnWritingValuesChanged;
+				oldProjectContext.ResetAllAlarmsStatusChanged -= OnResetAllAlarms;
+				oldProjectContext.SaveDataLogStateChanged -= OnSaveDataLog;
+				oldProjectContext.UpdateFirmwareStateChanged -= OnUpdateFirmwareStateChanged;
+				oldProjectContext.DeviceManagerBusyChanged -= OnResetAlarmsCommandChanged;
 			}
 			SliderEnabled = false;
 			SliderFollow = true;
@@ -224,7 +231,7 @@ namespace Ixnemex.Best.ViewModel
 					// statuses.
 					if (e is ProjectChangedEventArgs eArgs && eArgs.Status == ProjectStatus.ProjectActive)
 					{
-						var messageDialogResult = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.DialogTitle_CustomLeLocation, Properties.Resources.DialogContent_CustomLeLocation, MessageBoxButton.OK, null), MessengerHelper.MainViewMessengerToken);
+						var messageDialogResult = Messenger.Send<MessageDialogMessage, string>(new MessageDialogMessage(Properties.Resources.DialogTitle_CustomLeLocation, Properties.Resources.DialogContent_CustomLeLocation, MessageBoxButton.OK, null), Common.Constants.MessageTokens.MessageDialog);
 					}
 				}
 				// The source tracker drives OnSourceUpdated, which rebuilds the per-source
@@ -232,7 +239,21 @@ namespace Ixnemex.Best.ViewModel
 				sourceTrackerSubscription = newProjectContext.SourceSelector.SourceTracker.Subscribe(Observer.Create<SourceUpdate>(OnSourceUpdated));
 
 				newProjectContext.PropertyChanged += OnProjectContextPropertyChanged;
+				newProjectContext.ConnectionStatusChanged += OnConnectionStatusChanged;
+				newProjectContext.ConnectionProgressChanged += OnProgressChanged;
+				newProjectContext.WriteStatusChanged += OnWritingValuesChanged;
+				newProjectContext.ResetAllAlarmsStatusChanged += OnResetAllAlarms;
+				newProjectContext.SaveDataLogStateChanged += OnSaveDataLog;
+				newProjectContext.UpdateFirmwareStateChanged += OnUpdateFirmwareStateChanged;
+				newProjectContext.DeviceManagerBusyChanged += OnResetAlarmsCommandChanged;
+
+				// A project that has become active gets its plug-in's workbench tabs in the main window.
+				if (e is ProjectChangedEventArgs { Status: ProjectStatus.ProjectActive })
+				{
+					Messenger.Send(new NotificationMessage(string.Empty), Constants.MessageTokens.ManageViewExtensions);
+				}
 			}
+			HasLiveLog = newProjectContext?.Livelog != null;
 		}
 		private void OnProjectContextPropertyChanged(object d, PropertyChangedEventArgs e)
 		{

@@ -1,4 +1,3 @@
-// using BEST.Shared.ViewModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Datalog;
@@ -6,7 +5,6 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-// using Ixnemex.Best.Core.ViewModels;
 using Ixnemex.Best.Properties;
 using Ixnemex.Common.UpdateService;
 using System;
@@ -62,13 +60,6 @@ namespace Ixnemex.Best.ViewModel
                 CommandManager.InvalidateRequerySuggested();
             });
         }
-
-        // (Report is declared in MainViewViewModel.2.cs)
-        // public void Report(int value)
-        // {
-        // // Invoke blocks the reporting thread until the UI has taken the value.
-        // Application.Current.Dispatcher.Invoke(() => ProgressNumeric = value);
-        // }
 
         private async Task<(bool dialogResult, string message)> PromptPasswordChangeDialog(DevicePasswordChangeDialogViewModel dialogViewModel)
         {

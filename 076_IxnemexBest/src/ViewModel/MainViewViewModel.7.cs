@@ -7,57 +7,26 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
-// using BEST.Common.Interfaces;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
-// using Ixnemex.Best._3DComponents;
 using Ixnemex.Best.Common;
-// using Ixnemex.Best.Common.Analytics;
-// using Ixnemex.Best.Common.CollectionExtensions;
-// using Ixnemex.Best.Common.Communication.BT;
 using Ixnemex.Best.Common.Datalog;
 using Ixnemex.Best.Common.Device;
-// using Ixnemex.Best.Common.Extensions;
-// using Ixnemex.Best.Common.Generic.Events;
-// using Ixnemex.Best.Common.Interfaces;
-// using Ixnemex.Best.Common.Interfaces.Communication;
-// using Ixnemex.Best.Common.Managers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI;
 using Ixnemex.Best.Common.UI.Messages;
-// using Ixnemex.Best.Common.UI.ProjectContextExtensions;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
-// using Ixnemex.Best.Configuration;
-// using Ixnemex.Best.Core.Models;
-// using Ixnemex.Best.Core.Services;
-// using Ixnemex.Best.Debugging;
-// using Ixnemex.Best.Documentation;
-// using Ixnemex.Best.Envelope.Digipuck;
-// using Ixnemex.Best.Extensions;
-// using Ixnemex.Best.InfoWindow;
-// using Ixnemex.Best.ISO;
 using Ixnemex.Best.Managers;
-// using Ixnemex.Best.Models.Cockpit;
-// using Ixnemex.Best.Models.Datasource;
-// using Ixnemex.Best.Models.Extensions;
 using Ixnemex.Best.Services;
-// using Ixnemex.Best.Strings;
 using Ixnemex.Best.Views;
-// using Ixnemex.Best.Views.Dialogs;
-// using Ixnemex.Best.Visualization;
 using Ixnemex.Core;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Device;
 using Ixnemex.Documentation;
-// using Ixnemex.Mapping.Exceptions;
-// using Ixnemex.Measuring;
-// using Ixnemex.Measuring.Extensions;
-// using Ixnemex.Measuring.Filters;
-// using Ixnemex.PredictiveMaintenance;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using SciChart.Charting.Visuals.Annotations;
@@ -66,20 +35,10 @@ using Application = System.Windows.Application;
 using MessageBox = System.Windows.MessageBox;
 using MessageBoxButton = System.Windows.MessageBoxButton;
 using FileInfo = System.IO.FileInfo;
-// using HorizontalAlignment = SciChart.Charting.Visuals.Annotations.HorizontalAlignment;
-// using VerticalAlignment = SciChart.Charting.Visuals.Annotations.VerticalAlignment;
 using FileAccess = System.IO.FileAccess;
 using FileOpenStatus = Ixnemex.Best.Managers.ProjectManager.FileOpenStatus;
 using Ixnemex.Best.Properties;
-// using Ixnemex.Core.Mapping.Extensions;
-// using Ixnemex.Documentation.Documentation;
-// using Ixnemex.LELOC;
-// using Ixnemex.LELOC.Magnetometer.Datalog;
-// using Ixnemex.LELOC.Model;
-// using Ixnemex.Measuring.Extensions.Extensions;
-// using IMap = Ixnemex.Best.Common.Models.IMap;
 using IProject = Ixnemex.Best.Common.Models.IProject;
-// using IView = Ixnemex.Best.Common.Managers.IView;
 
 namespace Ixnemex.Best.ViewModel
 {
@@ -116,8 +75,7 @@ namespace Ixnemex.Best.ViewModel
                                                                           : Resources.OpenFileErrorCodeMessageText + ": " +
                                                                             result;
 
-                // The token routes the dialog to the receiver registered for message dialogs on
-                // the setup project view model.
+                // The token routes the dialog to the main window's receiver for message dialogs.
                 Messenger.Send(
                            new MessageDialogMessage(
                                Resources.OpenFileErrorDialogTitle, text, MessageBoxButton.OK),

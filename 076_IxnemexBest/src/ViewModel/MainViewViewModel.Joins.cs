@@ -17,14 +17,18 @@ namespace Ixnemex.Best.ViewModel
     {
         /// <summary>
         /// A project was opened or closed: the bindings that depend on the project and the commands'
-        /// can-execute state are refreshed on the dispatcher.
+        /// can-execute state are refreshed on the dispatcher (the toolkit's commands do not listen to
+        /// CommandManager, so those whose can-execute reads the project are told).
         /// </summary>
         private void ProjectManager_ProjectStatusChanged(object sender, ProjectChangedEventArgs e)
         {
             ApplicationHelper.BeginInvokeOnDispatcher(() =>
             {
                 OnProjectContextChanged(null);
-                CommandManager.InvalidateRequerySuggested();
+                foreach (var command in new[] { SaveProjectCommand, SaveProjectToCloudCommand, ConnectDisconnectCommand, TransferCommand, ResetAlarmsCommand, SelfTestCommand, DeviceAccessCommand, DownloadDataLogCommand, UpdateFirmwareCommand, ExportCommand })
+                {
+                    command.NotifyCanExecuteChanged();
+                }
             });
         }
 

@@ -26,10 +26,6 @@ namespace Ixnemex.Best.ViewModel
 {
     public partial class MainViewViewModel : CommunicationViewModel, IProgress<int>
     {
-        // (declared with its field in MainViewViewModel.2.cs)
-        // public RelayCommand OpenProjectMenuCommand { get; set; }
-        // (declared with its field in MainViewViewModel.2.cs)
-        // public RelayCommand OpenProjectFromCloudCommand { get; set; }
         
         private bool bestUpdateAvailable;
 
@@ -315,31 +311,30 @@ namespace Ixnemex.Best.ViewModel
 
             #region Create commands
 
-            // Command targets are bound by position in this block; the handler a command runs is
-            // the method named here, whatever the command's own name suggests.
-            NewProjectCommand = new RelayCommand(SendDeviceAccessMessage);
-            OpenProjectCommand = new RelayCommand(SendCloudLogoutMessage);
+            // The Send... handlers ask the main window for the dialog or menu their token names.
+            NewProjectCommand = new RelayCommand(SendNewProjectMessage);
+            OpenProjectCommand = new RelayCommand(SendOpenProjectMessage);
             OpenProjectFromCloudCommand = new RelayCommand(EnsureCloudLoginAndOpen);
-            SaveProjectMenuCommand = new RelayCommand(SendLoadedMessage);
+            SaveProjectMenuCommand = new RelayCommand(SendSaveProjectAsMessage);
             // Commands given a second delegate re-query it only when CanExecuteChanged is raised
             // for them; state changes elsewhere must notify or the buttons stay stale.
-            SaveProjectCommand = new RelayCommand(BeginLoadLiveLog, CanSaveOrTransfer);
+            SaveProjectCommand = new RelayCommand(SaveProject, CanSaveOrTransfer);
             SaveProjectToCloudCommand = new RelayCommand(SaveProjectToCloud, CanSaveProjectToCloud);
             MyTordalioCommand = new RelayCommand(ShowCloudFilesDialog);
-            SettingsCommand = new RelayCommand(SendCloseMessage);
+            SettingsCommand = new RelayCommand(SendSettingsMessage);
             ConnectDisconnectCommand = new RelayCommand(ConnectOrChoosePort, CanConnectOrDisconnect);
             TransferCommand = new RelayCommand(SendTransferMessage, CanTransferValues);
             ResetAlarmsCommand = new RelayCommand(ResetAllAlarms, CanResetAlarms);
             SelfTestCommand = new RelayCommand(SendSelfTestMessage, CanRunSelfTest);
             DeviceAccessCommand = new RelayCommand(SendChangePasswordMessage, CanChangeDevicePassword);
-            OpenProjectMenuCommand = new RelayCommand(SendCloudProfileMessage);
+            OpenProjectMenuCommand = new RelayCommand(SendProjectFileHistoryMessage);
             DataLogMenuCommand = new RelayCommand(RefreshDataLogIds);
             DownloadDataLogCommand = new RelayCommand(DownloadDatalog, CanDownloadDatalog);
-            ManageDataLogsCommand = new RelayCommand(SendExportMessage);
+            ManageDataLogsCommand = new RelayCommand(SendManageDataLogsMessage);
             UpdateFirmwareCommand = new RelayCommand(UpdateFirmware, CanUpdateFirmware);
-            AboutCommand = new RelayCommand(SendCloudMessage);
+            AboutCommand = new RelayCommand(SendAboutMessage);
             CloudProfileCommand = new RelayCommand(SendCloudOrLogin);
-            CloudLogoutCommand = new RelayCommand(RunStartupAsync);
+            CloudLogoutCommand = LogoutCommand;
             LoadedCommand = new RelayCommand(OnLoaded);
             CloseCommand = new RelayCommand(DisconnectProject);
             CancelCommand = new RelayCommand(CancelProgress, CanCancelProgress);
@@ -363,6 +358,12 @@ namespace Ixnemex.Best.ViewModel
             Messenger.Register<MainViewViewModel, NotificationMessage, string>(this,
                                         Data.Messages.ShowConfirmationMessage,
                                         static (ctx, message) => Messages.ShowConfirmation(message.Notification));
+
+            // The file names the main window's open and save-as dialogs send back, and the project
+            // file the cloud dialog downloaded (its "Close" notification only closes that dialog).
+            Messenger.Register<MainViewViewModel, NotificationMessage, string>(this, Constants.MessageTokens.OpenProjectFileName, static (ctx, message) => _ = ctx.HandleNotificationAsync(message));
+            Messenger.Register<MainViewViewModel, NotificationMessage, string>(this, Constants.MessageTokens.SaveProjectAsFileName, static (ctx, message) => ctx.SaveProjectFromNotification(message));
+            Messenger.Register<MainViewViewModel, NotificationMessage, string>(this, "ProjectBrowse", static (ctx, message) => { if (message.Notification != "Close") _ = ctx.HandleNotificationAsync(message); });
 
 
             // Assigned after command creation, so nothing in the constructor sees auto update

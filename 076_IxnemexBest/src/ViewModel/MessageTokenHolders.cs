@@ -103,26 +103,19 @@ namespace Ixnemex.Best.ViewModel
 {
     internal static class Notify
     {
-        internal const string ShowMessageWindow = nameof(ShowMessageWindow);
         internal const string CloseMessageWindow = nameof(CloseMessageWindow);
         internal const string ShowWaitScreenMessageWindow = nameof(ShowWaitScreenMessageWindow);
-        internal const string DisablePasswordDialog = nameof(DisablePasswordDialog);
-        internal const string CloseDeviceMenu = nameof(CloseDeviceMenu);
         internal const string ViewClosing = nameof(ViewClosing);
     }
 
     internal static class MessageTokens
     {
-        internal const string MessageServiceToken = nameof(MessageServiceToken);
-        internal const string DialogServiceToken = nameof(DialogServiceToken);
         internal const string MaintDocSolveAlarmMsgToken = nameof(MaintDocSolveAlarmMsgToken);
         internal const string GrayOutMessageToken = nameof(GrayOutMessageToken);
     }
 
     internal static class ViewModelBaseMessageTokens
     {
-        internal const string Close = nameof(Close);
-        internal const string Cancel = nameof(Cancel);
         internal const string ConnectWindowPreviousBaudRate = nameof(ConnectWindowPreviousBaudRate);
     }
 
@@ -134,13 +127,6 @@ namespace Ixnemex.Best.ViewModel
     internal static class MessengerHelper
     {
         internal const string CommonMessengerToken = nameof(CommonMessengerToken);
-        internal const string MainViewMessengerToken = nameof(MainViewMessengerToken);
-    }
-
-    /// <summary>The dialog service's close message (its name is the notification text).</summary>
-    internal interface IDialogService
-    {
-        string CloseMessage { get; }
     }
 
     /// <summary>User levels the settings dialog compares with (see Ixnemex.Best.UI.UserLevel).</summary>

@@ -1,5 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using System;
+using Ixnemex.Best.Common.Helpers;
 using Ixnemex.Best.Common.Models;
 
 namespace Ixnemex.Best.ViewModel
@@ -49,14 +50,14 @@ namespace Ixnemex.Best.ViewModel
 
         private void OkAction()
         {
-            // OK and Cancel send the same close notification; the "Clear" versus "Close" token
-            // tells the receiver which button was used.
-            var message = Messenger.Send(new NotificationMessage("RenameDataLogDialogClose"), "Clear");
+            // OK and Cancel send the same close notification; the save versus close key tells the
+            // dialog which button was used.
+            var message = Messenger.Send(new NotificationMessage(SettingsHelper.RenameDataLogNotification), SettingsHelper.SaveNewDataLogNameKey);
         }
 
         private void CancelAction()
         {
-            var message = Messenger.Send(new NotificationMessage("RenameDataLogDialogClose"), "Close");
+            var message = Messenger.Send(new NotificationMessage(SettingsHelper.RenameDataLogNotification), SettingsHelper.CloseWindowKey);
         }
     }
 }

@@ -8,6 +8,7 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 
 using Ixnemex.Best.Common;
+using Ixnemex.Best.Common.Helpers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Extensions;
 using Ixnemex.Best.Common.UI.Services;
@@ -460,15 +461,18 @@ namespace Ixnemex.Best.ViewModel
             Messenger.Send<MessageBase>();
             // refresh logos
             Messenger.Send(new NotificationMessage(nameof(Ixnemex.Best.Properties.Settings.Default.ProductLogo)), Ixnemex.Best.Common.Constants.ViewModel.SettingsDialog);
+            // the dialog closes with OK
+            Messenger.Send(new NotificationMessage(SettingsHelper.SettingsNotification), SettingsHelper.LanguageKey);
         }
 
         /// <summary>
-        /// Cancel stores nothing. It only sends the same logo refresh that OK sends.
+        /// Cancel stores nothing. It only sends the same logo refresh that OK sends, and closes the dialog.
         /// </summary>
         private void CancelExecuted()
         {
             // refresh logos
             Messenger.Send(new NotificationMessage(nameof(Ixnemex.Best.Properties.Settings.Default.ProductLogo)), Ixnemex.Best.Common.Constants.ViewModel.SettingsDialog);
+            Messenger.Send(new NotificationMessage(SettingsHelper.SettingsNotification), SettingsHelper.CloseWindowKey);
         }
 
         #endregion

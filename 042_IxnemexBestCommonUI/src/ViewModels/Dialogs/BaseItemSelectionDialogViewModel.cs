@@ -5,7 +5,6 @@ using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Windows.Media.Imaging;
 using Ixnemex.Best.Common.Extension;
-// using Ixnemex.Best.Common.InfoProduct; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Core.Models;
@@ -254,11 +253,11 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
 
         protected virtual void Ok_Executed()
         {
-            WeakReferenceMessenger.Default.Send(new NotificationMessage(""), Constants.MessengerToken.DIALOG_OK_BUTTON_PRESSED);
+            WeakReferenceMessenger.Default.Send(new NotificationMessage(""), NotificationMessage.OkClosed);
         }
         protected void Cancel_Executed()
         {
-            WeakReferenceMessenger.Default.Send(new NotificationMessage(""), Constants.MessengerToken.DIALOG_CANCEL_BUTTON_PRESSED);
+            WeakReferenceMessenger.Default.Send(new NotificationMessage(""), NotificationMessage.CancelClosed);
         }
 
         #endregion

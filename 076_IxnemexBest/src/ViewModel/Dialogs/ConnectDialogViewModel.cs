@@ -78,7 +78,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
             set
             {
                 this.selectedItem = value;
-                var result = Messenger.Send(new NotificationMessage(string.Empty), ViewModelBaseMessageTokens.Close);
+                var result = Messenger.Send(new NotificationMessage(string.Empty), Best.Dialogs.Constants.ConnectDialogMessageTag);
             }
         }
 
@@ -160,7 +160,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
 
         private void Cancel()
         {
-            var result = Messenger.Send(new NotificationMessage(""), ViewModelBaseMessageTokens.Cancel);
+            var result = Messenger.Send(new NotificationMessage(""), Best.Dialogs.Constants.CloseWindowMessageTag);
         }
     }
 }

@@ -1,4 +1,5 @@
 using Ixnemex.Best.Common;
+using Ixnemex.Best.Common.Helpers;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Common;
 using Ixnemex.Common.UpdateService;
@@ -65,12 +66,12 @@ namespace Ixnemex.Best.ViewModel.Dialogs
         #endregion
         private void Cancel()
         {
-            var result = Messenger.Send(new NotificationMessage(""), ViewModelBaseMessageTokens.Cancel);
+            var result = Messenger.Send(new NotificationMessage(""), SettingsHelper.CloseWindowKey);
         }
 
         private void Install()
         {
-            var result = Messenger.Send(new NotificationMessage(""), ViewModelBaseMessageTokens.Close);
+            var result = Messenger.Send(new NotificationMessage(""), SettingsHelper.LanguageKey);
 
             string fileName = System.IO.Path.GetTempFileName();
             fileName = System.IO.Path.ChangeExtension(fileName, ".exe");
