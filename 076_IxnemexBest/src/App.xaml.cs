@@ -1,14 +1,9 @@
 using Ixnemex.Best.Common;
-// using Ixnemex.Best.Common.Events;
-// using Ixnemex.Best.Common.Infrastructure;
-// using Ixnemex.Best.Resources.Base;
-// using Ixnemex.Best.ViewLocationService;
 using Ixnemex.Best.Utilities;
 using Ixnemex.Common.Functional;
 using Ixnemex.Core.Models;
 using Ixnemex.DataFoundation;
 using Ixnemex.Device;
-// using Ixnemex.Device.Services.Interface;
 using Microsoft.Extensions.DependencyInjection;
 using System;
 using System.Collections.Generic;

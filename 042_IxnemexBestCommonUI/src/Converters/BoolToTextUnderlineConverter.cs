@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.Windows.Data;
-// using Ixnemex.Best.Common.UI.Resources; (namespace declared nowhere in the suite)
 
 namespace Ixnemex.Best.Common.UI.Converters
 {

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-// using Ixnemex.Shared.Resources.Languages; (namespace declared nowhere in the suite)
 using MahApps.Metro.Controls;
 using System;
 using System.ComponentModel;

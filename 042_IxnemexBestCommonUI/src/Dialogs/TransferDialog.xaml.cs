@@ -1,7 +1,5 @@
-// using BEST.Shared.Resources.Tools; (namespace declared nowhere in the suite)
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Common.UI.Properties; (namespace declared nowhere in the suite)
 using MahApps.Metro.Controls;
 using System;
 using System.Windows;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Ixnemex.Alarms;
-// using Ixnemex.Best.Common.Data; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Common.Settings; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.UI.ViewModels.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;

@@ -1,4 +1,3 @@
-// using Ixnemex.Shared.ApplicationEnvelope;
 using System;
 using System.Windows;
 using System.Windows.Markup;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Resources;
 using MahApps.Metro.Controls;
 
 namespace Ixnemex.Best.Dialogs

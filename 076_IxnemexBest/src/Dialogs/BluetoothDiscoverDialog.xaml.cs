@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Controls;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Resources;
 using Ixnemex.Best.ViewModel;
 using MahApps.Metro.Controls;
 

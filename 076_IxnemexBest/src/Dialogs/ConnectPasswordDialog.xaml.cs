@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Resources;
 using MahApps.Metro.Controls;
 
 namespace Ixnemex.Best.Dialogs

@@ -1,7 +1,6 @@
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.DataSource;
-// using Ixnemex.Datalog.Devices;
 using Ixnemex.Device;
 using System;
 using System.Collections.Generic;

@@ -14,7 +14,6 @@ namespace Ixnemex.Best.ViewModel
     using Ixnemex.Best.Common.Models;
     using Ixnemex.Best.Common.UI.Services;
     using Ixnemex.Best.Common.UI.ViewModels.Models;
-    // using Ixnemex.Best.Extensions.SetupVariants;
     using Ixnemex.Common.Observe;
     using Ixnemex.Core.Models;
     using Ixnemex.Core.SetupVariants;

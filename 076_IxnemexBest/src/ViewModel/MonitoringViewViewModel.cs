@@ -2,13 +2,9 @@ using System;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using Ixnemex.Best.Common;
-// using Ixnemex.Best.Common.Communication.BT;
-// using Ixnemex.Best.Common.Generic.Events;
-// using Ixnemex.Best.Common.Interfaces.Communication;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels.Models;
-// using Ixnemex.Best.Core.Models;
 using Ixnemex.Core.Models;
 
 namespace Ixnemex.Best.ViewModel

@@ -1,9 +1,5 @@
 using System;
 
-// using BEST.Core;
-
-// using Ixnemex.Mapping.IqBus;
-
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.DependencyInjection;
 

@@ -5,10 +5,7 @@ using Ixnemex.Best.Common.Services;
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Best.Common.UI.ViewModels;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
-// using Ixnemex.Best.Common.UI.ViewModels.MahApps; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-// using Ixnemex.Datalog.Models; (namespace declared nowhere in the suite)
-// using Ixnemex.LePack.Collections; (namespace declared nowhere in the suite)
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;

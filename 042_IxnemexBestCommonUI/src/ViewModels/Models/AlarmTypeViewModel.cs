@@ -1,6 +1,5 @@
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Common.Models.StaticResources; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.UI.Services;
 using Ixnemex.Core.Models;
 using System;

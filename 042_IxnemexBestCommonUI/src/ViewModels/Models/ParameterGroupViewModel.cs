@@ -1,12 +1,5 @@
-// using BEST.Common.Products.UI.Services; (namespace declared nowhere in the suite)
-// using BEST.Common.UI.Services; (namespace declared nowhere in the suite)
-// using BEST.Shared.UI.Services; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Core.Auth; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-// using Ixnemex.Core.UI.ViewModels.Models; (namespace declared nowhere in the suite)
-// using Ixnemex.Mapping.Infrastructure; (namespace declared nowhere in the suite)
-// using Ixnemex.Mapping.UI; (namespace declared nowhere in the suite)
 using System.ComponentModel;
 
 namespace Ixnemex.Best.Common.UI.ViewModels.Models;

@@ -1,12 +1,8 @@
 using Ixnemex;
 using Ixnemex.Best;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Common.UI.Util; (namespace declared nowhere in the suite)
 using Ixnemex.Core.Models;
-// using Ixnemex.Device.Modbus; (namespace declared nowhere in the suite)
-// using Ixnemex.Device.Models; (namespace declared nowhere in the suite)
 using Ixnemex.Mapping;
-// using Ixnemex.Shared.Resources; (namespace declared nowhere in the suite)
 using System;
 using System.Collections.Generic;
 using System.IO;

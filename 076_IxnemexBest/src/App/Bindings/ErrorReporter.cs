@@ -5,7 +5,6 @@ using System.Text;
 
 using Ixnemex.Best.Dialogs;
 using Ixnemex.Core.Models;
-// using Ixnemex.Best.Log;
 using Ixnemex.Best.Common.Utilities;
 
 namespace App.Bindings

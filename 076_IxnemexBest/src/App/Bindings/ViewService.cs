@@ -19,8 +19,6 @@ namespace App.Bindings
     using Ixnemex.Best.Common.UI.Messages;
     using Ixnemex.Best.Common.UI.ViewModels;
     using Ixnemex.Best.Dialogs;
-    // using Ixnemex.Best.Helpers;
-    // using Ixnemex.Best.IoC;
     using Ixnemex.Best.ViewModel;
     using Ixnemex.Best.ViewModel.Dialogs;
     using Ixnemex.Core.Models;

@@ -12,7 +12,6 @@ using Ixnemex.Documentation;
 
 using BEST.DocumentationServer;
 
-// using Ixnemex.Best.Desktop;
 using Ixnemex.Best.Properties;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Best.Common.Utilities;
-// using Ixnemex.Best.Utilities.Extensions;
 
 namespace Ixnemex.Best.Managers
 {

@@ -1,4 +1,3 @@
-// using BEST.Common.UI.Extension;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
@@ -8,7 +7,6 @@ using Ixnemex.Best.Common.Utilities;
 using Ixnemex.Best.Conf;
 using Ixnemex.Best.Core.Managers.Project;
 using Ixnemex.Communication;
-// using Ixnemex.Core.Extensions;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
@@ -269,14 +267,8 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public Task Reconnect(string password = null)
     {
-        if (TransportConfig != null)
-        {
-            // This marks the connect as following a firmware upgrade before the forced connect
-            // starts. (099's transport configurations have no such flag.)
-            // TransportConfig.ReconnectAfterFWUpgrade = true;
-        }
-
-
+        // The forced connect after a firmware upgrade: 099's transport configurations carry no
+        // after-upgrade flag to set first.
         return ConnectAsync(true, password);
     }
 
@@ -296,16 +288,9 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         var writeSetParts = deviceHandling.GetUserValueTransferWriteSets(transferHidden);
 
         var success = await WriteSetPartsAsync(writeSetParts);
-        // The extension hook runs only after a successful write and gets every setup item's
-        // registers keyed by item name.
+        // (060's transfer extension point has no after-transfer hook to call on success.)
         if (success == true)
         {
-            // (060's transfer extension point has no AfterTransfer hook and the project no setup items.)
-            // var extensionTransferHandler = extensionManager.GetTransferExtensionPoint(ExtensionGuid);
-            // extensionTransferHandler?.AfterTransfer(SetupItems.Values.ToDictionary(
-            //     x => x.Name,
-            //     x => new HashSet<Ixnemex.Core.Models.Register>(x.Registers.Values)));
-
             return success;
         }
         return false;
@@ -313,83 +298,11 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public async Task<bool> TransferCustomValuesAsync(IEnumerable<(string registerId, object value)> customValues)
     {
-        // Custom values are written as they are, keyed by register id (the value transfer and setup item
-        // classes the lines below are written for are not in this version).
+        // Custom values are written as they are, keyed by register id (this version has no value transfer
+        // or setup items to group them by); the result is true when the device wrote every one.
         var values = customValues.ToList();
         var written = await Task.Run(() => DeviceManager.WriteValues(values.ToDictionary(v => v.registerId, v => v.value), false));
         return written != null && written.Count() == values.Count;
-//         var transferSet = new List<IEnumerable<(Register register, object value, bool writeAccessIsHigher)>>();
-
-//         bool success = true;
-
-//         foreach (var (registerName, value) in customValues)
-//         {
-//             var register = CurrentProject.GetRegister(registerName);
-
-//             // An unknown register name stops the whole transfer with an exception before anything
-//             // is written.
-//             if (register == null)
-//             {
-//                 throw new ArgumentException(string.Format(Common.Device.Properties.Resources.RegisterNotFoundString, registerName));
-//             }
-
-//             var transfer = new ValueTransfer(register, value, RegisterAccessType.WriteUserValue, DeviceManager);
-//             // A value that fails Prepare marks the result as failed, but the other values are
-//             // still collected.
-//             if (!transfer.Prepare())
-//             {
-//                 success = success && false;
-//                 continue;
-//             }
-
-//             foreach (var setupItem in register.Transfers.AbsoluteTransfers.Select(kvp => new Register.SetupTransferValues(kvp.Value)))
-//             {
-//                 if (setupItem.SetupItem?.GetRegistersToInclude(RegisterAccessType.WriteUserValue) is { } registersToInclude)
-//                 {
-//                     var thisItem = new List<(Register register, object value, bool writeAccessIsHigher)>();
-
-//                     foreach (var reg in registersToInclude)
-//                     {
-//                         object userValue;
-//                         // The register being changed gets the new value; the other registers of
-//                         // the same setup item keep their stored user values.
-//                         if (reg.Name == registerName)
-//                         {
-//                             userValue = value;
-//                         }
-//                         else
-//                         {
-//                             userValue = reg.UserValue;
-//                         }
-
-//                         // A register with no value marks the result failed and is left out of the
-//                         // item.
-//                         if(userValue is null)
-//                         {
-//                             success = false;
-//                             continue;
-//                         }
-
-//                         // This flag sets the grouping later: registers whose write level is above
-//                         // their read level are kept apart from those whose is not.
-//                         var accessIsHigher =
-//                             reg.BestWriteAccessLevel > reg.BestReadAccessLevel;
-//                         thisItem.Add((reg, userValue, accessIsHigher));
-//                     }
-//                     // With no variant manager every item is sent; otherwise only items the active
-//                     // variant includes are sent.
-//                     if (this?.SetupVariantManager is null || SetupVariantManager.IsSetupItemIncluded(
-//                             setupItem.SetupItem, registerName,
-//                             RegisterAccessType.WriteUserValue))
-//                     {
-//                         transferSet.Add(thisItem);
-//                     }
-//                 }
-//             }
-//         }
-
-//         // If any value failed, nothing is written at all, because the && stops before the write.
-//         return success && await WriteSetPartsAsync(transferSet);
     }
 
     private async Task<bool> WriteSetPartsAsync(IEnumerable<IEnumerable<(Register register, object value, bool writeAccessIsHigher)>> writeSetParts)
@@ -495,58 +408,17 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     private Parameter[] GetParametersToCopy(bool copyHidden)
     {
-        // This keeps user-value parameters that are shown, or hidden only when copyHidden is set,
-        // and that no true visibility condition and no active rule hides.
-        // (060's product config has no conditional visibility info and the project no active rules:
-        // the selection is the hidden, writable parameters without a user value, when copyHidden is false.)
-        // return project.Parameters.Where(m => m.IsUserValue && (copyHidden || !m.IsHidden) && !ProductConfig.ConditionalVisibilityInfo.Any(info => info.parameterName == m.Name && info.condition.TruthValue == true) && !HiddenByActiveRuleParametersNames.Contains(m.Name)).ToArray();
+        // When hidden parameters are not copied, this selects the hidden, writable parameters that
+        // have no user value; none when copyHidden is set. (060's product config has no conditional
+        // visibility info and the project no active rules to add to the selection.)
         return project.Parameters.Where(m => !copyHidden && !m.ReadOnly && !m.Visible && !m.HasUserValue).ToArray();
     }
 
     public async Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly, IEnumerable<string> registerList = null)
     {
-        // The default values are written through the device handling's write sets (ProjectContext.7.cs); the
-        // lines below are written for a default-assigner extension point and data lists this version has not.
+        // The default values are written through the device handling's write sets (ProjectContext.7.cs);
+        // this version has no default-assigner extension point or data lists.
         return await TransferDefaultValues(transferHidden, registerList);
-//         var extensionPoint = extensionManager.GetDefaultAssignerExtensionPoint(ExtensionGuid);
-
-//         if (extensionPoint == null)
-//         {
-//             return false;
-//         }
-
-//         // With a given list, a name that is not found becomes null in the sequence; without a
-//         // list, the extension chooses the registers.
-//         var transportable = registerList?.Select(r => CurrentProject.Registers.FirstOrDefault(reg => reg.Name == r)) ??
-//                             extensionPoint.GetRegistersToTransfer(CurrentProject.Registers);
-
-//         if (transportable?.Any() != true)
-//         {
-//             return false;
-//         }
-
-//         // The registers are reset to defaults first, so the user value sets built below already
-//         // hold the default values.
-//         extensionPoint.ResetRegisters(transportable);
-
-//         var writeSetParts = new[]
-//         {
-//             CurrentProject.Parameters
-//                 .GetUserValueRegistersToTransfer(transferHidden),
-//             CurrentProject.Datalists
-//                 .SelectMany(dl => dl.GetUserValueRegistersToTransfer(transferHidden)),
-//         };
-
-//         // With the Read option the extra user value transfer is skipped, and only the default
-//         // write below runs.
-//         if (transferHidden != TransferHiddenOption.None)
-//         {
-//             await TransferUserValuesAsync();
-//         }
-
-//         var success = await WriteSetPartsAsync(writeSetParts);
-
-//         return success;
     }
 
 	#region Disconnect / Reconnect handling
@@ -595,7 +467,6 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
     #endregion
     public async void ActivateLivelog()
     {
-        // dataLogManager.Activate();
         // Dirty is read before the live log is selected; the values kept for the project and the
         // datalog are put back only when the live log was clean.
         var wasDirty = Livelog.Dirty;
@@ -624,20 +495,8 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public async Task InitializeProjectContext(Guid productSelection, IEnumerable<Choice<SetupItemDescription, Guid>> choiceChain, string timeZoneId, IEnumerable<ProjectWarning> warnings = null, XDocument projectInfoDocument = null, bool legacyFormat = false)
     {
-        // The project is built in ProjectContext.Joins.cs; the lines below are written for a property
-        // registry, transports and data-log folders this version has not.
+        // The project is built in ProjectContext.Joins.cs.
         await InitializeProjectContextCore(productSelection, choiceChain, timeZoneId, warnings, projectInfoDocument, legacyFormat);
-        // // Configuration is allowed only when the transport is not USB, socket or CAN bus.
-        // var isConnectable = TransportConfig?.AvailableTransport == ClientTransport.Usb || TransportConfig?.AvailableTransport == ClientTransport.Socket || TransportConfig?.AvailableTransport == ClientTransport.CanBus;
-        // Properties.Inject(new CommunicationInfo(TransportConfig, configAllowed: !isConnectable));
-        // Properties.Inject(new DatalogInfo(null));
-        // Properties.Inject(new DatetimeSettingsInfo(nodeId: 1));
-        // // Data log files with no key are skipped; the rest are grouped by key.
-        // DatalogFilenames = Common.Datalog.DatalogManager.GetAllFiles(FolderManager.Instance.DatalogFolder).Where(f => f.Key is not null).ToDictionary(
-        // f => f.Key,
-        // f => f.ToArray());
-
-        // ProjectMode = ProjectMode.Execution;
     }
 
     #region Setup Variants

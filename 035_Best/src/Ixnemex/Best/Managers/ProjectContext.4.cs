@@ -9,7 +9,6 @@ using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog.Csv;
 using Ixnemex.Device;
-// using Ixnemex.Mapping.Dictionaries;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using System;

@@ -1,39 +1,18 @@
 namespace Ixnemex.Best.Managers
 {
-    // using Ixnemex.Best.Common.Commands;
-    // using Ixnemex.Best.Common.Device.IO;
     using Ixnemex.Best.Common.Extension;
-    // using Ixnemex.Best.Common.Messaging;
     using Ixnemex.Best.Common.Models;
     using Ixnemex.Common;
     using Ixnemex.Common.Collections;
     using Ixnemex.Common.Extensions;
-    // using Ixnemex.Common.Threading;
-    // using Ixnemex.Common.TypeMapping;
     using Ixnemex.Communication;
-    // using Ixnemex.Configuration;
-    // using Ixnemex.Configuration.Filepaths;
-    // using Ixnemex.Configuration.Switches;
     using Ixnemex.Core.Mapping;
     using Ixnemex.Core.Models;
-    // using Ixnemex.Core.Scripting;
-    // using Ixnemex.Core.Scripting.HostObjects;
     using Ixnemex.Datalog;
     using Ixnemex.Datalog.Csv;
-    // using Ixnemex.Datalog.DataProvider;
     using Ixnemex.Datalog.DataSource;
-    // using Ixnemex.Datalog.Livelog;
-    // using Ixnemex.Datalog.Livelog.MemoryMapped;
-    // using Ixnemex.Datalog.Model;
-    // using Ixnemex.Datalog.Utility;
     using Ixnemex.Device.DateTime;
-    // using Ixnemex.Device.IO.Serial;
-    // using Ixnemex.Device.IO.Status;
-    // using Ixnemex.Device.IO.Telnet;
-    // using Ixnemex.Mapping.Commission;
     using Ixnemex.Mapping.Mapping;
-    // using Ixnemex.Mapping.Parameters.Impact;
-    // using Ixnemex.Scripting.HostObjects;
     using Microsoft.Extensions.DependencyInjection;
     using Microsoft.Extensions.Logging;
     using System;
@@ -42,9 +21,6 @@ namespace Ixnemex.Best.Managers
     using System.Linq;
     using System.Windows;
     using System.Windows.Threading;
-    // using Register = Core.Models.Register;
-    // using QuantityParameter = Core.Models.QuantityParameter;
-    // using IO.Status;
 
     /// <summary>
     /// Central object handling the state of a connection.

@@ -1,14 +1,11 @@
-// using BEST.Shared.Resources.UI;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Messages;
 using Ixnemex.Best.Core.Properties;
-// using Ixnemex.Core.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.Datalog.Csv;
-// using Ixnemex.Device.DataFormatting;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
 using Microsoft.Extensions.Logging;
@@ -20,14 +17,9 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 
-// using BTimezone = BEST.Common.Timezone;
-// using CoreDateTime = Ixnemex.Core.Models.DateTime;
-
 using DateTime = System.DateTime;
 using Ixnemex.Device.DeviceHandling;
-// using Ixnemex.Best.Core.ProductGroup.Tower.LeLoC;
 using Ixnemex.Communication;
-// using Ixnemex.Mapping.Adapter;
 using Ixnemex.Common.Extensions;
 
 namespace Ixnemex.Best.Managers {
@@ -38,7 +30,6 @@ namespace Ixnemex.Best.Managers {
                 viewService.ShowProgress(true, Resources.SetupVariantChangeDeviceReconfiguration);
                 // (093's device handling has no mapping handler with write-on-change setups: the setup
                 // variant values are written as they are.)
-                // var writeOnChangeRegisters = await Task.Run(() => deviceHandling!.MappingHandler.GetWhenChangeWriteSetups(customValues));
                 var writeOnChangeRegisters = await Task.Run(() => DeviceManager.WriteValues(customValues.ToDictionary(v => v.Item1, v => v.Item2), false));
 
                 // Fixed pause of two seconds before the result is returned and progress is hidden.

@@ -1,13 +1,8 @@
-// using BEST.Common.UI;
 using BEST.Shared.Resources;
 using CommunityToolkit.Mvvm.ComponentModel;
-// using Conf;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Documentation.Exporters.Pdf;
-// using Ixnemex.Best.Resources;
 using Ixnemex.Core;
-// using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;

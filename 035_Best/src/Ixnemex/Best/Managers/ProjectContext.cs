@@ -10,35 +10,21 @@ using System.Xml.Linq;
 
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Device;
-// using Ixnemex.Best.Common.Logging;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.ProjectProperties;
-// using Ixnemex.Best.Core.Extension;
 using Ixnemex.Best.Core.Managers.Project;
-// using Ixnemex.Best.Core.Models;
-// using Ixnemex.Documentation.Web;
-// using Ixnemex.Best.Core.Extension.UI;
-// using Ixnemex.Best.Core.Logging;
 
 using Ixnemex.Core.Models;
-// using Ixnemex.Core.Models.Main;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 
-// using Ixnemex.DeviceLogDecoder.Models;
 using Ixnemex.Communication;
-// using Ixnemex.Communication.SerialPort;
-// using Ixnemex.Communication.IP;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Csv;
 using Ixnemex.Device;
-// using Ixnemex.Device.DataHandling;
 using Ixnemex.Device.DeviceHandling;
 using Ixnemex.IO;
-// using Ixnemex.IO.Reflection;
 using Ixnemex.Mapping;
-// using Ixnemex.Mapping.Base;
-// using Ixnemex.Mapping.Conditions;
 using Ixnemex.Mapping.Mapping;
 using static Ixnemex.Mapping.Mapping.MappingHandler;
 using Ixnemex.Leloc;
@@ -46,17 +32,14 @@ using Ixnemex.Common;
 using Ixnemex.Alarms.Core;
 
 using Microsoft.Extensions.Logging;
-// using static Ixnemex.Best.Core.Extension.UI.ExtensionAppSetting;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Best.Common;
 using BEST.Shared.Resources;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-// using ParameterProperty = Ixnemex.Core.Models.Main.ParameterProperty;
 using System.Collections;
 using static Ixnemex.Datalog.Csv.LoggedDataCsvExport;
 using System.Diagnostics.Eventing.Reader;
-
 
 namespace Ixnemex.Best.Managers
 {

@@ -1,11 +1,8 @@
-// using Conf.Parser;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-// using Ixnemex.Best.Common.Project;
 using Ixnemex.Best.Common.ProjectProperties;
-// using Ixnemex.Best.Common.Resources;
 using Ixnemex.Best.Core.Properties;
 using Ixnemex.Common.Extensions;
 using Ixnemex.Common.Logging;

@@ -13,7 +13,6 @@ using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Properties;
-// using Ixnemex.Best.Managers.Device.DataLog;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog;

@@ -4,9 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.IO;
 using Ixnemex.Best.Common.Datalog;
-// using Ixnemex.Best.Common.Device.UI;
 using Ixnemex.Core.Models.Units;
-// using Ixnemex.Core.Models.Common;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Csv;
 

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Resources;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-// using Best.Common.UI;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.DataProvider;
 using Ixnemex.Best.Common.Device;
