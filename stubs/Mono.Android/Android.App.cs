@@ -70,6 +70,7 @@ namespace Android.App
                     service = name switch
                     {
                         Context.ConnectivityService => new Android.Net.ConnectivityManager(),
+                        Context.LocationService => new Android.Locations.LocationManager(),
                         _ => null,
                     };
                     services[name] = service;

@@ -186,6 +186,7 @@ namespace Plugin.BLE.Abstractions.Contracts
         Guid Id { get; }
         string Name { get; }
         DeviceState State { get; }
+        object NativeDevice { get; }
         IReadOnlyList<AdvertisementRecord> AdvertisementRecords { get; }
         Task<IReadOnlyList<IService>> GetServicesAsync(CancellationToken cancellationToken = default);
         Task<int> RequestMtuAsync(int requestValue);

@@ -1,9 +1,18 @@
 using System;
+using System.IO;
 using System.Reactive.Subjects;
 using CALMENO.Infrastructure;
 using CALMENO.Mobile.Services;
 using CC.OAuth.Authentication;
+using CC.Utilities.Logers;
 using DryIoc;
+using Ixnemex.Comm.LeProt.Utilities;
+using Ixnemex.Common.Logging;
+using Ixnemex.Core.Models.Units;
+using Ixnemex.ProductSupport.Demo;
+using Ixnemex.ProductSupport.Lanvozo;
+using Ixnemex.ProductSupport.Product;
+using Ixnemex.ProductSupport.Session;
 using Lanvozo.Domain;
 using Lanvozo.Services;
 using Lanvozo.Services.AppConfig;
@@ -18,18 +27,22 @@ using Lanvozo.Services.GatewayUpdates;
 using Lanvozo.Services.LanvozoUsers;
 using Lanvozo.Services.Toasts;
 using Lanvozo.Services.UserInvitation;
+using Microsoft.Extensions.Logging;
 using MQTTnet;
 using Plugin.Hud.Abstractions;
 using teldetor.Domain;
+using teldetor.Mock;
 using teldetor.Services;
+using teldetor.Services.UnitSystemService;
 using Xamarin.Forms;
 
 namespace Lanvozo
 {
     /// <summary>
     /// The Forms application of the Lanvozo app: the CALMENO base services in Injector.Container,
-    /// the app's services in AppContainer. OnStart loads the configuration and the local database,
-    /// then WhenAppInitialized tells whether that worked.
+    /// the app's services in AppContainer. OnStart loads the configuration, sets the logger factory,
+    /// loads the local database and registers the device feeds, then WhenAppInitialized tells
+    /// whether that worked.
     /// </summary>
     public class App : Application
     {
@@ -50,7 +63,6 @@ namespace Lanvozo
         {
             builder.RegisterSingleton<IServiceFactory, IBasicServiceFactory<AppConfiguration>, IBasicConfig, ServiceFactory>();
             builder.RegisterSingleton<IConfigurationService<AppConfiguration>, ConfigurationService<AppConfiguration>>();
-            builder.RegisterSingleton<IConfigLoader<AppConfiguration>, Lanvozo.Droid.LanvozoConfigLoader>(new InitParam("fileName", "config.json"));
             builder.RegisterSingleton<IReachabilityService, ReachabilityService>();
             builder.RegisterSingleton<INetworkStateListener, NetworkStateListener>();
             builder.RegisterSingleton<IAppSharedPreferences, AppSharedPreferences>();
@@ -59,6 +71,14 @@ namespace Lanvozo
             // One OAuth configuration for both containers, following the chosen environment.
             builder.RegisterAndResolve<OAuthConfiguration, IServiceFactory>(factory => new EndpointAwareOAuthConfiguration(factory));
             builder.Register<IOAuthService, OAuthService>();
+            // The device stack of the gateway setup: Lanvozo products (104), their demo on the
+            // simulated controller, sessions kept in the master registry.
+            builder.RegisterSingleton<IDeviceManager, DeviceManager>();
+            builder.RegisterSingleton<IUnitSystemService, MobileUnitSystemService>();
+            builder.RegisterAndResolve<IProductBinder, IUnitSystemService>(units => ProductBinder.Create(
+                new LogicLanvozoBinder(units).ProductRecognizer(), LanvozoDemoProduct.LanvozoDemoRecognizer(units)));
+            builder.RegisterInstance<IMasterRegistry>(new MasterRegistry(new DocumentStorage(
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".master_storage"))));
         }
 
         protected virtual void RegisterTypes(IContainer container)
@@ -95,7 +115,9 @@ namespace Lanvozo
                 FactoryFacade.Factory = factory;
                 factory.StorageRootPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 await factory.Configuration.Init();
+                ApplicationLogging.LoggerFactory = new CCLoggerFactory(new AppCenterLoggerProvider(factory.Config.AppCenterIdentifier, LogLevel.Error));
                 await AppContainer.Resolve<IDatabaseService>().EnsureCorrectStartup();
+                InitFeeds(factory);
                 _appInitialized.OnNext(true);
             }
             catch (Exception ex)
@@ -103,6 +125,21 @@ namespace Lanvozo
                 Console.WriteLine(ex);
                 _appInitialized.OnNext(false);
             }
+        }
+
+        /// <summary>
+        /// The demo feed: the demo gateway on the simulated controller (105), listed in demo mode.
+        /// </summary>
+        protected virtual void InitFeeds(IServiceFactory factory)
+        {
+            var units = factory.UnitSystemService;
+            var demoFeed = new MockDeviceFeed(factory, new[]
+            {
+                ("1", LanvozoDemoProduct.ProductGuid5, LanvozoDemoProduct.ProductName5,
+                    ProductBinder.Create(LanvozoDemoProduct.LanvozoDemoRecognizer(units)), DemoDataStream.Cmrc01Config)
+            });
+            demoFeed.IsEnabled = factory.SharedPreferences.BoolForKey(Constants.demo_mode);
+            factory.DeviceManager.RegisterFeed(demoFeed);
         }
     }
 }

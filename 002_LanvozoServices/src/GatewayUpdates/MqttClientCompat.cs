@@ -1,9 +1,8 @@
 // The MQTT client calls of GatewayUpdatesService are written against the MQTTnet 3 API (handler
-// interfaces, MqttFactory, MqttNetLogger, WithCommunicationTimeout, WithTls, server/port options);
+// interfaces, MqttFactory, MqttNetLogger, WithCommunicationTimeout, WithTls, the server/port callback);
 // only MQTTnet 5 is served. These types and extensions give those calls onto the MQTTnet 5 client.
 global using IMqttClientOptions = MQTTnet.MqttClientOptions;
 using System;
-using System.Net;
 using System.Net.Security;
 using System.Security.Authentication;
 using System.Security.Cryptography.X509Certificates;
@@ -105,22 +104,23 @@ namespace MQTTnet.Client.Options
             });
         }
 
-        extension(MqttClientTcpOptions options)
+        /// <summary>
+        /// The MQTTnet 3 form of the TCP endpoint: the broker's host and port set in the callback
+        /// become the builder's endpoint (MQTTnet 5 takes it only through the builder); a negative
+        /// port (none in the URL) leaves the MQTT default of the connection, 8883 with TLS.
+        /// </summary>
+        public static MqttClientOptionsBuilder WithTcpServer(this MqttClientOptionsBuilder builder, Action<MqttClientTcpServerOptions> configure)
         {
-            /// <summary>Host name of the broker (MQTTnet 3 form); kept with the port in RemoteEndpoint.</summary>
-            public string Server
-            {
-                get => (options.RemoteEndpoint as DnsEndPoint)?.Host;
-                set => options.RemoteEndpoint = new DnsEndPoint(value, (options.RemoteEndpoint as DnsEndPoint)?.Port ?? 1883);
-            }
-
-            /// <summary>Port of the broker; a negative port (none in the URL) means the MQTT default 1883.</summary>
-            public int Port
-            {
-                get => (options.RemoteEndpoint as DnsEndPoint)?.Port ?? 1883;
-                set => options.RemoteEndpoint = new DnsEndPoint((options.RemoteEndpoint as DnsEndPoint)?.Host ?? "localhost", value < 0 ? 1883 : value);
-            }
+            var server = new MqttClientTcpServerOptions();
+            configure(server);
+            return builder.WithTcpServer(server.Server, server.Port < 0 ? null : server.Port);
         }
+    }
+
+    public class MqttClientTcpServerOptions
+    {
+        public string Server { get; set; }
+        public int Port { get; set; } = -1;
     }
 }
 

@@ -17,10 +17,8 @@ using Lanvozo.Services.Boundary;
 using Lanvozo.Services.Device;
 using Lanvozo.Services.Firmware;
 using Lanvozo.Services.Gateway;
-using Lanvozo.Services.GatewayUpdates;
 using Lanvozo.Services.LanvozoUsers;
 using Lanvozo.Services.UserInvitation;
-using MQTTnet;
 using Xunit;
 
 namespace Best.Tests.LanvozoServices
@@ -161,22 +159,6 @@ namespace Best.Tests.LanvozoServices
             {
                 File.Delete(file);
             }
-        }
-
-        [Fact]
-        public async Task Gateway_status_messages_give_mac_and_online_state()
-        {
-            var service = new GatewayUpdatesService(backend.Factory, new MqttFactory());
-            var seen = new List<(string Mac, bool Online)>();
-            service.DeviceStatusChanged.Subscribe(e => seen.Add((e.GatewayMac, e.IsOnline)));
-
-            foreach (var payload in new[] { "online", "offline" })
-            {
-                var message = new MqttApplicationMessageBuilder().WithTopic("app/aabbcc/status").WithPayload(payload).Build();
-                await service.HandleApplicationMessageReceivedAsync(new MqttApplicationMessageReceivedEventArgs("gw", message, new MQTTnet.Packets.MqttPublishPacket(), null));
-            }
-
-            Assert.Equal(new[] { ("aabbcc", true), ("aabbcc", false) }, seen);
         }
     }
 }

@@ -9,7 +9,8 @@ namespace Lanvozo.Droid
 {
     /// <summary>
     /// Loads config.json from the app's assets into the AppConfiguration, with the Lanvozo
-    /// settings of the same file (application title and backend environments).
+    /// settings of the same file (application title, backend environments and the API version the
+    /// requests carry).
     /// </summary>
     public class LanvozoConfigLoader : AndroidConfigLoader<AppConfiguration>, IConfigLoader<AppConfiguration>
     {
@@ -17,6 +18,7 @@ namespace Lanvozo.Droid
         {
             public string ApplicationTitle { get; set; }
             public List<EnvironmentConfiguration> Environments { get; set; }
+            public string ApiVersion { get; set; }
         }
 
         public LanvozoConfigLoader(string fileName) : base(fileName)
@@ -46,6 +48,7 @@ namespace Lanvozo.Droid
             var settings = JsonConvert.DeserializeObject<LanvozoSettings>(json);
             config.ApplicationTitle = settings.ApplicationTitle;
             config.Environments = settings.Environments ?? new List<EnvironmentConfiguration>();
+            config.ApiVersion = settings.ApiVersion;
             return config;
         }
     }
