@@ -63,6 +63,8 @@ namespace Best.Tests.LanvozoDroid
             Environment.SetEnvironmentVariable("LANVOZO_BACKDOOR_CLIENT_SECRET", "secret");
             Injector.Container = new Injector();
             var application = new Android.App.Application();
+            // A first start: demo mode off (the teldetor tests of this process leave it on).
+            application.GetSharedPreferences("DICOM_SHARED_PREFERENCES", FileCreationMode.Private).Edit().PutBoolean("demo_mode", false).Commit();
             application.StartActivity(new Intent(application, typeof(MainActivity)));
             var app = (Lanvozo.App)Xamarin.Forms.Application.Current;
             Assert.True(app.WhenAppInitialized.FirstAsync().Timeout(TimeSpan.FromSeconds(20)).Wait());
