@@ -49,16 +49,41 @@ namespace App.OperationalBehaviorGraphs
         internal static RuntimeTypeHandle GetTypeHandle() => typeof(DevicePasswordChangeDialogViewModel).TypeHandle;
     }
 
-    /// <summary>
-    /// Stand-in for the reader of the code's own protected (encrypted) resources, whose decoder
-    /// (ModbusExtensionPoint.cs) is left out of the build: the hidden string table is not decoded.
-    /// </summary>
-    internal static class ProtectedResourceReader
+    internal static class DataFoundationExtensionCast
     {
-        internal static byte[] ReadResource(long resourceKey, System.IO.Stream stream)
+        internal static DataFoundationExtension Cast(Ixnemex.Best.Common.Extension.IDataFoundationExtensionPoint extensionPoint) => (DataFoundationExtension)extensionPoint;
+    }
+
+    /// <summary>
+    /// Helpers of ProtectedResourceReader (ModbusExtensionPoint.cs). Its hidden string table is not
+    /// in the source and is not decoded: handing the resource to the reader throws.
+    /// </summary>
+    internal static class ObjectToStreamCast
+    {
+        internal static System.IO.Stream AsStream(object source)
         {
-            throw new NotSupportedException("The plug-in's protected string table is not decoded in this build.");
+            throw new InvalidOperationException("The plug-in's protected string table is not part of this build.");
         }
+    }
+
+    internal static class MemoryStreamCache
+    {
+        internal static System.IO.MemoryStream CachedMemoryStream => null;
+    }
+
+    internal static class ByteArrayCache
+    {
+        internal static byte[] CachedBytes => null;
+    }
+
+    internal static class ByteArrayFactory
+    {
+        internal static byte[] CreateArray(int length) => new byte[length];
+    }
+
+    internal static class ByteArrayLengthReader
+    {
+        internal static long GetLength(byte[] array) => array.Length;
     }
 }
 
