@@ -90,6 +90,16 @@ namespace Best.Tests.P073_Ixnemex
         }
 
         [Fact]
+        public void ColumnsUnderASwitchTakeThatSwitchsRecordType()
+        {
+            var log = Decode(new BitWriter().Text("V12"), new List<string>());
+
+            Assert.Equal(new[] { "Kind", "Temp", "State", "Code" }, log.Columns.Select(c => c.Title));
+            Assert.Equal(RecordType.Data, log.Columns.Single(c => c.Title == "Temp").Type);
+            Assert.Equal(RecordType.Alarm, log.Columns.Single(c => c.Title == "Code").Type);
+        }
+
+        [Fact]
         public void RecordWithImpossibleTimestampIsReportedAndDropped()
         {
             var errors = new List<string>();

@@ -67,7 +67,7 @@ namespace Ixnemex.DeviceLog.Decoders
                         {
                             // Items under a switch take that switch's record type, e.g. an alarm
                             // branch yields Alarm columns.
-                            GetAdditionalColumnsAndUnits(s.item, App.RecordDecoding.RecordBuilder.GetRecordType(s), columns);
+                            GetAdditionalColumnsAndUnits(s.item, RecordDecoder.ToRecordType(s), columns);
                         }
                     }
                 }

@@ -5,6 +5,7 @@ using Ixnemex.DeviceLog.Descriptions;
 using Ixnemex.DeviceLog.Domains;
 using Ixnemex.DeviceLog.Properties;
 using Ixnemex.DeviceLog.Utilities;
+using App.RecordDecoding;
 
 namespace Ixnemex.DeviceLog.Decoders
 {
@@ -37,11 +38,11 @@ namespace Ixnemex.DeviceLog.Decoders
         /// only once per decoder.
         /// </summary>
         private Dictionary<string, Dictionary<int, string>> _toggles;
-        private readonly Error _errorHandler;
+        private readonly ErrorHandler _errorHandler;
         private readonly Converter _converter;
         private Action<Record> RecordPostProcessor { get; } = r => { };
 
-        internal RecordDecoder(Error errorHandler, Action<Record> recordPostProcessor)
+        internal RecordDecoder(ErrorHandler errorHandler, Action<Record> recordPostProcessor)
         {
             _errorHandler = errorHandler;
             RecordPostProcessor = recordPostProcessor;
@@ -152,7 +153,7 @@ namespace Ixnemex.DeviceLog.Decoders
             uint second = 0, minute = 0, hour = 0, day = 1, month = 1, year = 0;
             foreach (var item in description.item)
             {
-                var value = _converter.BytesToInteger(stream.ReadBits(item.bits));
+                var value = _converter.ReadUInt32(stream.ReadBits(item.bits));
                 if (!string.IsNullOrEmpty(item.offset))
                 {
                     if (uint.TryParse(item.offset, out uint offset))
@@ -163,7 +164,7 @@ namespace Ixnemex.DeviceLog.Decoders
                     }
                     else
                     {
-                        _errorHandler.Handle(Resource.ExceptionInvalidTimeStampOffset);
+                        _errorHandler.Report(Resource.ExceptionInvalidTimeStampOffset);
                     }
                 }
 
@@ -200,7 +201,7 @@ namespace Ixnemex.DeviceLog.Decoders
                         break;
 
                     default:
-                        _errorHandler.Handle(Resource.ExceptionUnknownTimeStampPart);
+                        _errorHandler.Report(Resource.ExceptionUnknownTimeStampPart);
                         break;
                 }
             }
@@ -216,13 +217,13 @@ namespace Ixnemex.DeviceLog.Decoders
                 else
                 {
                     record.State = Record.StateEnum.Bad;
-                    _errorHandler.Handle(String.Format(Resource.ExceptionInvalidDateTime, year, month, day, hour, minute, second));
+                    _errorHandler.Report(String.Format(Resource.ExceptionInvalidDateTime, year, month, day, hour, minute, second));
                 }
             }
             catch (Exception)
             {
                 record.State = Record.StateEnum.Bad;
-                _errorHandler.Handle(String.Format(Resource.ExceptionInvalidDateTime, year, month, day, hour, minute, second));
+                _errorHandler.Report(String.Format(Resource.ExceptionInvalidDateTime, year, month, day, hour, minute, second));
             }
         }
 
@@ -239,7 +240,7 @@ namespace Ixnemex.DeviceLog.Decoders
             // An unparseable offset is reported, and offset stays 0.
             if (!string.IsNullOrEmpty(description.offset) && !int.TryParse(description.offset, out offset))
             {
-                _errorHandler.Handle(Resource.ExceptionInvalidRecordItemOffset);
+                _errorHandler.Report(Resource.ExceptionInvalidRecordItemOffset);
             }
 
             double factor = Convert.ToDouble(description.factor);
@@ -247,10 +248,10 @@ namespace Ixnemex.DeviceLog.Decoders
             switch (description.contenttype)
             {
                 case T_itemContenttype.text:
-                    return new RecordItem(_converter.BytesToString(chunk), description.title, description.hidden);
+                    return new RecordItem(_converter.ReadAsciiString(chunk), description.title, description.hidden);
 
                 case T_itemContenttype.numeric:
-                    var value = _converter.BytesToInteger(chunk);
+                    var value = _converter.ReadUInt32(chunk);
                     double valueAsDouble = value;
                     bool signedExtend = (description.signedSpecified && description.signed);
                     // Sign extension: for 8 bits, 200 exceeds 127 and becomes 200 - 256 = -56.
@@ -291,7 +292,7 @@ namespace Ixnemex.DeviceLog.Decoders
                                     }
                                     catch (Exception ex)
                                     {
-                                        _errorHandler.Handle(ex);
+                                        _errorHandler.Report(ex);
                                     }
                                 }
                             }
@@ -320,7 +321,7 @@ namespace Ixnemex.DeviceLog.Decoders
                     return new RecordItem(valueAsDouble, text, description.title, description.hidden);
 
                 default:
-                    _errorHandler.Handle(Resource.ExceptionUnknownRecordType);
+                    _errorHandler.Report(Resource.ExceptionUnknownRecordType);
                     return RecordItem.Unknown(description.title, description.hidden);
             }
         }
