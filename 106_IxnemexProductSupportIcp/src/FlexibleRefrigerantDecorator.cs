@@ -5,7 +5,7 @@ using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.Data.Refrigerant;
-// Ixnemex.Data.Refrigerant.Protobuf (037's RefrigerantEncoder) is out of the build: old Google.ProtocolBuffers + hidden string pool
+using Ixnemex.Data.Refrigerant.Protobuf;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -89,8 +89,7 @@ namespace Ixnemex.ProductSupport.Icp
                         // The CRC is computed over the exact bytes uploaded so it can be compared
                         // with the checksum the device reports later.
                         var refrigerant = RefrigerantStore.Index[refrigerantId];
-                        // the refrigerant file encoder (037 Refrigerant/Protobuf) is out of the build, so no file can be made to upload
-                        byte[] bytes = refrigerant == null ? null : throw new NotSupportedException("Refrigerant file encoding is not available in this build.");
+                        var bytes = RefrigerantEncoder.Encode(refrigerant, false);
                         var crc = Crc32.ComputeCrc32(bytes, 0, bytes.Length, 0);
                         using (var ms = new MemoryStream(bytes))
                         {
