@@ -32,13 +32,13 @@ namespace App.Support
             projectContextProvider.ProjectStatusChanged += new System.EventHandler<ProjectChangedEventArgs>(OnProjectStatusChanged);
             // Runs the handler once at construction as if the project had just been initialized,
             // so a project already open is picked up.
-            OnProjectStatusChanged(projectContextProvider, new ProjectChangedEventArgs(ProjectStatus.Initialized, null, null));
+            OnProjectStatusChanged(projectContextProvider, new ProjectChangedEventArgs(ProjectStatus.ProjectActive, null, null));
         }
 
         private void OnProjectStatusChanged(object sender, ProjectChangedEventArgs ea)
         {
             // Initialized
-            if (ea.Status == ProjectStatus.Initialized)
+            if (ea.Status == ProjectStatus.ProjectActive)
             {
                 IProjectContextProvider provider = (IProjectContextProvider) sender;
                 // Only projects with this plug-in's ExtensionGuid are tracked; others are ignored.
@@ -71,7 +71,7 @@ namespace App.Support
         {
             // Only disconnection is handled: the flag and the satellite list are reset, and a
             // change notification is raised after each one.
-            if (ea.Status == Ixnemex.Device.ConnectionStatus.NotConnected)
+            if (ea.Status == ConnectionStatus.Disconnected)
             {
                 Enabled = false;
                 PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName: "Enabled"));

@@ -16,5 +16,14 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E
         {
             return typeof(LHV5E7E.Custom.Icons);
         }
+
+        /// <summary>
+        /// No window of this product is a system drawing (the drawing is the type above), so the
+        /// overview shows none.
+        /// </summary>
+        public string GetSystemDrawingId()
+        {
+            return null;
+        }
     }
 }
