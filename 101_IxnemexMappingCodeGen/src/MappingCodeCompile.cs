@@ -50,6 +50,7 @@ namespace Ixnemex.Mapping.CodeGen
             return new RuntimeMappingLibraryFactory(libraryType, (r, p) => MappingDependencyHelper.BuildMappingDependencies(
                 r,
                 p,
+                // StaticDependencyAnalyser.SrcPropItemFactory, (089's BuildMappingDependencies takes no dependency factory: see the README)
                 libraryType
                 )
             );
