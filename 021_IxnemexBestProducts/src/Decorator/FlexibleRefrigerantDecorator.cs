@@ -58,8 +58,7 @@ namespace Ixnemex.Best.Products.Decorator
 
 			// Send file
 			var leProtDevice = TryResolveDevice<LeProtDevice>() ?? throw new NotSupportedException("The device has no LeProt file transfer.");
-			// the refrigerant file encoder (037 Refrigerant/Protobuf) is out of the build, so no file can be made to upload
-			byte[] bytes = refrigerant == null ? null : throw new NotSupportedException("Refrigerant file encoding is not available in this build.");
+			byte[] bytes = Ixnemex.Data.Refrigerant.Protobuf.RefrigerantEncoder.Encode(refrigerant, false);
 			uint crc = Wire.Crc32.ComputeCrc32(bytes, 0, bytes.Length, 0);
 			using (var ms = new System.IO.MemoryStream(bytes))
 			{
