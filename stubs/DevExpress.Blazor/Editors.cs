@@ -32,7 +32,10 @@ namespace DevExpress.Blazor
         internal static object ReadField(object item, string field)
         {
             if (item is null || string.IsNullOrEmpty(field)) return item;
-            return item.GetType().GetProperty(field)?.GetValue(item);
+            // A dotted name follows the path, property by property.
+            foreach (string name in field.Split('.'))
+                item = item?.GetType().GetProperty(name)?.GetValue(item);
+            return item;
         }
     }
 
@@ -344,6 +347,9 @@ namespace DevExpress.Blazor
                 try { Value = (T)Convert.ChangeType(text, target, CultureInfo.InvariantCulture); }
                 catch (FormatException) { return; }
                 catch (OverflowException) { return; }
+                // A value past a set limit is taken as the limit.
+                if (MinValue is not null && !Equals(MinValue, default(T)) && Comparer<T>.Default.Compare(Value, MinValue) < 0) Value = MinValue;
+                if (MaxValue is not null && !Equals(MaxValue, default(T)) && Comparer<T>.Default.Compare(Value, MaxValue) > 0) Value = MaxValue;
             }
             await ValueChanged.InvokeAsync(Value);
             Notify(ValueExpression);
@@ -422,6 +428,7 @@ namespace DevExpress.Blazor
         [Parameter] public string Caption { get; set; }
         [Parameter] public int ColSpanMd { get; set; } = 12;
         [Parameter] public RenderFragment<object> ChildContent { get; set; }
+        [Parameter] public RenderFragment<object> Template { get; set; }
         [Parameter] public bool Visible { get; set; } = true;
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
@@ -437,6 +444,7 @@ namespace DevExpress.Blazor
                 b.CloseElement();
             }
             if (ChildContent is not null) b.AddContent(8, ChildContent(this));
+            if (Template is not null) b.AddContent(9, Template(this));
             b.CloseElement();
         }
     }
@@ -499,13 +507,6 @@ namespace DevExpress.Blazor
             Visible = false;
             await VisibleChanged.InvokeAsync(false);
             await Closed.InvokeAsync();
-        }
-
-        public Task ShowAsync()
-        {
-            Visible = true;
-            StateHasChanged();
-            return VisibleChanged.InvokeAsync(true);
         }
     }
 }

@@ -99,16 +99,6 @@ namespace DevExpress.Blazor
 
         public object GetDataItem(int visibleIndex) => visibleIndex >= 0 && visibleIndex < rows.Count ? rows[visibleIndex] : null;
 
-        public int GetFocusedRowIndex() => focused;
-
-        public object GetFocusedDataItem() => GetDataItem(focused);
-
-        public void SetFocusedRowIndex(int visibleIndex)
-        {
-            focused = visibleIndex;
-            StateHasChanged();
-        }
-
         public void Reload() => StateHasChanged();
 
         protected override void BuildRenderTree(RenderTreeBuilder b)

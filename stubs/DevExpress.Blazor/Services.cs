@@ -80,7 +80,9 @@ namespace DevExpress.Blazor
     {
         public static IServiceCollection AddDevExpressBlazor(this IServiceCollection services, Action<object> configure = null)
         {
-            services.TryAddScoped<IToastNotificationService, ToastNotificationService>();
+            // The provider draws the circuit's own service, also when a decorator stands in front of it.
+            services.TryAddScoped<ToastNotificationService>();
+            services.TryAddScoped<IToastNotificationService>(sp => sp.GetRequiredService<ToastNotificationService>());
             services.TryAddScoped<IDialogService, DialogService>();
             return services;
         }
@@ -88,21 +90,18 @@ namespace DevExpress.Blazor
 
     public class DxToastProvider : ComponentBase, IDisposable
     {
-        [Inject] IToastNotificationService Service { get; set; }
+        [Inject] ToastNotificationService Service { get; set; }
         [Parameter] public HorizontalAlignment HorizontalAlignment { get; set; }
         [Parameter] public VerticalEdge VerticalAlignment { get; set; }
         [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> Attributes { get; set; }
 
-        protected override void OnInitialized()
-        {
-            if (Service is ToastNotificationService s) s.Changed += Refresh;
-        }
+        protected override void OnInitialized() => Service.Changed += Refresh;
 
         void Refresh() => InvokeAsync(StateHasChanged);
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
-            if (Service is not ToastNotificationService s) return;
+            ToastNotificationService s = Service;
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", "dxbl-toast-provider");
             lock (s.Toasts)
@@ -136,10 +135,7 @@ namespace DevExpress.Blazor
             b.CloseElement();
         }
 
-        public void Dispose()
-        {
-            if (Service is ToastNotificationService s) s.Changed -= Refresh;
-        }
+        public void Dispose() => Service.Changed -= Refresh;
     }
 
     public class DxDialogProvider : ComponentBase, IDisposable

@@ -19,8 +19,12 @@ using DevExpress.Blazor;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Components.Server.Circuits;
+using Microsoft.AspNetCore.DataProtection;
 using Microsoft.AspNetCore.Identity;
+using Microsoft.AspNetCore.StaticFiles;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Storage;
 using Microsoft.Extensions.Configuration;
 using Serilog;
 
@@ -45,6 +49,8 @@ builder.Logging.AddSerilog(Log.Logger);
 
 // The database: the provider is chosen by Database:Provider (SqlServer, PostgreSQL or Sqlite).
 DatabaseProvider.Name = configuration["Database:Provider"] ?? DatabaseProvider.Name;
+// The code's dates are of every kind (written for SQL Server's datetime2); on PostgreSQL they are kept as they are.
+AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
 var connection = configuration.GetConnectionString("Core") ?? throw new InvalidOperationException("Set ConnectionStrings:Core.");
 var tenancy = configuration.GetSection(TenancyOptions.Section).Get<TenancyOptions>() ?? new TenancyOptions();
 var version = AppVersionInfo.Version;
@@ -97,6 +103,12 @@ if (tenancy.Enabled)
 else
 {
     services.AddDbContextFactory<CoreDbContext>((sp, options) => options.UseConfiguredProvider(connection).UseTrialCounting(sp));
+    // The backup this computer sends to its company on the vendor's server (Manage Server Sync). No module here keeps
+    // tables of its own (IAppModule.DbContextTypes), so there is nothing to copy yet.
+    services.AddSingleton(sp => new ServerSyncClient(new ServerSyncSources([]), sp.GetRequiredService<IDataProtectionProvider>(),
+        branding.DataFolderName, () => sp.GetRequiredService<IMachineIdProvider>().GetMachineId(licenseOptions.ProductCode),
+        sp.GetService<ILogger<ServerSyncClient>>(), sp.GetService<ImportNoticeService>(), null, sp.GetService<UpdateService>(),
+        sp.GetService<IUpdateLauncher>()));
 }
 services.AddScoped(sp => sp.GetRequiredService<IDbContextFactory<CoreDbContext>>().CreateDbContext());
 
@@ -169,7 +181,7 @@ services.AddSingleton<FloodProtection>();
 services.AddHelpAssistant(new HelpAssistantOptions
 {
     DocumentsFolder = Path.Combine(dataRoot, "help"),
-    Documents = []
+    Documents = [new HelpDocument("Best manual.docx", "Best manual")]
 });
 
 // Updates: the check worker; installing needs the Windows installer.
@@ -203,8 +215,30 @@ if (!tenancy.Enabled)
 }
 else
 {
+    // A company's schema holds the core tables; it is made when the company is opened.
+    var preparer = app.Services.GetRequiredService<TenantSchemaPreparer>();
+    preparer.Prepare = async company =>
+    {
+        using (TenantContext.Use(company))
+        {
+            await using var db = await app.Services.GetRequiredService<IDbContextFactory<CoreDbContext>>().CreateDbContextAsync();
+            await db.GetService<IRelationalDatabaseCreator>().CreateTablesAsync();
+        }
+    };
     await using var registryDb = new TenancyDbContext(TenancyDbContext.Options(tenancy.Connection ?? connection));
     await registryDb.Database.EnsureCreatedAsync();
+    // The vendor's own company (code "vendor"), which opens the others: made at the first start at Tenancy:VendorHost,
+    // with its schema, roles and seed users.
+    if (configuration["Tenancy:VendorHost"] is { Length: > 0 } vendorHost && !await registryDb.Tenants.AnyAsync(t => t.Code == "vendor"))
+    {
+        var vendor = new TenantInfo("vendor", branding.Name);
+        await preparer.Prepare(vendor);
+        using (TenantContext.Use(vendor))
+            await IdentitySeeder.SeedAsync(app.Services);
+        registryDb.Tenants.Add(new Tenant { Code = vendor.Code, Name = vendor.Name, CreatedUtc = DateTime.UtcNow,
+            Hosts = [new TenantHost { Host = TenantDirectory.Normalise(vendorHost) }] });
+        await registryDb.SaveChangesAsync();
+    }
 }
 await app.Services.GetRequiredService<UpdateService>().InitializeAsync();
 
@@ -227,7 +261,16 @@ app.MapRazorComponents<App>()
 app.MapAdditionalIdentityEndpoints();
 DemoRequestEndpoints.Map(app);
 app.MapHelpAssistant();
-app.MapHub<ServerSyncHub>(ServerSyncHub.Route);
+// The uploaded landing pictures (LandingPageService.ImageUrl), by file name from the data folder's landing folder.
+app.MapGet("/landing-image/{file}", (string file) =>
+{
+    var path = Path.Combine(AppDataPaths.Combine(branding.DataFolderName, "landing"), Path.GetFileName(file));
+    return File.Exists(path) && new FileExtensionContentTypeProvider().TryGetContentType(path, out var type)
+        ? Results.File(path, type) : Results.NotFound();
+});
+// The companies' office computers send their copies here; only a multi-company server receives them.
+if (tenancy.Enabled)
+    app.MapHub<ServerSyncHub>(ServerSyncHub.Route);
 foreach (var module in registry.Modules)
     module.MapEndpoints(app);
 

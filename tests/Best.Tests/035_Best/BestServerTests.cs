@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
 using Best.Core.BusinessRules;
@@ -10,6 +13,7 @@ using Best.Core.Campaigns;
 using Best.Core.Collaboration;
 using Best.Core.Data;
 using Best.Core.DemoRequests;
+using Best.Core.Help;
 using Best.Core.Landing;
 using Best.Core.Models;
 using Best.Core.Modules;
@@ -17,9 +21,14 @@ using Best.Core.Support;
 using Best.Core.Tenancy;
 using Best.Licensing;
 using Best.Updates;
+using DevExpress.Blazor;
+using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.AI;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using Xunit;
 
 namespace Best.Tests.BestCore
@@ -80,6 +89,32 @@ namespace Best.Tests.BestCore
         }
 
         [Fact]
+        public async Task AccessDenied_ASignedInUserWhoMayNotOpenAPageIsToldSo()
+        {
+            using var client = server.NewClient();
+            await BestServerFixture.SignInAsync(client, BestServerFixture.Admin, BestServerFixture.Password);
+            var refused = await client.GetAsync("/manage-modules");
+            Assert.StartsWith("/Account/AccessDenied", refused.Headers.Location!.PathAndQuery);
+            var page = await client.GetAsync(refused.Headers.Location);
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("Access denied", await page.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task Toasts_AFailureShownThroughTheAppsToastServiceIsDrawnByTheLayoutsProvider()
+        {
+            using var scope = server.Services.CreateScope();
+            // As a circuit does for its scope: the signed-in state the failure log names.
+            ((IHostEnvironmentAuthenticationStateProvider)scope.ServiceProvider.GetRequiredService<AuthenticationStateProvider>())
+                .SetAuthenticationState(Task.FromResult(new AuthenticationState(new System.Security.Claims.ClaimsPrincipal())));
+            scope.ServiceProvider.GetRequiredService<IToastNotificationService>()
+                .ShowToast(new ToastOptions { Text = "This is not a license key.", RenderStyle = ToastRenderStyle.Danger });
+            await using var renderer = new HtmlRenderer(scope.ServiceProvider, scope.ServiceProvider.GetRequiredService<ILoggerFactory>());
+            var html = await renderer.Dispatcher.InvokeAsync(async () => (await renderer.RenderComponentAsync<DxToastProvider>()).ToHtmlString());
+            Assert.Contains("This is not a license key.", html);
+        }
+
+        [Fact]
         public async Task Captcha_WhenOn_PictureIsServedAndAWrongAnswerIsRefused()
         {
             using var factory = server.Factory.WithWebHostBuilder(b => b.UseSetting("Security:SignInCaptcha", "true"));
@@ -103,6 +138,10 @@ namespace Best.Tests.BestCore
 
             using var client = server.NewClient();
             Assert.Equal("/", await BestServerFixture.SignInAsync(client, user.Email, "N3w-Passw0rd!"));
+            // The form's three boxes are on the page, not inside an HTML template.
+            var form = await client.GetStringAsync("/change-password");
+            Assert.Contains("id=\"confirmNewPasswordInput\"", form);
+            Assert.DoesNotContain("<template", form);
         }
 
         [Fact]
@@ -165,6 +204,8 @@ namespace Best.Tests.BestCore
             Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/manage-modules")).StatusCode);
             // Tenants are managed on the vendor's own door only; elsewhere the page says it is not there.
             Assert.DoesNotContain("tenantCreate", await client.GetStringAsync("/manage-tenants"));
+            // This computer's backup to its company on the vendor's server opens here.
+            Assert.Contains("syncComputerId", await client.GetStringAsync("/manage-server-sync"));
         }
 
         [Fact]
@@ -176,6 +217,47 @@ namespace Best.Tests.BestCore
             Assert.Equal("127.0.0.1", saved.Host);
             Assert.NotNull(saved.ProtectedPassword);
             Assert.NotEqual("secret", saved.ProtectedPassword);
+        }
+
+        [Fact]
+        public async Task Mail_TheShippedSettingsSendTheDemoRequestMailsToTheSmtpServer()
+        {
+            var sink = new TcpListener(IPAddress.Loopback, 0);
+            sink.Start();
+            var received = ReceiveMailAsync(sink, 2);
+            using var factory = server.Factory.WithWebHostBuilder(b => b.UseSetting("Mail:Host", "127.0.0.1")
+                .UseSetting("Mail:Port", ((IPEndPoint)sink.LocalEndpoint).Port.ToString()));
+            var form = new DemoRequestForm { Name = "Ravi", Company = "Acme", Phone = "9876543210", Email = "ravi@acme.example", City = "Pune" };
+            var result = await factory.Services.GetRequiredService<DemoRequestService>().SubmitAsync(form, "127.0.0.8", TimeSpan.FromSeconds(30), "http://127.0.0.1/");
+            Assert.True(result.ConfirmationSent);
+            var mails = await received;
+            sink.Stop();
+            Assert.Contains(mails, m => m.Contains("To: ravi@acme.example") && m.Contains("From: \"Best\" <best@localhost>"));
+            Assert.Contains(mails, m => m.Contains("To: sales@localhost"));
+        }
+
+        /// <summary>A plain SMTP server on the listener: takes <paramref name="count"/> messages and returns them.</summary>
+        private static async Task<List<string>> ReceiveMailAsync(TcpListener listener, int count)
+        {
+            var mails = new List<string>();
+            while (mails.Count < count)
+            {
+                using var peer = await listener.AcceptTcpClientAsync();
+                using var reader = new StreamReader(peer.GetStream(), Encoding.ASCII);
+                using var writer = new StreamWriter(peer.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" };
+                await writer.WriteLineAsync("220 sink");
+                for (string line; (line = await reader.ReadLineAsync()) != null && !line.StartsWith("QUIT");)
+                {
+                    if (!line.StartsWith("DATA")) { await writer.WriteLineAsync("250 ok"); continue; }
+                    await writer.WriteLineAsync("354 go on");
+                    var text = new StringBuilder();
+                    for (string body; (body = await reader.ReadLineAsync()) != "."; ) text.AppendLine(body);
+                    mails.Add(text.ToString());
+                    await writer.WriteLineAsync("250 taken");
+                }
+                await writer.WriteLineAsync("221 bye");
+            }
+            return mails;
         }
 
         [Fact]
@@ -203,6 +285,12 @@ namespace Best.Tests.BestCore
             using var client = server.NewClient();
             var page = WebUtility.HtmlDecode(await client.GetStringAsync("/Account/Login"));
             Assert.Contains(testimonial.Quote.Trim()[..20], page);
+
+            // An uploaded picture (kept in the data folder's landing folder) is served at the slide's address.
+            Directory.CreateDirectory(Path.Combine(server.Folder, "landing"));
+            File.WriteAllBytes(Path.Combine(server.Folder, "landing", "shot.png"), [0x89, 0x50, 0x4E, 0x47]);
+            var picture = await client.GetAsync("/" + LandingPageService.ImageUrl(new LandingSlide { ImageFile = "shot.png", IsUploaded = true }));
+            Assert.Equal("image/png", picture.Content.Headers.ContentType!.MediaType);
         }
 
         [Fact]
@@ -247,16 +335,31 @@ namespace Best.Tests.BestCore
         public async Task Meetings_AndSupportTickets_AreListedForTheirPeople()
         {
             var organizer = await NewUserAsync();
-            var guest = await NewUserAsync();
-            var start = DateTime.UtcNow.AddDays(1);
-            var meeting = new Meeting { Title = "Review", OrganizerId = organizer.Id, StartUtc = start, EndUtc = start.AddHours(1) };
+            var guest = await NewUserAsync(AppRoles.Admin);
+            var start = DateTime.UtcNow.AddHours(2);
+            var meeting = new Meeting { Title = "Quarterly review", OrganizerId = organizer.Id, StartUtc = start, EndUtc = start.AddHours(1) };
             await Get<MeetingService>().SaveAsync(meeting, [guest.Id], "http://127.0.0.1/");
-            var listed = await Get<MeetingService>().ListAsync(guest.Id, start.AddDays(-1), start.AddDays(1));
-            Assert.Contains(listed, m => m.Meeting.Id == meeting.Id);
+            using (var client = server.NewClient())
+            {
+                await BestServerFixture.SignInAsync(client, guest.Email, BestServerFixture.Password);
+                Assert.Contains("<td>Quarterly review</td>", await client.GetStringAsync("/meetings"));
+            }
 
             var tickets = Get<TicketService>();
             var ticket = await tickets.CreateAsync(guest.Id, "Printer", "It does not print.", TicketPriority.Normal);
             Assert.Contains(await tickets.ListMineAsync(guest.Id), t => t.Ticket.Id == ticket.Id);
+        }
+
+        [Fact]
+        public async Task HelpAssistant_AnswersFromTheShippedManual()
+        {
+            // The build packs the manual into App_Data/help of the project; this server's data folder is its own.
+            var manual = Path.Combine(Get<Microsoft.AspNetCore.Hosting.IWebHostEnvironment>().ContentRootPath, "App_Data", "help", "Best manual.docx");
+            Directory.CreateDirectory(Path.Combine(server.Folder, "help"));
+            File.Copy(manual, Path.Combine(server.Folder, "help", "Best manual.docx"), true);
+            var chat = new LocalHelpChatClient(Get<HelpLibrary>());
+            var answer = await chat.GetResponseAsync([new Microsoft.Extensions.AI.ChatMessage(ChatRole.User, "How do I change my password?")]);
+            Assert.Contains("Changing your password", answer.Text);
         }
 
         [Fact]

@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace Best.Tests.BestCore
@@ -23,7 +24,7 @@ namespace Best.Tests.BestCore
         }
 
         [Fact]
-        public async Task TheHubRefusesABadSyncKey()
+        public async Task TheHubRefusesABadSyncKey_AndKeepsTheReportOfTheRightOne()
         {
             var registry = "Data Source=" + Path.Combine(server.Folder, "tenancy.db");
             Best.Core.Data.DatabaseProvider.Name = "Sqlite";
@@ -44,19 +45,27 @@ namespace Best.Tests.BestCore
             using var factory = server.Factory.WithWebHostBuilder(b => b
                 .UseSetting("Tenancy:Enabled", "true")
                 .UseSetting("Tenancy:Connection", registry));
-            await using var connection = new HubConnectionBuilder()
+            HubConnection Connect(string key) => new HubConnectionBuilder()
                 .WithUrl(new Uri(factory.Server.BaseAddress, ServerSyncHub.Route), options =>
                 {
                     options.HttpMessageHandlerFactory = _ => factory.Server.CreateHandler();
                     options.Transports = HttpTransportType.LongPolling;
-                    options.Headers[ServerSyncHub.KeyHeader] = "wrong-key";
+                    options.Headers[ServerSyncHub.KeyHeader] = key;
                     options.Headers[ServerSyncHub.CompanyHeader] = "acme";
                     options.Headers[ServerSyncHub.MachineHeader] = "1234-5678-9ABC-DEF0";
                 })
                 .Build();
+            await using var connection = Connect("wrong-key");
             await connection.StartAsync();
             var refused = await Assert.ThrowsAsync<HubException>(() => connection.InvokeAsync("Report", "hello"));
             Assert.Contains("key is wrong", refused.Message);
+
+            // The office computer's word on a send, with the right key, is kept in the company's sync history.
+            await using var office = Connect("right-key");
+            await office.StartAsync();
+            await office.InvokeAsync("Report", "restore failed on 2.0");
+            var history = await factory.Services.GetRequiredService<TenantProvisioningService>().SyncLogAsync("acme");
+            Assert.Contains(history, h => h.Error == "Office computer: restore failed on 2.0" && !h.Completed);
         }
     }
 }

@@ -1,4 +1,6 @@
 using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Migrations;
+using Npgsql.EntityFrameworkCore.PostgreSQL.Migrations;
 
 namespace Best.Core.Data;
 
@@ -17,4 +19,13 @@ public static class DatabaseProvider
             "sqlite" => builder.UseSqlite(connection),
             _ => builder.UseSqlServer(connection)
         };
+
+    /// <summary>
+    /// A module schema (<c>UseModuleSchema</c>) puts in a migrations SQL generator that writes SQL Server's dialect;
+    /// on PostgreSQL the schema's tables are made by the provider's own generator. Call after <c>UseModuleSchema</c>.
+    /// </summary>
+    public static DbContextOptionsBuilder UseProviderMigrationsSql(this DbContextOptionsBuilder builder) =>
+        Name.ToLowerInvariant() is "postgresql" or "npgsql" or "postgres"
+            ? builder.ReplaceService<IMigrationsSqlGenerator, NpgsqlMigrationsSqlGenerator>()
+            : builder;
 }

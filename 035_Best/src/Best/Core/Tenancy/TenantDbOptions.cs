@@ -28,7 +28,7 @@ public static class TenantDbOptions
         var builder = new DbContextOptionsBuilder<TDb>();
         // The schema is set after the provider is chosen, so the model's default schema is this
         // tenant's, e.g. a tenant schema combined with plans.
-        builder.UseConfiguredProvider(connection).UseModuleSchema(schema);
+        builder.UseConfiguredProvider(connection).UseModuleSchema(schema).UseProviderMigrationsSql();
         // Runs last, so module configuration can add to or override what the two calls above set.
         extra?.Invoke(builder);
         // Every call builds new options; the factory caches them per tenant.

@@ -75,7 +75,7 @@ public sealed class TenantProvisioningService(
             await IdentitySeeder.SeedAsync(services, rolesOnly: true);
             using var scope = services.CreateScope();
             var users = scope.ServiceProvider.GetRequiredService<UserManager<ApplicationUser>>();
-            var admin = new ApplicationUser { UserName = adminEmail, Email = adminEmail, EmailConfirmed = true };
+            var admin = new ApplicationUser { UserName = adminEmail, Email = adminEmail, EmailConfirmed = true, MustChangePassword = true };
             var created = await users.CreateAsync(admin, password);
             if (!created.Succeeded)
                 throw new TenantProvisioningException("The administrator could not be made: " + string.Join(", ", created.Errors.Select(e => e.Description)));

@@ -14,6 +14,7 @@ using Microsoft.Extensions.DependencyInjection;
 using Microsoft.JSInterop;
 using System.ComponentModel.DataAnnotations;
 using System.IO;
+using System.Linq.Expressions;
 
 namespace Best.Core.Components.Pages;
 
@@ -160,7 +161,7 @@ public class ManageDemoRequests : ComponentBase
                             __builder5.AddComponentParameter(68, "CssClass", "required-field");
                             __builder5.AddComponentParameter(69, "Value", edit.Status);
                             __builder5.AddComponentParameter(70, "ValueChanged", EventCallback.Factory.CreateInferred<DemoRequestStatus>(this, __value => edit.Status = __value, edit.Status));
-                            __builder5.AddComponentParameter(71, "ValueExpression", () => edit.Status);
+                            __builder5.AddComponentParameter(71, "ValueExpression", (Expression<Func<DemoRequestStatus>>)(() => edit.Status));
                             __builder5.CloseComponent();
                         }));
                         __builder4.CloseComponent();
@@ -176,7 +177,7 @@ public class ManageDemoRequests : ComponentBase
                             __builder5.AddComponentParameter(80, "NullText", "#calls, what they asked, follow-up (Shift+Enter = new line)");
                             __builder5.AddComponentParameter(81, "Text", edit.Notes);
                             __builder5.AddComponentParameter(82, "TextChanged", EventCallback.Factory.CreateInferred<string>(this, __value => edit.Notes = __value, edit.Notes));
-                            __builder5.AddComponentParameter(83, "TextExpression", () => edit.Notes);
+                            __builder5.AddComponentParameter(83, "TextExpression", (Expression<Func<string>>)(() => edit.Notes));
                             __builder5.CloseComponent();
                         }));
                         __builder4.CloseComponent();

@@ -147,8 +147,10 @@ public class ManageLanding : ComponentBase
         // The picture stays in memory until the slide is saved. Choosing a file writes nothing to
         // disk.
         pendingUpload = stream.ToArray();
-        // Only the file name part is kept, for display as the pending file.
+        // Only the file name part is kept, for display as the pending file; it also fills the
+        // slide's required image until the save gives the stored name.
         pendingUploadName = Path.GetFileName(file.Name);
+        slide.ImageFile = pendingUploadName;
     }
 
     private async Task SaveSlideAsync()
@@ -401,6 +403,8 @@ public class ManageLanding : ComponentBase
         {
             form.OpenComponent<DataAnnotationsValidator>(0);
             form.CloseComponent();
+            form.OpenComponent<ValidationSummary>(17);
+            form.CloseComponent();
             form.OpenComponent<DxFormLayout>(1);
             form.AddComponentParameter(2, "CssClass", "w-100 floating-form");
             form.AddComponentParameter(3, "CaptionPosition", CaptionPosition.Horizontal);
@@ -489,6 +493,8 @@ public class ManageLanding : ComponentBase
         builder.AddAttribute(5, "ChildContent", (RenderFragment<EditContext>)(_ => form =>
         {
             form.OpenComponent<DataAnnotationsValidator>(0);
+            form.CloseComponent();
+            form.OpenComponent<ValidationSummary>(17);
             form.CloseComponent();
             form.OpenComponent<DxFormLayout>(1);
             form.AddComponentParameter(2, "CssClass", "w-100 floating-form");
