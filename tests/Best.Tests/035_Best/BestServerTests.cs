@@ -141,7 +141,7 @@ namespace Best.Tests.BestCore
             // The form's three boxes are on the page, not inside an HTML template.
             var form = await client.GetStringAsync("/change-password");
             Assert.Contains("id=\"confirmNewPasswordInput\"", form);
-            Assert.DoesNotContain("<template", form);
+            Assert.DoesNotContain("<template", form, StringComparison.OrdinalIgnoreCase);
         }
 
         [Fact]
@@ -171,6 +171,13 @@ namespace Best.Tests.BestCore
 
             using var client = server.NewClient();
             Assert.Equal("/change-password", await BestServerFixture.SignInAsync(client, user.Email, "R3set-Passw0rd!"));
+
+            // The page's password boxes start empty (bound to the form, not to their own text).
+            using var super = server.NewClient();
+            await BestServerFixture.SignInAsync(super, BestServerFixture.SuperAdmin, BestServerFixture.Password);
+            var page = await super.GetStringAsync("/reset-user-password");
+            Assert.Contains("id=\"resetNewPasswordInput\"", page);
+            Assert.DoesNotContain("value=\"model.", page);
         }
 
         [Fact]
