@@ -49,7 +49,6 @@ namespace Ixnemex.Core.Mapping
         ActiveProcess,
         ActiveState,
         ActiveValue,
-        Actual,
         ActualDrive,
         ActualNumeric,
         ActualValueValid,
@@ -619,7 +618,6 @@ namespace Ixnemex.Core.Mapping
         PercentMax,
         PercentMin,
         PercentNom,
-        PermanentFormat,
         Persistent,
         PersistentId,
         Physical,
@@ -937,7 +935,6 @@ namespace Ixnemex.Core.Mapping
         Zone9,
         _Value,
         accessTyp,
-        actual,
         decimals,
         default_,
         description,
@@ -962,7 +959,6 @@ namespace Ixnemex.Core.Mapping
         timeout,
         unit,
         user,
-        value,
         visible,
         // Named by PropertySupport.
         ItemLowerLimit,
@@ -1005,12 +1001,20 @@ namespace Ixnemex.Core.Mapping
         IsVisible,
         UserSetting,
         WRITE,
-        // Other names the libraries and models use for them: a dependency on "the value" is one on
-        // the source's property of the target's name (UnDefined); the models raise MinValue/MaxValue.
+        // Other names the libraries and models use for them: a dependency on "the value" (Value, and
+        // value in Dorvatia's base library) is one on the source's property of the target's name
+        // (UnDefined); the models raise MinValue/MaxValue.
         Value = UnDefined,
         All = UnDefined,
         NumericValue = UnDefined,
         MinValue = MinimumValue,
         MaxValue = MaximumValue,
+        value = UnDefined,
+        // The shown value: the libraries' value mappings of DeviceRun and _INT_CompressorStatus name
+        // it Actual where others name it ActualValue, Dorvatia's base library names it actual, and
+        // the Dorvatia A2L copy of that base library puts PermanentFormat wherever it has actual.
+        Actual = ActualValue,
+        actual = ActualValue,
+        PermanentFormat = ActualValue,
     }
 }

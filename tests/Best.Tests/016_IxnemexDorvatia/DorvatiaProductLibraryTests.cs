@@ -28,13 +28,15 @@ namespace Best.Tests.P016_IxnemexDorvatia
         }
 
         [Fact]
-        public void Dorvatia_LibraryOfIdentityAndApplications_RegisterRangeReachesParameter()
+        public void Dorvatia_LibraryOfIdentityAndApplications_ShowsRegisterInMinutesAndWritesItBack()
         {
-            using var pair = Pair("77903fd9a197605fbb0ca514400ff5d828412a12", r => new Ixnemex.Dorvatia.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16390");
+            using var pair = Pair("77903fd9a197605fbb0ca514400ff5d828412a12", r => new Ixnemex.Dorvatia.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16437");
 
             Assert.IsType<Ixnemex.Dorvatia.Mapping.BEST_DorvatiaLeLocMappingLibrary>(pair.Config.MappingLibrary);
-            pair.Register.MaxValue = 120;
-            Assert.Equal(120, pair.Parameter.MaxValue);
+            pair.Register.ActualValue = 1800;
+            Assert.Equal(30, pair.Parameter.ActualValue);
+            pair.Parameter.UserValue = 5;
+            Assert.Equal(300, pair.Register.UserValue);
         }
 
         [Fact]
@@ -47,13 +49,15 @@ namespace Best.Tests.P016_IxnemexDorvatia
         }
 
         [Fact]
-        public void DorvatiaA2L_LibraryOfIdentity_UserValueWrittenToRegister()
+        public void DorvatiaA2L_LibraryOfIdentity_ShowsRegisterInMinutesAndWritesItBack()
         {
-            using var pair = Pair("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", r => new Ixnemex.DorvatiaA2L.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16393");
+            using var pair = Pair("e4dac4356d1073a464d69ea7ec1ac3b758fe61c3", r => new Ixnemex.DorvatiaA2L.Mapping.MappingLibraryExtensionPoint(r), "Dorvatia.16437");
 
             Assert.IsType<Ixnemex.DorvatiaA2L.Mapping.BEST_DorvatiaA2LLeLocMappingLibrary>(pair.Config.MappingLibrary);
-            pair.Parameter.UserValue = 3;
-            Assert.Equal(3, pair.Register.UserValue);
+            pair.Register.ActualValue = 1800;
+            Assert.Equal(30, pair.Parameter.ActualValue);
+            pair.Parameter.UserValue = 5;
+            Assert.Equal(300, pair.Register.UserValue);
         }
 
         private static ParameterNumeric Register(string id, double value)

@@ -11,17 +11,21 @@ namespace Best.Tests.P032_IxnemexVARIPACK
     public class VaripackProductLibraryTests
     {
         [Fact]
-        public void Varipack_LibraryOfElementsHashAndApplications_UserValueWrittenToRegister()
+        public void Varipack_LibraryOfElementsHashAndApplications_ShowsRegisterAndWritesItBack()
         {
             var registry = new ContextRegistry();
             registry.SetValue("ElementsHash", "2365766867673853a5de71089fb4bbb1dcf64cab");
             registry.SetValue("AvailableApplications", new[] { "BEST" });
 
-            using var pair = new MappedPair(registry, new Ixnemex.VARIPACK.Mapping.MappingLibraryExtensionPoint(registry), "VARIPACK", "VariPack.798", "_USER.VariPack.798");
+            // The library's read-only values (850 on) are shown; the settings (798) are written back.
+            using var shown = new MappedPair(registry, new Ixnemex.VARIPACK.Mapping.MappingLibraryExtensionPoint(registry), "VARIPACK", "VariPack.850", "_USER.VariPack.850");
+            using var setting = new MappedPair(registry, new Ixnemex.VARIPACK.Mapping.MappingLibraryExtensionPoint(registry), "VARIPACK", "VariPack.798", "_USER.VariPack.798");
 
-            Assert.IsType<Ixnemex.VARIPACK.Mapping.BEST_VARIPACKLeLocMappingLibrary>(pair.Config.MappingLibrary);
-            pair.Parameter.UserValue = 7;
-            Assert.Equal(7, pair.Register.UserValue);
+            Assert.IsType<Ixnemex.VARIPACK.Mapping.BEST_VARIPACKLeLocMappingLibrary>(shown.Config.MappingLibrary);
+            shown.Register.ActualValue = 42;
+            Assert.Equal(42, shown.Parameter.ActualValue);
+            setting.Parameter.UserValue = 7;
+            Assert.Equal(7, setting.Register.UserValue);
         }
 
         [Fact]
