@@ -62,12 +62,15 @@ for cls in sorted({c for c, _ in new}):
 lines[-1:] = ['    }', '}', '#pragma warning restore 1591', '']
 open(os.path.join(HERE, 'Resource.App.cs'), 'w').write('\n'.join(lines))
 
-# run-time table: aapt's names, with the designer value where the designer holds the name
+# run-time table: aapt's names, with the designer value where the designer holds the name (and aapt's too
+# where Resource.App.cs also holds the name, written in another case)
 inv = {}
 for (cls, n), v in existing.items():
     if cls in TYPES:
-        inv[(TYPES[cls], n)] = v
+        inv[aapt_name(cls, n)] = v
 with open(os.path.join(HERE, 'R.txt'), 'w') as f:
     for (t, n), v in sorted(aapt.items()):
-        f.write('int %s %s 0x%08x\n' % (t, n, inv.get((t, n), v)))
+        values = [v] if v in new.values() and inv.get((t, n), v) != v else []
+        for value in values + [inv.get((t, n), v)]:
+            f.write('int %s %s 0x%08x\n' % (t, n, value))
 print(len(new), 'new ids;', len(aapt), 'names in R.txt')

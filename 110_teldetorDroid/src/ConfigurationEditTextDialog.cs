@@ -99,7 +99,7 @@ namespace teldetor.Droid
                 else 
                     BtnHelpText.Visibility = ViewStates.Invisible;
 
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     if (Model.HasErrorText(Parameter))
                         BtnError.Visibility = ViewStates.Visible;
@@ -190,7 +190,7 @@ namespace teldetor.Droid
 
             this.EtValue.TextChanged += (sender, e) =>
             {
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     CheckError();
                 }
@@ -218,7 +218,7 @@ namespace teldetor.Droid
 
                     errorTooltip = builder.Build();
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         this.BtnSubmit.Enabled = false;
                         this.BtnSubmit.SetTextColor(Android.Graphics.Color.Gray);
@@ -231,7 +231,7 @@ namespace teldetor.Droid
 
                 this.BtnError.Visibility = ViewStates.Invisible;
 
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     this.BtnSubmit.Enabled = true;
                     this.BtnSubmit.SetTextColor(FactoryFacade.Factory.Config.Theme.navbar_icons.ToColor());

@@ -92,7 +92,7 @@ namespace teldetor.Droid
 
                     // The error button is only set here in Edit state. In other states it keeps
                     // whatever visibility it had before.
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         if(Model.HasErrorText(Parameter))
                             BtnError.Visibility = ViewStates.Visible;
@@ -228,7 +228,7 @@ namespace teldetor.Droid
                         builder.SetAlign(0);
                         errorTooltip = builder.Build();
 
-                        if (Model.State == ConfigurationState.Associated)
+                        if (Model.State == ConfigurationState.Full)
                         {
                             BtnSubmit.Enabled = false;
                             BtnSubmit.SetTextColor(Android.Graphics.Color.Gray);
@@ -241,7 +241,7 @@ namespace teldetor.Droid
 
                     BtnError.Visibility = ViewStates.Invisible;
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         BtnSubmit.Enabled = true;
                         BtnSubmit.SetTextColor(FactoryFacade.Factory.Config.Theme.navbar_icons.ToColor());

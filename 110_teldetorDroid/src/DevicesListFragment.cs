@@ -250,7 +250,7 @@ namespace teldetor.Droid
 		{
 			DeviceViewModel deviceVm = _deviceListViewModel[modelIndex];
 
-			// The PIN dialog unlocks through the chosen device.
+			// The PIN dialog only collects the PIN: the connection unlocks the chosen device with it.
 			_pinDialog.UnlockDelegate = deviceVm.IxnemexDevice;
 
 			deviceVm.IxnemexDevice.NotifyUnknownFirmwareVersion
@@ -261,7 +261,7 @@ namespace teldetor.Droid
 			{
 				// Cancelling the PIN dialog throws OperationCanceledException, which is ignored
 				// and leaves the status as is.
-				var pin = await _pinDialog.StartAndWait(false);
+				var pin = await _pinDialog.StartAndWait(false, false);
 				await _deviceListViewModel.ConnectToDevice(deviceVm, pin);
 			}
 			catch (OperationCanceledException) { }

@@ -105,7 +105,7 @@ namespace teldetor.Droid
             // error button keeps whatever visibility it already had.
             parameterDataSubscription = Parameter?.WhenDataChange.Subscribe(_ =>
             {
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     CheckError();
                 }
@@ -142,7 +142,7 @@ namespace teldetor.Droid
                     this.BtnHelpText.Visibility = ViewStates.Invisible;
                 }
 
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     if (this.Model.HasErrorText(Parameter))
                     {
@@ -236,7 +236,7 @@ namespace teldetor.Droid
                 // In Create state the pick is handed to the model at once, which may raise
                 // WhenDataChange and so run CheckError.
                 this.NewValue = this.Parameter.ValueChoices.ElementAt(e.Position);
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     this.Model.PrepareWritingParameter(this.Parameter.Id, this.NewValue);
                 }
@@ -265,7 +265,7 @@ namespace teldetor.Droid
                     errorTooltipBuilder.SetAlign(ToolTip.AlignCenter);
                     errorTooltip = errorTooltipBuilder.Build();
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         this.BtnSubmit.Enabled = false;
                         BtnSubmit.SetTextColor(Color.Gray);
@@ -281,7 +281,7 @@ namespace teldetor.Droid
                 {
                     this.BtnError.Visibility = ViewStates.Invisible;
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         this.BtnSubmit.Enabled = true;
                         BtnSubmit.SetTextColor(FactoryFacade.Factory.Config.Theme.navbar_icons.ToColor());

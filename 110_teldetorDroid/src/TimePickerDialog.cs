@@ -121,7 +121,7 @@ namespace teldetor.Droid
                     this.BtnHelpText.Visibility = ViewStates.Invisible;
                 }
 
-                if (Model.State == ConfigurationState.Associated)
+                if (Model.State == ConfigurationState.Full)
                 {
                     if (this.Model.HasErrorText(Parameter))
                     {
@@ -274,7 +274,7 @@ namespace teldetor.Droid
                     errorTooltipBuilder.SetAlign(ToolTip.AlignCenter);
                     errorTooltip = errorTooltipBuilder.Build();
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         this.BtnSubmit.Enabled = false;
                         BtnSubmit.SetTextColor(Color.Gray);
@@ -290,7 +290,7 @@ namespace teldetor.Droid
                 {
                     this.BtnError.Visibility = ViewStates.Invisible;
 
-                    if (Model.State == ConfigurationState.Associated)
+                    if (Model.State == ConfigurationState.Full)
                     {
                         this.BtnSubmit.Enabled = true;
                         BtnSubmit.SetTextColor(FactoryFacade.Factory.Config.Theme.navbar_icons.ToColor());

@@ -92,8 +92,8 @@ namespace teldetor.ViewModels
 
 
         /// <summary>
-        /// Wraps a device of a feed. Its changes go to the device's own DataChanged and to the list
-        /// channel; its alarm counts to DeviceAlarmsData.
+        /// Wraps a device of a feed. Its changes and its tiles' new values go to the device's own
+        /// DataChanged and to the list channel; its alarm counts to DeviceAlarmsData.
         /// </summary>
         public DeviceViewModel(IxnemexDevice device, Subject<DeviceUpdateMessage> listChannel, IServiceFactory factory, DeviceFeedType feedType) : base(factory) {
             this.IxnemexDevice = device;
@@ -105,6 +105,7 @@ namespace teldetor.ViewModels
                 this.DeviceAlarmsSeverity = data.Severity;
                 this.deviceAlarmsData.OnNext(data);
             }));
+            this.Disposables.Add(this.IxnemexDevice.WidgetUpdated.Subscribe(_ => this.TriggerChannelUpdate()));
             this.IxnemexDevice.PropertyChanged += this.Device_OnPropertyChanged;
         }
 

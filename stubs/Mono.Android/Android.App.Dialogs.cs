@@ -1,6 +1,6 @@
 // A stand-in for Android.App.Dialog / AlertDialog of Mono.Android, not the real library: a dialog keeps its
-// content and buttons; showing it writes its title to the console, and a button is pressed by the code
-// (or a test) through PerformButtonClick.
+// content and buttons; showing it writes its title to the console, the dialogs showing are kept for the host
+// (Dialog.Showing), and a button is pressed by the code (or the host) through PerformButtonClick.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -41,7 +41,21 @@ namespace Android.App
 
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
+        private static readonly List<Dialog> showing = new List<Dialog>();
+
         private View content;
+
+        /// <summary>Host hook: the dialogs on the screen, the last shown last.</summary>
+        public static IReadOnlyList<Dialog> Showing
+        {
+            get
+            {
+                lock (showing)
+                {
+                    return showing.ToArray();
+                }
+            }
+        }
 
         public Dialog(Context context)
         {
@@ -99,6 +113,11 @@ namespace Android.App
         public virtual void Show()
         {
             IsShowing = true;
+            lock (showing)
+            {
+                showing.Remove(this);
+                showing.Add(this);
+            }
             Console.WriteLine("[Dialog] " + (Title ?? GetType().Name));
             ShowEvent?.Invoke(this, EventArgs.Empty);
         }
@@ -106,13 +125,17 @@ namespace Android.App
         public virtual void Hide()
         {
             IsShowing = false;
+            lock (showing)
+            {
+                showing.Remove(this);
+            }
         }
 
         public virtual void Dismiss()
         {
             if (IsShowing)
             {
-                IsShowing = false;
+                Hide();
                 DismissEvent?.Invoke(this, EventArgs.Empty);
             }
         }

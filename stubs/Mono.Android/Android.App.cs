@@ -1,5 +1,5 @@
 // A stand-in for Android.App of Mono.Android, not the real library: the application, activities and their
-// lifecycle calls, run by a small host on the calling thread.
+// lifecycle calls, run by a small host on one UI thread, as Android's main thread runs them.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -31,14 +31,18 @@ namespace Android.App
 
         public override Context ApplicationContext => this;
 
+        /// <summary>The UI thread's context: work posted to it runs in order on the UI thread.</summary>
+        public static SynchronizationContext SynchronizationContext => Host.UiContext;
+
         public virtual void OnCreate()
         {
         }
     }
 
     /// <summary>
-    /// Runs the activity stack: lifecycle transitions are queued and run in order on the thread that asked
-    /// for them, so an activity that navigates from its OnCreate sees Android's ordering.
+    /// Runs the activity stack: lifecycle transitions and posted UI work are queued and run in order on one UI
+    /// thread, so an activity that navigates from its OnCreate sees Android's ordering and no two threads change
+    /// the views at once.
     /// </summary>
     internal class ActivityHost
     {
@@ -46,9 +50,18 @@ namespace Android.App
         private readonly Queue<Action> queue = new Queue<Action>();
         private readonly List<Activity> stack = new List<Activity>();
         private readonly Dictionary<string, object> services = new Dictionary<string, object>();
-        private bool pumping;
+        private Thread uiThread;
+
+        public ActivityHost()
+        {
+            UiContext = new UiSynchronizationContext(this);
+        }
 
         public List<Intent> OutsideIntents { get; } = new List<Intent>();
+
+        public SynchronizationContext UiContext { get; }
+
+        public bool IsUiThread => Thread.CurrentThread == uiThread;
 
         public Activity Top
         {
@@ -70,6 +83,8 @@ namespace Android.App
                     service = name switch
                     {
                         Context.ConnectivityService => new Android.Net.ConnectivityManager(),
+                        Context.InputMethodService => new Android.Views.InputMethods.InputMethodManager(),
+                        Context.VibratorService => new Android.OS.Vibrator(),
                         _ => null,
                     };
                     services[name] = service;
@@ -78,31 +93,36 @@ namespace Android.App
             }
         }
 
+        /// <summary>Queues the work for the UI thread (started with the first work).</summary>
         public void Post(Action action)
         {
             lock (sync)
             {
                 queue.Enqueue(action);
-                if (pumping)
+                if (uiThread == null)
                 {
-                    return;
+                    uiThread = new Thread(Loop) { IsBackground = true, Name = "main" };
+                    uiThread.Start();
                 }
-                pumping = true;
+                Monitor.Pulse(sync);
             }
-            // The thread that runs the activities is the UI thread; work posted to its context runs there at once.
-            if (SynchronizationContext.Current == null)
-            {
-                SynchronizationContext.SetSynchronizationContext(new UiSynchronizationContext());
-            }
+        }
+
+        /// <summary>
+        /// The UI thread: runs the queued work in order. An exception that the work does not catch is offered to
+        /// the app's handler (AndroidEnvironment.UnhandledExceptionRaiser) and written out, as the log would show it.
+        /// </summary>
+        private void Loop()
+        {
+            SynchronizationContext.SetSynchronizationContext(UiContext);
             while (true)
             {
                 Action next;
                 lock (sync)
                 {
-                    if (queue.Count == 0)
+                    while (queue.Count == 0)
                     {
-                        pumping = false;
-                        return;
+                        Monitor.Wait(sync);
                     }
                     next = queue.Dequeue();
                 }
@@ -110,14 +130,10 @@ namespace Android.App
                 {
                     next();
                 }
-                catch
+                catch (Exception e)
                 {
-                    lock (sync)
-                    {
-                        queue.Clear();
-                        pumping = false;
-                    }
-                    throw;
+                    var handled = AndroidEnvironment.RaiseUnhandled(e);
+                    Console.Error.WriteLine("[Android] " + (handled ? "" : "FATAL ") + "uncaught on the UI thread: " + e);
                 }
             }
         }
@@ -134,7 +150,16 @@ namespace Android.App
                 Console.WriteLine("[Android] outside intent: " + intent.Action + " " + intent.Data);
                 return;
             }
-            Post(() => Launch(from as Activity, intent, requestCode));
+            // From the UI thread the launch is queued (Android's order); a start from another thread (the host's)
+            // returns once the activity is created.
+            if (IsUiThread)
+            {
+                Post(() => Launch(from as Activity, intent, requestCode));
+            }
+            else
+            {
+                UiContext.Send(_ => Launch(from as Activity, intent, requestCode), null);
+            }
         }
 
         private void Launch(Activity caller, Intent intent, int requestCode)
@@ -199,17 +224,52 @@ namespace Android.App
         }
     }
 
-    /// <summary>The UI thread's context: posted work runs at once on the calling thread.</summary>
+    /// <summary>The UI thread's context: posted work is queued for the UI thread; sent work runs there and is waited for.</summary>
     internal sealed class UiSynchronizationContext : SynchronizationContext
     {
+        private readonly ActivityHost host;
+
+        public UiSynchronizationContext(ActivityHost host)
+        {
+            this.host = host;
+        }
+
         public override void Post(SendOrPostCallback d, object state)
         {
-            d(state);
+            host.Post(() => d(state));
         }
 
         public override void Send(SendOrPostCallback d, object state)
         {
-            d(state);
+            if (host.IsUiThread)
+            {
+                d(state);
+                return;
+            }
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                host.Post(() =>
+                {
+                    try
+                    {
+                        d(state);
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                });
+                done.Wait();
+            }
+            if (error != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            }
         }
 
         public override SynchronizationContext CreateCopy() => this;
@@ -367,6 +427,15 @@ namespace Android.App
 
         public virtual bool OnOptionsItemSelected(IMenuItem item) => false;
 
+        /// <summary>An item of the options menu is chosen: the activity handles it, else its fragments.</summary>
+        public virtual bool OnMenuItemSelected(int featureId, IMenuItem item) => OnOptionsItemSelected(item) || DispatchOptionsItemSelected(item);
+
+        internal virtual void DispatchCreateOptionsMenu(IMenu menu)
+        {
+        }
+
+        internal virtual bool DispatchOptionsItemSelected(IMenuItem item) => false;
+
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults)
         {
         }
@@ -383,6 +452,7 @@ namespace Android.App
         {
             var menu = new Android.Support.V7.View.Menu.MenuBuilder(this);
             OnCreateOptionsMenu(menu);
+            DispatchCreateOptionsMenu(menu);
             OnPrepareOptionsMenu(menu);
             OptionsMenu = menu;
         }
@@ -433,10 +503,17 @@ namespace Android.App
             ResultData = data;
         }
 
-        /// <summary>UI calls run on the calling thread here.</summary>
+        /// <summary>Runs the action at once on the UI thread, else queues it for the UI thread.</summary>
         public void RunOnUiThread(Action action)
         {
-            action();
+            if (Application.Host.IsUiThread)
+            {
+                action();
+            }
+            else
+            {
+                Application.Host.Post(action);
+            }
         }
 
         public virtual void SetContentView(View view)

@@ -13,6 +13,7 @@ namespace Android.Content.Res
     internal static class ResourceTable
     {
         private static readonly XNamespace AndroidNs = "http://schemas.android.com/apk/res/android";
+        private static readonly XNamespace AppNs = "http://schemas.android.com/apk/res-auto";
         private static Dictionary<int, (string Type, string Name)> byId;
         private static Dictionary<(string Type, string Name), int> byName;
 
@@ -144,6 +145,11 @@ namespace Android.Content.Res
             {
                 tv.Text = text.StartsWith("@string/") ? GetString(text.Substring(8)) : text;
             }
+            var menu = (string)element.Attribute(AppNs + "menu");
+            if (menu != null && view is Android.Support.Design.Widget.BottomNavigationView navigation)
+            {
+                navigation.InflateMenu(GetId("menu", menu.Substring(menu.IndexOf('/') + 1)));
+            }
             var visibility = (string)element.Attribute(AndroidNs + "visibility");
             if (visibility == "gone")
             {
@@ -161,13 +167,26 @@ namespace Android.Content.Res
                     {
                         var layout = (string)child.Attribute("layout");
                         var included = InflateLayout(context, GetId("layout", layout.Substring(layout.IndexOf('/') + 1)));
-                        group.AddView(included);
+                        group.AddView(included, group.GenerateLayoutParams(Dimension(child, "layout_width"), Dimension(child, "layout_height")));
                         continue;
                     }
-                    group.AddView(Build(context, child));
+                    group.AddView(Build(context, child), group.GenerateLayoutParams(Dimension(child, "layout_width"), Dimension(child, "layout_height")));
                 }
             }
             return view;
+        }
+
+        /// <summary>A layout size: match_parent, wrap_content, or a number of dp (pixels at the display's density).</summary>
+        private static int Dimension(XElement element, string attribute)
+        {
+            var value = (string)element.Attribute(AndroidNs + attribute) ?? "wrap_content";
+            if (value == "match_parent" || value == "fill_parent")
+            {
+                return ViewGroup.LayoutParams.MatchParent;
+            }
+            var number = new string(value.TakeWhile(c => char.IsDigit(c) || c == '.').ToArray());
+            return number.Length == 0 ? ViewGroup.LayoutParams.WrapContent
+                : (int)(double.Parse(number, System.Globalization.CultureInfo.InvariantCulture) * (value.EndsWith("dp") ? new Android.Util.DisplayMetrics().Density : 1));
         }
 
         /// <summary>Adds the items of a menu resource (res/menu) to the menu.</summary>
@@ -193,6 +212,11 @@ namespace Android.Content.Res
                     title = GetString(title.Substring(8));
                 }
                 var added = menu.Add(0, id == null ? 0 : GetId("id", id.Substring(id.IndexOf('/') + 1)), order++, title) as Android.Support.V7.View.Menu.SimpleMenuItem;
+                var icon = (string)item.Attribute(AndroidNs + "icon");
+                if (added != null && icon != null)
+                {
+                    added.SetIcon(Android.App.Application.Context.Resources.GetDrawable(GetId("drawable", icon.Substring(icon.IndexOf('/') + 1))));
+                }
                 var actionLayout = (string)item.Attribute(AndroidNs + "actionLayout");
                 if (added != null && actionLayout != null)
                 {
@@ -210,6 +234,10 @@ namespace Android.Content.Res
 
         private static readonly Dictionary<string, Type> typeCache = new Dictionary<string, Type>();
 
+        /// <summary>
+        /// The view class a layout element names, looked up in the loaded assemblies and, failing that, in every
+        /// assembly they reference (a view library the app uses may not be loaded yet).
+        /// </summary>
         private static Type FindViewType(string elementName)
         {
             lock (typeCache)
@@ -218,24 +246,28 @@ namespace Android.Content.Res
                 {
                     return cached;
                 }
-                Type found = null;
                 var candidates = elementName.Contains('.')
                     ? new[] { elementName }
                     : new[] { "Android.Widget." + elementName, "Android.Views." + elementName };
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                bool Matches(Type t) => typeof(View).IsAssignableFrom(t) && !t.IsAbstract && candidates.Any(c => string.Equals(c, t.FullName, StringComparison.OrdinalIgnoreCase))
+                    && t.GetConstructor(new[] { typeof(Context) }) != null;
+                var loaded = AppDomain.CurrentDomain.GetAssemblies();
+                var found = loaded.SelectMany(SafeTypes).FirstOrDefault(Matches);
+                var seen = new HashSet<string>(loaded.Select(a => a.FullName));
+                var pending = new Queue<System.Reflection.Assembly>(loaded);
+                while (found == null && pending.Count > 0)
                 {
-                    foreach (var t in SafeTypes(asm))
+                    foreach (var name in pending.Dequeue().GetReferencedAssemblies().Where(n => seen.Add(n.FullName)))
                     {
-                        if (typeof(View).IsAssignableFrom(t) && !t.IsAbstract && candidates.Any(c => string.Equals(c, t.FullName, StringComparison.OrdinalIgnoreCase))
-                            && t.GetConstructor(new[] { typeof(Context) }) != null)
+                        try
                         {
-                            found = t;
-                            break;
+                            var asm = System.Reflection.Assembly.Load(name);
+                            pending.Enqueue(asm);
+                            found ??= SafeTypes(asm).FirstOrDefault(Matches);
                         }
-                    }
-                    if (found != null)
-                    {
-                        break;
+                        catch (System.IO.IOException)
+                        {
+                        }
                     }
                 }
                 typeCache[elementName] = found;

@@ -32,7 +32,7 @@ namespace Android.OS
         public bool GetBoolean(string key) => values.TryGetValue(key, out var v) && v is bool b && b;
     }
 
-    /// <summary>The main looper; there is one thread of UI work here, the calling one.</summary>
+    /// <summary>The main looper: the UI thread of the activity host.</summary>
     public class Looper : Java.Lang.Object
     {
         private static readonly Looper main = new Looper();
@@ -44,7 +44,7 @@ namespace Android.OS
         public static Looper MainLooper => main;
     }
 
-    /// <summary>Posted work runs at once on the calling thread.</summary>
+    /// <summary>Posted work is queued for the UI thread.</summary>
     public class Handler : Java.Lang.Object
     {
         public Handler()
@@ -57,13 +57,13 @@ namespace Android.OS
 
         public bool Post(Action action)
         {
-            action();
+            Android.App.Application.Host.Post(action);
             return true;
         }
 
         public bool PostDelayed(Action action, long delayMillis)
         {
-            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => action());
+            System.Threading.Tasks.Task.Delay(TimeSpan.FromMilliseconds(delayMillis)).ContinueWith(_ => Android.App.Application.Host.Post(action));
             return true;
         }
     }

@@ -2,6 +2,7 @@
 // not the real library: fragments get their lifecycle calls from their manager when a transaction commits.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
@@ -56,7 +57,24 @@ namespace Android.Support.V4.App
 
         public string GetString(int resId) => Resources.GetString(resId);
 
-        public bool HasOptionsMenu { get; set; }
+        private bool hasOptionsMenu;
+
+        /// <summary>The fragment's items join the activity's options menu, which is built again once it exists.</summary>
+        public bool HasOptionsMenu
+        {
+            get => hasOptionsMenu;
+            set
+            {
+                if (hasOptionsMenu != value)
+                {
+                    hasOptionsMenu = value;
+                    if (Activity?.OptionsMenu != null)
+                    {
+                        Activity.InvalidateOptionsMenu();
+                    }
+                }
+            }
+        }
 
         public void StartActivity(Intent intent)
         {
@@ -154,6 +172,10 @@ namespace Android.Support.V4.App
             OnStart();
             IsResumed = true;
             OnResume();
+            if (HasOptionsMenu && activity.OptionsMenu != null)
+            {
+                activity.InvalidateOptionsMenu();
+            }
         }
 
         internal void PerformRemove()
@@ -173,7 +195,12 @@ namespace Android.Support.V4.App
             OnDestroy();
             OnDetach();
             IsDetached = true;
+            var activity = Activity;
             Activity = null;
+            if (HasOptionsMenu && activity.OptionsMenu != null)
+            {
+                activity.InvalidateOptionsMenu();
+            }
         }
     }
 
@@ -190,6 +217,18 @@ namespace Android.Support.V4.App
         }
 
         public FragmentManager SupportFragmentManager => manager ??= new FragmentManager(this);
+
+        internal override void DispatchCreateOptionsMenu(IMenu menu)
+        {
+            foreach (var fragment in OptionsMenuFragments())
+            {
+                fragment.OnCreateOptionsMenu(menu, MenuInflater);
+            }
+        }
+
+        internal override bool DispatchOptionsItemSelected(IMenuItem item) => OptionsMenuFragments().Any(f => f.OnOptionsItemSelected(item));
+
+        private IEnumerable<Fragment> OptionsMenuFragments() => manager?.Fragments.Where(f => f.HasOptionsMenu).ToList() ?? new List<Fragment>();
 
         protected override void OnDestroy()
         {

@@ -199,17 +199,27 @@ namespace Android.Support.Design.Widget
         }
     }
 
-    /// <summary>A snackbar is written to the console.</summary>
+    /// <summary>
+    /// A snackbar: its view (the message in a snackbar_text TextView) is placed at the bottom of the screen's
+    /// content while it shows, one at a time, and the message is written to the console.
+    /// </summary>
     public class Snackbar : Java.Lang.Object
     {
         public const int LengthLong = 0;
+
+        private static Snackbar shown;
+
+        private readonly ViewGroup parent;
 
         private readonly string text;
 
         private Snackbar(View view, string text)
         {
             this.text = text;
-            View = new FrameLayout(view?.Context);
+            parent = view as ViewGroup ?? view?.Parent as ViewGroup;
+            var layout = new FrameLayout(view?.Context);
+            layout.AddView(new TextView(view?.Context) { Id = Android.Content.Res.ResourceTable.GetId("id", "snackbar_text"), Text = text });
+            View = layout;
         }
 
         public View View { get; }
@@ -222,11 +232,15 @@ namespace Android.Support.Design.Widget
 
         public void Show()
         {
+            shown?.Dismiss();
+            shown = this;
+            parent?.AddView(View);
             Console.WriteLine("[Snackbar] " + text);
         }
 
         public void Dismiss()
         {
+            parent?.RemoveView(View);
         }
     }
 }

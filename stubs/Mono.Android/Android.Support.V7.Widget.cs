@@ -345,7 +345,7 @@ namespace Android.Support.V7.Widget
         public PopupMenu(Context context, View anchor)
         {
             this.context = context;
-            Menu = new Android.Support.V7.View.Menu.MenuBuilder(context);
+            Menu = new Android.Support.V7.View.Menu.MenuBuilder(context) { ItemChosen = item => PerformItemClick(item) };
         }
 
         public IMenu Menu { get; }

@@ -1,4 +1,5 @@
 // A stand-in for the Android menu implementation, not the real library: menus and items that keep values.
+using System;
 using System.Collections.Generic;
 using Android.Graphics.Drawables;
 
@@ -12,6 +13,9 @@ namespace Android.Support.V7.View.Menu
         public MenuBuilder(Android.Content.Context context)
         {
         }
+
+        /// <summary>Called with the item chosen (a popup menu raises its item click).</summary>
+        internal Action<IMenuItem> ItemChosen { get; set; }
 
         private readonly List<SimpleMenuItem> items = new List<SimpleMenuItem>();
 
@@ -108,13 +112,19 @@ namespace Android.Support.V7.View.Menu
     using Android.Content;
     using Android.Views;
 
-    /// <summary>Shows a menu anchored to a view; items are chosen through the owner's click handler.</summary>
+    /// <summary>
+    /// Shows a menu anchored to a view; the popup showing is kept for the host (Showing), and an item is chosen
+    /// through PerformItemClick, which hands it to the menu's owner (the popup menu's item click).
+    /// </summary>
     public class MenuPopupHelper : Java.Lang.Object
     {
         public MenuPopupHelper(Context context, MenuBuilder menu, View anchorView)
         {
             Menu = menu;
         }
+
+        /// <summary>Host hook: the popup menu on the screen, or null.</summary>
+        public static MenuPopupHelper Showing { get; private set; }
 
         public MenuBuilder Menu { get; }
 
@@ -129,11 +139,23 @@ namespace Android.Support.V7.View.Menu
         public void Show()
         {
             IsShowing = true;
+            Showing = this;
         }
 
         public void Dismiss()
         {
             IsShowing = false;
+            if (Showing == this)
+            {
+                Showing = null;
+            }
+        }
+
+        /// <summary>Chooses a visible item, as a tap on it would; the popup closes.</summary>
+        public void PerformItemClick(IMenuItem item)
+        {
+            Dismiss();
+            Menu.ItemChosen?.Invoke(item);
         }
     }
 }

@@ -415,11 +415,23 @@ namespace Android.Views
             return OnTouchEvent(e);
         }
 
+        /// <summary>A tap: the view is pressed from the touch down, and the click is performed at the touch up.</summary>
         public virtual bool OnTouchEvent(MotionEvent e)
         {
-            if (e.Action == MotionEventActions.Up && Enabled)
+            if (!Enabled)
             {
-                return PerformClick();
+                return false;
+            }
+            if (e.Action == MotionEventActions.Down)
+            {
+                Pressed = true;
+                return true;
+            }
+            if (e.Action == MotionEventActions.Up && Pressed)
+            {
+                var handled = PerformClick();
+                Pressed = false;
+                return handled;
             }
             return false;
         }
@@ -518,11 +530,10 @@ namespace Android.Views
             animation?.RunOn(this);
         }
 
-        /// <summary>Runs the action at once, on the calling thread.</summary>
+        /// <summary>Queues the action for the UI thread.</summary>
         public bool Post(Action action)
         {
-            action();
-            return true;
+            return new Android.OS.Handler().Post(action);
         }
 
         public bool PostDelayed(Action action, long delayMillis)
@@ -675,6 +686,9 @@ namespace Android.Views
         }
 
         public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+
+        /// <summary>The layout parameters this container gives a child that a layout file places in it.</summary>
+        internal virtual LayoutParams GenerateLayoutParams(int width, int height) => new MarginLayoutParams(width, height);
 
         public override View FindFocus()
         {

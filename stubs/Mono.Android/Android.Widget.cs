@@ -29,9 +29,11 @@ namespace Android.Widget
         Center,
     }
 
-    /// <summary>A toast is written to the console.</summary>
+    /// <summary>A toast is written to the console; the texts shown are kept for the host.</summary>
     public class Toast : Java.Lang.Object
     {
+        private static readonly List<string> shown = new List<string>();
+
         private string text;
 
         public Toast(Context context)
@@ -60,9 +62,26 @@ namespace Android.Widget
         {
         }
 
+        /// <summary>Host hook: the texts of the toasts shown so far, the last shown last.</summary>
+        public static IReadOnlyList<string> Shown
+        {
+            get
+            {
+                lock (shown)
+                {
+                    return shown.ToArray();
+                }
+            }
+        }
+
         public virtual void Show()
         {
-            Console.WriteLine("[Toast] " + (text ?? (View as TextView)?.Text ?? View?.ToString()));
+            var message = text ?? (View as TextView)?.Text ?? View?.ToString();
+            lock (shown)
+            {
+                shown.Add(message);
+            }
+            Console.WriteLine("[Toast] " + message);
         }
 
         public virtual void Cancel()
@@ -92,6 +111,8 @@ namespace Android.Widget
         public FrameLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs)
         {
         }
+
+        internal override ViewGroup.LayoutParams GenerateLayoutParams(int width, int height) => new LayoutParams(width, height);
     }
 
     public class LinearLayout : ViewGroup
@@ -130,6 +151,8 @@ namespace Android.Widget
         {
             Gravity = gravity;
         }
+
+        internal override ViewGroup.LayoutParams GenerateLayoutParams(int width, int height) => new LayoutParams(width, height);
     }
 
     public class RelativeLayout : ViewGroup
@@ -164,6 +187,8 @@ namespace Android.Widget
         public RelativeLayout(Context context, IAttributeSet attrs) : base(context, attrs)
         {
         }
+
+        internal override ViewGroup.LayoutParams GenerateLayoutParams(int width, int height) => new LayoutParams(width, height);
     }
 
     public enum LayoutRules
@@ -912,11 +937,39 @@ namespace Android.Widget
         {
         }
 
+        private IListAdapter adapter;
+
         public event EventHandler<ItemClickEventArgs> ItemClick;
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 
-        public virtual IListAdapter Adapter { get; set; }
+        /// <summary>The adapter's items are the children, built again when its data changes.</summary>
+        public virtual IListAdapter Adapter
+        {
+            get => adapter;
+            set
+            {
+                if (adapter is BaseAdapter old)
+                {
+                    old.DataSetChanged -= OnDataSetChanged;
+                }
+                adapter = value;
+                if (adapter is BaseAdapter added)
+                {
+                    added.DataSetChanged += OnDataSetChanged;
+                }
+                OnDataSetChanged(this, EventArgs.Empty);
+            }
+        }
+
+        private void OnDataSetChanged(object sender, EventArgs e)
+        {
+            RemoveAllViews();
+            for (int i = 0; i < (adapter?.Count ?? 0); i++)
+            {
+                AddView(adapter.GetView(i, null, this));
+            }
+        }
 
         public int SelectedItemPosition { get; private set; } = -1;
 

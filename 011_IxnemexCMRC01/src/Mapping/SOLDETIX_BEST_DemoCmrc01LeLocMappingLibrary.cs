@@ -7,7 +7,7 @@ namespace Ixnemex.CM_RC_01.Mapping
     /// named by its SHA-1) for the SOLDETIX and BEST applications: its registers are mapped to the parameters of
     /// the same name directly (the ICP provisioning automaps), so it adds no mapping of its own.
     /// </summary>
-    [MappingLibraryIdentity("3cd50bd2aacc493673d8d5fe20430a19e41c3a48", default(CodeGenTime), "SOLDETIX", "BEST")]
+    [MappingLibraryIdentity("86e9fa47ecce4ec1c0e9eaa19250971213c10aa4", default(CodeGenTime), "SOLDETIX", "BEST")]
     public class SOLDETIX_BEST_DemoCmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         public SOLDETIX_BEST_DemoCmrc01LeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter)

@@ -229,7 +229,8 @@ namespace Ixnemex.Leloc.DataProvider
             var helpText = GetAttributeOrDefault(element, "help", string.Empty);
             units.TryGetValue(GetAttributeOrDefault(element, "unit", string.Empty), out var unit);
             var enumId = element.ToInt("enum");
-            var enumType = enumId != null && enumTypes.TryGetValue(enumId.Value, out var type) ? type : EnumType.Undefined;
+            // A parameter that names no enumeration has none; one that names an enumeration the data lacks gets Undefined.
+            var enumType = enumId == null ? null : enumTypes.TryGetValue(enumId.Value, out var type) ? type : EnumType.Undefined;
             var readOnly = element.ToBoolean("readonly");
             if (GetAttributeOrDefault(element, "type", string.Empty) == "text")
             {

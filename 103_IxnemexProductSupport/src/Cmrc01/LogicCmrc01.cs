@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
+using System.ComponentModel;
 using System.Linq;
+using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using Ixnemex.Alarms.Manager;
 using Ixnemex.Comm.Core;
@@ -12,6 +14,9 @@ using Ixnemex.Comm.LeProt;
 using Ixnemex.Comm.LeProt.Features;
 using Ixnemex.CM_RC_01;
 using Ixnemex.CM_RC_01.Mapping;
+using Ixnemex.Common;
+using Ixnemex.Common.Functional;
+using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants;
 using Ixnemex.ICP.Device;
@@ -19,6 +24,7 @@ using Ixnemex.Leloc.DataProvider;
 using Ixnemex.ProductSupport.Bluetooth;
 using Ixnemex.ProductSupport.Model;
 using Ixnemex.ProductSupport.Model.Features;
+using Ixnemex.ProductSupport.Model.Widget;
 using Ixnemex.ProductSupport.Product;
 
 namespace Ixnemex.ProductSupport.Cmrc01
@@ -41,6 +47,8 @@ namespace Ixnemex.ProductSupport.Cmrc01
         {
         }
 
+        private readonly IUnitSystemService _unitSystemService;
+
         // The product configuration is kept so the setup variant manager and the device handling can reach its items.
         private LogicCmrc01(string name, ILogicDeviceSubject logicDevice, IOperationDispatcher dispatcher,
             IUnitSystemService unitSystemService, ISetupVariantGenerationService setupVariantGenerationService, StrongBox<LelocProductConfig> config)
@@ -51,6 +59,7 @@ namespace Ixnemex.ProductSupport.Cmrc01
                 (parameters, alarmTypes) => new IxnemexAlarmManager(parameters, alarmTypes),
                 cr => new IcpDeviceHandling(config.Value.Parameters, config.Value.Registers, cr))
         {
+            _unitSystemService = unitSystemService;
         }
 
         void IProduct.UpdateRegisters(IEnumerable<Value> updatedValues) => base.UpdateRegisters(updatedValues);
@@ -67,9 +76,17 @@ namespace Ixnemex.ProductSupport.Cmrc01
                     LelocParameterNames.Identification_RefrigerantType,
                     LelocParameterNames.Identification_SerialNumber));
 
+        /// <summary>The data item used to reset the alarms (the ICP device handling's reset command).</summary>
+        private static readonly (string Id, double Value) AlarmResetCommand = ("Control.AlarmReset", 65535);
+
         /// <summary>
-        /// Parameters, the Bluetooth unlock and the parameter differences, each where the device
-        /// offers the feature it is built on.
+        /// The product's pages, with the alarms page of its alarm manager (its LeLoc data names no alarms view).
+        /// </summary>
+        public override ImmutableList<View> Views => base.Views.Add(new View(((int)ViewId.Alarms).ToString(), "Alarms", new ParameterGroup[0]));
+
+        /// <summary>
+        /// Parameters, alarms, configuration transfers, the Bluetooth unlock, the device log and the
+        /// parameter differences, each where the device offers the feature it is built on.
         /// </summary>
         protected override IDictionary<Type, ILogicFeature> CreateLogicFeatures(IEnumerable<IDeviceFeature> features)
         {
@@ -78,6 +95,9 @@ namespace Ixnemex.ProductSupport.Cmrc01
             if (parametersFeature != null)
             {
                 logicFeatures[typeof(ILogicParameterFeature)] = new LogicParameterFeature<LeProtParameterInfo>(parametersFeature, Dispatcher);
+                logicFeatures[typeof(ILogicAlarmsFeature)] = new LogicAlarmsFeature(AlarmManager, AlarmResetCommand, parametersFeature, Dispatcher);
+                logicFeatures[typeof(ILogicConfigurationFeature)] = new LogicConfigurationFeature<LeProtParameterInfo>(parametersFeature, Dispatcher, Registers,
+                    null, SetupVariantManager, null, UpdateRegisters, AllParametersRead.Select(_ => DeviceHandling.IsDeviceRunning()), DisposableContainer, DeviceHandling);
             }
 
             var unlockFeature = features.OfType<IBluetoothUnlockFeature>().FirstOrDefault();
@@ -86,8 +106,48 @@ namespace Ixnemex.ProductSupport.Cmrc01
                 logicFeatures[typeof(ILogicBluetoothUnlockFeature)] = new LogicBluetoothUnlockFeature(unlockFeature, Dispatcher);
             }
 
+            var deviceLogFeature = features.OfType<IDeviceLogFeature>().FirstOrDefault();
+            if (deviceLogFeature != null)
+            {
+                logicFeatures[typeof(ILogicDeviceLogFeature)] = new LogicDeviceLogFeature(ProductGuid,
+                    () => CM_RC_01.ProductConfig.GetFileName(DateTimeOffset.Now, Parameters.Values, Localizer.ToOption()),
+                    Registers.Values, Parameters.Values, deviceLogFeature, Dispatcher, DeviceHandling, AllParametersRead);
+            }
+
             logicFeatures[typeof(ILogicParameterDiffFeature)] = new LogicParameterDiffFeature(ParameterManager, Parameters.Values, UserLevel);
             return logicFeatures;
         }
+
+        /// <summary>
+        /// With the pages, the device card gets its tiles.
+        /// </summary>
+        protected override void OnFeaturesUpdated(FeatureRegistry<ILogicFeature> registry)
+        {
+            base.OnFeaturesUpdated(registry);
+            LogicDeviceSubject.ChangeTiles.OnNext(Tiles);
+        }
+
+        private IImmutableList<IWidget> _tiles;
+
+        /// <summary>
+        /// A widget for each parameter of the overview, refreshed when its value changes.
+        /// </summary>
+        private IImmutableList<IWidget> Tiles => _tiles ?? (_tiles = Views.Where(v => v.ViewId == ViewId.Overview)
+            .SelectMany(v => v.Groups).SelectMany(g => g.ParameterIds).Where(Parameters.ContainsKey).Distinct()
+            .Select(id =>
+            {
+                var (_, widget, refresh) = DefaultWidgetFactory(Parameters[id], _unitSystemService);
+                refresh();
+                void OnValueChanged(object sender, PropertyChangedEventArgs e)
+                {
+                    if (e.PropertyName == nameof(ParameterNumeric.ActualValue))
+                    {
+                        refresh();
+                    }
+                }
+                DisposableContainer.AddNew(() => Parameters[id].PropertyChanged += OnValueChanged, () => Parameters[id].PropertyChanged -= OnValueChanged);
+                return widget;
+            })
+            .ToImmutableList());
     }
 }
