@@ -81,7 +81,7 @@ namespace teldetor.Droid
                 { "PsiGauge", Resource.Id.rb_Psi},
 
                 { PressureRelationType.Gauge.ToString(), Resource.Id.rb_Gauge},
-                { PressureRelationType.Absolute.ToString(), Resource.Id.rb_Absolute},
+                { PressureRelationType.DeltaP.ToString(), Resource.Id.rb_Absolute},
             };
         }
 

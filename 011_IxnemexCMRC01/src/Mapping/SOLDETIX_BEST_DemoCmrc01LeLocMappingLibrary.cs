@@ -7,7 +7,7 @@ namespace Ixnemex.CM_RC_01.Mapping
     /// named by its SHA-1) for the SOLDETIX and BEST applications: its registers are mapped to the parameters of
     /// the same name directly (the ICP provisioning automaps), so it adds no mapping of its own.
     /// </summary>
-    [MappingLibraryIdentity("86e9fa47ecce4ec1c0e9eaa19250971213c10aa4", default(CodeGenTime), "SOLDETIX", "BEST")]
+    [MappingLibraryIdentity("6f57f223904ad0b4fe01720802a5cd9b56528d89", default(CodeGenTime), "SOLDETIX", "BEST")]
     public class SOLDETIX_BEST_DemoCmrc01LeLocMappingLibrary : Cmrc01MappingLibrary
     {
         public SOLDETIX_BEST_DemoCmrc01LeLocMappingLibrary(IProperty property, IRegister register, IParameter parameter)

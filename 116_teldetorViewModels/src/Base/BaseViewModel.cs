@@ -69,7 +69,11 @@ namespace teldetor.ViewModels.Base
             Disposables.Add(source.Subscribe(onNext));
         }
 
-        public bool DisposeFromRouter { get; set; } = true;
+        /// <summary>
+        /// Most screens' view models are the container's singletons that every visit of the screen shows again, so
+        /// by default the router does not dispose them when their screen closes.
+        /// </summary>
+        public bool DisposeFromRouter { get; set; }
 
         /// <summary>
         /// Sets the field and notifies when the value changed.

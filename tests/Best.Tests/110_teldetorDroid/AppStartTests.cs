@@ -1,51 +1,61 @@
-using System;
-using System.Threading;
-using Android.Content;
-using CALMENO.Infrastructure;
-using teldetor.Droid.Services.Routing;
-using teldetor.ViewModels;
+using Android.Widget;
+using teldetor.Droid.Host;
 using Xunit;
+using static Best.Tests.P110_teldetorDroid.TeldetorApp;
+using R = teldetor.Droid.Resource;
 
 namespace Best.Tests.P110_teldetorDroid
 {
     /// <summary>
-    /// The app's start as the host does it: the application object is created and gets OnCreate, then the
-    /// launcher activity (SplashScreen) is started; from there the app routes on its own.
+    /// The app's start as its runnable host does it (the application object gets OnCreate, then the launcher activity
+    /// SplashScreen is started; the app routes on its own), and the app settings reached from the dashboard.
     /// </summary>
+    [Collection("teldetor app")]
     public class AppStartTests
     {
         [Fact]
-        public void Start_ShowsDashboard_AndItsFirstTileOpensDeviceConnection()
+        public void Start_RoutesToTheDashboardWithItsTiles()
         {
-            // This thread is the app's UI thread: the Android stand-in runs posted UI work on it.
-            SynchronizationContext.SetSynchronizationContext(null);
-            var app = new teldetor.Droid.Services.XApplication(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
-            // Demo mode as the app's test proxy command SetDemoMode stores it: the app starts on the demo feed.
-            app.GetSharedPreferences("DICOM_SHARED_PREFERENCES", FileCreationMode.Private).Edit().PutBoolean("demo_mode", true).Commit();
-            app.OnCreate();
-            app.StartActivity(new Intent(app, typeof(teldetor.Droid.SplashScreen)));
+            Home();
 
-            var router = Injector.Container.Resolve<XRouter>();
-            WaitFor(() => Xamarin.Essentials.Platform.CurrentActivity is teldetor.Droid.DashboardScreen);
-            Assert.Equal((int)Screens.Dashboard, router.Current?.Screen);
-
-            // The user taps the first dashboard tile (position 0 in the cell's tag).
-            var dashboard = (teldetor.Droid.DashboardScreen)Xamarin.Essentials.Platform.CurrentActivity;
-            dashboard.OnDashboardItemSelected(new Android.Views.View(dashboard) { Tag = 0 }, EventArgs.Empty);
-
-            WaitFor(() => Xamarin.Essentials.Platform.CurrentActivity is teldetor.Droid.DeviceConnectionScreen);
-            Assert.Equal((int)Screens.DeviceConnection, router.Current?.Screen);
-            var model = Assert.IsType<DeviceConnectionViewModel>(router.Current.ViewModel);
-            Assert.NotNull(model.Devices);
+            var screen = AppHost.Describe();
+            Assert.StartsWith("screen: DashboardScreen", screen);
+            Assert.Contains("tile: CONNECT TO DEVICE", screen);
+            Assert.Contains("tile: HISTORICAL DATA", screen);
+            Assert.Contains("tile: APP SETTINGS", screen);
         }
 
-        private static void WaitFor(Func<bool> condition)
+        [Fact]
+        public void AppSettings_ChangeLanguageUnitsVibrationsAndDemoMode_AndShowTheVersion()
         {
-            var deadline = DateTime.UtcNow.AddSeconds(20);
-            while (!condition() && DateTime.UtcNow < deadline)
-            {
-                Thread.Sleep(50);
-            }
+            Home();
+            Tap("APP SETTINGS");
+            Assert.IsType<teldetor.Droid.SettingsScreen>(Screen);
+            Assert.Contains("tile: Version | 1.0", AppHost.Describe());
+
+            Tap("Language", R.Id.llMasterSettingsItem);
+            Tap("Deutsch", R.Id.RLTitleImageItem);
+            Back();
+            Assert.Equal("Deutsch", ((TextView)ById(R.Id.tvMasterDeviceSettingsRightLabel, Row("Sprache"))).Text);
+            Tap("Sprache", R.Id.llMasterSettingsItem);
+            Tap("English", R.Id.RLTitleImageItem);
+            Back();
+
+            Tap("Unit systems", R.Id.llMasterSettingsItem);
+            Tap(ById(R.Id.rb_Imperial));
+            Assert.Equal(Ixnemex.Core.Models.Units.ConvertibleUnit.Fahrenheit, teldetor.Services.FactoryFacade.Factory.UnitSystemService.UnitSystem.TemperatureUnit);
+            Tap(ById(R.Id.rb_SI));
+            Back();
+
+            var vibrations = Find<Switch>(null, Row("Vibrations"));
+            var vibrating = vibrations.Checked;
+            Tap(vibrations);
+            Assert.NotEqual(vibrating, vibrations.Checked);
+            Tap(vibrations);
+
+            DemoModeOn();
+            Tap("CONNECT TO DEVICE");
+            Assert.True(WaitFor(() => Text(Demo1) != null));
         }
     }
 }

@@ -17,7 +17,7 @@ namespace teldetor.Domain
         // feature subjects unlocked by code
         public const string Unlock_Feature = "UNLOCK_FEATURE";
         public const string SOLDETIX_Feature = "SOLDETIX";
-        public const string Developer_Mode_Feature = "DEVELOPER_MODE";
+        public const string Developer_Mode_Feature = "DEVMODE";
 
         // store names
         public const string best_android = "best_android";

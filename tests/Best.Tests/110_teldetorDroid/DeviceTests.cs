@@ -1,0 +1,105 @@
+using System.Linq;
+using Android.Widget;
+using Xunit;
+using static Best.Tests.P110_teldetorDroid.TeldetorApp;
+using R = teldetor.Droid.Resource;
+
+namespace Best.Tests.P110_teldetorDroid
+{
+    /// <summary>
+    /// The demo device of the demo mode (105's simulated CM-RC-01) from the device list, as the user connects to it
+    /// with its PIN, and the device settings screen its card opens.
+    /// </summary>
+    [Collection("teldetor app")]
+    public class DeviceTests
+    {
+        private static string Value(string description) =>
+            ((TextView)ById(R.Id.tileTxtValue, (Android.Views.ViewGroup)Find<TextView>(t => t.Text == description && t.Id == R.Id.tileTextDescription)?.Parent))?.Text;
+
+        [Fact]
+        public void DeviceList_RefusesAWrongPin_AndConnectsWithTheRightOne()
+        {
+            Connect("4321");
+            Assert.True(WaitFor(() => Text("Unlocking failed") != null));
+
+            ConnectDemo();
+            Disconnect();
+        }
+
+        [Fact]
+        public void Card_ShowsTheLiveValuesOfTheDevice()
+        {
+            ConnectDemo();
+
+            // the temperature follows the demo's playback log (40..47)
+            Assert.True(WaitFor(() => double.TryParse(Value("Sensor.Temp"), out var t) && t >= 40 && t <= 47));
+            var first = Value("Sensor.Temp");
+            Assert.True(WaitFor(() => Value("Sensor.Temp") != first));
+            Disconnect();
+        }
+
+        [Fact]
+        public void DeviceSettings_ShowOverviewAlarmsAndConfiguration_AndAConfigurationWriteIsReadBack()
+        {
+            ConnectDemo();
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            Assert.IsType<teldetor.Droid.DeviceSettingsScreen>(Screen);
+            Assert.NotNull(Text("Sensor.Temp"));
+
+            Tab(R.Id.AppMenuAlarm);
+            Assert.NotNull(Text("No alarms"));
+
+            Tab(R.Id.AppMenuConfig);
+            Tap("Main.Setp", R.Id.llConfigurationEnumItem);
+            Type((EditText)Dialog.FindViewById(R.Id.etValue), "25");
+            Tap(Dialog.FindViewById(R.Id.btnSubmit));
+            Assert.True(WaitFor(() => Snackbar == "Transfer successful"));
+            Assert.True(WaitFor(() => ((TextView)ById(R.Id.tvConfigurationValue, Row("Main.Setp")))?.Text == "25"));
+
+            Home();
+            Tap("CONNECT TO DEVICE");
+            Disconnect();
+        }
+
+        [Fact]
+        public void BluetoothPin_IsChangedFromTheConfiguration()
+        {
+            ConnectDemo();
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            Tab(R.Id.AppMenuConfig);
+
+            Choose(R.Id.deviceDetails_Options_Root, R.Id.root_optionsMenu, R.Id.changebluetoothPin);
+            var pinDialog = Dialog;
+            Type((EditText)pinDialog.FindViewById(R.Id.current_pin), "1234");
+            Type((EditText)pinDialog.FindViewById(R.Id.new_pin), "4321");
+            Type((EditText)pinDialog.FindViewById(R.Id.confirm_new_pin), "4321");
+            Tap(pinDialog.FindViewById(R.Id.btnchangepinbluetooth));
+
+            // the device takes the new PIN and the app leaves the session
+            Assert.True(WaitFor(() => Android.Widget.Toast.Shown.Contains(Demo1 + ": Pin change successful\n")));
+            Home();
+        }
+
+        [Fact]
+        public void Datalog_IsDownloaded_AndListedInTheFileManager()
+        {
+            ConnectDemo();
+            // the app downloads a device log once the product has read all parameters (else it asks to wait)
+            var device = CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.ViewModels.DeviceListViewModel>().First(d => d.Name == Demo1).IxnemexDevice;
+            Assert.True(WaitFor(() => device.Features.OfType<Ixnemex.ProductSupport.Model.Features.ILogicDeviceLogFeature>().Any(f => f.AreAllParametersRead)));
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            Tab(R.Id.AppMenuConfig);
+
+            Choose(R.Id.deviceDetails_Options_Root, R.Id.root_optionsMenu, R.Id.downloadDatalog);
+            Assert.IsType<teldetor.Droid.DeviceConnectionScreen>(Screen);
+
+            Home();
+            Tap("HISTORICAL DATA");
+            Assert.IsType<teldetor.Droid.DatalogManagerScreen>(Screen);
+            Assert.True(WaitFor(() => Find<TextView>(t => System.Text.RegularExpressions.Regex.IsMatch(t.Text, @"^\d{8}-\d{6}$")) != null));
+            Home();
+            Tap("CONNECT TO DEVICE");
+            Disconnect();
+        }
+    }
+}
