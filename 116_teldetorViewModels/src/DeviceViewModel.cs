@@ -191,14 +191,13 @@ namespace teldetor.ViewModels
             set => RaiseAndSetIfChanged(ref this.datalogProgress, value);
         }
         /// <summary>
-        /// While no model has been assigned, each read builds a new settings model that is not
-        /// stored. Settings made on one instance are lost on the next read unless it is assigned
-        /// through the setter.
+        /// Built on the first read and kept, so the device list and the settings screen share one
+        /// settings model.
         /// </summary>
         public DeviceSettingsViewModel SettingsModel {
             get {
                 if (this.settingsModel == null) {
-                    return new DeviceSettingsViewModel(this.Factory, this);
+                    this.settingsModel = new DeviceSettingsViewModel(this.Factory, this);
                 }
                 return this.settingsModel;
             }
@@ -244,7 +243,6 @@ namespace teldetor.ViewModels
         }
         /// <summary>
         /// Reading the status also updates the settings model's read-mode flag as a side effect.
-        /// Because of the getter above, that flag may land on a throwaway instance.
         /// </summary>
         public ConnectionStatus Status {
             get {

@@ -98,13 +98,29 @@ namespace Android.Content.Res
         {
             foreach (var file in Directory.Exists(Path.Combine(ResRoot, "values")) ? Directory.GetFiles(Path.Combine(ResRoot, "values"), "*.xml") : new string[0])
             {
-                var el = XDocument.Load(file).Root.Elements(element).FirstOrDefault(e => (string)e.Attribute("name") == name);
+                var el = Document(file).Root.Elements(element).FirstOrDefault(e => (string)e.Attribute("name") == name);
                 if (el != null)
                 {
                     return el.Value;
                 }
             }
             throw new Resources.NotFoundException(element + " resource " + name);
+        }
+
+        private static readonly Dictionary<string, XDocument> documents = new Dictionary<string, XDocument>();
+
+        /// <summary>A resource file, read once (the files are part of the installed app).</summary>
+        private static XDocument Document(string path)
+        {
+            lock (documents)
+            {
+                if (!documents.TryGetValue(path, out var document))
+                {
+                    document = XDocument.Load(path);
+                    documents[path] = document;
+                }
+                return document;
+            }
         }
 
         /// <summary>Builds the views that a layout names; an element whose class is unknown here becomes a plain container.</summary>
@@ -119,7 +135,7 @@ namespace Android.Content.Res
             {
                 throw new Resources.NotFoundException("Layout resource " + name);
             }
-            return Build(context, XDocument.Load(path).Root);
+            return Build(context, Document(path).Root);
         }
 
         private static View Build(Context context, XElement element)
@@ -197,7 +213,7 @@ namespace Android.Content.Res
                 throw new Resources.NotFoundException("Menu resource ID #0x" + menuId.ToString("x"));
             }
             var path = Path.Combine(ResRoot, "menu", name + ".xml");
-            FillMenu(XDocument.Load(path).Root, menu);
+            FillMenu(Document(path).Root, menu);
         }
 
         private static void FillMenu(XElement menuElement, Android.Views.IMenu menu)
