@@ -33,8 +33,8 @@ namespace Android.Runtime
         /// <summary>Raised for an exception that nothing caught on the UI thread.</summary>
         public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
-        /// <summary>Offers the exception to the handlers; true when one of them handled it.</summary>
-        public static bool RaiseUnhandled(Exception e)
+        /// <summary>Offers the exception to the handlers (the UI thread does, for an exception its work leaves uncaught); true when one of them handled it.</summary>
+        internal static bool RaiseUnhandled(Exception e)
         {
             var args = new RaiseThrowableEventArgs(e);
             UnhandledExceptionRaiser?.Invoke(null, args);

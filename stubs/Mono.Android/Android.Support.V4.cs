@@ -598,12 +598,5 @@ namespace Android.Support.V4.Widget
             get => refreshing;
             set => refreshing = value;
         }
-
-        /// <summary>Raises the refresh, as a pull-down would.</summary>
-        public void PerformRefresh()
-        {
-            refreshing = true;
-            Refresh?.Invoke(this, EventArgs.Empty);
-        }
     }
 }

@@ -269,10 +269,6 @@ namespace Android.Support.V7.Widget
 
     public class Toolbar : ViewGroup
     {
-        public class NavigationClickEventArgs : EventArgs
-        {
-        }
-
         public Toolbar(Context context) : base(context)
         {
         }
@@ -287,16 +283,8 @@ namespace Android.Support.V7.Widget
 
         public Drawable NavigationIcon { get; set; }
 
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
-
         public void SetTitleTextColor(Color color)
         {
-        }
-
-        /// <summary>Raises the navigation click, as a tap on the navigation icon would.</summary>
-        public void PerformNavigationClick()
-        {
-            NavigationClick?.Invoke(this, new NavigationClickEventArgs());
         }
     }
 
@@ -367,8 +355,8 @@ namespace Android.Support.V7.Widget
         {
         }
 
-        /// <summary>Raises the item click, as a tap on a menu item would.</summary>
-        public bool PerformItemClick(IMenuItem item)
+        /// <summary>Raises the item click, for the item chosen in the menu shown.</summary>
+        internal bool PerformItemClick(IMenuItem item)
         {
             var args = new MenuItemClickEventArgs(true, item);
             MenuItemClick?.Invoke(this, args);

@@ -214,20 +214,6 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
-        public class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e)
-            {
-                Handled = handled;
-                KeyCode = keyCode;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; }
-            public KeyEvent Event { get; }
-        }
-
         public class LongClickEventArgs : EventArgs
         {
             public LongClickEventArgs(bool handled)
@@ -367,8 +353,6 @@ namespace Android.Views
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
-        public event EventHandler<KeyEventArgs> KeyPress;
-
         /// <summary>Raises the click handlers, as a tap on the view would.</summary>
         public virtual bool PerformClick()
         {
@@ -384,17 +368,6 @@ namespace Android.Views
                 handled = true;
             }
             return handled;
-        }
-
-        public virtual bool PerformLongClick()
-        {
-            if (longClickListener != null && longClickListener.OnLongClick(this))
-            {
-                return true;
-            }
-            var args = new LongClickEventArgs(true);
-            LongClick?.Invoke(this, args);
-            return LongClick != null && args.Handled;
         }
 
         public virtual bool DispatchTouchEvent(MotionEvent e)
@@ -434,17 +407,6 @@ namespace Android.Views
                 return handled;
             }
             return false;
-        }
-
-        public virtual bool DispatchKeyEvent(KeyEvent e)
-        {
-            if (keyListener != null && keyListener.OnKey(this, e.KeyCode, e))
-            {
-                return true;
-            }
-            var args = new KeyEventArgs(true, e.KeyCode, e);
-            KeyPress?.Invoke(this, args);
-            return KeyPress != null && args.Handled;
         }
 
         public void SetOnClickListener(IOnClickListener l)

@@ -1,5 +1,5 @@
 // A stand-in for ZXing.Net.Mobile (ZXing.Mobile and ZXing.Net.Mobile.Android), not the real library: the host
-// has no camera, so a scanner view sees a code only when one is handed to it through Deliver.
+// has no camera, so a scanner view never sees a code.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -73,17 +73,6 @@ namespace ZXing.Mobile
         public void ToggleTorch()
         {
             IsTorchOn = !IsTorchOn;
-        }
-
-        /// <summary>Hands a code to the scanner as if the camera saw it; ignored unless the scanner is analysing and the format is asked for.</summary>
-        public bool Deliver(string text, ZXing.BarcodeFormat format)
-        {
-            if (!IsAnalyzing || callback == null || (options?.PossibleFormats?.Count > 0 && !options.PossibleFormats.Contains(format)))
-            {
-                return false;
-            }
-            callback(new ZXing.Result(text, null, null, format));
-            return true;
         }
     }
 

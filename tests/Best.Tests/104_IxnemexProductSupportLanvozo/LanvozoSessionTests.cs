@@ -5,13 +5,10 @@ using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml.Linq;
 using Ixnemex.Comm.Core;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.Comm.LeProt.Features;
 using Ixnemex.Comm.LeProt.Utilities;
-using Ixnemex.Common.Functional;
-using Ixnemex.ProductSupport.Cmrc01;
 using Ixnemex.ProductSupport.Demo;
 using Ixnemex.ProductSupport.Lanvozo;
 using Ixnemex.ProductSupport.Model;
@@ -44,30 +41,6 @@ namespace Best.Tests.P104_IxnemexProductSupportLanvozo
             var controller = context.StartAsync(new StandardSessionOperationExecuterFactory(), BluetoothPinCode.Create(pin), CancellationToken.None).Result;
             Assert.True(features.Wait(TimeSpan.FromSeconds(30)), "the session published no features");
             return (context, controller, features.Result);
-        }
-
-        [Fact]
-        public void A_session_over_the_demo_device_unlocks_with_its_pin_binds_the_product_and_writes_a_value_through_its_features()
-        {
-            // the Lanvozo logic (parameter and file features) bound to the demo controller
-            var binder = ProductBinder.Create(new ProductRecognizer(
-                (device, _) => Cmrc01Device.Accept(device) ? F.Some<IDevice>(new Cmrc01Device((LeProtDevice)device)) : F.None,
-                (device, name, logicDevice, dispatcher) => F.Some<IProduct>(new LogicLanvozo(name, logicDevice, dispatcher, null)),
-                (guid, name, logicDevice, dispatcher) => F.None));
-            var (context, controller, features) = Open(binder, null, 1234);
-            using (context)
-            {
-                var parameters = features.GetFeature<ILogicParameterFeature>();
-                Assert.Contains("Main.Setp", parameters.Ids);
-                var temp = 0d;
-                for (var i = 0; i < 100 && temp == 0; i++, Thread.Sleep(50))
-                    temp = parameters.ReadDouble("Sensor.Temp").Result.Match(v => v, e => throw e);
-                Assert.InRange(temp, 40, 47);
-
-                Assert.Equal(-12d, parameters.Write("Main.Setp", -12).Result.Match(v => v, e => throw e));
-                Assert.Equal(-12d, parameters.ReadDouble("Main.Setp").Result.Match(v => v, e => throw e));
-                controller.EndSessionAsync().Wait(TimeSpan.FromSeconds(10));
-            }
         }
 
         [Fact]

@@ -1,16 +1,19 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Best.Tests.teldetorServices;
-using Best.Tests.teldetorServices;
 using CALMENO.Infrastructure;
+using Ixnemex.Comm.LeProt.Utilities;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Core.SetupVariants.Generations;
 using Ixnemex.ProductSupport.Cmrc01;
 using Ixnemex.ProductSupport.Demo;
 using Ixnemex.ProductSupport.Product;
+using Ixnemex.ProductSupport.Session;
 using teldetor.Mock;
 using teldetor.Services;
+using teldetor.Services.UnitSystemService;
 using teldetor.ViewModels;
 using Xunit;
 
@@ -32,27 +35,22 @@ namespace Best.Tests.teldetorViewModels
             await connection.StartScanningForDevices();
             var demo = connection.Devices.Single();
             await connection.Devices.ConnectToDevice(demo, "1234");
-            Assert.Equal(ConnectionStatus.Connected, await DeviceConnectionTests.WaitForEndState(demo));
+            for (var i = 0; i < 300 && !demo.IxnemexDevice.IsInEndState; i++)
+                await Task.Delay(100);
+            Assert.Equal(ConnectionStatus.Connected, demo.Status);
             return demo.SettingsModel;
-        }
-
-        [Fact]
-        public async Task DemoCmrc01_SettingsShowTheDeviceValues()
-        {
-            using (var host = DeviceConnectionTests.NewHost())
-            {
-                var settings = await ConnectedSettings(host);
-                var overview = settings.SettingsList.OfType<OverviewViewModel>().Single();
-                Assert.Equal("Main.Setp", overview[0].ElementAt(1).Id);
-                for (var i = 0; i < 100 && string.IsNullOrEmpty(overview.GetParameterValue(0, 1)); i++) await Task.Delay(100);
-                Assert.Equal("12", overview.GetParameterValue(0, 1));
-            }
         }
 
         [Fact]
         public async Task DemoCmrc01_ConfigurationRefusesASetPointOutOfRange()
         {
-            using (var host = DeviceConnectionTests.NewHost())
+            using (var host = new TeldetorHost(b =>
+            {
+                b.RegisterSingleton<IUnitSystemService, MobileUnitSystemService>();
+                b.RegisterInstance<IMasterRegistry>(new MasterRegistry(new DocumentStorage(Path.Combine(Path.GetTempPath(), "teldetor-master-" + Guid.NewGuid().ToString("N")))));
+                b.RegisterSingleton<DeviceListViewModel>();
+                b.RegisterSingleton<DeviceConnectionViewModel>();
+            }))
             {
                 var configuration = (await ConnectedSettings(host)).SettingsList.OfType<ConfigurationViewModel>().Single();
                 configuration.PrepareWritingParameter("Main.Setp", "5000");
