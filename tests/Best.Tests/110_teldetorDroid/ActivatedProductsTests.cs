@@ -15,7 +15,7 @@ namespace Best.Tests.P110_teldetorDroid
     public class ActivatedProductsTests
     {
         [Fact]
-        public void UnlockRefusesACode_TheUnlockedFeaturesOpenActivatedProductsAndDeveloperMode()
+        public void UnlockRefusesACode_TheUnlockedFeaturesOpenActivatedProductsTheActivationWizardAndDeveloperMode()
         {
             Home();
             Tap("APP SETTINGS");
@@ -49,6 +49,9 @@ namespace Best.Tests.P110_teldetorDroid
             teldetor.Droid.Host.AppHost.OnUiThread(() => Screen.OnMenuItemSelected(0, Screen.OptionsMenu.FindItem(R.Id.menu_confirm)));
             teldetor.Droid.Host.AppHost.Settle();
             Assert.IsType<teldetor.Droid.ProductRegistrationInfoScreen>(Screen);
+            Back();
+            Tap(ById(R.Id.cvAddProduct));
+            Assert.IsType<teldetor.Droid.ProductActivationWizardScreen>(Screen);
         }
     }
 }

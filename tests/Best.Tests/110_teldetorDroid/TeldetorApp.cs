@@ -28,6 +28,7 @@ namespace Best.Tests.P110_teldetorDroid
     public sealed class TeldetorApp : IDisposable
     {
         private readonly HttpListener listener = new HttpListener();
+        private readonly string assetRoot = Android.Content.Res.AssetManager.Root;
 
         /// <summary>The server's answers by path (longest prefix wins; 404 without one) and the requests it got.</summary>
         public readonly ConcurrentDictionary<string, Func<HttpListenerRequest, (int, string)>> Routes = new ConcurrentDictionary<string, Func<HttpListenerRequest, (int, string)>>();
@@ -72,6 +73,7 @@ namespace Best.Tests.P110_teldetorDroid
         public void Dispose()
         {
             listener.Stop();
+            Android.Content.Res.AssetManager.Root = assetRoot;
         }
 
         public static Android.App.Activity Screen => Platform.CurrentActivity;
