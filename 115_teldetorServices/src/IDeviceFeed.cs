@@ -54,6 +54,7 @@ namespace teldetor.Services
 	public enum DeviceFeedType
 	{
 		Bluetooth,
+		BleFeed = Bluetooth,
 		IxnemexWeb,
 		USB,
 		// a device model not yet tied to a feed

@@ -83,6 +83,8 @@ namespace teldetor.Services
 	public enum ConnectionStatus
 	{
 		Discovered,
+		// a device found and not yet connected, as the Lanvozo Bluetooth LE feed names it
+		None = Discovered,
 		Connecting,
 		Synchronizing,
 		Connected,

@@ -1,5 +1,5 @@
 // A stand-in for Android.Locations of Mono.Android, not the real library: a location manager whose
-// providers are on or off as the host sets them (all off by default). (Added by hL.)
+// providers are on or off as the host sets them (all off by default).
 using System.Collections.Generic;
 
 namespace Android.Locations
@@ -7,7 +7,6 @@ namespace Android.Locations
     public class LocationManager : Java.Lang.Object
     {
         public const string GpsProvider = "gps";
-        public const string NetworkProvider = "network";
 
         private readonly HashSet<string> enabled = new HashSet<string>();
 

@@ -214,20 +214,6 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
-        public class KeyEventArgs : EventArgs
-        {
-            public KeyEventArgs(bool handled, Keycode keyCode, KeyEvent e)
-            {
-                Handled = handled;
-                KeyCode = keyCode;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public Keycode KeyCode { get; }
-            public KeyEvent Event { get; }
-        }
-
         public class LongClickEventArgs : EventArgs
         {
             public LongClickEventArgs(bool handled)
@@ -367,8 +353,6 @@ namespace Android.Views
 
         public event EventHandler<FocusChangeEventArgs> FocusChange;
 
-        public event EventHandler<KeyEventArgs> KeyPress;
-
         /// <summary>Raises the click handlers, as a tap on the view would.</summary>
         public virtual bool PerformClick()
         {
@@ -384,17 +368,6 @@ namespace Android.Views
                 handled = true;
             }
             return handled;
-        }
-
-        public virtual bool PerformLongClick()
-        {
-            if (longClickListener != null && longClickListener.OnLongClick(this))
-            {
-                return true;
-            }
-            var args = new LongClickEventArgs(true);
-            LongClick?.Invoke(this, args);
-            return LongClick != null && args.Handled;
         }
 
         public virtual bool DispatchTouchEvent(MotionEvent e)
@@ -415,24 +388,25 @@ namespace Android.Views
             return OnTouchEvent(e);
         }
 
+        /// <summary>A tap: the view is pressed from the touch down, and the click is performed at the touch up.</summary>
         public virtual bool OnTouchEvent(MotionEvent e)
         {
-            if (e.Action == MotionEventActions.Up && Enabled)
+            if (!Enabled)
             {
-                return PerformClick();
+                return false;
             }
-            return false;
-        }
-
-        public virtual bool DispatchKeyEvent(KeyEvent e)
-        {
-            if (keyListener != null && keyListener.OnKey(this, e.KeyCode, e))
+            if (e.Action == MotionEventActions.Down)
             {
+                Pressed = true;
                 return true;
             }
-            var args = new KeyEventArgs(true, e.KeyCode, e);
-            KeyPress?.Invoke(this, args);
-            return KeyPress != null && args.Handled;
+            if (e.Action == MotionEventActions.Up && Pressed)
+            {
+                var handled = PerformClick();
+                Pressed = false;
+                return handled;
+            }
+            return false;
         }
 
         public void SetOnClickListener(IOnClickListener l)
@@ -518,11 +492,10 @@ namespace Android.Views
             animation?.RunOn(this);
         }
 
-        /// <summary>Runs the action at once, on the calling thread.</summary>
+        /// <summary>Queues the action for the UI thread.</summary>
         public bool Post(Action action)
         {
-            action();
-            return true;
+            return new Android.OS.Handler().Post(action);
         }
 
         public bool PostDelayed(Action action, long delayMillis)
@@ -675,6 +648,9 @@ namespace Android.Views
         }
 
         public virtual bool OnInterceptTouchEvent(MotionEvent ev) => false;
+
+        /// <summary>The layout parameters this container gives a child that a layout file places in it.</summary>
+        internal virtual LayoutParams GenerateLayoutParams(int width, int height) => new MarginLayoutParams(width, height);
 
         public override View FindFocus()
         {

@@ -1,5 +1,5 @@
 // A stand-in for AndroidX.Core (Xamarin.AndroidX.Core), not the real library: ActivityCompat and
-// ContextCompat forward to the support-library stand-ins of this project. (Added by hL.)
+// ContextCompat forward to the support-library stand-ins of this project.
 namespace AndroidX.Core.App
 {
     public static class ActivityCompat

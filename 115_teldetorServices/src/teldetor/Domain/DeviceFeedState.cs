@@ -10,6 +10,12 @@ namespace teldetor.Domain
         OFF,
         ON,
         SCANNING,
-        On = ON
+        // the adapter switching on or off (the Lanvozo Bluetooth LE feed)
+        TurningOn,
+        TurningOff,
+        On = ON,
+        Unavailable = UNAVAILABLE,
+        Enabled = ON,
+        Disabled = OFF
     }
 }
