@@ -223,8 +223,7 @@ namespace Ixnemex.Best.ViewModel
 
         public async Task<(bool Success, string? MessageToShow)> HandleDevicePasswordChangeAsync(DevicePasswordChangeDialogViewModel dialogViewModel)
         {
-            // The password is changed through the device password change service (060's extension point
-            // has no execution location to hand the change elsewhere).
+            // The password is changed through the device password change service.
             var (success, message) = await PromptPasswordChangeDialog(dialogViewModel);
             return (success, message);
         }

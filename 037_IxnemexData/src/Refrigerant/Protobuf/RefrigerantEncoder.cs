@@ -80,7 +80,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
 				HBubP = info.Data["HBubP"].Apply(ToPolyData),
 				HBubT = info.Data["HBubT"].Apply(ToPolyData),
-				DewPointEnthalpy = info.Data["HDewP"].Apply(ToPolyData), // the builder names HDewP this way
+				DewPointEnthalpy = info.Data["HDewP"].Apply(ToPolyData),
 				HDewT = info.Data["HDewT"].Apply(ToPolyData),
 				PBubT = info.Data["PBubT"].Apply(ToPolyData),
 				PDewT = info.Data["PDewT"].Apply(ToPolyData),

@@ -3,11 +3,9 @@ using pb = global::Google.ProtocolBuffers;
 namespace Ixnemex.Data.Refrigerant.Protobuf
 {
 	#region Messages
-	// [global::System.Diagnostics.DebuggerNonUserCodeAttribute()] (already on the Refrigerant.cs half)
 	public sealed partial class Refrigerant : Google.ProtocolBuffers.GeneratedMessage<Refrigerant, global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Builder>
 	{
 		#region Builders
-		// [global::System.Diagnostics.DebuggerNonUserCodeAttribute()] (already on the Refrigerant.cs half)
 		public sealed partial class Builder : Google.ProtocolBuffers.GeneratedBuilder<Refrigerant, global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Builder>
 		{
 			/// <summary>

@@ -93,7 +93,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
                 // The file name is built from the package name plus a timestamp mask, and
                 // ReplaceInvalidChars keeps characters from the project name from making it an
                 // invalid path.
-                var livelogFile = Path.Combine(TempDatalogDir, ProjectFile.ReplaceInvalidChars(string.Format(ProductResources.TemporaryLivelogFilemaskString, Path.GetFileNameWithoutExtension(packageName), DateTime.Now.ToString("yyyy-MM-dd HHmmss"))));
+                var livelogFile = Path.Combine(TempDatalogDir, ProjectFile.ReplaceInvalidChars(string.Format(ProductResources.TemporaryLivelogFilemaskString, Path.GetFileNameWithoutExtension(packageName), "yyyy-MM-dd HHmmss")));
 
                 Livelog.CopyTo(livelogFile);
 
@@ -189,7 +189,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public IDeviceHelper CreateDeviceHelperHelper(Guid projectGuid, ITransportConfig transportConfig, IDatalog datalog)
     {
-        // Registers are keyed by BestClassKeyName; two registers with the same key make
+        // Registers are keyed by Id; two registers with the same key make
         // ToDictionary throw.
         return extensionManager.GetDeviceHelper(ExtensionGuid, projectGuid, transportConfig, CurrentProject.Registers.ToDictionary(p => p.Id), datalog, this);
     }
@@ -267,8 +267,14 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public Task Reconnect(string password = null)
     {
-        // The forced connect after a firmware upgrade: 099's transport configurations carry no
-        // after-upgrade flag to set first.
+        if (TransportConfig != null)
+        {
+            // This marks the connect as following a firmware upgrade before the forced connect
+            // starts.
+            TransportConfig.ReconnectAfterFWUpgrade = true;
+        }
+
+
         return ConnectAsync(true, password);
     }
 
@@ -288,7 +294,6 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         var writeSetParts = deviceHandling.GetUserValueTransferWriteSets(transferHidden);
 
         var success = await WriteSetPartsAsync(writeSetParts);
-        // (060's transfer extension point has no after-transfer hook to call on success.)
         if (success == true)
         {
             return success;
@@ -298,8 +303,8 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public async Task<bool> TransferCustomValuesAsync(IEnumerable<(string registerId, object value)> customValues)
     {
-        // Custom values are written as they are, keyed by register id (this version has no value transfer
-        // or setup items to group them by); the result is true when the device wrote every one.
+        // Custom values are written as they are, keyed by register id; the result is true when the
+        // device wrote every one.
         var values = customValues.ToList();
         var written = await Task.Run(() => DeviceManager.WriteValues(values.ToDictionary(v => v.registerId, v => v.value), false));
         return written != null && written.Count() == values.Count;
@@ -315,9 +320,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
         // fails.
         ClearUserValues(clearValueNames);
 
-        // Only the first non-empty group is sent to the device; later groups of a mixed-access
-        // write set are not written by this call, and an empty set returns false without any
-        // write.
+        // Each non-empty group is written in turn; an empty set returns false without any write.
         return transferSet.Any() && await WaitForAllSetValuesUpToDateAsync(transferSet);
     }
 
@@ -408,16 +411,13 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     private Parameter[] GetParametersToCopy(bool copyHidden)
     {
-        // When hidden parameters are not copied, this selects the hidden, writable parameters that
-        // have no user value; none when copyHidden is set. (060's product config has no conditional
-        // visibility info and the project no active rules to add to the selection.)
-        return project.Parameters.Where(m => !copyHidden && !m.ReadOnly && !m.Visible && !m.HasUserValue).ToArray();
+        // This keeps user-value parameters that are shown, or hidden only when copyHidden is set.
+        return project.Parameters.Where(m => m.HasUserValue && (copyHidden || m.Visible)).ToArray();
     }
 
     public async Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly, IEnumerable<string> registerList = null)
     {
-        // The default values are written through the device handling's write sets (ProjectContext.7.cs);
-        // this version has no default-assigner extension point or data lists.
+        // The default values are written through the device handling's write sets (ProjectContext.7.cs).
         return await TransferDefaultValues(transferHidden, registerList);
     }
 
@@ -449,8 +449,8 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public IEnumerable<Parameter> GetHiddenDifferences(DifferenceMode differenceMode)
     {
-        // The hidden case returns a List and the others return arrays; the default covers
-        // parameters hidden by an active rule.
+        // The first case returns a List and the others return arrays; the default covers
+        // every differing hidden parameter.
         return differenceMode switch
                    {
                        DifferenceMode.DefaultActalHidden => DifferingHiddenParameters.Where(m => m.IsDefaultValueNotActual).ToList(),

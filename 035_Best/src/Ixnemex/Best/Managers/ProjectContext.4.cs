@@ -414,7 +414,7 @@ namespace Ixnemex.Best.Managers
                 }
 
                 // Posted asynchronously so the post-connect work runs after this status handler,
-                // and the DeviceManagerStatusChanged dispatch below, have finished.
+                // and the ConnectionStatusChanged dispatch below, have finished.
                 ApplicationHelper.BeginInvokeOnDispatcher(() => this.HandlePostEventsOnDeviceConnect(fwVersion));
             }
 

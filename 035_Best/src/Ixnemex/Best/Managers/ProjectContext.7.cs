@@ -28,8 +28,6 @@ namespace Ixnemex.Best.Managers {
         private async Task<bool> WriteSetupVariants(IEnumerable<(string, object)> customValues) {
             try {
                 viewService.ShowProgress(true, Resources.SetupVariantChangeDeviceReconfiguration);
-                // (093's device handling has no mapping handler with write-on-change setups: the setup
-                // variant values are written as they are.)
                 var writeOnChangeRegisters = await Task.Run(() => DeviceManager.WriteValues(customValues.ToDictionary(v => v.Item1, v => v.Item2), false));
 
                 // Fixed pause of two seconds before the result is returned and progress is hidden.

@@ -152,8 +152,8 @@ namespace Ixnemex.Best.Managers
 
             tempProjectDirPath = tempProjectDir;
             tempDatalogDirPath = tempDatalogDir;
-            // The file path is built from the temp project folder and the name of the DeviceUpdate
-            // member, so renaming that member changes this path.
+            // The file path is built from the temp project folder and DeviceUpdateDirectoryName,
+            // so changing that constant changes this path.
             tempProjectFilePath = Path.Combine(tempProjectDir, DeviceUpdateDirectoryName);
             DeviceManager = deviceManager;
             TimeZoneManager = timeZoneManager;

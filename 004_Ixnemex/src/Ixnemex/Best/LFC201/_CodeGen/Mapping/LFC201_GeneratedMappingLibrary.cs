@@ -1,15 +1,5 @@
 using Ixnemex.Mapping;
-// using Ixnemex.Mapping.Extensions;
 using Ixnemex.Mapping.Mapping;
-// using Ixnemex.Mapping.Rules;
-// using Ixnemex.Mapping.Rules.Stth;
-// using Ixnemex.Best.Common.Mapping;
-// using Ixnemex.MappingLib.DependencyInjection;
-// using Ixnemex.Core.DependencyInjection;
-// using Ixnemex.Mapping.Rules.Datalog;
-// using Ixnemex.Mapping.Schema;
-// using Ixnemex.Mapping.Schema.Experion;
-// using Ixnemex.Mapping.Execution;
 using Ixnemex.Best.LFC201;
 using Ixnemex.Best.LFC201.Mapping;
 
