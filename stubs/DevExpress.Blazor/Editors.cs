@@ -347,10 +347,10 @@ namespace DevExpress.Blazor
                 try { Value = (T)Convert.ChangeType(text, target, CultureInfo.InvariantCulture); }
                 catch (FormatException) { return; }
                 catch (OverflowException) { return; }
-                // A value past a set limit is taken as the limit.
-                if (MinValue is not null && !Equals(MinValue, default(T)) && Comparer<T>.Default.Compare(Value, MinValue) < 0) Value = MinValue;
-                if (MaxValue is not null && !Equals(MaxValue, default(T)) && Comparer<T>.Default.Compare(Value, MaxValue) > 0) Value = MaxValue;
             }
+            // A value past a set limit is taken as the limit.
+            if (MinValue is not null && !Equals(MinValue, default(T)) && Comparer<T>.Default.Compare(Value, MinValue) < 0) Value = MinValue;
+            if (MaxValue is not null && !Equals(MaxValue, default(T)) && Comparer<T>.Default.Compare(Value, MaxValue) > 0) Value = MaxValue;
             await ValueChanged.InvokeAsync(Value);
             Notify(ValueExpression);
         }

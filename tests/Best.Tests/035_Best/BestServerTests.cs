@@ -22,7 +22,10 @@ using Best.Core.Tenancy;
 using Best.Licensing;
 using Best.Updates;
 using DevExpress.Blazor;
+using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
+using Microsoft.AspNetCore.Components.RenderTree;
+using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.AspNetCore.Identity;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -203,6 +206,18 @@ namespace Best.Tests.BestCore
             Get<MenuOrderStore>().Reset("Collaboration");
 
             var timeout = Get<SessionTimeoutSettingsService>();
+            // The page's box emptied and saved, as a circuit hands the browser's events to it: the editor's 1 to 1440 hold.
+            using (var scope = server.Services.CreateScope())
+            {
+                ((IHostEnvironmentNavigationManager)scope.ServiceProvider.GetRequiredService<NavigationManager>()).Initialize("http://127.0.0.1/", "http://127.0.0.1/manage-session-timeout");
+                ((IHostEnvironmentAuthenticationStateProvider)scope.ServiceProvider.GetRequiredService<AuthenticationStateProvider>())
+                    .SetAuthenticationState(Task.FromResult(new AuthenticationState(new System.Security.Claims.ClaimsPrincipal())));
+                using var page = new PageRenderer(scope.ServiceProvider);
+                await page.Dispatcher.InvokeAsync(page.RenderAsync<Best.Core.Components.Pages.ManageSessionTimeout>);
+                await page.Dispatcher.InvokeAsync(() => page.DispatchEventAsync(page.Handlers["onchange"], null, new ChangeEventArgs { Value = "" }));
+                await page.Dispatcher.InvokeAsync(() => page.DispatchEventAsync(page.Handlers["onclick"], null, new MouseEventArgs()));
+            }
+            Assert.Equal(1, await timeout.GetTimeoutMinutesAsync());
             await timeout.SaveTimeoutMinutesAsync(45);
             Assert.Equal(45, await timeout.GetTimeoutMinutesAsync());
 
@@ -241,6 +256,27 @@ namespace Best.Tests.BestCore
             sink.Stop();
             Assert.Contains(mails, m => m.Contains("To: ravi@acme.example") && m.Contains("From: \"Best\" <best@localhost>"));
             Assert.Contains(mails, m => m.Contains("To: sales@localhost"));
+        }
+
+        /// <summary>Renders a page as a circuit does; the event handlers it draws, by attribute name, take events through it.</summary>
+        private sealed class PageRenderer(IServiceProvider services) : Renderer(services, services.GetRequiredService<ILoggerFactory>())
+        {
+            public readonly Dictionary<string, ulong> Handlers = new();
+
+            public override Dispatcher Dispatcher { get; } = Dispatcher.CreateDefault();
+
+            public Task RenderAsync<TPage>() where TPage : IComponent => RenderRootComponentAsync(AssignRootComponentId(InstantiateComponent(typeof(TPage))));
+
+            protected override void HandleException(Exception exception) => System.Runtime.ExceptionServices.ExceptionDispatchInfo.Throw(exception);
+
+            protected override IComponent ResolveComponentForRenderMode(Type type, int? parentComponentId, IComponentActivator activator, IComponentRenderMode renderMode) => activator.CreateInstance(type);
+
+            protected override Task UpdateDisplayAsync(in RenderBatch batch)
+            {
+                foreach (var frame in batch.ReferenceFrames.Array.Take(batch.ReferenceFrames.Count).Where(f => f.FrameType == RenderTreeFrameType.Attribute && f.AttributeEventHandlerId != 0))
+                    Handlers[frame.AttributeName] = frame.AttributeEventHandlerId;
+                return Task.CompletedTask;
+            }
         }
 
         /// <summary>A plain SMTP server on the listener: takes <paramref name="count"/> messages and returns them.</summary>
