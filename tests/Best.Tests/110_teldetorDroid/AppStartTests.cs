@@ -36,14 +36,19 @@ namespace Best.Tests.P110_teldetorDroid
             Tap("Language", R.Id.llMasterSettingsItem);
             Tap("Deutsch", R.Id.RLTitleImageItem);
             Back();
-            Assert.Equal("Deutsch", ((TextView)ById(R.Id.tvMasterDeviceSettingsRightLabel, Row("Sprache"))).Text);
-            Tap("Sprache", R.Id.llMasterSettingsItem);
+            // only the English texts ship (115 locale.resx): the chosen language is stored and shown on its row
+            Assert.Contains("tile: Language | Deutsch", AppHost.Describe());
+            Assert.Equal("de", teldetor.Services.FactoryFacade.Factory.SharedPreferences.StringForKey("lang"));
+            Tap("Language", R.Id.llMasterSettingsItem);
             Tap("English", R.Id.RLTitleImageItem);
             Back();
 
             Tap("Unit systems", R.Id.llMasterSettingsItem);
             Tap(ById(R.Id.rb_Imperial));
             Assert.Equal(Ixnemex.Core.Models.Units.ConvertibleUnit.Fahrenheit, teldetor.Services.FactoryFacade.Factory.UnitSystemService.UnitSystem.TemperatureUnit);
+            Tap(ById(R.Id.rb_Custom));
+            Tap(ById(R.Id.rb_Psi));
+            Assert.Equal(Ixnemex.Core.Models.Units.ConvertibleUnit.Psi, teldetor.Services.FactoryFacade.Factory.UnitSystemService.UnitSystem.PresureUnit);
             Tap(ById(R.Id.rb_SI));
             Back();
 

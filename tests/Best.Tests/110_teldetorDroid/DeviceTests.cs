@@ -51,6 +51,10 @@ namespace Best.Tests.P110_teldetorDroid
 
             Tab(R.Id.AppMenuConfig);
             Tap("Main.Setp", R.Id.llConfigurationEnumItem);
+            // out of the demo's range (-1000..1000): the error is shown and Submit held back
+            Type((EditText)Dialog.FindViewById(R.Id.etValue), "5000");
+            Assert.Equal(Android.Views.ViewStates.Visible, Dialog.FindViewById(R.Id.btnError).Visibility);
+            Assert.False(Dialog.FindViewById(R.Id.btnSubmit).Enabled);
             Type((EditText)Dialog.FindViewById(R.Id.etValue), "25");
             Tap(Dialog.FindViewById(R.Id.btnSubmit));
             Assert.True(WaitFor(() => Snackbar == "Transfer successful"));
