@@ -42,11 +42,11 @@ namespace Ixnemex.ProductSupport.Demo
             DownloadLogResName = @"Ixnemex.ProductSupport.Demo.DeviceLog.bin",
         };
 
-        // Demo with LFC-100 device definition; its playback datalog (Lfc100Playback.zip) is not in the source, so it plays an empty log
+        // Demo with Lfc100Playback.zip datalog and LFC-100 device definition
         public static DemoDataStream.Config Lfc100Config = new DemoDataStream.Config
         {
             DeviceDefResName = "Ixnemex.ProductSupport.Demo.Lfc100DeviceDef.xml",
-            LoggedDataTask = Task.FromResult<LoggedData>(new MemoryLoggedData(0, 1000)),
+            PlaybackLogResName = "Ixnemex.ProductSupport.Demo.Lfc100Playback.zip",
             DownloadLogResName = @"Ixnemex.ProductSupport.Demo.Lfc100DeviceLog.bin",
         };
 
