@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Ixnemex.Comm.Core;
 using Ixnemex.Comm.Core.Features;
 using Ixnemex.Comm.Core.Operation;
 using Ixnemex.Comm.LeProt;
 using Ixnemex.Comm.LeProt.Utilities;
+using Ixnemex.Datalog;
 using Ixnemex.ProductSupport.Demo;
 using Ixnemex.ProductSupport.Lfc100;
 using Xunit;
@@ -40,7 +42,8 @@ namespace Best.Tests.P107_IxnemexProductSupportLfc100
         [Fact]
         public void The_demo_unit_without_a_compressor_yet_is_taken_with_its_parameter_definitions_and_another_product_is_not()
         {
-            var decorated = Decorate(DemoDataStream.Lfc100Config);
+            // the demo's playback log (Lfc100Playback.zip) is not in the source: the unit is handed an empty log
+            var decorated = Decorate(DemoDataStream.Lfc100Config.With(LoggedDataTask: Task.FromResult<ILoggedData>(new MemoryLoggedData(0, 1000))));
             Assert.IsType<Lfc100Device>(decorated);
             var parameters = decorated.Features.OfType<IDeviceParametersFeature<LeProtParameterInfo>>().Distinct().Single();
             Assert.Equal("Lfc100ParametersFeature", parameters.GetType().Name);
