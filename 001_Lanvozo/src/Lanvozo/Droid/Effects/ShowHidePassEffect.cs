@@ -41,9 +41,9 @@ namespace Lanvozo.Droid.Effects
             if (v is EditText && e.Action == MotionEventActions.Up)
             {
                 EditText editText = (EditText)v;
-                // Hit test against the end icon. Example: Right 1000 and icon width 64 mean RawX
+                // Hit test against the end icon. Example: Width 1000 and icon width 64 mean X
                 // of 936 or more toggles.
-                if (e.RawX >= (editText.Right - editText.GetCompoundDrawables()[2].Bounds.Width()))
+                if (e.GetX() >= (editText.Width - editText.GetCompoundDrawables()[2].Bounds.Width()))
                 {
                     // A null transformation means the text is currently shown in plain form.
                     if (editText.TransformationMethod == null)
