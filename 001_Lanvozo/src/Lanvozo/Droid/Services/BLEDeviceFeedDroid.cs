@@ -358,7 +358,8 @@ namespace Lanvozo.Droid.Services
         private void SetConnectionTimeout(IxnemexDevice device)
         {
             // after X seconds we want to disconnect only if the device is still connecting
-            _connectionTimeoutDisposable = Observable.Timer(TimeSpan.FromSeconds(10), TimeSpan.FromDays(10))
+            IDisposable timeoutDisposable = null;
+            _connectionTimeoutDisposable = timeoutDisposable = Observable.Timer(TimeSpan.FromSeconds(10), TimeSpan.FromDays(10))
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(async x =>
                 {
@@ -392,7 +393,7 @@ namespace Lanvozo.Droid.Services
                     }
 
                     // Disposing after the first tick means the 10-day period never fires.
-                    _connectionTimeoutDisposable.Dispose();
+                    timeoutDisposable.Dispose();
                 });
         }
 
