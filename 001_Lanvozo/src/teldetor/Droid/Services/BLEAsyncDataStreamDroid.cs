@@ -72,11 +72,11 @@ namespace teldetor.Droid.Services
                     var characteristics = await fuckShitService.GetCharacteristicsAsync();
                     _deviceCharacteristic = characteristics.FirstOrDefault(c => c.Id == Guid.Parse(teldetor.Services.FactoryFacade.Factory.Config.Bluetooth.CharacteristicUUID));
 
-                    // The same 512 is both the requested MTU and the write chunk size; the granted
-                    // MTU is not read back.
+                    // 512 is the requested MTU; the write chunk size is the granted MTU minus the
+                    // 3-byte ATT header. A failed request (-1) leaves the default MTU of 23.
                     maxWriteLength = 512;
-                    maxWriteChunkSize = maxWriteLength;
-                    await _device.RequestMtuAsync(maxWriteLength);
+                    var grantedMtu = await _device.RequestMtuAsync(maxWriteLength);
+                    maxWriteChunkSize = (grantedMtu > 3 ? grantedMtu : 23) - 3;
 
                     // Removing first keeps a second open from attaching the handler twice and
                     // duplicating every received byte.
@@ -154,7 +154,7 @@ namespace teldetor.Droid.Services
 
         
         /// <summary>
-        /// Waits on the mutex here but releases it in the main-thread callback, so one write
+        /// Waits on the mutex and releases it in the main-thread callback, so one write
         /// finishes before the next starts; returns before the bytes are sent, and write errors are
         /// only logged.
         /// </summary>
@@ -165,14 +165,14 @@ namespace teldetor.Droid.Services
 
             var whole = numBytes.HasValue ? bytes.Take(numBytes.Value) : bytes;
 
-            _writeMutex.Wait();
             MainThread.InvokeOnMainThreadAsync(async () =>
             {
+                await _writeMutex.WaitAsync();
                 try
                 {
                     while (whole.Any())
                     {
-                        // Example: 1200 bytes with 512-byte chunks goes out as 512, 512 and 176.
+                        // Example: 1200 bytes with 509-byte chunks goes out as 509, 509 and 182.
                         var remaining = whole.Count();
                         var chunkSize = remaining > maxWriteChunkSize ? maxWriteChunkSize : remaining;
                         var chunk = whole.Take(chunkSize).ToArray();
@@ -235,11 +235,14 @@ namespace teldetor.Droid.Services
         #endregion
 
         /// <summary>
-        /// Unlike Flush, this clears without the lock and leaves the event set.
+        /// Unlike Flush, this clears and leaves the event set.
         /// </summary>
         public Task FlushAsync()
         {
-            _readQueue.Clear();
+            lock (this)
+            {
+                _readQueue.Clear();
+            }
             return Task.FromResult(true);
         }
     }
