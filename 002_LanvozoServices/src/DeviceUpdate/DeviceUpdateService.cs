@@ -75,7 +75,7 @@ namespace Lanvozo.Services.DeviceUpdate
 
                 var subscription = new CompositeDisposable();
 
-                _connection.On<String>("parametersUpdatedJSON", observer.OnNext);
+                _connection.On<String>("parametersUpdatedJSON", observer.OnNext).DisposeWith(subscription);
                 Disposable.Create(async () =>
                 {
                     if (_connection.State == HubConnectionState.Connected)
@@ -115,7 +115,7 @@ namespace Lanvozo.Services.DeviceUpdate
                     {
                         observer.OnNext(args);
                     }
-                });
+                }).DisposeWith(subscription);
 
                 Disposable.Create(async () =>
                 {
