@@ -94,9 +94,9 @@ namespace Lanvozo.Services.Firmware
                 // the app's data folder (FileSystem.AppDataDirectory throws off-device)
                 var filePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create) + "/firmware-" + firmwareId + ".lep";
 
-                // OpenOrCreate does not truncate: if an older, longer file exists under this name,
-                // its trailing bytes remain after the new data.
-                using (var writer = new System.IO.BinaryWriter(System.IO.File.Open(filePath, System.IO.FileMode.OpenOrCreate)))
+                // Create truncates any older file under this name, so no trailing bytes remain
+                // after the new data.
+                using (var writer = new System.IO.BinaryWriter(System.IO.File.Open(filePath, System.IO.FileMode.Create)))
                 {
                     using (var stream = await response.Content.ReadAsStreamAsync())
                     {
