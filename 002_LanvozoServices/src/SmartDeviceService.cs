@@ -211,6 +211,8 @@ namespace Lanvozo.Services
                     catch (Exception e)
                     {
                         Console.WriteLine($"Exception: {e.Message}");
+                        observer.OnError(e);
+                        return;
                     }
                 }
 
