@@ -89,8 +89,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
             if (screen != null)
             {
                 // Example with a 1920x1080 working area and a 498x480 window: fixed is 1152x648,
-                // and the back sizes are 672.3 and 1110.4. The result is 1152x1110.4, which keeps
-                // the aspect ratio and takes the larger fit.
+                // and the back sizes are 672.3 and 1110.4. The result is 672.3x648, which keeps
+                // the aspect ratio and takes the smaller fit.
                 const double PERCENT = 0.6;
                 double fixedWidth = PERCENT * screen.WorkingArea.Width;
                 double fixedHeight = PERCENT * screen.WorkingArea.Height;
@@ -98,8 +98,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                 double widthBackSize = fixedHeight / this.Height * this.Width;
                 double heightBackSize = fixedWidth / this.Width * this.Height;
 
-                double newWindowWidth = Math.Max(fixedWidth, widthBackSize);
-                double newWindowHeight = Math.Max(fixedHeight, heightBackSize);
+                double newWindowWidth = Math.Min(fixedWidth, widthBackSize);
+                double newWindowHeight = Math.Min(fixedHeight, heightBackSize);
 
                 // Resizes only when both dimensions grow, so the window never shrinks.
                 if (newWindowWidth > this.Width)
