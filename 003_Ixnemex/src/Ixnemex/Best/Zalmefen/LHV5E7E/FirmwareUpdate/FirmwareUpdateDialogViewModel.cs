@@ -210,7 +210,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                 firmwareNameAndVersion = value;
                 Version version = new Version(extensionManager.GetAppVersion().ToString());
                 Version compatibleVersion = new Version("2.4.3.10");
-                if (version >= compatibleVersion)
+                if (version < compatibleVersion)
                 {
                     if (viewService.ShowMessageDialog("Firmware selection", "The PC CAN tool is out of date with the selected firmware. Please update the PC CAN tool to install this firmware. Do you want to continue with an older version of the firmware?", MessageBoxButton.OK) == MessageBoxResult.OK)
                     {
@@ -329,8 +329,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                     // without asking.
                     if (FirmwareVersion != null
                         && CurrentFirmwareVersion != null
-                        && Regex.IsMatch(FirmwareVersion, "^\\d+.\\d+.d+.\\d+$")
-                        && Regex.IsMatch(CurrentFirmwareVersion, "^\\d+.\\d+.d+.\\d+$"))
+                        && Regex.IsMatch(FirmwareVersion, "^\\d+.\\d+.\\d+.\\d+$")
+                        && Regex.IsMatch(CurrentFirmwareVersion, "^\\d+.\\d+.\\d+.\\d+$"))
                     {
                         Version controllerVersion = new Version(CurrentFirmwareVersion);
                         Version firmwareVersion = new Version(FirmwareVersion);
@@ -443,12 +443,12 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                         var destName = firmwarePath.EndsWith(".tmp")
                             ? firmwarePath.Substring(0, firmwarePath.Length - ".tmp".Length)
                             : firmwarePath;
-                        // OpenOrCreate does not truncate, so a longer existing file with the same
-                        // name keeps its tail beyond the copied length. WriteThrough pushes the
+                        // Create truncates an existing file with the same name, so no tail of a
+                        // longer earlier image remains. WriteThrough pushes the
                         // data to the device so it is complete before the stick is pulled.
                         using (FileStream destStream =
                             new FileStream(
-                                Path.Combine(usbDriveName, Path.GetFileName(destName)), FileMode.OpenOrCreate,
+                                Path.Combine(usbDriveName, Path.GetFileName(destName)), FileMode.Create,
                                 FileAccess.Write, FileShare.None, 1024 * 32,
                                 FileOptions.WriteThrough))
                         {
