@@ -225,8 +225,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
          /// <summary>
          /// Runs on a worker thread. The test number is read alone first; then everything is read
          /// again. The batch is accepted only when number, name and question all equal the number
-         /// read before it, so the values belong to one step. There is no retry limit, and while
-         /// disconnected nothing is read, so the loop only ends if the cached values already agree.
+         /// read before it, so the values belong to one step. There is no retry limit; while
+         /// disconnected nothing is read, so the loop stops and the cached values are used.
          /// </summary>
          private void RunTestSequence(Action<TestResultSnapshot> callback)
          {
@@ -251,9 +251,10 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
 
                // The name and question parameters are enums whose numeric value equals the step
                // number they describe.
-               done = testNumber == _selftestTestNrParameter.ToInt()
+               done = !_context.Access.IsConnected
+                  || (testNumber == _selftestTestNrParameter.ToInt()
                   && testNumber == _selftestTestNameParameter.ToInt()
-                  && testNumber == _selftestTestQuestionParameter.ToInt();
+                  && testNumber == _selftestTestQuestionParameter.ToInt());
             }
 
             uint data1 = _selftestResult1.ToUInt();
@@ -1295,7 +1296,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
             byte[] report = localReport.Render("PDF", deviceInfo, out mimeType, out encoding,
                                                 out filenameExtension, out streams, out warnings);
 
-            using (FileStream fs = File.OpenWrite(path))
+            using (FileStream fs = File.Create(path))
             {
                fs.Write(report, 0, report.Length);
             }
@@ -1392,7 +1393,7 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
       {
          if (this.IsQuestionVisible)
          {
-            return (this.AnswerItems[0] != this.SelectedAnswer);
+            return (this.SelectedAnswer != null && this.AnswerItems[0] != this.SelectedAnswer);
          }
          return false;
       }
