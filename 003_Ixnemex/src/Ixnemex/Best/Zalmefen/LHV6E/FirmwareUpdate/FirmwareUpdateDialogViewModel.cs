@@ -183,8 +183,8 @@ namespace Ixnemex.Best.Zalmefen.LHV6E.FirmwareUpdate
 
 		private string GetFirmwareVersion(string fileName)
 		{
-			var versionmatch = Regex.Match(fileName, @"v(\d+\.)?(\d+\.)?(\*|\d+\.)?(\*|\d+)");
-			if (versionmatch.Groups.Count != 2)
+			var versionmatch = Regex.Match(fileName, @"v((?:\d+\.)?(?:\d+\.)?(?:\*|\d+\.)?(?:\*|\d+))");
+			if (!versionmatch.Success || versionmatch.Groups.Count != 2)
 			{
 				return Path.GetFileName(fileName);
 			}
