@@ -352,7 +352,7 @@ namespace Ixnemex.Best.Zalmefen._CodeGen.Mapping
             // Info.AppVersion must be two to four dotted non-negative integers. Any other text
             // makes System.Version throw, because only null or empty is caught above.
             System.Version currentVersion = new System.Version(appVersion);
-            System.Version v219 = new System.Version("2.1.9.0");
+            System.Version v219 = new System.Version("2.1.9");
             // The choice checked is the user's entry on the parameter, not the register value. NaN
             // means no choice has been entered, and it passes without a version check.
             double val = this.Parameter.GetUser("_USER.Control.RFGtype");
