@@ -100,13 +100,12 @@ namespace Singletons
                         controlCondensingUnitType = row.Substring(3);
                         if (controlCondensingUnitType != "")
                         {
-                            if (controlCondensingUnitType.Contains("CU-Std")) return new DeviceInformationResult(false, "", "", ConnectError.DeviceTypeIncorrect);
-                            return new DeviceInformationResult(false, "", controlCondensingUnitType, ConnectError.DeviceTypeIncorrect);
+                            if (!controlCondensingUnitType.Contains("CU-Std")) return new DeviceInformationResult(false, "", controlCondensingUnitType, ConnectError.DeviceTypeIncorrect);
                         }
                     }
                     if (row.StartsWith("SW:V"))
                     {
-                        string softwareVersion = row.Substring(3);
+                        string softwareVersion = row.Substring(4);
                         var sw_parts = softwareVersion.Split(new string[1] {"."}, StringSplitOptions.RemoveEmptyEntries);
                         if (sw_parts.Count() > 0)
                         {
