@@ -24,7 +24,7 @@ namespace Singletons
             set
             {
                 _IsNotEnabledTuesdayFriday = value;
-                RaisePropertyChanged(Res.Strings.Get(Strings.WeekProgramProfile_WarningDayWholeWeekTuesdayFriday));
+                RaisePropertyChanged("IsNotEnabledTuesdayFriday");
             }
         }
 
@@ -37,7 +37,7 @@ namespace Singletons
             set
             {
                 _IsNotEnabledSatSunday = value;
-                RaisePropertyChanged(Res.Strings.Get(Strings.WeekProgramProfile_WarningDayWholeWeekSatSunday));
+                RaisePropertyChanged("IsNotEnabledSatSunday");
             }
         }
 
