@@ -70,7 +70,7 @@ namespace Ixnemex.Best.LFC201
 					string.Compare(nameSelector(n), StringLookup.GetString(867), StringComparison.InvariantCultureIgnoreCase) != 0 &&
 					string.Compare(nameSelector(n), StringLookup.GetString(898), StringComparison.InvariantCultureIgnoreCase) != 0 &&
 					string.Compare(nameSelector(n), StringLookup.GetString(921), StringComparison.InvariantCultureIgnoreCase) != 0 &&
-					!nameSelector(n).Contains(StringLookup.GetString(950)),
+					!(nameSelector(n) ?? string.Empty).Contains(StringLookup.GetString(950)),
 				CoverLayoutEnabled = false,
 				ProductType = StringLookup.GetString(366)
 			};
