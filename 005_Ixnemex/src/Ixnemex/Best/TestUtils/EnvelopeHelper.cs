@@ -23,7 +23,7 @@ namespace Ixnemex.Best.TestUtils
                 MinTolerance1 = 2,
                 MinTolerance2 = 2,
 
-                MaxTolerance0 = (float)(registers.First(reg => reg.Id == "REG40301.0").Value.LastValue ?? 0),
+                MaxTolerance0 = (float)(registers.First(reg => reg.Id == "REG40301" || reg.Id == "REG40301.0").Value.LastValue ?? 0),
                 MaxTolerance1 = (float)(registers.First(reg => reg.Id == "REG40302" || reg.Id == "REG40302.0").Value.LastValue ?? 0),
                 MaxTolerance2 = (float)(registers.First(reg => reg.Id == "REG40303" || reg.Id == "REG40303.0").Value.LastValue ?? 0),
                 MaxTolerance3 = (float)(registers.First(reg => reg.Id == "REG40306" || reg.Id == "REG40306.0").Value.LastValue ?? 0),
