@@ -23,6 +23,11 @@ namespace Ixnemex.Best.TestUtils
         /// </summary>
         public static bool IsImmutable(Type type)
         {
+            return IsImmutable(type, new HashSet<Type>());
+        }
+
+        private static bool IsImmutable(Type type, HashSet<Type> checking)
+        {
             // Primitive types such as int, bool, char and double count as immutable without
             // looking at their fields.
             if (type.IsPrimitive)
@@ -61,7 +66,7 @@ namespace Ixnemex.Best.TestUtils
             {
                 return true;
             }
-            if (type.GetInterfaces().Contains(typeof(IReadOnlyDictionary<,>)))
+            if (type.GetInterfaces().Any(i => IsGenericTypeOf(i, typeof(IReadOnlyDictionary<,>))))
             {
                 return true;
             }
@@ -73,13 +78,20 @@ namespace Ixnemex.Best.TestUtils
                 return true;
             }
 
+            // A type already being checked further up the recursion counts as immutable here, so
+            // types that refer to themselves, directly or through others, end the recursion.
+            if (!checking.Add(type))
+            {
+                return true;
+            }
+
             // Every instance field, public or not, must be readonly, and its type must pass the
             // same check recursively.
             return
                 type.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
                     .All(x => x.IsInitOnly) &&
                     
-                type.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).All(x => IsImmutable(x.FieldType));
+                type.GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).All(x => IsImmutable(x.FieldType, checking));
         }
 
         private static bool IsGenericTypeOf(Type t1, Type t2)
