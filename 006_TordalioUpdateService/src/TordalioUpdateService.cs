@@ -308,7 +308,7 @@ namespace Tordalio.UpdateService
 						state = ParseOuterLine(text3, state, ref releaseDate);
 						break;
 					case ParseState.Info:
-						if (text3.Contains("id=\"e"))
+						if (text3.Contains("id=\"e") && !text3.Contains("id=\"e*"))
 						{
 							state = ParseOuterLine(text3, state, ref releaseDate);
 						}
