@@ -24,8 +24,8 @@ namespace CALMENO.Mobile.Services
         public bool IsOnline => reachabilityService.IsServiceReachable;
 
         /// <summary>
-        /// Falls back to the fixed text "android_id" when the build serial is empty or "unknown",
-        /// so different devices can report the same value.
+        /// Falls back to the device's Android ID when the build serial is empty or "unknown",
+        /// so each device reports its own value.
         /// </summary>
         public string DeviceSerialNumber
         {
@@ -34,7 +34,7 @@ namespace CALMENO.Mobile.Services
                 var serial = Build.Serial;
                 if (String.IsNullOrEmpty(serial) || serial == "unknown")
                 {
-                    serial = "android_id";
+                    serial = Android.Provider.Settings.Secure.GetString(Application.Context.ContentResolver, Android.Provider.Settings.Secure.AndroidId);
                 }
                 return serial;
             }

@@ -36,6 +36,18 @@ namespace Android.Content
         }
     }
 
+    /// <summary>The system settings the host keeps, shared by all contexts.</summary>
+    public class ContentResolver : Java.Lang.Object
+    {
+        internal static readonly ContentResolver Shared = new ContentResolver();
+
+        internal readonly Dictionary<string, string> SecureSettings = new Dictionary<string, string>
+        {
+            // This host's device id, made once per process, as a device makes it once per install.
+            ["android_id"] = ((ulong)Random.Shared.NextInt64()).ToString("x16"),
+        };
+    }
+
     /// <summary>
     /// The host side of every context: all contexts share one application, one preferences store and one
     /// activity stack, as in one Android process.
@@ -69,6 +81,8 @@ namespace Android.Content
         public virtual Looper MainLooper => mainLooper;
 
         public virtual Context ApplicationContext => Application.Context;
+
+        public virtual ContentResolver ContentResolver => ContentResolver.Shared;
 
         /// <summary>Preferences are kept per name for the life of the process.</summary>
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)

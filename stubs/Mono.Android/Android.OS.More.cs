@@ -64,6 +64,16 @@ namespace Android.Provider
     public static class Settings
     {
         public const string ActionBluetoothSettings = "android.settings.BLUETOOTH_SETTINGS";
+
+        public static class Secure
+        {
+            public const string AndroidId = "android_id";
+
+            public static string GetString(Android.Content.ContentResolver resolver, string name)
+            {
+                return resolver.SecureSettings.TryGetValue(name, out var value) ? value : null;
+            }
+        }
     }
 }
 
