@@ -77,7 +77,7 @@ namespace CALMENO.Mobile.Services
             Intent smsIntent;
             smsIntent = new Intent(Intent.ActionView);
             smsIntent.PutExtra("sms_body", message);
-            smsIntent.PutExtra("address", new string[] { phone });
+            smsIntent.PutExtra("address", phone);
             smsIntent.SetType("vnd.android-dir/mms-sms");
             smsIntent.AddFlags(ActivityFlags.NewTask);
             context.StartActivity(smsIntent);
