@@ -200,10 +200,8 @@ v = true;
 
  // Only the third character of the resolved text is tested; EndsWith on a one-character substring
  // is a case-insensitive equality test, so a text whose third character is "T" or "t" yields 1.
- // Substring(2,1) throws ArgumentOutOfRangeException when the non-blank text is shorter than three
- // characters, so the text from Property.GetText must have at least three characters whenever it
- // is not blank.
- if (((!string.IsNullOrWhiteSpace(v)) && (v.Substring(2,1).EndsWith("T", StringComparison.OrdinalIgnoreCase))))
+ // A text shorter than three characters has no third character to test and yields 0.
+ if (((!string.IsNullOrWhiteSpace(v)) && (v.Length > 2) && (v.Substring(2,1).EndsWith("T", StringComparison.OrdinalIgnoreCase))))
 {
 return 1;
  }
