@@ -116,9 +116,9 @@ namespace Ixnemex.DataFoundation
         {
             get
             {
-                // The named group is group 1 because (?:) does not capture. Replace rewrites only
-                // the matched tail, so any text before "FIRMWARE" stays in the result.
-                Regex regex = new Regex(@"FIRMWARE(?:_V(?<version>\d*)_(?<build>\d*).HEX)$", RegexOptions.IgnoreCase);
+                // The named group is group 1 because (?:) does not capture. The leading .* consumes
+                // the whole path, so only the version remains in the result.
+                Regex regex = new Regex(@".*FIRMWARE(?:_V(?<version>\d*)_(?<build>\d*).HEX)$", RegexOptions.IgnoreCase);
 
                 string currentVersion = this.GetResourceNames(ResourceIdentifier.Firmware).FirstOrDefault(ca => regex.IsMatch(ca))
                     ?.Apply(fPath => regex.Replace(fPath, @"$1")) ?? string.Empty;
@@ -126,12 +126,12 @@ namespace Ixnemex.DataFoundation
                 if (string.IsNullOrEmpty(currentVersion))
                 {
                     // If no file matches the _V<version>_<build> form, falls back to the version
-                    // that sorts last.
+                    // that sorts highest.
                     List<string> versions = FirmwareVersions;
 
                     if (versions.Any())
                     {
-                        currentVersion = versions.Last();
+                        currentVersion = versions.First();
                     }
                 }
 
