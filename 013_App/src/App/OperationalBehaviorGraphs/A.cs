@@ -175,6 +175,11 @@ namespace App.OperationalBehaviorGraphs
                     deviceHelper.Device.ReadAfterWrite = readAfterWrite;
                     
                     _stopwatchIntervals.Add((_stopwatch.Elapsed, $"Password was done the following way: " + (written ? "Write DisplayCode register" : "Don't write")));
+
+                    if (!written)
+                    {
+                        return (PasswordChangeResult.Failed, false);
+                    }
                 }
                 else
                 {
