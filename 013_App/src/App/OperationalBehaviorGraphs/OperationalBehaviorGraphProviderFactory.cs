@@ -51,8 +51,8 @@ namespace App.OperationalBehaviorGraphs
             var simpleTransformer12 = OperationalBehaviorGraphModelTransformer.CreateSimple(ResourceStringTable.GetString(5294));
             // The dependency list names the refrigerant key as well as the plotted key, so the
             // refrigerant id is available to LimitToMaxTemperature through read.
-            var firstLimitTransformer = new OperationalBehaviorGraphModelTransformer((read) => OperationalBehaviorGraphProviderFactory.LimitToMaxTemperature(read, ResourceStringTable.GetString(5341)), new[] { ResourceStringTable.GetString(5341), ResourceStringTable.GetString(5358) });
-            var secondLimitTransformer = new OperationalBehaviorGraphModelTransformer((read) => OperationalBehaviorGraphProviderFactory.LimitToMaxTemperature(read, ResourceStringTable.GetString(5387)), new[] { ResourceStringTable.GetString(5387), ResourceStringTable.GetString(5358) });
+            var firstLimitTransformer = new OperationalBehaviorGraphModelTransformer((read) => OperationalBehaviorGraphProviderFactory.LimitToMaxTemperature(read, ResourceStringTable.GetString(5341)), new[] { ResourceStringTable.GetString(5341), ResourceStringTable.GetString(5358), ResourceStringTable.GetString(7395) });
+            var secondLimitTransformer = new OperationalBehaviorGraphModelTransformer((read) => OperationalBehaviorGraphProviderFactory.LimitToMaxTemperature(read, ResourceStringTable.GetString(5387)), new[] { ResourceStringTable.GetString(5387), ResourceStringTable.GetString(5358), ResourceStringTable.GetString(7395) });
             var zeroOffsetTransformer = new OperationalBehaviorGraphModelTransformer((read) =>
             {
                 // A raw 0 is treated as "no reading" and handed to the resetter instead of being
