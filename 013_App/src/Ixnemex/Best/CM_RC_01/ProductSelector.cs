@@ -119,9 +119,9 @@ namespace Ixnemex.Best.CM_RC_01
                 // SetupVariantManagerAllowAllRefrigerants; any other type throws.
                 var variantManager = (SetupVariantManagerAllowAllRefrigerants)_projectContext.SetupVariantManager;
                 variantManager.AllowAllRefrigerants = value;
-                // CurrentProject is dereferenced unguarded here, although parameters above were
-                // fetched null-conditionally.
-                variantManager.EnvelopeEnableRegister = _projectContext.CurrentProject.GetRegister<RegisterNumeric>("CM_RC_01_IN_O_AllowAllRefr");
+                // CurrentProject is fetched null-conditionally here as well, as parameters above
+                // were.
+                variantManager.EnvelopeEnableRegister = _projectContext.CurrentProject?.GetRegister<RegisterNumeric>("CM_RC_01_IN_O_AllowAllRefr");
             }
         }
 
