@@ -305,7 +305,7 @@ namespace Tordalio.UpdateService
                                 else if (trimmedLine.StartsWith("RELEASEINFO"))
                                 {
                                     // Here we parse the releasedate if it is available "RELEASEINFO		2017,07,03"
-                                    var releaseInfoSplit = trimmedLine.Split(" 		".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                                    var releaseInfoSplit = trimmedLine.Split(" 		,".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                                     if (releaseInfoSplit.Count() == 4)
                                     {
                                         int releaseYear;
@@ -358,7 +358,7 @@ namespace Tordalio.UpdateService
                             case ParseState.WhatsNew:
                                 if (trimmedLine == "[INFO]")
                                 {
-                                    parseState = ParseState.Start;
+                                    goto case ParseState.Start;
                                 }
                                 else
                                 {
@@ -371,7 +371,7 @@ namespace Tordalio.UpdateService
                             case ParseState.Info:
                                 if (trimmedLine == "[UPDATECHECK]")
                                 {
-                                    parseState = ParseState.Start;
+                                    goto case ParseState.Start;
                                 }
                                 else
                                 {
