@@ -84,7 +84,8 @@ public class IQBUSService : IIQBUSService, INotifyPropertyChanged, IDisposable
             {
                 Enabled = _currentExtensionPoint.Enabled;
                 _currentExtensionPoint.PropertyChanged += CurrentExtensionPoint_PropertyChanged;
-                CurrentExtensionPoint_PropertyChanged(_currentExtensionPoint, new PropertyChangedEventArgs(string.Empty));
+                CurrentExtensionPoint_PropertyChanged(_currentExtensionPoint, new PropertyChangedEventArgs(nameof(IIQBUSExtensionPoint.Satellites)));
+                CurrentExtensionPoint_PropertyChanged(_currentExtensionPoint, new PropertyChangedEventArgs(nameof(IIQBUSExtensionPoint.Enabled)));
             }
         }
         else
@@ -113,7 +114,7 @@ public class IQBUSService : IIQBUSService, INotifyPropertyChanged, IDisposable
         {
             // The satellite list is copied once, so the connect pass and the removal pass both
             // work from the same set even if the extension point changes meanwhile.
-            Task newTask = new Task(async () => await UpdateSatelliteConnections(_currentExtensionPoint.Satellites.ToList()));
+            Task newTask = new Task(() => UpdateSatelliteConnections(_currentExtensionPoint.Satellites.ToList()).GetAwaiter().GetResult());
             AddMessageQueueTask(newTask);
         }
         else if (e.PropertyName == nameof(IIQBUSExtensionPoint.Enabled))
