@@ -29,6 +29,14 @@ namespace Ixnemex.IoC.Core.Models
             _backgroundSourceMeta =
                 meta.ItemMetas.FirstOrDefault(im => im is BackgroundSourceMeta)
                     as BackgroundSourceMeta;
+            if (Enum.TryParse(meta.ViewId, out ViewId viewId))
+            {
+                _viewId = viewId;
+            }
+
+            _captionKey = meta.CaptionKey;
+            IsSwipePage = meta.IsSwipePage;
+
             if (_backgroundSourceMeta != null)
             {
                 BackgroundSourceName = _backgroundSourceMeta.SourceName;
@@ -38,20 +46,12 @@ namespace Ixnemex.IoC.Core.Models
                     VerticalOrientation = vOrientation;
                 }
 
-                if (Enum.TryParse(meta.ViewId, out ViewId viewId))
-                {
-                    _viewId = viewId;
-                }
-
-                _captionKey = meta.CaptionKey;
-                IsSwipePage = meta.IsSwipePage;
-
                 // A sorted set drops duplicate parameter ids, so each parameter is subscribed once
                 // even when several conditions share it.
                 SortedSet<string> conditions = new SortedSet<string>();
                 if (_backgroundSourceMeta.Conditions.Any(condition => condition.ParamProperty != null))
                 {
-                    foreach (var item in _backgroundSourceMeta.Conditions.Select(c => c.ParamProperty))
+                    foreach (var item in _backgroundSourceMeta.Conditions.Where(c => !string.IsNullOrEmpty(c.ParamProperty)).Select(c => c.ParamProperty))
                     {
                         conditions.Add(item);
                     }
