@@ -24,8 +24,8 @@ namespace Ixnemex.IoC.Core.Models.Widgets
         public IconWidget(IDevice device, WidgetMeta meta, bool bindToUserValue = false) : base(device, meta, meta.ParamsNotify.FirstOrDefault(), bindToUserValue)
         {
             Visible = true;
-            // At least one ImageMeta must exist, but the first item meta is what gets cast below,
-            // so it must be the ImageMeta.
+            // At least one ImageMeta must exist; the first ImageMeta among the item metas is
+            // what gets cast below.
             if (!meta.ItemMetas.Any(m => m is ImageMeta))
             {
                 throw new ArgumentException("No ImageMeta for IconWidget");
@@ -40,7 +40,7 @@ namespace Ixnemex.IoC.Core.Models.Widgets
             // condition is subscribed once.
             var paramIds = new SortedSet<string>(meta.ParamsNotify);
 
-            _imageMeta = meta.ItemMetas[0] as ImageMeta;
+            _imageMeta = meta.ItemMetas.First(m => m is ImageMeta) as ImageMeta;
             if (!string.IsNullOrEmpty(_imageMeta.ImageName))
             {
                 IconName = _imageMeta.ImageName;
@@ -49,9 +49,9 @@ namespace Ixnemex.IoC.Core.Models.Widgets
             _wRotation = _imageMeta.InitialRotation;
             if (_imageMeta.Conditions.Any(c => c is ConditionMetaImage || c is ConditionMetaRotation || c is ConditionMetaColor))
             {
-                // Conditions without a ParamProperty add a null or empty id here, which will not
-                // match any device parameter and throws below.
-                foreach (var item in _imageMeta.Conditions.Select(m => m.ParamProperty))
+                // Conditions without a ParamProperty add no id here; they are tested against
+                // whichever parameter changes.
+                foreach (var item in _imageMeta.Conditions.Select(m => m.ParamProperty).Where(p => !string.IsNullOrEmpty(p)))
                 {
                     paramIds.Add(item);
                 }
