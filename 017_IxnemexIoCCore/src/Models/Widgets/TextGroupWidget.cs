@@ -28,9 +28,8 @@ namespace Ixnemex.IoC.Core.Models.Widgets
 
         private void OnWidgetPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            // Only Description changes trigger a rebuild, so changes to a member's Text alone are
-            // not picked up here.
-            if (e.PropertyName.Equals(nameof(this.Description)))
+            // Description and Text changes trigger a rebuild.
+            if (e.PropertyName.Equals(nameof(this.Description)) || e.PropertyName.Equals(nameof(this.Text)))
             {
                 // Groups keep first-seen order; texts "On", "Off", "On" give "On: 2, Off: 1".
                 var groups = _widgets.GroupBy(w => w.Text);
