@@ -79,7 +79,7 @@ internal class BrataLorAlarmManager : AlarmManagerBase
         // error code and gets no alarm of its own.
         for (int index = 1; index <= 10; index++)
         {
-            Parameter alarmP005parameter = alarmParameterLookUpTable[$"P005.{index:d2}"];
+            alarmParameterLookUpTable.TryGetValue($"P005.{index:d2}", out Parameter alarmP005parameter);
             if (alarmP005parameter is not null)
             {
                 Alarm alarm = new BrataLorAlarm(sharedTimer, alarmP005parameter, alarmTypeLookUpTable);
