@@ -524,7 +524,7 @@ namespace Ixnemex.Best.VariSpeed.BrataLor
             return Math.Round(MostRestrictiveMin(new[]
                 {
                     0,
-                    Register.GetMinimum("1.29") - Register.GetMaximum("1.30") - RegisterOffset / RegisterScaling,
+                    (Register.GetMinimum("1.29") - Register.GetMaximum("1.30") - RegisterOffset) / (double)RegisterScaling,
                     (Parameter.HasUserValue("FadeOut1End") || Parameter.HasActualValue("FadeOut1End") ? Parameter.GetUserOrActual("FadeOut1End") : 0) - 2 * Register.GetMaximum("1.30") / 30.242,
                     Parameter.GetUserOrActual("FadeOut1End") - 10
                 }));
