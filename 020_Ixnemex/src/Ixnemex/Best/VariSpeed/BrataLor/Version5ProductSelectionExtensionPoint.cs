@@ -55,7 +55,7 @@ namespace Ixnemex.Best.VariSpeed.BrataLor
                     return new Guid("81E480F9-26F2-41D8-B624-EBE5D764EFFF");
                 case var setupItem when Regex.IsMatch(setupItem, @"^ *0*3 *: *4 *- *20.*mA *, *E *x 1 *, *4 *- *20.*mA *, *E *x 2 *, *4 *- *20.*mA *, *E *x 3 *$"):
                     return new Guid("B51B234C-C6D9-4229-9285-B67E42796362");
-                case var setupItem when Regex.IsMatch(setupItem, @"^ *0*4 *: *4 *- *20.*mA *, *E *x 1 *, *2 *- *10.*V *DC *, *E *x 2 *, *0 *- *1.*0 *v *DC *, *E *x 3 *$"):
+                case var setupItem when Regex.IsMatch(setupItem, @"^ *0*4 *: *4 *- *20.*mA *, *E *x 1 *, *2 *- *10.*V *DC *, *E *x 2 *, *0 *- *1.*0 *[Vv] *DC *, *E *x 3 *$"):
                     return new Guid("83F7BC08-BB19-41FD-8685-162F31E13EB5");
                 case var setupItem when Regex.IsMatch(setupItem, @"^ *0*5 *: *4 *- *20.*mA *, *E *x 1 *, *2 *- *10.*V *DC *, *E *x 2 *, *2 *- *10.*V *DC *, *E *x 3 *$"):
                     return new Guid("08C036C4-8EFB-4016-9131-18143FA20F99");
@@ -162,7 +162,7 @@ namespace Ixnemex.Best.VariSpeed.BrataLor
                     return new Guid("710AABDE-3B1B-4596-97B0-70E5C25302B3");
                 case var setupItem when Regex.IsMatch(setupItem, @"^ *5 *1 *: *2 *- *10.*V *DC *, *E *x 1 *, *[O0] *- *1.*0 *V *DC *, *E *x 2 *$"):
                     return new Guid("A4FA28A7-E9BA-41EB-B874-767143E2AAE6");
-                case var setupItem when Regex.IsMatch(setupItem, @"^ *5 *2 *: *[O0] *1.*0 *V *DC *, *E *x 1 *, *A *O *, *E *x 2 *$"):
+                case var setupItem when Regex.IsMatch(setupItem, @"^ *5 *2 *: *[O0] *-? *1.*0 *V *DC *, *E *x 1 *, *A *O *, *E *x 2 *$"):
                     return new Guid("409069B4-5056-48C5-B833-6C65E8465FC6");
                 case var setupItem when Regex.IsMatch(setupItem, @"^ *5 *3 *: *[O0] *- *1.*0 *V *DC *, *E *x 1 *, *0 *- *1.*0 *V *DC *, *E *x 2 *$"):
                     return new Guid("DB80F663-A4A8-4313-B00F-4BDCB88CC175");
