@@ -77,7 +77,7 @@ namespace Ixnemex.Best.Products.CompressorSelection
 				{
 					this.SearchableItemsList.Add(new SetupItemViewModel(setupItem2) { Parent = setupItemViewModel });
 				}
-				this.UpdativeChoiceHandler(setupItemViewModel, setupItem2, setupItemRef);
+				this.UpdativeChoiceHandler(setupItemViewModel, setupItem2, setupItem2);
 			}
 			return setupItemViewModel;
 		}
