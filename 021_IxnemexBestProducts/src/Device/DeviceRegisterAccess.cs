@@ -90,11 +90,13 @@ namespace Ixnemex.Best.Products.Device
                 ? Convert.ToUInt32((register as RegisterNumeric)?.ActualValue ?? _bluetoothParamAccess) 
                 : _bluetoothParamAccess;
 
+            _subscribedToEvents = true;
+
             if (newValue != _bluetoothParamAccess)
             {
                 _bluetoothParamAccess = newValue;
 
-                // The new level is stored even when no event is raised.
+                // The flag is set above once the device reports its level, so each change is raised.
                 if (_subscribedToEvents)
                 {
                     DeviceRegisterAccessChanged?.Invoke(this, EventArgs.Empty);
