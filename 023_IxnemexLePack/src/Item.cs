@@ -94,9 +94,8 @@ public class Item
             var chunk = reader.ReadBytes(Math.Min(chunkSize, remaining));
             if (chunk.Length == 0)
             {
-                // A short stream ends the loop, so Data can be shorter than the header's
-                // ImageSize. The setter then lowers ImageSize to what was actually read.
-                break;
+                // A stream that ends before the header's ImageSize is reached is not a valid item.
+                throw new InvalidDataException("Item image data is shorter than its declared size: " + size);
             }
 
             buffer.Write(chunk, 0, chunk.Length);
