@@ -274,8 +274,8 @@ namespace Ixnemex.LePack
     }
 
     /// <summary>
-    /// Version 3 adds three flag bytes and a 32-byte ASCII checksum on read. Length and Serialize
-    /// are inherited, so they still produce the 31-byte version 1 layout with version byte 3.
+    /// Version 3 adds three flag bytes and a 32-byte ASCII checksum after the 31-byte version 1
+    /// layout, giving 66 bytes.
     /// </summary>
     public class ItemHeader3 : ItemHeader2
     {
@@ -299,6 +299,8 @@ namespace Ixnemex.LePack
 
         public override byte Version { get => 0x03; }
 
+        public override byte Length { get => 66; }
+
         public bool ImageCompression { get => _imageCompression; set => _imageCompression = value; }
 
         public bool ImageSignature { get => _imageSignature; set => _imageSignature = value; }
@@ -306,6 +308,20 @@ namespace Ixnemex.LePack
         public bool ImageEncryption { get => _imageEncryption; set => _imageEncryption = value; }
 
         public string ImageChecksum { get => _imageChecksum; set => _imageChecksum = value; }
+
+        internal override byte[] Serialize()
+        {
+            // The base fills the first 31 bytes of the 66-byte array. Unused checksum bytes stay zero.
+            var bytes = base.Serialize();
+
+            bytes[base.Length] = (byte)(ImageCompression ? 1 : 0);
+            bytes[base.Length + 1] = (byte)(ImageSignature ? 1 : 0);
+            bytes[base.Length + 2] = (byte)(ImageEncryption ? 1 : 0);
+            var checksum = ImageChecksum ?? string.Empty;
+            Encoding.ASCII.GetBytes(checksum, 0, Math.Min(32, checksum.Length), bytes, base.Length + 3);
+
+            return bytes;
+        }
 
         internal new static ItemHeader ParseBasic(BinaryReader reader, byte len, byte version)
         {
