@@ -163,8 +163,8 @@ namespace Ixnemex.ICP.Devicelog
             {
                 var key = (record.Items[2].DisplayName) ?? "NIE DZIAŁA";
                 object value = ((ValueItem)record.Items[2]).Type == Ixnemex.DeviceLog.Domains.ValueType.Double ? ((ValueItem)record.Items[2]).ValueAsDouble : ((ValueItem)record.Items[2]).ValueAsString;
-                // Keys with the TC_SM prefix report as T0_SST with value 100.
-                if (key.StartsWith("TC_SM"))
+                // Keys with the TC_SM prefix, other than TC_SMP, report as T0_SST with value 100.
+                if (key.StartsWith("TC_SM") && !key.StartsWith("TC_SMP"))
                 {
                     key = "T0_SST";
                     value = 100d;
