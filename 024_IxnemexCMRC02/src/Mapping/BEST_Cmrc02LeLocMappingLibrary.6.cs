@@ -203,10 +203,10 @@ namespace Ixnemex.CM_RC_02.Mapping
             // The stored value is resolved to its display text before the character check. The
             // check therefore applies to the resolved text, not the raw value.
             cprType = this.Property.GetText(cprType);
-            // A blank or empty type always yields 0. Otherwise only the third character is
+            // A blank, empty or shorter than three characters type always yields 0. Otherwise only the third character is
             // examined, and a 'T' or 't' there marks a CO2 compressor. For example, text whose
             // third character is 't' returns 1.
-            if (!string.IsNullOrWhiteSpace(cprType) && cprType.Substring(2, 1).EndsWith("T", System.StringComparison.OrdinalIgnoreCase))
+            if (!string.IsNullOrWhiteSpace(cprType) && cprType.Length >= 3 && cprType.Substring(2, 1).EndsWith("T", System.StringComparison.OrdinalIgnoreCase))
             {
                 return 1;
             }
