@@ -62,7 +62,7 @@ namespace Ixnemex.LMC320DALROTIX
     public static IProductConfig GetProductConfig(string identity, XmlReader xmlReader, IContextRegistry contextRegistry, string forcedLanguageId, int setupId,
       ISetupVariantGenerationService setupVariantGenerationService, bool keepTextIds = false, System.Collections.Generic.IEnumerable<string> applications = null)
     {
-      Func<XPathNavigator, string, bool> isRegisterId = (e, text) => (e.GetAttribute("parameter", string.Empty) + "_" + e.GetAttribute("id", string.Empty)).Equals(text);
+      Func<XPathNavigator, string, bool> isRegisterId = (e, text) => (e.GetAttribute("parameter", string.Empty) + "." + e.GetAttribute("id", string.Empty)).Equals(text);
 
       var dataProvider = new LelocDataProvider(xmlReader, keepTextIds, applications)
       {
