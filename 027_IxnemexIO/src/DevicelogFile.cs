@@ -55,9 +55,9 @@ namespace Ixnemex.IO
                 // else goes to the single-chunk fallback.
                 if (Encoding.ASCII.GetString(br.ReadBytes(HeaderKeyProductId.Length)).Equals(HeaderKeyProductId))
                 {
-                    // The reader works on the clone, so rewinding the source here does not move
-                    // the read position.
-                    sourceStream.Seek(0, SeekOrigin.Begin);
+                    // The reader works on the clone, so the clone is rewound here to read the
+                    // header from its start.
+                    streamClone.Seek(0, SeekOrigin.Begin);
                     while (true)
                     {
                         var list = new List<byte>();
