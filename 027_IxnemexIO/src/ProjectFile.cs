@@ -183,9 +183,9 @@ namespace Ixnemex.IO
                         // "Datalogs/a.log" but not "Datalogs/x/a.log".
                         var pathToCheck = part.Uri.OriginalString.TrimStart('/');
                         var goodStart = pathToCheck.StartsWith(partPrefix) && pathToCheck.EndsWith(partExtension);
-                        // Runs before the goodStart check, so a part path shorter than the prefix
-                        // throws and stops the whole extraction.
-                        var subPath = pathToCheck.Substring(partPrefix.Length);
+                        // Taken only when goodStart holds, so a part path shorter than the prefix
+                        // is skipped.
+                        var subPath = goodStart ? pathToCheck.Substring(partPrefix.Length) : string.Empty;
                         var noSubDirectory = !subPath.TrimStart('/').Contains('/');
                         if (noSubDirectory && goodStart)
                         {
@@ -229,7 +229,7 @@ namespace Ixnemex.IO
                     {
                         var pathToCheck = part.Uri.OriginalString.TrimStart('/');
                         var goodStart = pathToCheck.StartsWith(partPrefix) && pathToCheck.EndsWith(partExtension);
-                        var subPath = pathToCheck.Substring(partPrefix.Length);
+                        var subPath = goodStart ? pathToCheck.Substring(partPrefix.Length) : string.Empty;
                         var noSubDirectory = !subPath.TrimStart('/').Contains('/');
                         return noSubDirectory && goodStart;
                     }).Select(part => part.Uri).ToList();
