@@ -550,7 +550,7 @@ namespace Ixnemex.IO
             // values already in the current scale.
             if (legacyFormat && registerId == "dalton_scale_factor")
             {
-                if (float.TryParse(valueElement.Value, out float ft))
+                if (float.TryParse(valueElement.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float ft))
                 {
                     // Legacy files store this value multiplied by 100, so 250 is read back as 2.5.
                     ft = ft / 100.0f;
