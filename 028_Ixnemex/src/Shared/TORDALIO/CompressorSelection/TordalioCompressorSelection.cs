@@ -65,8 +65,8 @@ namespace Ixnemex.Shared.TORDALIO.CompressorSelection
                 {
                     resourceStream.CopyTo(ms);
                     ms.Position = 0;
-                    var test = new Bitmap(ms);
-                    return new Bitmap(ms);
+                    using (var test = new Bitmap(ms))
+                        return new Bitmap(test);
                 }
             }
         }
