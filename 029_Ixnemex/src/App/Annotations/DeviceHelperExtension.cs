@@ -282,7 +282,7 @@ namespace App.Annotations
                         if (theValue.Content.Equals("Type:"))
                         {
                             actualSTypeValue = "Validated with 'Type:'. Content=";
-                            conditionOK = theValue.Content.Equals(expectedProductType);
+                            conditionOK = theValue.Content.ToString().StartsWith(expectedProductType);
                         }
                         else
                         {
