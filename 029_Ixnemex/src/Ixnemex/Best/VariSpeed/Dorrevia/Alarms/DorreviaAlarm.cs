@@ -44,9 +44,8 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 			}
 			else
 			{
-				// Without a timestamp parameter the value is cleared, though a later step may set
-				// it again.
-				base.Value = string.Empty;
+				// Without a timestamp parameter the timestamp is cleared.
+				base.TimeStamp = null;
 			}
 			ParameterNumeric parameterNumeric2 = ParameterNumericAs.TryCast(this._alarmValueParameter);
 			ParameterNumeric parameterNumeric3 = ParameterNumericAs.TryCast(this._alarmCodeParameter);
