@@ -14,7 +14,7 @@ namespace Ixnemex.CM_SW_01.Graph
 		{
 			var versusRight = new GraphType(Location.Right, new AxisRange(0, 100), AxisScale.Automatic);
 			var versusLeft = new GraphType(Location.Left, new AxisRange(0, 100), AxisScale.Automatic);
-			var versusBottom = new GraphType(Location.Bottom, new AxisRange(0, 100), AxisScale.Logarithmic);
+			var versusBottom = new GraphType(Location.Bottom, new AxisRange(0, 100), AxisScale.Automatic);
 			var alarmGate = new GraphType(Location.AlarmGate, new AxisRange(0, 100), AxisScale.Automatic);
 
 			_graphTypes.AddRange(new GraphType[]
