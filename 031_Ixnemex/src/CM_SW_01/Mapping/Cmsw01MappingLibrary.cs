@@ -506,10 +506,16 @@ namespace Ixnemex.CM_SW_01.Mapping
                 switch (stateValue)
                 {
                     case Baseline:
-                        // The remaining seconds must not be NaN here, because TimeSpan.FromSeconds
-                        // throws on NaN. Only the Minutes and Seconds components are shown, so
+                        // TimeSpan.FromSeconds throws on NaN, so an unknown remaining time shows
+                        // only the state text. Only the Minutes and Seconds components are shown, so
                         // hours are dropped: 3725 s is 1:02:05 and is printed as "2:05".
-                        var ts = System.TimeSpan.FromSeconds(Parameter.Get("CprStart.ShCycRemain"));
+                        var remain = Parameter.Get("CprStart.ShCycRemain");
+                        if (double.IsNaN(remain))
+                        {
+                            compressorStatus = Parameter.GetAsString("Status.StatusState") ?? string.Empty;
+                            break;
+                        }
+                        var ts = System.TimeSpan.FromSeconds(remain);
                         compressorStatus = string.Format("{0} ({1:D1}:{2:D2})", Parameter.GetAsString("Status.StatusState") ?? string.Empty, ts.Minutes, ts.Seconds);
                         break;
                     case 10:
