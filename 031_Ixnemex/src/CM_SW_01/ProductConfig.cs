@@ -109,7 +109,7 @@ namespace Ixnemex.CM_SW_01
 				{
 					// Treat ProcessValues/DischargeTemperature special. This is actually calculated by the device and must
 					// be sent back to the device even though the editor is readonly.
-					if (nameFunc(navigator).Equals("DischargeTemperature"))
+					if (navigator.GetAttribute("name", string.Empty).Equals("DischargeTemperature"))
 					{
 						return false;
 					}
