@@ -196,6 +196,7 @@ namespace Ixnemex.CM_SW_01._CodeGen.Mapping
 
     [MappingDependency(MappingDependencyCategory.Parameter, ItemProperty.Writable, "FuncShowTauxHideExtStart", ItemProperty.All)]
     [MappingDependency(MappingDependencyCategory.Register, ItemProperty.Writable, "MotorStart.Type", ItemProperty.PropertyOfAccessTo)]
+    [MappingDependency(MappingDependencyCategory.Register, ItemProperty.Writable, "MotorStart.Type", ItemProperty.UserValue)]
     [ParameterMapping("_USER.MotorStart.Type", ItemProperty.Writable)]
     public double ParameterMap__USER_MotorStart_Type_UserValueCombinationValid()
     {
@@ -273,6 +274,7 @@ namespace Ixnemex.CM_SW_01._CodeGen.Mapping
     }
 
     [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "Bluetooth.Enable", ItemProperty.PropertyOfAccessTo)]
+    [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "Bluetooth.Enable", ItemProperty.UserValue)]
     [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "Bluetooth.Enable", ItemProperty.ActualValue)]
     [ParameterMapping("_USER.Bluetooth.IdString", ItemProperty.All)]
     [MappingDependency(MappingDependencyCategory.Parameter, ItemProperty.All, "FuncShowBluetooth", ItemProperty.All)]
@@ -304,6 +306,7 @@ namespace Ixnemex.CM_SW_01._CodeGen.Mapping
 
     [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "PresLimit.Enable", ItemProperty.ActualValue)]
     [ParameterMapping("PresLimitLowPsucValRelative", ItemProperty.All)]
+    [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "PresLimit.Enable", ItemProperty.UserValue)]
     [MappingDependency(MappingDependencyCategory.Register, ItemProperty.All, "PresLimit.Enable", ItemProperty.PropertyOfAccessTo)]
     public double ParameterMap_PresLimitLowPsucValRelative_Visible()
     {
