@@ -27,13 +27,13 @@ namespace Ixnemex.VARIPACK.Mapping
 		[ParameterMapping("SOLDETIX.ModuleOperateTime", MappingAttrFlags.None, null, ItemProperty.FileRuntime)]
 		public double ModuleOperateTimeRatio()
 		{
-			// The divisor is read into a local first so that the NaN test and the division use the
-			// same value. "VariPack.1252" is read only when that test passes.
+			// The divisor is read into a local first so that the NaN and zero tests and the division use the
+			// same value. "VariPack.1252" is read only when those tests pass.
 			double r = Parameter.Get("VariPack.1537");
-			// Only the divisor "VariPack.1537" is checked for NaN, and in that case the ratio is
-			// reported as 0 rather than NaN. The dividend "VariPack.1252" is not checked, so a NaN
+			// Only the divisor "VariPack.1537" is checked for NaN or zero, and in either case the ratio is
+			// reported as 0 rather than NaN or Infinity. The dividend "VariPack.1252" is not checked, so a NaN
 			// there still reaches the result. Example: 1252 = 1500 and 1537 = 3000 gives 0.5.
-			return double.IsNaN(r) ? 0 : Parameter.Get("VariPack.1252") / r;
+			return (double.IsNaN(r) || r == 0) ? 0 : Parameter.Get("VariPack.1252") / r;
 		}
 
 		[ParameterMapping("SOLDETIX.ComprType", MappingAttrFlags.None, null, ItemProperty.FileRuntime)]
