@@ -28,6 +28,11 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Alarms
         private static AlarmGroup[] _alarmGroups = new AlarmGroup[NUMBER_OF_SLAVES + 1];
 
         /// <summary>
+        /// The groups built for this instance, copied from _alarmGroups right after construction.
+        /// </summary>
+        private readonly AlarmGroup[] _instanceAlarmGroups;
+
+        /// <summary>
         /// For monitoring changes to the upper and lower limit parameters. 
         /// The integer value holds the slave number.
         /// </summary>
@@ -56,6 +61,8 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Alarms
             {
                 throw new ArgumentNullException("resourceManager");
             }
+
+            this._instanceAlarmGroups = (AlarmGroup[])_alarmGroups.Clone();
 
             this.AllowResetInactiveAlarms = true;
 
@@ -171,6 +178,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Alarms
                     // Any property change on the limit triggers a re-evaluation, not only a value
                     // change.
                     parameter.PropertyChanged += this.ParameterPropertyChanged;
+                    this.ParameterChanged(parameter);
                 }
             }
         }
@@ -183,8 +191,8 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Alarms
             {
                 if (1 <= slaveNo && slaveNo <= NUMBER_OF_SLAVES)
                 {
-                    // _alarmGroups is static, so the last AlarmManager built owns these groups.
-                    _alarmGroups[slaveNo].Visible = HasParamValue(parameter);
+                    // Each AlarmManager only changes the groups it built itself.
+                    this._instanceAlarmGroups[slaveNo].Visible = HasParamValue(parameter);
                 }
             }
         }
