@@ -498,9 +498,12 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
             if (string.IsNullOrEmpty(appVersion))
                 return 1;
 
-            // The Version constructor throws on text that is not two to four dot-separated
-            // numbers, such as "5.0b", so only a well-formed AppVersion gets past this point.
-            Version version = new Version(appVersion);
+            // Version.TryParse fails on text that is not two to four dot-separated numbers,
+            // such as "5.0b", and such a firmware version is flagged like a missing one, so only
+            // a well-formed AppVersion gets past this point.
+            Version version;
+            if (!Version.TryParse(appVersion, out version))
+                return 1;
             // An empty model code is flagged, whatever the firmware version.
             if (string.IsNullOrEmpty(modelCode))
                 return 1;
