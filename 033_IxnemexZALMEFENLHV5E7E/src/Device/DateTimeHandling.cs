@@ -61,8 +61,15 @@ public class DateTimeHandling : IDeviceDateTimeHandling
 
         // Convert.ToInt32 rounds half to even, so 30.5 seconds becomes 30. Out-of-range fields
         // such as month 13 or day 31 in April make the DateTime constructor throw
-        // ArgumentOutOfRangeException.
-        return new DateTime(Convert.ToInt32(year.Value), Convert.ToInt32(month.Value), Convert.ToInt32(day.Value), Convert.ToInt32(hour.Value), Convert.ToInt32(minute.Value), Convert.ToInt32(second.Value));
+        // ArgumentOutOfRangeException, and the reading is then returned as invalid.
+        try
+        {
+            return new DateTime(Convert.ToInt32(year.Value), Convert.ToInt32(month.Value), Convert.ToInt32(day.Value), Convert.ToInt32(hour.Value), Convert.ToInt32(minute.Value), Convert.ToInt32(second.Value));
+        }
+        catch (Exception ex) when (ex is ArgumentOutOfRangeException || ex is OverflowException)
+        {
+            return invalidValue;
+        }
     }
 
     public void UpdateDefaultDateTime(IEnumerable<Register> registers, bool isConnected)
