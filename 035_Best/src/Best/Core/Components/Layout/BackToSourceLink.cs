@@ -25,6 +25,7 @@ public class BackToSourceLink : ComponentBase
     private string? SafeUrl =>
         !string.IsNullOrWhiteSpace(Url)
         && Url.StartsWith('/') && !Url.StartsWith("//") && !Url.Contains('\\')
+        && Url.IndexOfAny(new[] { '\t', '\n', '\r' }) < 0
             ? Url
             : null;
 
