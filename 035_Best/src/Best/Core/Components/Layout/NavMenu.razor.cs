@@ -413,7 +413,7 @@ public class NavMenu : ComponentBase, IDisposable
             case "ArrowUp": filterActive = Math.Max(filterActive - 1, 0); break;
             // The same clamp as in rendering, so Enter opens the entry that is shown as marked
             // rather than an index past the end.
-            case "Enter": Navigation.NavigateTo(shown[Math.Min(filterActive, shown.Count - 1)].Route); break;
+            case "Enter": Navigation.NavigateTo(shown[Math.Min(filterActive, shown.Count - 1)].Route.TrimStart('/')); break;
         }
     }
 
