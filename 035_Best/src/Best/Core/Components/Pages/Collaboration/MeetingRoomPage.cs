@@ -136,9 +136,9 @@ public class MeetingRoomPage : ComponentBase, IAsyncDisposable
 
     protected override async Task OnAfterRenderAsync(bool firstRender)
     {
-        // Runs once, after the first render, so the "callGrid" element exists before the script
-        // looks for it; denied visitors never load the script.
-        if (!firstRender || !allowed || joined)
+        // Runs once, after the first render that shows the room, so the "callGrid" element exists
+        // before the script looks for it; denied visitors never load the script.
+        if (!allowed || joined || self is not null)
             return;
 
         self = DotNetObjectReference.Create(this);
