@@ -19,7 +19,7 @@ namespace Best.Core.Components.Pages.Collaboration;
 // DevExpress is used here - DxMemo for the reply, DxComboBox for "assign to".
 [Authorize(Policy = "PageAccess")]
 [Route("/support/tickets/{Id:int}")]
-[InteractiveServerMode]
+[TicketPage.InteractiveServerMode]
 public class TicketPage : ComponentBase, IDisposable
 {
     [Inject] private IToastNotificationService ToastService { get; set; } = null!;
