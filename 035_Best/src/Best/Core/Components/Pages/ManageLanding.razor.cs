@@ -109,7 +109,7 @@ public class ManageLanding : ComponentBase
         await Landing.SaveTestimonialAsync(testimonial);
         // Clears the editor after saving, so the next submit adds a new testimonial.
         testimonial = new LandingTestimonial();
-        await LoadAsync();
+        await ReloadTestimonialsAsync();
         Toast("Testimonial saved.", ToastRenderStyle.Success);
     }
 
@@ -173,7 +173,7 @@ public class ManageLanding : ComponentBase
             pendingUpload = null;
             pendingUploadName = null;
         }
-        else if (!slide.IsUploaded)
+        else if (LandingPageService.BundledSlides.Any(s => s.Item1 == slide.ImageFile))
         {
             slide.IsUploaded = false;
         }
@@ -205,7 +205,7 @@ public class ManageLanding : ComponentBase
     private async Task ApproveAsync(int id, bool approved)
     {
         await Landing.SetFeedbackApprovedAsync(id, approved);
-        await LoadAsync();
+        await ReloadFeedbackAsync();
     }
 
     private async Task DeleteFeedbackAsync(int id)
