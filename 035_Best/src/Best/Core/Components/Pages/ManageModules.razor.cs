@@ -200,16 +200,42 @@ public partial class ManageModules : ComponentBase, IDisposable
     // whole-row click does.
     private async Task ToggleEnabledAsync(Module item, bool value)
     {
-        // The grid's own item is changed in place. If the save throws, the checkbox keeps the new
-        // value until the list reloads.
+        // The grid's own item is changed in place. If the save throws, the checkbox gets its old
+        // value back, or the list reloads when the row is gone.
         item.IsEnabled = value;
 
-        await using var context = await DbFactory.CreateDbContextAsync();
-        // Only IsEnabled is marked modified, so the UPDATE writes that one column. Other fields
-        // edited elsewhere are not overwritten.
-        context.Modules.Attach(item);
-        context.Entry(item).Property(m => m.IsEnabled).IsModified = true;
-        await context.SaveChangesAsync();
+        try
+        {
+            await using var context = await DbFactory.CreateDbContextAsync();
+            // Only IsEnabled is marked modified, so the UPDATE writes that one column. Other fields
+            // edited elsewhere are not overwritten.
+            context.Modules.Attach(item);
+            context.Entry(item).Property(m => m.IsEnabled).IsModified = true;
+            await context.SaveChangesAsync();
+        }
+        catch (DbUpdateConcurrencyException)
+        {
+            item.IsEnabled = !value;
+            ToastService.ShowToast(new ToastOptions
+            {
+                Text = $"\"{item.Caption}\" was already deleted elsewhere. Refreshing the list.",
+                RenderStyle = ToastRenderStyle.Danger,
+                ShowCloseButton = true,
+            });
+            await LoadModulesAsync();
+            return;
+        }
+        catch (Exception ex)
+        {
+            item.IsEnabled = !value;
+            ToastService.ShowToast(new ToastOptions
+            {
+                Text = $"Error saving module: {ex.Message}",
+                RenderStyle = ToastRenderStyle.Danger,
+                ShowCloseButton = true,
+            });
+            return;
+        }
 
         ModuleCache.Invalidate();
         ToastService.ShowToast(new ToastOptions
