@@ -71,11 +71,13 @@ public sealed class ImportNoticeService
         // notices and only add.
         var serials = notices.Where(n => n.Serial.Length > 0).Select(n => n.Serial).ToList();
 
-        // The filter crosses any listed form with any listed serial, so a serial seen under one
-        // form also removes a stored notice of another listed form with that serial.
-        var stale = await context.ImportNotices
+        // The filter crosses any listed form with any listed serial, so the rows it returns are
+        // narrowed to the exact form and serial pairs being recorded.
+        var stale = (await context.ImportNotices
                                  .Where(n => keys.Contains(n.FormKey) && serials.Contains(n.Serial))
-                                 .ToListAsync();
+                                 .ToListAsync())
+                                 .Where(s => notices.Any(n => n.Serial.Length > 0 && n.FormKey == s.FormKey && n.Serial == s.Serial))
+                                 .ToList();
 
         // Remove and add go in one SaveChanges, so a failure leaves the old notices in place.
         context.ImportNotices.RemoveRange(stale);
