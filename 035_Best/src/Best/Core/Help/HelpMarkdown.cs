@@ -88,7 +88,7 @@ public static partial class HelpMarkdown
             // route test, then encoded again for the attribute.
             var target = WebUtility.HtmlDecode(m.Groups[2].Value);
             // Only application-relative routes: a manual must never be able to plant an off-site or scripted link.
-            return target.StartsWith('/') && !target.StartsWith("//", System.StringComparison.Ordinal) && !target.Contains(':')
+            return target.StartsWith('/') && !target.StartsWith("//", System.StringComparison.Ordinal) && !target.StartsWith("/\\", System.StringComparison.Ordinal) && !target.Contains(':')
                 ? $"<a href=\"{WebUtility.HtmlEncode(target)}\" class=\"help-assistant-link\">{m.Groups[1].Value}</a>"
                 : m.Groups[1].Value;
         });
