@@ -52,7 +52,8 @@ public sealed class SupportHub
         // The room may already exist because a viewer can connect before the agent; reusing it
         // keeps those waiting viewers.
         var room = rooms.GetOrAdd(Key(sessionId), _ => new Room());
-        lock (room) room.Agent = new Peer(socket);
+        var self = new Peer(socket);
+        lock (room) room.Agent = self;
         Changed?.Invoke(sessionId);
         byte[]? scratch = null;
 
@@ -105,7 +106,8 @@ public sealed class SupportHub
             try { await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, null, CancellationToken.None); } catch { }
 
         // Clears the agent before cleanup, so the room is dropped only when no viewers remain.
-        lock (room) room.Agent = null;
+        lock (room)
+            if (ReferenceEquals(room.Agent, self)) room.Agent = null;
         Cleanup(sessionId, room);
         Changed?.Invoke(sessionId);
     }
