@@ -266,11 +266,12 @@ public sealed class ServerSyncClient(
                 // has.
                 foreach (var module in loaded.Modules) await safety.MigrateAsync(module.ModuleSchema, null, cancellationToken);
             }
-            catch (Exception ex) when (ex is not OperationCanceledException)
+            catch (Exception ex)
             {
                 // None is passed so that the databases are still put back when the caller has
                 // cancelled.
                 await safety.RestoreDatabasesAsync(before, CancellationToken.None);
+                if (ex is OperationCanceledException) throw;
                 await ReportAsync(settings, $"Restore of an older backup failed and the databases were put back ({before}): {ex.GetBaseException().Message}");
                 throw new InvalidOperationException($"The older backup could not be brought up to this version, so the databases were put back from {before}: {ex.GetBaseException().Message}");
             }
