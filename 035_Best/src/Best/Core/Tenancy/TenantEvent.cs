@@ -31,8 +31,12 @@ public sealed class TenantEvent<T>
         lock (gate)
         {
             // The last matching entry is removed, so a handler added twice needs removing twice.
-            // Matching ignores the tenant.
-            var index = handlers.FindLastIndex(h => h.Handler == handler);
+            // An entry added under the current tenant is taken first; one of another tenant only
+            // when there is none, e.g. when a circuit is torn down outside its tenant's scope.
+            var tenant = CurrentTenant;
+            var index = handlers.FindLastIndex(h => h.Tenant == tenant && h.Handler == handler);
+            if (index < 0)
+                index = handlers.FindLastIndex(h => h.Handler == handler);
             if (index >= 0)
             {
                 var remaining = handlers.ToList();
