@@ -11,16 +11,16 @@ namespace Ixnemex.Best
 	public enum ConfirmationRequest
 	{
 		/// <summary>No actions</summary>
-		OK = ConfirmationResult.OK,
+		OK = (int)ConfirmationResult.OK,
 
 		/// <summary>Ok or Cancel</summary>
-		OkCancel = ConfirmationResult.OK | ConfirmationResult.Cancel,
+		OkCancel = (int)(ConfirmationResult.OK | ConfirmationResult.Cancel),
 
 		/// <summary>Yes or No</summary>
-		YesNo = ConfirmationResult.Yes | ConfirmationResult.No,
+		YesNo = (int)(ConfirmationResult.Yes | ConfirmationResult.No),
 
 		/// <summary>Yes or No or Cancel</summary>
-		YesNoCancel = ConfirmationResult.Yes | ConfirmationResult.No | ConfirmationResult.Cancel,
+		YesNoCancel = (int)(ConfirmationResult.Yes | ConfirmationResult.No | ConfirmationResult.Cancel),
 	}
 
 	/// <summary>Result of a confirmation window</summary>
