@@ -61,9 +61,8 @@ namespace Ixnemex.Best.Managers.DataLog {
 
 		public bool Rename(string newName) {
 			try {
-				// The extension is appended after a dot, so the new path is
-				// "{newName}.{Extension}".
-				string newFullPath = Path.Combine(Path.GetDirectoryName(Filename), $"{newName}.{Extension}");
+				// The new path is resolved by the manager in the same way as Filename.
+				string newFullPath = _dataLogManager.DataLogNameToFilePath(newName, Extension);
 				// An existing target file is never overwritten; the rename then reports false.
 				if (!File.Exists(newFullPath)) {  
 					if (File.Exists(Filename)) {
