@@ -268,11 +268,13 @@ namespace Ixnemex.Best.Managers.DataLog
         {
             try
             {
-                // The delete is recursive and takes every log with it. The folder is not recreated
-                // here.
+                // The delete is recursive and takes every log with it. The folder is recreated
+                // empty afterwards.
                 Directory.Delete(DataLogFolder, true);
             }
             catch { /* intentionally empty */ }
+            try { Directory.CreateDirectory(DataLogFolder); } catch { /* intentionally empty */ }
+            RescanDatalogFolder();
         }
 
         #region Private Methods
@@ -322,7 +324,7 @@ namespace Ixnemex.Best.Managers.DataLog
                 return default;
 
             // When two elements compare equal, the earlier one is kept.
-            return source.Aggregate((T1, T2) => selector(T1).CompareTo(selector(T2)) > 0 ? T2 : T1);
+            return source.Aggregate((T1, T2) => selector(T1).CompareTo(selector(T2)) < 0 ? T2 : T1);
         }
     }
 
