@@ -87,7 +87,7 @@ public class DeviceDataLogItem : IDataLogItem
         {
             // The new name keeps the current directory and is forced to this item's extension,
             // e.g. "run2" becomes "run2" plus Extension beside the old file.
-            var name = Path.Combine(Path.GetDirectoryName(Filename), Path.ChangeExtension(newName, Extension));
+            var name = Path.Combine(Path.GetDirectoryName(Filename), Path.ChangeExtension(newName + ".", Extension));
             if(!File.Exists(name))
                 if(File.Exists(Filename))
                 {
