@@ -69,7 +69,7 @@ public class DeviceDataLogRawItem : IDataLogItem
         {
             // The new name stays in the same directory and always gets this item's raw-data
             // extension.
-            var name = Path.Combine(Path.GetDirectoryName(Filename), Path.ChangeExtension(newName, Extension));
+            var name = dataLogManager.DataLogNameToFilePath(newName, Extension);
             if(!File.Exists(name))
                 if(File.Exists(Filename))
                 {
