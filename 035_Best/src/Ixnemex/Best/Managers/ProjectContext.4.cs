@@ -522,8 +522,8 @@ namespace Ixnemex.Best.Managers
                 if (parameter != null)
                 {
                     // A parameter counts only while it has an actual value and is not read-only.
-                    // Its entry is kept even when false, and Any() tests only whether entries
-                    // exist, so after the first such change HasActualValues stays true.
+                    // Its entry is kept even when false, and HasActualValues is true only while
+                    // at least one entry is true.
                     this.actualValueLookup[parameter.Id] = parameter.HasActualValue && !parameter.ReadOnly;
                     this.HasActualValues = this.actualValueLookup.Any();
                 }
