@@ -201,20 +201,25 @@ namespace Ixnemex.Best.Managers
                 // sees the child.
                 this._projectContext2 = projectContext;
 
-                this._extensionManager.SetProductCreated(product, projectContext);
+                try
+                {
+                    this._extensionManager.SetProductCreated(product, projectContext);
 
-                await projectContext.InitializeProjectContext(productSelection, list, this.TimeZoneManager.CurrentTimeZone.Id);
+                    await projectContext.InitializeProjectContext(productSelection, list, this.TimeZoneManager.CurrentTimeZone.Id);
 
-                projectContext.ProjectFileName = string.Empty;
-                projectContext.RebuildParameterLists();
+                    projectContext.ProjectFileName = string.Empty;
+                    projectContext.RebuildParameterLists();
 
-                await projectContext.SourceSelector.SelectAsync(projectContext.CurrentProject.LiveLog, projectContext.LivelogView);
+                    await projectContext.SourceSelector.SelectAsync(projectContext.CurrentProject.LiveLog, projectContext.LivelogView);
 
-                // Clearing the field makes ProjectContext return the parent again. If an await
-                // above throws, this line is skipped and the child stays visible through
-                // ProjectContext.
-                this._projectContext2 = null;
-                return projectContext;
+                    return projectContext;
+                }
+                finally
+                {
+                    // Clearing the field makes ProjectContext return the parent again, also when
+                    // a step above throws.
+                    this._projectContext2 = null;
+                }
             }
 
             // An empty choice list creates no child project, and the caller gets null.
