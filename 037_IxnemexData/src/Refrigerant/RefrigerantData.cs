@@ -61,6 +61,7 @@ namespace Ixnemex.Data.Refrigerant
                 && Scale == other.Scale
                 && Min == other.Min
                 && Max == other.Max
+                && Coefficients.Length == other.Coefficients.Length
                 && Coefficients.Zip(other.Coefficients, (c, c1) => c == c1).All(c => c);
         }
 
