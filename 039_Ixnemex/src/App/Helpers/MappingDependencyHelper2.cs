@@ -65,7 +65,7 @@ namespace App.Helpers
                     case "ToInt":
                     case "AsInt":
                     case "ToIntLit":
-                    case "AsIntLn":
+                    case "AsIntLit":
                     case "ToIntLiteral":
                     case "AsIntLiteral":
                         args.Add(ItemProperty.ToInt);
