@@ -212,7 +212,7 @@ namespace Ixnemex.Mapping.Utils
             sb.AppendLine(")]");
             WriteDependenciesToStringBuilder(mappingDependencies, sb);
             mappingFunction = $"MapParameter_{GetUniqueNumber()}";
-            sb.AppendLine($"{s_indent}{s_indent}public {type} {mappingFunction}()");
+            sb.AppendLine($"{s_indent}{s_indent}public {type}{(String.Compare(type, "decimal") == 0 && string.IsNullOrWhiteSpace(expression) && string.IsNullOrWhiteSpace(code) ? "?" : "")} {mappingFunction}()");
             if (!string.IsNullOrWhiteSpace(expression))
             {
                 // The expression is parenthesized before the decimal cast, so a cast like
@@ -268,7 +268,7 @@ namespace Ixnemex.Mapping.Utils
             sb.AppendLine($"{s_indent}{s_indent}[RegisterMapping(\"{register.Id}\", {behavior})]");
             WriteDependenciesToStringBuilder(mappingDependencies, sb);
             mappingFunction = $"MapRegister_{GetUniqueNumber()}";
-            sb.AppendLine($"{s_indent}{s_indent}public {type} {mappingFunction}()");
+            sb.AppendLine($"{s_indent}{s_indent}public {type}{(String.Compare(type, "decimal") == 0 && string.IsNullOrWhiteSpace(expression) && string.IsNullOrWhiteSpace(code) ? "?" : "")} {mappingFunction}()");
             if (!string.IsNullOrWhiteSpace(expression))
             {
                 sb.AppendLine(String.Compare(type, "decimal") == 0 ? $"{s_indent}{s_indent}{s_indent}=> (decimal)({expression});" : $"{s_indent}{s_indent}{s_indent}=> ({expression});");
