@@ -49,9 +49,14 @@ public class EnterIPDialogViewModel : ViewModelBase
                 // listening on WindowClose the dialog can close while the connection check is
                 // still running.
                 var msg = Messenger.Send<NotificationMessage, string>(new NotificationMessage(NotificationType.Save), MsgTokens.WindowClose);
-                // A host that neither parses nor resolves gives (null, 0), and the IPEndPoint
-                // constructor then throws for the null address.
+                // A host that neither parses nor resolves gives (null, 0), which is reported as a
+                // connection error.
                 var ipAdd = parseIPAdress(IPAddress);
+                if (ipAdd.Item1 == null)
+                {
+                    _viewService.MessageDialog(Resources.HeaderTextConnectError, Resources.TextConnectionError, MessageBoxButton.OK);
+                    return;
+                }
 
                 IPEndPoint endPoint = new(ipAdd.Item1, ipAdd.Item2);
                 // The probe blocks for up to three connection attempts, so it runs off the UI
@@ -103,7 +108,7 @@ public class EnterIPDialogViewModel : ViewModelBase
             {
                 var t = System.Uri.CheckHostName(IPAddress);
 
-                if (IPAddress.Contains(":"))
+                if (IPAddress != null && IPAddress.Contains(":"))
                 { 
                     t=System.Uri.CheckHostName(IPAddress.Split(':')[0]); 
                 }
