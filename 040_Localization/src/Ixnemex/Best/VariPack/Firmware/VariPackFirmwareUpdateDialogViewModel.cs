@@ -118,7 +118,7 @@ namespace Ixnemex.Best.VariPack.Firmware
         Match m = System.Text.RegularExpressions.Regex.Match(System.IO.Path.GetFileName(FirmwareFile).ToLowerInvariant(), "([1-9]{1}_[0-9]{1,2}_[0-9]{1})");
         if (m.Success)
         {
-          NewFirmwareVersion = m.Groups[2].Value.Replace('_', '.');
+          NewFirmwareVersion = m.Groups[1].Value.Replace('_', '.');
         }
         else
         {
@@ -339,7 +339,11 @@ namespace Ixnemex.Best.VariPack.Firmware
                 _viewService.InfoDialog(string.Empty, Resources.FwUpgradeSucceeded);
               }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+              _viewService.ShowProgress(false);
+              _viewService.MessageDialog(Resources.FwUpgradeFailed, ex.GetBaseException().Message, MessageBoxButton.OK);
+            }
             finally
             {
               if (stream != null)
