@@ -169,13 +169,15 @@ namespace Localization
                 }
                 catch (Exception exc)
                 {
-                    // Whatever step threw, the values dropped from Cache are the ones in
-                    // ReadRequest at the current Index. This assumes Index is in range; if it is
-                    // not, the indexer throws again from inside the catch.
-                    LM.ModbusRegisterInfo[] chunk = ReadRequest[Index];
-                    foreach (var registerInfo in chunk)
+                    // When the chunk read step threw, the values dropped from Cache are the ones
+                    // in ReadRequest at the current Index, provided Index is in range.
+                    if (State is ReadChunkStep && ReadRequest != null && Index >= 0 && Index < ReadRequest.Count)
                     {
-                        Cache.Remove(registerInfo);
+                        LM.ModbusRegisterInfo[] chunk = ReadRequest[Index];
+                        foreach (var registerInfo in chunk)
+                        {
+                            Cache.Remove(registerInfo);
+                        }
                     }
                     Ixnemex.Communication.Error.Instance.Report(exc);
                     OnResponseTimeout(new Ixnemex.Communication.ResponseTimeoutEventArgs(AddressAsInt));
@@ -221,6 +223,10 @@ namespace Localization
                 var v = values.Where(value => value.Information.Id == EmbeddedStringTable.DecodeString(57)).First();
 
                 // Resend cache
+                if (this.tableValue == null)
+                {
+                    this.tableValue = new LM.ModbusRegisterValue(v.Information as LM.ModbusRegisterInfo, string.Empty);
+                }
                 this.tableValue.UpdateContent(v.Content, DateTime.Now);
                 var o = Cache.Get(v.Information);
                 if (o != null)
