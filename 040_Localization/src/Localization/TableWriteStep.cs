@@ -54,13 +54,13 @@ namespace Localization
                 result = subActivity.Process(context);
                 switch (result)
                 {
-                    // Ok and ERROR both end the wait and advance the sequence, so a failed
-                    // sub-activity does not stop the table write.
+                    // Ok ends the wait and advances the sequence. ERROR is passed up, so a failed
+                    // sub-activity stops the table write.
                     case ProcessResult.Ok:
                         break;
 
                     case ProcessResult.ERROR:
-                        break;
+                        return result;
 
                     // Any other result, such as AGAIN, is passed up unchanged and the same
                     // sub-activity runs again on the next call.
