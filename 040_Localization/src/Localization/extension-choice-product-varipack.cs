@@ -22,8 +22,8 @@ namespace Localization
                 // If either image fails to construct with a UriFormatException, the exception is
                 // swallowed and the image left null stays null, so the choices are built with a
                 // null picture instead of failing the type initializer.
-                notSelectedImage = new BitmapImage(new Uri("pack/application:,,,/BEST.VariPack;V2.17.19.0;component/Resources/300x100/B1111A_varipack_not_selected.jpg", UriKind.Absolute));
-                selectedImage = new BitmapImage(new Uri("pack/application:,,,/BEST.VariPack;V2.17.19.0;component/Resources/300x100/B1111A_varipack_vend_selected.png", UriKind.Absolute));
+                notSelectedImage = new BitmapImage(new Uri("pack://application:,,,/BEST.VariPack;V2.17.19.0;component/Resources/300x100/B1111A_varipack_not_selected.jpg", UriKind.Absolute));
+                selectedImage = new BitmapImage(new Uri("pack://application:,,,/BEST.VariPack;V2.17.19.0;component/Resources/300x100/B1111A_varipack_vend_selected.png", UriKind.Absolute));
             }
             catch (UriFormatException)
             {
