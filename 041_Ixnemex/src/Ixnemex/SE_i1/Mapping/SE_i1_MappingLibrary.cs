@@ -901,7 +901,16 @@ namespace Ixnemex.SE_i1.Mapping
                 {
                     // CprStart.ShCycRemain is read as a number of seconds and split into minutes
                     // and seconds for the suffix.
-                    TimeSpan remainingTime = TimeSpan.FromSeconds(Parameter.Get("CprStart.ShCycRemain"));
+                    Double remainingSeconds = Parameter.Get("CprStart.ShCycRemain");
+
+                    // While the remaining time is not known yet, the plain string is shown without
+                    // a countdown suffix.
+                    if (Double.IsNaN(remainingSeconds))
+                    {
+                        return Parameter.GetAsString("Status.StatusState") ?? String.Empty;
+                    }
+
+                    TimeSpan remainingTime = TimeSpan.FromSeconds(remainingSeconds);
 
                     // Minutes print with at least one digit and seconds are padded to two. For
                     // example, 125 seconds gives "(2:05)" and 7 seconds gives "(0:07)". A null
