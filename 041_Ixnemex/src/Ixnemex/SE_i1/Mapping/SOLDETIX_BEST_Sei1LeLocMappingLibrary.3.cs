@@ -20,7 +20,7 @@ namespace Ixnemex.SE_i1.Mapping
         }
 
         [ParameterMapping("_USER.Config.EconType", MappingAttrFlags.None, null, new[] {ItemProperty.Enabled})]
-        [MappingParameterDependency("_USER.Config.EconType", new[] {ItemProperty.Default})]
+        [MappingParameterDependency("_USER.Config.EconType", new[] {ItemProperty.User, ItemProperty.Default})]
         [MappingHelperMethodDependency("IsEconomizerAvailable")]
         public double EconomizerActiveFlag()
         {
