@@ -464,11 +464,17 @@ namespace Ixnemex.SE_i1.Mapping
                 if (mCompressorStatusState == 3)
                 {
                     // Currently restarting
-                    var cycleDelay = TimeSpan.FromSeconds(Parameter.Get("CprStart.ShCycRemain"));
+                    double cycleDelaySeconds = Parameter.Get("CprStart.ShCycRemain");
+                    if (double.IsNaN(cycleDelaySeconds))
+                    {
+                        return Parameter.GetAsString("Status.StatusState") ?? string.Empty;
+                    }
+
+                    var cycleDelay = TimeSpan.FromSeconds(cycleDelaySeconds);
                     // Shows the state's text plus the remaining cycle delay as minutes:seconds,
                     // e.g. 75 s gives "(1:15)". Only TimeSpan.Minutes is used, so hours are
-                    // dropped: 3725 s shows as "(2:05)". A NaN from CprStart.ShCycRemain makes
-                    // TimeSpan.FromSeconds throw.
+                    // dropped: 3725 s shows as "(2:05)". A NaN from CprStart.ShCycRemain shows
+                    // the state's text alone.
                     return $"{(Parameter.GetAsString("Status.StatusState") ?? string.Empty)} ({cycleDelay.Minutes:D1}:{cycleDelay.Seconds:D2})";
                 }
 
