@@ -74,14 +74,11 @@ namespace Ixnemex.SE_i1
             bool keepTextIds = false,
             IEnumerable<string> applications = null)
         {
-            // Builds a lookup name from the eSyncView child's name, the fixed text
-            // "Designer/Resource" and the node's own name, and the checks below compare against
-            // that. SelectSingleNode returns null when no eSyncView child exists, and GetAttribute
-            // would then throw.
-            Func<XPathNavigator, string> nameFunc = l => string.Concat(
-                l.SelectSingleNode("eSyncView").GetAttribute("name", string.Empty),
-                "Designer/Resource",
-                l.GetAttribute("name", string.Empty));
+            // Reads the control name from the eSyncView child's name, and the checks below compare
+            // against that. SelectSingleNode returns null when no eSyncView child exists, and
+            // GetAttribute would then throw.
+            Func<XPathNavigator, string> nameFunc = l =>
+                l.SelectSingleNode("eSyncView").GetAttribute("name", string.Empty);
 
             // Only these ids are flagged through IsCommissioningFunc; "L30366" also serves as the
             // refrigerant key in GetInstallationIdentifier, so renaming it there means renaming it
@@ -109,10 +106,10 @@ namespace Ixnemex.SE_i1
                     }
 
                     // The locked attribute is trimmed before comparison but viewonly is not, so
-                    // "true " counts as locked yet not as viewonly. Despite its name, the delegate
-                    // returns true when the field is editable.
-                    return l.GetAttribute("locked", string.Empty).Trim() != "true"
-                           && l.GetAttribute("viewonly", string.Empty) != "true";
+                    // "true " counts as locked yet not as viewonly. The delegate returns true when
+                    // the field is locked or view-only.
+                    return l.GetAttribute("locked", string.Empty).Trim() == "true"
+                           || l.GetAttribute("viewonly", string.Empty) == "true";
                 },
                 IsArtificialFunc = l => l.StartsWith("Artificial_"),
                 IsCommissioningFunc = commissioningIds.Contains,
