@@ -23,6 +23,11 @@ public class ClickBehavior : Behavior<FrameworkElement>
         {
             PreliminaryHadMouseLeftButtonDown = HadMouseLeftButtonDown;
             HadMouseLeftButtonDown = false ;
+            if (PreliminaryHadMouseLeftButtonDown && Window.GetWindow(AssociatedObject) is { } window)
+            {
+                window.PreviewMouseLeftButtonDown -= OnWindowPreviewMouseLeftButtonDown;
+                window.PreviewMouseLeftButtonDown += OnWindowPreviewMouseLeftButtonDown;
+            }
         };
         AssociatedObject.MouseEnter += (_, _) =>
         {
@@ -33,6 +38,12 @@ public class ClickBehavior : Behavior<FrameworkElement>
         AssociatedObject.MouseLeftButtonUp += OnMouseLeftButtonUp;
     }
 
+
+    private void OnWindowPreviewMouseLeftButtonDown(object s, MouseButtonEventArgs e)
+    {
+        PreliminaryHadMouseLeftButtonDown = false;
+        ((Window)s).PreviewMouseLeftButtonDown -= OnWindowPreviewMouseLeftButtonDown;
+    }
 
     private void OnMouseLeftButtonUp(object s, MouseButtonEventArgs e)
     {
