@@ -11,7 +11,7 @@ namespace Ixnemex.Best.Common.UI.Controls
     public class ImageEx : Image
     {
         /// <summary>
-        /// Set once, on the first DrawingImage source. Later Source changes are not cloned.
+        /// Set while a cloned DrawingImage source is being assigned, so that nested change is not cloned.
         /// </summary>
         private bool callStop;
 
@@ -49,6 +49,7 @@ namespace Ixnemex.Best.Common.UI.Controls
                     // if Brush was set to explicit color afterwards.
                     this.callStop = true;
                     Source = (ImageSource)drawingImage.Clone();
+                    this.callStop = false;
                     this.ChangeBrush();
                 }
             }
