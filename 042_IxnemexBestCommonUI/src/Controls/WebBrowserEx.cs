@@ -32,7 +32,8 @@ public static class WebBrowserEx
             return;
 
         // Fires only when the value changes, so setting the same HTML again does not reload it.
-        webBrowser.NavigateToString(e.NewValue as string);
+        string html = e.NewValue as string;
+        webBrowser.NavigateToString(string.IsNullOrEmpty(html) ? " " : html);
     }
 
     #endregion Html Dependency Property
