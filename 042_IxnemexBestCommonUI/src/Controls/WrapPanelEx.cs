@@ -32,6 +32,7 @@ namespace Ixnemex.Best.Common.UI.Controls {
                     double currentRowHeight = 0;
                     double totalRowHeight = 0;
 
+                    _maxWidth = 0;
                     foreach (UIElement child in Children) {
                         child.Measure(availableSize);
                         _maxWidth = Math.Max(_maxWidth, child.DesiredSize.Width);
