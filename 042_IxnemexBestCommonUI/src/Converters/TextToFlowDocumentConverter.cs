@@ -21,7 +21,7 @@ public class TextToFlowDocumentConverter : DependencyObject, IValueConverter
 
         // Each run of two or more CRLF pairs is rewritten before parsing. Only CRLF pairs match,
         // so text with bare LF is left as is.
-        var markdown = Regex.Replace($"{value}", @"((?:\r\n){2,})", "$&#8205;  $1", RegexOptions.Multiline);
+        var markdown = Regex.Replace($"{value}", @"((?:\r\n){2,})", "&#8205;  $1", RegexOptions.Multiline);
         // A new pipeline is built on every conversion.
         var pipeline = new MarkdownPipelineBuilder().UseSupportedExtensions().Build();
         return ToFlowDocument(markdown, pipeline);
