@@ -108,7 +108,7 @@ namespace Ixnemex.Best.Common.UI.Dialogs
 
         private void NotificationMessageHandler1(object recipient, NotificationMessage message)
         {
-            if (!string.Equals(message.Notification, NotificationMessage.DIALOG_OKCLOSE_TOKEN))
+            if (!string.Equals(message.Notification, NotificationMessage.DIALOG_CANCELCLOSE_TOKEN))
                 return;
 
             Close();
