@@ -10,17 +10,17 @@ namespace Ixnemex.Best.Common.UI.Extensions
     public class ControlExtension
     {
         /// <summary>
-        /// The registered names carry the "Property" suffix, so XAML can only reach these through
-        /// the Get and Set accessors below.
+        /// The registered names match the Get and Set accessors below, so XAML can reach these
+        /// by name as well as through the accessors.
         /// </summary>
         public static readonly DependencyProperty CornerRadiusProperty =
-            DependencyProperty.RegisterAttached(nameof(CornerRadiusProperty), typeof(CornerRadius), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+            DependencyProperty.RegisterAttached("CornerRadius", typeof(CornerRadius), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 
         public static readonly DependencyProperty ImageProperty = DependencyProperty.RegisterAttached(
-            nameof(ImageProperty), typeof(ImageSource), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+            "Image", typeof(ImageSource), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 
         public static readonly DependencyProperty ImageBrushProperty = DependencyProperty.RegisterAttached(
-            nameof(ImageBrushProperty), typeof(Brush), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
+            "ImageBrush", typeof(Brush), typeof(ControlExtension), new FrameworkPropertyMetadata((PropertyChangedCallback)null));
 
         /// <summary>
         /// With no value set this returns the default CornerRadius of zero on every side.
