@@ -47,15 +47,20 @@ namespace Ixnemex.Best.Common.UI.Extensions
         }
 
         /// <summary>
-        /// Coercion can run more than once for the same ListView, and each run adds the handlers
-        /// again, so resizing may be repeated.
+        /// Coercion can run more than once for the same ListView; each run removes the handlers
+        /// and adds them back only when the value is true.
         /// </summary>
         public static object OnCoerceAutoStretch(DependencyObject source, object value)
         {
             if (source is ListView myListView)
             {
-                myListView.Loaded += listView_Loaded;
-                myListView.SizeChanged += listView_SizeChanged;
+                myListView.Loaded -= listView_Loaded;
+                myListView.SizeChanged -= listView_SizeChanged;
+                if ((bool)value)
+                {
+                    myListView.Loaded += listView_Loaded;
+                    myListView.SizeChanged += listView_SizeChanged;
+                }
             }
             else
             {
