@@ -122,7 +122,10 @@ public class DatalogSearchCriteriaDialogViewModel : ViewModelBase
         CancelCommand = new RelayCommand(Cancel_Executed);
         // The expert flag depends on the user level, so any project context change re-raises
         // IsExpertMode.
-        _projectContext.PropertyChanged += projectContext_PropertyChanged;
+        if (_projectContext != null)
+        {
+            _projectContext.PropertyChanged += projectContext_PropertyChanged;
+        }
     }
 
     #endregion
