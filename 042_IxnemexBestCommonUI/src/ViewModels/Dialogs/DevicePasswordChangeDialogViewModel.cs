@@ -337,19 +337,25 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs {
         protected virtual async void Ok_Executed() {
             // Setting the flag already notifies both commands through the
             // IsExecutingPasswordChange setter. The explicit notifications below repeat that, and
-            // both commands stay disabled until the dialog closes.
+            // both commands stay disabled until the dialog closes or the task throws.
             this.IsExecutingPasswordChange = true;
             this.PleaseWaitPasswordMessage = Resources.TextDeviceChangePassword;
             this.OkCommand.NotifyCanExecuteChanged();
             this.CancelCommand.NotifyCanExecuteChanged();
 
-            // With no OkTask assigned, the dialog closes at once. The flag is never reset
-            // afterwards, so this view model is meant for a single OK.
-            await (this.OkTask?.Invoke() ?? Task.CompletedTask);
+            // With no OkTask assigned, the dialog closes at once. The flag is reset only when the
+            // task throws, so this view model is meant for a single successful OK.
+            try {
+                await (this.OkTask?.Invoke() ?? Task.CompletedTask);
+            } catch (Exception) {
+                this.PleaseWaitPasswordMessage = string.Empty;
+                this.IsExecutingPasswordChange = false;
+                return;
+            }
 
-            // The close message is sent only after the task completes. If the task throws, the
-            // exception escapes this async void method, so no close message is sent and the dialog
-            // stays with both commands disabled.
+            // The close message is sent only after the task completes. If the task throws, no
+            // close message is sent and both commands are enabled again, so the user can retry or
+            // cancel.
             WeakReferenceMessenger.Default.Send(new NotificationMessage(DevicePasswordChangeDialogViewModel.DialogMessageId), "ClosePasswordChangeDialog");
         }
 
