@@ -358,10 +358,10 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs
 
             bool doTransfer = true;
 
-            if (mode == TransferMode.UserToActual)
+            if (mode == TransferMode.UserToActual || mode == TransferMode.DefaultToActual)
             {
-                // The first argument is always false here, because this branch runs only for
-                // UserToActual.
+                // The first argument tells whether defaults, rather than user values, are to be
+                // sent.
                 bool missingData = _projectContext.ProductConfig.AreCalibrationDataMissing(mode == TransferMode.DefaultToActual, out (string, string) missingValue, out (string, string) missingText);
                 if (missingData)
                 {
