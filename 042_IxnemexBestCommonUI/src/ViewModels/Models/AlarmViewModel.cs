@@ -169,7 +169,10 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         RaisePropertyChanged("ResetTypeDescription");
                         return;
                     }
+                    RaisePropertyChanged(e.PropertyName);
                     RaisePropertyChanged("Id");
+                    RaisePropertyChanged("TimeStamp");
+                    RaisePropertyChanged("HelpTextAvailable");
                     RaisePropertyChanged("Description");
                     RaisePropertyChanged("ResetTypeDescription");
                 }
