@@ -78,9 +78,8 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
         public override int GetHashCode()
         {
-            // The hash mixes in the base hash and the manual flag, so two devices equal by address
-            // can still get different hashes.
-            return base.GetHashCode() * 17 + Address.GetHashCode() * 23 + IsManualAddress.GetHashCode();
+            // The hash uses the address alone, matching Equals.
+            return Address.GetHashCode();
         }
     }
 }
