@@ -60,7 +60,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
             _unitSystemService = unitSystemService;
             // These subscriptions keep the view model reachable from the services. Cleanup removes
-            // the unit-system handler.
+            // them.
             _unitSystemService.OnUnitSystemChange += UnitSystemService_OnUnitSystemChange;
             _projectContext.ParameterMappingHintTextIdsUpdated += OnParameterMappingHintTextIdsUpdated;
 
@@ -612,12 +612,12 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                     RaisePropertyChanged(nameof(Error));
                     break;
                 case nameof(ParameterNumeric.Unit):
-                    RaisePropertyChanged(nameof(Unit));
-                    RaisePropertyChanged(nameof(ActualValueWithUnit));
                     // The converter captures the unit at construction, so it has to be recreated
                     // whenever the parameter's unit changes. Otherwise later reads keep formatting
                     // with the old unit.
                     _parameterValueConverter = new ParameterValueConverter(_parameter.Unit, _unitSystemService.UnitSystem, _unitSystemService.PressureRelation);
+                    RaisePropertyChanged(nameof(Unit));
+                    RaisePropertyChanged(nameof(ActualValueWithUnit));
                     break;
                 case nameof(ParameterNumeric.UserValue):
                     RaisePropertyChanged(nameof(UserValue));
@@ -836,9 +836,11 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
 
         public override void Cleanup()
         {
-            // The unit-system handler is removed so the service no longer keeps this instance
-            // alive or updates it.
+            // The service and parameter handlers are removed so they no longer keep this instance
+            // alive or update it.
             _unitSystemService.OnUnitSystemChange -= UnitSystemService_OnUnitSystemChange;
+            _projectContext.ParameterMappingHintTextIdsUpdated -= OnParameterMappingHintTextIdsUpdated;
+            _parameter.PropertyChanged -= Parameter_PropertyChanged;
 
             // Enum item handlers are detached as well, matching the ones attached in
             // InitializeValidValuesAndValidStringValues.
