@@ -162,6 +162,12 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Models
                         // this conversion is needed to cover the case when float value is ending e.g. up as 
                         //value 299999
                         double value = (myResult.ActualValue.Value * this.ModbusScaling);
+                        // Decimal holds neither NaN nor values beyond about 7.9e28; those keep the
+                        // double product.
+                        if (Math.Abs(value) < 1e28 && Math.Abs(myResult.ActualValue.Value) < 1e28 && Math.Abs(this.ModbusScaling) < 1e28)
+                        {
+                            value = (double)((decimal)myResult.ActualValue.Value * (decimal)this.ModbusScaling);
+                        }
                         // Only the fan override register is remapped, and only when its metadata
                         // flag is set and the value has an entry in the legacy table; otherwise
                         // the scaled value is kept.
