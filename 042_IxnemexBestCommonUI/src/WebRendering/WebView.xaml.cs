@@ -87,6 +87,7 @@ public partial class WebView
         {
             var memStream = new MemoryStream();
             await _webView.CoreWebView2.CapturePreviewAsync(Microsoft.Web.WebView2.Core.CoreWebView2CapturePreviewImageFormat.Png, memStream);
+            memStream.Position = 0;
             return memStream;
         }
         else
@@ -142,7 +143,7 @@ public partial class WebView
             _webView.Visibility = Visibility.Collapsed;
             _logger.LogDebug("Hiding the webview and showing clone");
         }
-        else if (_image.Visibility == Visibility.Visible)
+        else if (!showClone && (_image.Visibility == Visibility.Visible || _webView.Visibility == Visibility.Collapsed))
         {
             _image.Visibility = Visibility.Collapsed;
             _image.Source = null;
