@@ -80,6 +80,7 @@ namespace Ixnemex.Best.Common.UI.WebRendering
 
             var stream = new MemoryStream();
             await webView.CoreWebView2.CapturePreviewAsync(CoreWebView2CapturePreviewImageFormat.Png, stream);
+            stream.Position = 0;
             return stream;
         }
 
