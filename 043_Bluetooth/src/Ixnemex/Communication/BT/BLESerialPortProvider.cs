@@ -71,7 +71,7 @@ namespace Ixnemex.Communication.BT
                 // retryCount reaches 3 only when all attempts failed.
                 do
                 {
-                    if (err == 0)
+                    if (retryCount < 3)
                     {
 
                         // a bit dirty (the official way is the GetConnectableDevices method),
