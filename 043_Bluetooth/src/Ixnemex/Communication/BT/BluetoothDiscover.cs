@@ -270,7 +270,7 @@ namespace Ixnemex.Communication.BT
                     foreach (var service in services)
                     {
                         parseServiceUuid(btDev, service.Uuid);
-                        if (!service.Name.Equals("GenericAttributeProfile"))
+                        if (service.Name.Equals("GenericAttributeProfile"))
                         {
                             btDev.ServiceGuids.Remove(service.Uuid.ToString());
                         }
