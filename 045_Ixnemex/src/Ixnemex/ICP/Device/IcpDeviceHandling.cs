@@ -78,9 +78,9 @@ namespace Ixnemex.ICP.Device
             var writeSetsList = writeSets.ToList();
             if (transferType == TransferType.DeviceToComputer)
             {
-                // The candidate list holds the system command register and the refrigerant type
+                // The candidate list holds the compressor type register and the refrigerant type
                 // register; the first one with a non-blank visible string value wins.
-                var compressorTypeRegs = new string[] { MACHINECONTROL_CONST , RFGTYPE_CONST };
+                var compressorTypeRegs = new string[] { CPRTYPE_CONST , RFGTYPE_CONST };
                 var existingWriteSetItems = writeSets.SelectMany(x => x).ToList();
                 var compressorSerialIdWithUserValue = compressorTypeRegs.FirstOrDefault(regId => existingWriteSetItems.Any(x => !x.IsHidden && x.Register.Id == regId && x.Value is string y && !string.IsNullOrWhiteSpace(y)));
                 if (!string.IsNullOrEmpty(compressorSerialIdWithUserValue))
