@@ -203,7 +203,10 @@ namespace Ixnemex.ICP.Devicelog
                 }
                 // Reached only when the shift would leave the DateTime range; the record keeps its
                 // original timestamp.
-                Debugger.Break();
+                if (Debugger.IsAttached)
+                {
+                    Debugger.Break();
+                }
             }
         }
     }
