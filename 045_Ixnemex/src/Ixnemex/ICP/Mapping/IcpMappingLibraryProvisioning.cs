@@ -123,9 +123,8 @@ namespace Ixnemex.ICP.Mapping
 
                             if (oilTypeId.Contains("*")) continue;
 
-                            // This skips any oil id string that contains the character '0'
-                            // anywhere, not just the value zero, so "10" is skipped too.
-                            if (oilTypeId.Contains("0")) continue;
+                            // This skips only an oil id whose value is zero, so "10" is kept.
+                            if (int.TryParse(oilTypeId, out var oilTypeValue) && oilTypeValue == 0) continue;
 
                             // The oil type is used only for filtering. The same pair is added once
                             // for each oil id that passes, so duplicates can occur.
