@@ -29,7 +29,7 @@ namespace Best.Tests.P045_Ixnemex
             Assert.Equal("1341", refrigerant.Element("Key").Value);
             Assert.Equal("1341", refrigerant.Element("Value").Value);
             Assert.Equal("System.IterationTimeLimitToWarning",
-                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+                document.XPathSelectElement("//System.IterationTimeLimitToWarning").Attribute("QualifiedName").Value);
             // Relative hour limits become absolute (+1, whole numbers).
             Assert.Equal("4", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
         }
@@ -43,7 +43,7 @@ namespace Best.Tests.P045_Ixnemex
 
             Assert.Equal("2.6", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
             Assert.Equal("System.IterationTimeLimitToAlarm",
-                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+                document.XPathSelectElement("//System.IterationTimeLimitToWarning").Attribute("QualifiedName").Value);
         }
 
         [Fact]

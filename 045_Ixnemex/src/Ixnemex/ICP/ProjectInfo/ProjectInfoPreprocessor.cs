@@ -84,8 +84,11 @@ namespace Ixnemex.ICP.ProjectInfo {
 		static void UpdateNotifyAddressParameterMap(XDocument projectInfoDocument) {
 			foreach (var map in notifyAddressParameterMap) {
 				XElement node = projectInfoDocument.XPathSelectElement($"//ProjectInfo/Parameters/{map.Key}");
-				// Only the QualifiedName attribute changes; the element name stays the old key, so
-				// the XPath by new name below matches only elements already named that way.
+				// The element is renamed to the new key and its QualifiedName attribute updated, so
+				// the XPath by new name below also matches converted legacy elements.
+				if (node != null) {
+					node.Name = map.Value;
+				}
 				node?.Attribute("QualifiedName")?.SetValue(map.Value);
 			}
 		}
