@@ -137,7 +137,7 @@ namespace Extensions
         /// </summary>
         private ColdPlateValveType? GetActualValueColdPlateValveTypeWithProjectContext(IProjectContext projectContext)
         {
-            ParameterNumeric coldPlateValveControlParameter = projectContext.CurrentProject.SafeGetParameter<ParameterNumeric>("KGN6006KSH");
+            ParameterNumeric coldPlateValveControlParameter = projectContext.CurrentProject.SafeGetParameter<ParameterNumeric>("KGN6003KSH");
             if (coldPlateValveControlParameter != null && coldPlateValveControlParameter.HasUserValue)
             {
                 return (ColdPlateValveType)coldPlateValveControlParameter.UserValue;
@@ -203,7 +203,7 @@ namespace Extensions
         private bool IsFirmwareConfigSupported(IProjectContext projectContext, bool useActualValue, out string firmwareVersionForError)
         {
             RegisterNumeric mainModuleFwHardwareIdRegister = projectContext.CurrentProject?.SafeGetRegister<RegisterNumeric>("KB0015");
-            RegisterNumeric communicationBoardFwHardwareIdRegister = projectContext.CurrentProject?.SafeGetRegister<RegisterNumeric>("KGW6039K");
+            RegisterNumeric communicationBoardFwHardwareIdRegister = projectContext.CurrentProject?.SafeGetRegister<RegisterNumeric>("KGW6041K1");
             RegisterText motorDesignationRegister = projectContext.CurrentProject?.SafeGetRegister<RegisterText>("KGW6039K");
             // Missing registers become NaN, so later steps fall back to "No FW found" and a board
             // id of 0.
