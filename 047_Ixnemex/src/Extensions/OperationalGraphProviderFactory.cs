@@ -49,10 +49,10 @@ namespace Extensions
             var speedDiffTargetSubsectorModel = new OperationalBehaviorGraphModelTransformer(source =>
             {
                 // Yields NaN unless both inputs are graphable, so a gap in either input shows as a
-                // gap in the sum.
+                // gap in the difference.
                 var actac = source("$Subsector_Cruising");
                 var tgtac = source("$Subsector_DistancePulse");
-                if (actac.IsGraphable() && tgtac.IsGraphable()) { return actac + tgtac; }
+                if (actac.IsGraphable() && tgtac.IsGraphable()) { return actac - tgtac; }
                 return double.NaN;
             }, dependencies: new[] { "$Subsector_Cruising", "$Subsector_DistancePulse" });
             var tgpActReadSubsectorModel = OperationalBehaviorGraphModelTransformer.CreateSimple("$Subsector_TGPACTRead");
