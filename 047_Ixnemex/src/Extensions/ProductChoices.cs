@@ -27,6 +27,10 @@ namespace Extensions
 			{
 				// Silently eat exception. If path for logotype is not correct, the product will continue to launch
 			}
+			catch (IOException)
+			{
+				// Silently eat exception. If the logotype resource is missing, the product will continue to launch
+			}
 
 			foreach (var culture in new[] { "da", "de", "en", "nl" })
 			{
