@@ -166,9 +166,10 @@ namespace Extensions
                     return deviceHelper.WriteValue("957", newPasswordValue);
                 }
 
+                var written = false;
                 try
                 {
-                    await Task.Run(Func);
+                    written = await Task.Run(Func);
                 }
                 catch
                 {
@@ -178,6 +179,11 @@ namespace Extensions
                 // This restore also runs when the write throws, because that exception is
                 // swallowed above. Only an exception thrown before this point skips the restore.
                 deviceHelper.Device.ReadAfterWrite = readAfterWrite;
+
+                if (!written)
+                {
+                    return (PasswordChangeResult.Error, false);
+                }
 
                 return (PasswordChangeResult.Success, isBt);
             }
