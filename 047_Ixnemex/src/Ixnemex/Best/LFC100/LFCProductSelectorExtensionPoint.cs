@@ -163,7 +163,7 @@ namespace Ixnemex.Best.LFC100
 							}
 							else
 							{
-                                _ = _projectContext.Livelog.PostAsync(new TemporalNamedValue("IsLiveLogging.", 1.0, DateTime.Now));
+                                _ = _projectContext.Livelog.PostAsync(new TemporalNamedValue("IsLiveLogging.", 0.0, DateTime.Now));
 							}
 						}
 						// Save current value.
