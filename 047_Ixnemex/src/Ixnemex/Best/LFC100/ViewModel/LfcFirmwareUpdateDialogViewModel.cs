@@ -421,6 +421,9 @@ namespace Ixnemex.Best.LFC100.ViewModel
                 catch (Exception ex)
                 {
                     this.FirmwareUpdateMessageboxNote = string.Concat(ex.GetType().Name, ": ", ex.Message);
+                    this.IsExecuting = false;
+                    this.ShowCloseButton = true;
+                    this.EnableCloseButton = true;
                 }
                 // Device settings are reloaded after every load attempt, including one that failed
                 // with an exception. The device may have been partly rewritten.
@@ -727,9 +730,9 @@ namespace Ixnemex.Best.LFC100.ViewModel
             this.IsExecuting = false;
 
             // If no new version exists, or it matches the installed version, the check counts as
-            // accepted without asking. The flag records this case for LoadFirmwareAsync. Note that
-            // existingVersion is dereferenced here when newVersion is non-null.
-            if (newVersion == null || string.Equals(newVersion.FirmwareVersion, existingVersion.FirmwareVersion))
+            // accepted without asking. The flag records this case for LoadFirmwareAsync. A null
+            // existingVersion is read as having no version.
+            if (newVersion == null || string.Equals(newVersion.FirmwareVersion, existingVersion?.FirmwareVersion))
             {
                 this._multiCompressorAvaileable = true;
                 this.FirmwareUpdateMessageboxNote = string.Format(Localization.UpdaterVersionAlreadyInstalled, existingVersion?.FirmwareVersion);
