@@ -33,16 +33,17 @@ namespace Ixnemex.Best.LFC100.ViewModel
                 }
                 else
                 {
-                    // Walks up from the previous entry until an ancestor at this entry's level is
-                    // found, then takes its parent. If no ancestor has that level, the walk
-                    // reaches a null parent and throws.
+                    // Walks up from the previous entry until an ancestor at or above this entry's
+                    // level is found; an equal level shares its parent, a shallower one becomes the
+                    // parent. If the walk runs out of ancestors, this entry is a root.
                     ProgressInfoViewModel parent = previousViewModel;
-                    while (parent.IndentationLevel != this.IndentationLevel)
+                    while (parent != null && parent.IndentationLevel > this.IndentationLevel)
                     {
                         parent = parent._Parent;
                     }
 
-                    _Parent = parent._Parent;
+                    _Parent = parent == null ? null
+                        : (parent.IndentationLevel == this.IndentationLevel ? parent._Parent : parent);
                 }
 
                 if (_Parent != null)
