@@ -271,6 +271,7 @@ namespace Ixnemex.Core.Models
                 {
                     this.enabled = value;
                     this.OnPropertyChanged(nameof(this.Enabled));
+                    this.UpdateUserValueError();
                     this.UpdateParameterDifferences();
                 }
             }
