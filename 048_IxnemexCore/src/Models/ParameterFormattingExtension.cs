@@ -13,7 +13,7 @@ namespace Ixnemex.Core.Models
     {
         /// <summary>
         /// Derives the decimal count from the mask, or else from a format beginning "Q0.x" whose
-        /// digits follow the first six characters. A null mask with a null format would throw on
+        /// digits follow that prefix. A null mask with a null format would throw on
         /// StartsWith.
         /// </summary>
         public static int ToDigits(string displayFormat, string displayMask)
@@ -32,7 +32,7 @@ namespace Ixnemex.Core.Models
             else if (displayFormat.StartsWith("Q0.x"))
             {
                 // Count number of 0 after the prefix
-                return displayFormat.Substring(6)
+                return displayFormat.Substring(4)
                     .Count(c => c == '0');
             }
 
