@@ -29,7 +29,7 @@ namespace Ixnemex.Core.Models
                 case "DateTime_hms_1":
                 case "DateTime_hm_1":
                     if ((value >= 0) && (value < DateTime.MaxValue.Ticks))
-                        return new DateTime((long)value).TimeOfDay.ToString("hh:mm:ss.fff");
+                        return new DateTime((long)value).TimeOfDay.ToString(@"hh\:mm\:ss\.fff");
                     break;
                 case "DateTime_ipv4_1":
                     // BitConverter gives the bytes low byte first on little-endian hosts, so
@@ -129,8 +129,8 @@ namespace Ixnemex.Core.Models
                             // separator is substituted in before the seconds fraction.
                             var format = string.Concat(
                                 timeSpan.TotalDays >= 1 ? string.Format("{0}", Properties.Resources.DurationDaySymbol) : string.Empty,
-                                timeSpan.TotalHours >= 1 ? @"{0:hh}\.{1:mm}\.{2:ss}{4}{3:fff}" : string.Empty,
-                                timeSpan.TotalMinutes >= 1 ? @"{0:mm}\.{1:ss}{4}{2:fff}" : @"{1:ss}{4}{2:fff}");
+                                timeSpan.TotalHours >= 1 ? @"hh\.mm\.ss\{0}fff" : string.Empty,
+                                timeSpan.TotalHours >= 1 ? string.Empty : timeSpan.TotalMinutes >= 1 ? @"mm\.ss\{0}fff" : @"ss\{0}fff");
                             return timeSpan.ToString(string.Format(format, cultureInfo.NumberFormat.NumberDecimalSeparator));
                         }
                         break;
@@ -144,7 +144,9 @@ namespace Ixnemex.Core.Models
                             return string.Format("{0:dd MMM yyyy HH:mm:ss.fff}", new DateTime((long)value.Value));
                         break;
                     case "DateTime_hms_1":
-                        return string.Format("{0:dd MMM yyyy HH:mm:ss.fff}", new DateTime((long)value.Value));
+                        if ((value.Value >= 0) && (value.Value < DateTime.MaxValue.Ticks))
+                            return string.Format("{0:HH:mm:ss}", new DateTime((long)value.Value));
+                        break;
                     case "DateTime_hm_1":
                         // The value here is a run time in hours. Years are counted as 365 days.
                         // For example, 9000 hours is 375 days, shown as 1 year and 10 days.
@@ -205,7 +207,7 @@ namespace Ixnemex.Core.Models
                         // read.
                         if (value.StartsWith("0x"))
                             value = value.Substring(2);
-                        if (!uint.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.CurrentCulture, out uint result))
+                        if (!ulong.TryParse(value, NumberStyles.AllowHexSpecifier, CultureInfo.CurrentCulture, out ulong result))
                             throw new ArgumentException("Value has an invalid format.");
                         return Convert.ToDouble(result);
                     case "DateTime_mdhms_1":
@@ -345,8 +347,7 @@ namespace Ixnemex.Core.Models
                     switch (displayFormat)
                     {
                         case "DateTime_ms":
-                            var timeSpan = TimeSpan.FromTicks((long)parameterValue.Value);
-                            doubleValue = timeSpan.Milliseconds;
+                            doubleValue = parameterValue;
                             break;
                         case "DateTime_hm_2":
                             var timeSpan2 = TimeSpan.FromTicks((long)parameterValue.Value);
