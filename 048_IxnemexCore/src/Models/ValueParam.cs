@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using ProtoBuf;
 
@@ -131,14 +132,26 @@ namespace Ixnemex.Core.Models
 		/// content, e.g. Create(2.0).Equals(2.0) is true.
 		/// </summary>
 		public override bool Equals(Object obj) {
-			if (obj as ValueParam != null)
+			if (obj as ValueParam != null) {
+				var mine = this.UntypedValue as Byte[];
+				var theirs = ((ValueParam)obj).UntypedValue as Byte[];
+				if (mine != null && theirs != null)
+					return mine.SequenceEqual(theirs);
 				return this.UntypedValue.Equals(((ValueParam)obj).UntypedValue);
+			}
 			
 			return this.UntypedValue.Equals(obj);
 		}
 		
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			var bytes = UntypedValue as Byte[];
+			if (bytes != null) {
+				int hash = 17;
+				foreach (var b in bytes)
+					hash = unchecked(hash * 31 + b);
+				return hash;
+			}
+			return UntypedValue == null ? 0 : UntypedValue.GetHashCode();
 		}
 		
 		public override String ToString() {
