@@ -72,15 +72,14 @@ namespace Ixnemex.Core.SetupVariants
 
                 if (hasGenerations)
                 {
-                    // Bundles without a generation group under a null key, so after this step a
-                    // non-empty group key keeps just one of them as well.
+                    // Bundles without a generation group under a null key and are all kept below.
                     List<IGrouping<string, SetupVariantBundleRef>> generationBundleRef = selectedBundleRef.GroupBy(bundle => bundle.Generation?.Feature).ToList();
                     selectedBundleRef.Clear();
                     foreach (IGrouping<string, SetupVariantBundleRef> generation in generationBundleRef)
                     {
                         // An empty or null group key keeps every bundle. Any other key keeps only
                         // the highest generation, e.g. of generations 1 and 3 only 3 remains.
-                        if (String.IsNullOrEmpty(bundleRef.Key)) selectedBundleRef.AddRange(generation);
+                        if (String.IsNullOrEmpty(bundleRef.Key) || generation.Key == null) selectedBundleRef.AddRange(generation);
                         else
                             selectedBundleRef.Add(generation.OrderByDescending(bundle => bundle.Generation?.Generation ?? -1)
                                 .First());
