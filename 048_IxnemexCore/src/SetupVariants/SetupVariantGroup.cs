@@ -31,7 +31,7 @@ namespace Ixnemex.Core.SetupVariants
 			// Hash combines ids in order, matching the order-sensitive comparison in CompareTo.
 			return this.Registers.Aggregate(int.MaxValue, (aggregateSeed, register) =>
 			{
-				return aggregateSeed * 523 ^ register.Id.GetHashCode();
+				return aggregateSeed * 523 ^ StringComparer.OrdinalIgnoreCase.GetHashCode(register.Id);
 			});
 		}
 
