@@ -47,7 +47,7 @@ namespace Ixnemex.Core.SetupVariants
 		///  Serves as a hash function for a particular type.
 		/// </summary>
 		/// <returns> A hash code for the current object.</returns>
-		public override int GetHashCode() => RegisterIds.Aggregate(int.MaxValue, (cur, next) => cur * 523 ^ next.GetHashCode());
+		public override int GetHashCode() => RegisterIds.Aggregate(int.MaxValue, (cur, next) => cur * 523 ^ StringComparer.OrdinalIgnoreCase.GetHashCode(next));
 
 		/// <summary>
 		/// Determines whether the specified object is equal to the current object.
@@ -57,12 +57,12 @@ namespace Ixnemex.Core.SetupVariants
 		public bool Equals(SetupVariantTriggerGroup other) => CompareTo(other) == 0;
 
 		/// <summary>
-		/// A null left operand gives false even when the right one is null too, so null == null is
-		/// false here.
+		/// A null left operand equals only a null right operand, so null == null is
+		/// true here.
 		/// </summary>
-		public static bool operator ==(SetupVariantTriggerGroup a, SetupVariantTriggerGroup b) => a?.Equals(b) ?? false;
+		public static bool operator ==(SetupVariantTriggerGroup a, SetupVariantTriggerGroup b) => a is null ? b is null : a.Equals(b);
 
-		public static bool operator !=(SetupVariantTriggerGroup a, SetupVariantTriggerGroup b) => !(a?.Equals(b) ?? false);
+		public static bool operator !=(SetupVariantTriggerGroup a, SetupVariantTriggerGroup b) => !(a == b);
 
 		/// <summary>
 		/// Compares this instance to a specified source and returns an indication
