@@ -77,7 +77,7 @@ namespace Ixnemex.Core.SetupVariants
 
 					// A fallback that does not parse as a double is ignored, and the match falls
 					// through to the final check.
-					if (!register.HasActualValue && HasFallbackValue && double.TryParse(FallbackValue, out var fallbackValue))
+					if (!register.HasActualValue && HasFallbackValue && double.TryParse(FallbackValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var fallbackValue))
 						return MatchNumeric(Value, fallbackValue);
 
 					return !numeric.HasActualValue && !numeric.HasUserValue;
