@@ -51,7 +51,7 @@ namespace Ixnemex.Common.Observe
         {
             lock (_locker)
             {
-                foreach (IObserver<TMessage> observer in _observers)
+                foreach (IObserver<TMessage> observer in _observers.ToArray())
                 {
                     Next(observer);
                 }
