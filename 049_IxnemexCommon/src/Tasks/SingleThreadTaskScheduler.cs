@@ -79,13 +79,13 @@ namespace Ixnemex.Common.Tasks
             if (_disposed)
                 throw new System.ObjectDisposedException("SingleThreadTaskScheduler");
 
-            // Tasks attached to a parent run at once on the calling thread instead of waiting in
-            // the queue.
+            // Tasks attached to a parent run at once when the caller already runs on the scheduler
+            // thread, as the operation scheduler attaches them there; any other task waits in the
+            // queue. A task that already ran or was cancelled is left as it is.
             if ((task.CreationOptions & TaskCreationOptions.AttachedToParent) ==
-                TaskCreationOptions.AttachedToParent)
+                TaskCreationOptions.AttachedToParent && CanExecuteInline)
             {
-                if (!TryExecuteTask(task))
-                    throw task.Exception;
+                TryExecuteTask(task);
             }
             else
             {
