@@ -51,7 +51,7 @@ namespace Ixnemex.Common.Utilities
                     else if (arr.All(m => m is double))
                         _dic.Add(key[0], arr.Select(m => (double) m).ToArray());
                     else if (arr.All(m => m is bool))
-                        _dic.Add(key[0], arr);
+                        _dic.Add(key[0], arr.Select(m => (bool) m).ToArray());
                 }
                 else
                 {
@@ -119,14 +119,18 @@ namespace Ixnemex.Common.Utilities
             }
 
             int ivalue;
-            // Integer is tried before double, so "3" becomes an int and "3.5" a double; "true" or
-            // bare words parse to null.
+            // Integer is tried before double, so "3" becomes an int and "3.5" a double; "true"
+            // becomes a bool and bare words parse to null.
             if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out ivalue))
                 return ivalue;
 
             double dbvalue;
             if (double.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out dbvalue))
                 return dbvalue;
+
+            bool bvalue;
+            if (bool.TryParse(value, out bvalue))
+                return bvalue;
 
             return null;
         }
