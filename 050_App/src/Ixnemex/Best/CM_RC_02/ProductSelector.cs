@@ -128,7 +128,7 @@ namespace Ixnemex.Best.CM_RC_02
                     setupVariantManager.AllowAllRefrigerants = enable;
 
                     //Allow all refrigerants if enabled otherwise disable refrigerants Fr/ To Fh/To Fy.
-                    setupVariantManager.EnvelopeEnableRegister = _projectContext.CurrentProject.GetRegister<Ixnemex.Core.Models.RegisterNumeric>(RegisterType.MultipleRefrigerantModuleEnableRefrigerant);
+                    setupVariantManager.EnvelopeEnableRegister = _projectContext.CurrentProject?.GetRegister<Ixnemex.Core.Models.RegisterNumeric>(RegisterType.MultipleRefrigerantModuleEnableRefrigerant);
                 };
 
                 // Registers the property with a default of false; the subscription is kept in the
