@@ -50,6 +50,7 @@ namespace Ixnemex.Best.Graphs.Model
             // the legend under Auto.
             if (boxAnnotations != null)
             {
+                HasBoxAnnotations = boxAnnotations.Any();
                 boxAnnotations.CollectionChanged += BoxAnnotations_CollectionChanged;
             }
         }
