@@ -67,6 +67,7 @@ public sealed class CountersAndStatisticsGraphProvider : ICountersAndStatisticsG
         DatalogSource = update.Source?.DatalogSource;
 
         _datalog = update.Source;
+        _snapshotDatalog = null;
         // Only a SimpleDatalog gives full and live updates; any other source leaves histograms
         // untouched.
         SimpleDatalog? snapshotDatalog = _datalog as SimpleDatalog;
