@@ -59,6 +59,10 @@ public static class OperationalBehaviorGraphProviderHelper
                         break;
                     case DatalogAlarmAction.StackingDown:
                         currentAlarms.Remove((alarm.Id, alarm.Severity));
+                        if (alarm.Severity == AlarmSeverity.None)
+                        {
+                            currentAlarms.RemoveWhere(t => t.Item1 == alarm.Id);
+                        }
                         break;
                     case DatalogAlarmAction.Informational:
                         break;
@@ -68,8 +72,8 @@ public static class OperationalBehaviorGraphProviderHelper
             }
 
             // A clear with severity None is expanded into separate clears for Low, Medium and
-            // High. Only the None entry is removed from the set, so stored entries at those levels
-            // stay.
+            // High. Every stored entry for that id is removed from the set, including those
+            // levels.
             if (alarm.Action == DatalogAlarmAction.StackingDown && alarm.Severity == AlarmSeverity.None)
             {
                 yield return new DatalogAlarm(
