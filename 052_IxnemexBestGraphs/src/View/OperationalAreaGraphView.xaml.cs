@@ -26,7 +26,7 @@ namespace Ixnemex.Best.Graphs.View
       _actionToTake = PerformZoom;
     }
 
-    public static readonly DependencyProperty ActionTypeProperty = DependencyProperty.Register(nameof(ActionType), typeof(ActionType), typeof(MouseWheelZoomModifier), new PropertyMetadata(ActionType.Zoom, ActioTypePropertyChanged));
+    public static readonly DependencyProperty ActionTypeProperty = DependencyProperty.Register(nameof(ActionType), typeof(ActionType), typeof(OperationalBehaviorGraphMouseWheelZoomModifier), new PropertyMetadata(ActionType.Zoom, ActioTypePropertyChanged));
 
     public ActionType ActionType
     {
