@@ -42,6 +42,7 @@ namespace Ixnemex.Best.Graphs.View
     /// </summary>
     public partial class OperationalBehaviorGraphView : GraphViewBase, AlarmBoxAnnotationHelper.IContext
     {
+        private readonly Dictionary<string, (DateTime Start, string Tooltip)> pendingAnnotationStarts = new();
         /// <summary>
         /// Creates the graph series, legends and annotations defined by <paramref name="provider"/>
         /// </summary>
@@ -179,6 +180,7 @@ namespace Ixnemex.Best.Graphs.View
             // Any half-open alarm period is dropped, so the next end point cannot join a start
             // from before the clear.
             lastAnnotationTime = DateTime.MinValue;
+            pendingAnnotationStarts.Clear();
         }
 
         /// <summary>
@@ -192,6 +194,12 @@ namespace Ixnemex.Best.Graphs.View
             {
                 if (annotationContainer != null)
                 {
+                    if (!pendingAnnotationStarts.TryGetValue(name, out var pending))
+                    {
+                        pending = (DateTime.MinValue, string.Empty);
+                    }
+                    lastAnnotationTime = pending.Start;
+                    pendingTooltipText = pending.Tooltip;
                     foreach (var point in points)
                     {
                         // Points that are OperationalBehaviorAnnotationPoint open and close alarm
@@ -304,6 +312,7 @@ namespace Ixnemex.Best.Graphs.View
                             }
                         }
                     }
+                    pendingAnnotationStarts[name] = (lastAnnotationTime, pendingTooltipText);
                 }
             }
 
