@@ -56,7 +56,7 @@ namespace Ixnemex.Best.Graphs.View
             var dateTime = (DateTime)dataValue;
 
             // The first label drawn after OnBeginAxisDraw shows the wider date (day and month, or
-            // year) so later short labels like "hh:mm" have context.
+            // year) so later short labels like "HH:mm" have context.
             if (_isFirstFormattingCall)
             {
                 _isFirstFormattingCall = false;
@@ -109,17 +109,17 @@ namespace Ixnemex.Best.Graphs.View
                     }
                 case LabelInterval.Hours:
                     {
-                        // "hh" is the 12-hour clock without AM/PM, so 13:05 and 01:05 render the
-                        // same.
-                        return dateTime.ToString("hh:mm");
+                        // "HH" is the 24-hour clock, so 13:05 and 01:05 render
+                        // differently.
+                        return dateTime.ToString("HH:mm");
                     }
                 case LabelInterval.Minutes:
                     {
-                        return dateTime.ToString("hh:mm");
+                        return dateTime.ToString("HH:mm");
                     }
                 case LabelInterval.Seconds:
                     {
-                        return dateTime.ToString("hh:mm:ss");
+                        return dateTime.ToString("HH:mm:ss");
                     }
             }
 
