@@ -213,7 +213,8 @@ namespace CondensingUnit
             /// <summary>
             /// Any write of CapMode, ModelCode, ZALMEFENCode or RFGtype is expanded so that model
             /// codes and refrigerant type are written together in a fixed order. Registers written
-            /// this way are removed from the batch before it reaches base.WriteValues.
+            /// this way are removed from the batch before it reaches base.WriteValues, unless the
+            /// write failed.
             /// </summary>
             public override IEnumerable<string> WriteValues(IDictionary<string, object> values, bool isDefaultValues)
             {
@@ -313,6 +314,7 @@ namespace CondensingUnit
                 {
                     var valid = WriteValue(registerName, dicValueBefore);
                     Thread.Sleep(10000); //Milliseconds. Up to 10 seconds should be waited for the CU to restart because ModelCode, LegacyModelCode or Rfgtype was/were changed.
+                    if (!valid) return write;
                 }
 
                 //When we write control.rfgtype we also need to write the modelcode
