@@ -339,11 +339,11 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
 
                 // Check for old firmware version
                 Version ZalmeFenV1MaxFirmwareVersion = new Version("4.3.4.2");
-                Version ZalmeFenV2MinFirmwareVersion = new Version("4.50.0.45");
 
-                // Images below the V1 maximum or above the V2 limit cause a warning. After the
-                // user presses OK the selection is cleared, which makes FirmwareValid false.
-                if (version < ZalmeFenV1MaxFirmwareVersion || version > ZalmeFenV2MinFirmwareVersion)
+                // Images below the V1 maximum cause a warning; newer images, V2 ones included, are
+                // taken. After the user presses OK the selection is cleared, which makes
+                // FirmwareValid false.
+                if (version < ZalmeFenV1MaxFirmwareVersion)
                 {
                     if (viewService.MessageDialog(Resources.ZalmefenUpdateGuideWrongFirmwareWarning, string.Format(Resources.ZalmefenUpdateGuideWrongFirmware, IxnemexFirmwareName), MessageBoxButton.OK) == MessageBoxResult.OK)
                     {
@@ -425,7 +425,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
             get
             {
                 BitmapImage image = null;
-                try { image = new BitmapImage(new Uri("/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/Page1.png", UriKind.Absolute)); }
+                try { image = new BitmapImage(new Uri("pack://application:,,,/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/Page1.png", UriKind.Absolute)); }
                 catch (UriFormatException) { }
                 return image;
             }
@@ -436,7 +436,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
             get
             {
                 BitmapImage image = null;
-                try { image = new BitmapImage(new Uri("/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/USBIcon.png", UriKind.Absolute)); }
+                try { image = new BitmapImage(new Uri("pack://application:,,,/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/USBIcon.png", UriKind.Absolute)); }
                 catch (UriFormatException) { }
                 return image;
             }
@@ -447,7 +447,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
             get
             {
                 BitmapImage image = null;
-                try { image = new BitmapImage(new Uri("/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/Page2.png", UriKind.Absolute)); }
+                try { image = new BitmapImage(new Uri("pack://application:,,,/Ixnemex.Best.Zalmefen.LHV6;component/FirmwareUpdate/Page2.png", UriKind.Absolute)); }
                 catch (UriFormatException) { }
                 return image;
             }
@@ -676,11 +676,11 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
                     if (IsEthernetSelected)
                     {
                         // APIPA is flagged only when this PC has a 169.254.x.x address but the
-                        // controller does not. This line and the one below throw if either address
-                        // is null.
+                        // controller does not. A missing controller address leaves the flag
+                        // unset.
                         if (LocalIPv4Address.StartsWith("169.254."))
                         {
-                            if (!ZalmefenIPv4Address.StartsWith("169.254."))
+                            if (ZalmefenIPv4Address != null && !ZalmefenIPv4Address.StartsWith("169.254."))
                             {
                                 ApipaDetected = true;
                             }
@@ -903,6 +903,7 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
                     {
                         progress.Report((15, Ixnemex.Best.Zalmefen.LHV6.Properties.Resources.FirmwareTransferfirmware));
                         //Get the firmware file
+                        try
                         {
                             // The bundled firmware resource is tried first. If it is missing,
                             // FirmwareName is opened as a path on disk.
@@ -927,6 +928,10 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
 
                                 ipFileUploaded = HttpWeb.WebConnectionTransferFile(ZalmefenIPv4Address, Username, Password, stream, filename);
                             }
+                        }
+                        catch (Exception)
+                        {
+                            ipFileUploaded = false;
                         }
 
                         if (ipFileUploaded)
@@ -1020,23 +1025,22 @@ namespace Ixnemex.Best.Zalmefen.LHV6.FirmwareUpdate
         }
 
         /// <summary>
-        /// This is async void, so exceptions thrown before the first await, from the argument
-        /// checks, are not caught by the catch below. Failures inside the copy go to endAction with
-        /// the exception message.
+        /// This is async void. Failures in the argument checks and inside the copy go to
+        /// endAction with the exception message.
         /// </summary>
         private static async void TransferFwViaMedium(string version, string firmwareName, string driveLetter, DataFoundationResource dataFoundationResource, System.Action successAction, Action<string> endAction)
         {
-            if (string.IsNullOrWhiteSpace(firmwareName))
-            {
-                throw new ArgumentNullException("firmwareName");
-            }
-            if (string.IsNullOrWhiteSpace(driveLetter))
-            {
-                throw new ArgumentNullException("driveLetter");
-            }
-
             try
             {
+                if (string.IsNullOrWhiteSpace(firmwareName))
+                {
+                    throw new ArgumentNullException("firmwareName");
+                }
+                if (string.IsNullOrWhiteSpace(driveLetter))
+                {
+                    throw new ArgumentNullException("driveLetter");
+                }
+
                 await System.Threading.Tasks.Task.Factory.StartNew(delegate
                 {
                     // Earlier images on the stick that match NNNN_fw.bin are renamed with a new
