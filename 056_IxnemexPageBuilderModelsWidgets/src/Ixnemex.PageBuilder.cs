@@ -20,7 +20,7 @@ namespace Ixnemex.PageBuilder.Models.Widgets
         {
             if(source != null)
             {
-                return new ContainerMetaSurrogate() {Name = source.Name, Template = source.Template};
+                return new ContainerMetaSurrogate() {Name = source.Name, Template = source.Template, Description = source.Description};
             }
             return null;
         }
@@ -30,7 +30,8 @@ namespace Ixnemex.PageBuilder.Models.Widgets
             return new ContainerMeta()
                 {
                     Name     = surrogate.Name, 
-                    Template = surrogate.Template
+                    Template = surrogate.Template,
+                    Description = surrogate.Description
                 };
         }
     }
