@@ -44,7 +44,8 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 			if (trueFalse != null)
 				return (ConditionMetaTrueFalseSurrogate) trueFalse;
 
-			surrogate.ParamProperty = source.ParamProperty;
+			if (surrogate != null)
+				surrogate.ParamProperty = source.ParamProperty;
 
 			return surrogate;
 		}
@@ -87,7 +88,8 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 			// Set after the type switch, so ParamProperty is written once here whichever branch
 			// built the condition.
-			source.ParamProperty = surrogate.ParamProperty;
+			if (source != null)
+				source.ParamProperty = surrogate.ParamProperty;
 
 			return source;
 		}
