@@ -133,7 +133,7 @@ namespace Ixnemex.Leloc.DataProvider
             var registerNo = GetAttributeOrDefault(lelocParameterNavigator, XLelocRegisterNumberAttributeName, "");
             var registerNoOffs = GetAttributeOrDefault(lelocParameterNavigator, XLelocRegisterNumberOffsetAttributeName, "");
 
-            if (registerNo == null && registerNoOffs == null)
+            if (string.IsNullOrEmpty(registerNo) && string.IsNullOrEmpty(registerNoOffs))
             {
                 return mappings;
             }
