@@ -111,12 +111,12 @@ namespace Ixnemex.Leloc.DataProvider
 
             var registerMappings = new List<LeLocRegisterMapping>();
 
-            // Both ids default to HintUndefined, so a register missing one of them still reaches
-            // the checks below instead of being skipped.
+            // A missing attribute reads as an empty string, so an item with neither id is skipped,
+            // while one missing only one of them still reaches the checks below.
             var drId = GetAttributeOrDefault(infoItemDeviceRegisterNav, "dr-id", ContentMapper.HintUndefined);
             var drgId = GetAttributeOrDefault(infoItemDeviceRegisterNav, "drg-id", ContentMapper.HintUndefined);
 
-            if (drId == null && drgId == null) return registerMappings;
+            if (string.IsNullOrEmpty(drId) && string.IsNullOrEmpty(drgId)) return registerMappings;
 
             var infoItemId = GetAttributeOrDefault(infoItemDeviceRegisterNav, "ref-id", string.Empty).Trim();
 
