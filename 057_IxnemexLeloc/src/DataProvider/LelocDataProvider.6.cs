@@ -221,6 +221,11 @@ namespace Ixnemex.Leloc.DataProvider
 
 		private static List<SetupVariantTriggerItem> GetTriggerItems(IDictionary<string, Register> registers, IEnumerable<FallbackItem> fallbackItems, XPathNavigator setupVariantTriggerItems)
 		{
+			if (setupVariantTriggerItems == null)
+			{
+				return new List<SetupVariantTriggerItem>();
+			}
+
 			List<SetupVariantTriggerItem> indicators = setupVariantTriggerItems
 				.Select("SetupVariantTriggerItem")
 				.OfType<XPathNavigator>()
