@@ -212,8 +212,8 @@ namespace Ixnemex.Leloc.DataProvider
                         return View.GetBuilder
                             .ClientViewId(viewByParamGroup.First().ClientViewId)
                             .ClientViewName(CreateCustomExpertGroupId(CET_, CPH_))
-                            .LocalTextReferenceFile(viewParameterGroups.First().LocalTextResourceId)
-                            .CustomerTextReferenceFile(viewParameterGroups.First().CustomerTextResourceId)
+                            .LocalTextReferenceFile(viewParameterGroups.Select(g => g.LocalTextResourceId).FirstOrDefault())
+                            .CustomerTextReferenceFile(viewParameterGroups.Select(g => g.CustomerTextResourceId).FirstOrDefault())
                             .UseLocalLanguageFile(false)
                             .HandlingCode(handlingCode)
                             .ParameterGroups(viewParameterGroups)
@@ -222,8 +222,8 @@ namespace Ixnemex.Leloc.DataProvider
                         return View.GetBuilder
                              .ClientViewId(viewByParamGroup.First().ClientViewId)
                              .ClientViewName(viewByParamGroup.First().ClientViewName)
-                             .LocalTextReferenceFile(viewParameterGroups.First().LocalTextResourceId)
-                             .CustomerTextReferenceFile(viewParameterGroups.First().CustomerTextResourceId)
+                             .LocalTextReferenceFile(viewParameterGroups.Select(g => g.LocalTextResourceId).FirstOrDefault())
+                             .CustomerTextReferenceFile(viewParameterGroups.Select(g => g.CustomerTextResourceId).FirstOrDefault())
                              .UseLocalLanguageFile(false)
                              .HandlingCode(handlingCode)
                              .ParameterGroups(viewParameterGroups)
