@@ -504,7 +504,7 @@ namespace Ixnemex.Leloc.DataProvider
 
         private void UpdateLocalizedData()
         {
-            var reEnumTypes = _pelberexDataProvider.EnumTypes(LanguageId, false);
+            var reEnumTypes = _pelberexDataProvider.EnumTypes(LanguageId, _keepTextIds);
 
             // The join matches on key, so entries found only in the old or only in the reloaded
             // set are left untouched.
@@ -521,7 +521,7 @@ namespace Ixnemex.Leloc.DataProvider
                 }
             }
 
-            var reUnits = _pelberexDataProvider.Units(LanguageId, false);
+            var reUnits = _pelberexDataProvider.Units(LanguageId, _keepTextIds);
 
             var uQuery = from olda in this.units
                          join reUn in reUnits
@@ -533,7 +533,7 @@ namespace Ixnemex.Leloc.DataProvider
                 u.Old.Name = u.New.Name;
             }
 
-            var reParams = _pelberexDataProvider.Parameters(this.languageId, enumTypes, units, false);
+            var reParams = _pelberexDataProvider.Parameters(this.languageId, enumTypes, units, _keepTextIds);
 
             var paramQuery = from oldp in this.parameters.Values
                              join reP in reParams
@@ -546,7 +546,7 @@ namespace Ixnemex.Leloc.DataProvider
                 paramup.Old.HelpText = paramup.New.HelpText;
             }
 
-            var reViews = _pelberexDataProvider.Views(this.languageId, parameters.Values, false);
+            var reViews = _pelberexDataProvider.Views(this.languageId, parameters.Values, _keepTextIds);
 
             var viewQuery = from reView in reViews
                             join oldview in this.views
@@ -567,7 +567,7 @@ namespace Ixnemex.Leloc.DataProvider
                 }
             }
 
-            var alarmCategories = _pelberexDataProvider.AlarmCategories(this.languageId, false).ToList();
+            var alarmCategories = _pelberexDataProvider.AlarmCategories(this.languageId, _keepTextIds).ToList();
             foreach (AlarmCategory category in alarmCategories)
             {
                 // SingleOrDefault throws if two existing categories share an Id.
@@ -579,7 +579,7 @@ namespace Ixnemex.Leloc.DataProvider
 
             { // Setup AlarmTypes
                 List<AlarmType> alarmTypesNew = new List<AlarmType>();
-                var alarmTypes = _pelberexDataProvider.AlarmTypes(this.languageId, false).ToList();
+                var alarmTypes = _pelberexDataProvider.AlarmTypes(this.languageId, _keepTextIds).ToList();
                 foreach (AlarmType type in alarmTypes)
                 {
                     var editAlarmType = this.AlarmTypes.SingleOrDefault(c => c.AlarmTypeId == type.AlarmTypeId);
@@ -647,6 +647,7 @@ namespace Ixnemex.Leloc.DataProvider
             _productName = productName;
             _pelberexDataProvider = pelberexDataProvider;
             this.languageId = languageId;
+            _keepTextIds = keepTextIds;
 
             this.enumTypes = enumTypes;
             this.units = units;
