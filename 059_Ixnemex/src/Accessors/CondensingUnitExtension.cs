@@ -185,10 +185,9 @@ namespace Accessors
                     }
                     if (detectedResult.StartsWith("STD="))
                     {
-                        // Substring(3) leaves the '=' at the start, so "STD=4/..." gives "=4/...".
-                        // int.TryParse then fails on the first part, and deviceSwVersion stays
-                        // empty unless the split yields a numeric first element.
-                        string result = detectedResult.Substring(3);
+                        // Substring(4) skips "STD=", so "STD=4/..." gives "4/...". deviceSwVersion
+                        // stays empty unless the split yields a numeric first element.
+                        string result = detectedResult.Substring(4);
                         string[] separator2 = { "/" };
                         string[] resultData = result.Split(separator2, StringSplitOptions.RemoveEmptyEntries);
                         if (resultData.Count() > 0)
@@ -291,8 +290,8 @@ namespace Accessors
                 // depends on has been applied on the device.
                 values2Write = ModifyBeforeSet(values2Write, BL_ZALMEFEN_CODE);
                 // These overloads write the pinned value immediately if it differs from the actual
-                // value. They then drop the key from the batch so base.WriteValues does not write
-                // it again.
+                // value. Unless that write failed, they then drop the key from the batch so
+                // base.WriteValues does not write it again.
                 values2Write = ModifyBeforeSet(values2Write, BL_MODEL_CODE, alteredValues);
                 values2Write = ModifyBeforeSet(values2Write, BL_RFG_TYPE, alteredValues);
                 values2Write = ModifyBeforeSet(values2Write, BL_NETWORK_MODE_ENABLED, alteredValues);
@@ -396,11 +395,13 @@ namespace Accessors
                 if (!base.Device.ReadValue(registerName, true).Content.Equals(desiredEnabledValue))
                 {
                     bool ok = base.WriteValue(registerName, desiredEnabledValue);
+                    if (!ok)
+                        return values;
 
                     // allow condensing unit controller to react
                     Thread.Sleep(10000);
                 }
-                // Returns a new dictionary without the key whether or not a write happened, so a
+                // Unless the write failed, returns a new dictionary without the key, so a
                 // matching value is never rewritten by the batch.
                 return values.Where(pair => pair.Key != registerName).ToDictionary();
             }
