@@ -187,9 +187,12 @@ namespace Accessors
                     return (PasswordChangeResult.Error, false);
                 }
 
-                // Only checks that the old password is numeric: a non-numeric or null value throws
-                // here and is reported as FailedWhenSet rather than WrongOldPassword.
-                Convert.ToDouble(oldPassword);
+                // When an old password is required, only checks that it is numeric: a non-numeric
+                // value throws here and is reported as Error rather than WrongOldPassword.
+                if (requiringOldPassword)
+                {
+                    Convert.ToDouble(oldPassword);
+                }
                 double newPasswordValue = Convert.ToDouble(newPassword);
                 // The old password is compared as text against LastEnteredPw, so "007" and "7"
                 // count as different.
@@ -211,19 +214,22 @@ namespace Accessors
                     }
                     catch
                     {
-                        // A failed DisplayPassword write is only logged; the method still returns
-                        // Success.
+                        // A failed DisplayPassword write is logged and reported as Error.
                         written = false;
                     }
                     deviceHelper.Device.ReadAfterWrite = readAfterWrite;
                     stopwatchIntervals.Add((stopwatch.Elapsed, "DisplayPassword write " + (written ? "ok" : "failed") + "."));
+                    if (!written)
+                    {
+                        return (PasswordChangeResult.Error, false);
+                    }
                 }
                 else
                 {
                     bool written = await Task.Run(() => deviceHelper.WriteValue("BluetoothInstallerPassword", newPasswordValue));
                     stopwatchIntervals.Add((stopwatch.Elapsed, "BluetoothInstallerPassword write " + (written ? "ok" : "failed") + "."));
-                    // Unlike the DisplayPassword path, a failed BluetoothInstallerPassword write
-                    // stops here with FailedWhenSet and skips the timing output.
+                    // As in the DisplayPassword path, a failed BluetoothInstallerPassword write
+                    // stops here with Error and skips the timing output.
                     if (!written)
                     {
                         return (PasswordChangeResult.Error, false);
