@@ -299,7 +299,7 @@ namespace Ixnemex.ZALMEFEN.LHV6
             // System.Version needs two to four dot-separated numeric parts, such as "2.1.8". A
             // non-empty string in any other form throws here, before the refrigerant is read.
             Version appVersion = new Version(appVersionStr);
-            Version dualRowRefRemoved = new Version("2.1.9.0");
+            Version dualRowRefRemoved = new Version("2.1.9");
 
             // Only the user-set refrigerant is checked. An actual value read from the controller
             // never makes the choice invalid.
