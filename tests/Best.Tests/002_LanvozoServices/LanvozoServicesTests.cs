@@ -160,5 +160,27 @@ namespace Best.Tests.LanvozoServices
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public async Task Firmware_file_replaces_a_longer_older_download()
+        {
+            users.AuthToken = "user-token";
+            var firmwareId = Guid.NewGuid().ToString("N");
+            var file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "firmware-" + firmwareId + ".lep");
+            File.WriteAllBytes(file, new byte[20000]);
+            backend.Routes["GET /api/Firmware/firmwarefile/3"] = r => (200, new string('x', 10000));
+            var firmware = new FirmwareService(backend.Factory, users, new AppConfigService(backend.Factory));
+
+            try
+            {
+                await firmware.DownloadFirmwareUpdate(3, firmwareId).ToList();
+
+                Assert.Equal(Enumerable.Repeat((byte)'x', 10000), File.ReadAllBytes(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }
