@@ -56,5 +56,18 @@ namespace Best.Tests.P033_IxnemexZALMEFENLHV5E7E
             values["Get:Time.Month"] = 13.0;
             Assert.True(double.IsNaN(library.MapParameter_ZALMEFEN_USER_Date()));
         }
+
+        [Fact]
+        public void Lhv6_NewRefrigerantIsValidOnThreePartFirmwareVersion219()
+        {
+            var context = new ContextRegistry();
+            context.SetValue(RegistryConstants.KEY_MAPPING_LIBRARY_ALIAS, "be9b66d948f307c214d0cc3d6438c74318476f05");
+            context.SetValue(RegistryConstants.KEY_MAPPING_LOCALIZATION, new[] { "BEST" });
+            var values = new Dictionary<string, object> { ["GetActualAsString:Info.AppVersion"] = "2.1.9", ["GetUser:_USER.Control.RFGtype"] = 9.0 };
+            var library = (BEST_ZALMEFENLHV6LeLocMappingLibrary)MappingHost.Load(
+                new Ixnemex.ZALMEFEN.LHV6.MappingLibraryExtensionPoint(context), values, () => ItemProperty.ActualValue);
+
+            Assert.Equal(1.0, library.RefrigerantFirmwareCheck());
+        }
     }
 }
