@@ -129,7 +129,7 @@ namespace Ixnemex.Best.CM_SW_01
                             var setupVariantManager = (SetupVariantManagerAllowAllRefrigerants)_projectContext.SetupVariantManager;
                             setupVariantManager.AllowAllRefrigerants = value;
                             //Just after setting this project property we can safely check the enable register
-                            setupVariantManager.EnvelopeEnableRegister = _projectContext.CurrentProject.GetRegister<RegisterNumeric>("U138");
+                            setupVariantManager.EnvelopeEnableRegister = _projectContext.CurrentProject?.GetRegister<RegisterNumeric>("U138");
                         })));
                 _projectPropertiesRegistration.Add(trackerDisposable);
             }
