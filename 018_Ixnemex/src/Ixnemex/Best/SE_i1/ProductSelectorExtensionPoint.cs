@@ -123,7 +123,7 @@ namespace Ixnemex.Best.SE_i1
                             variantManager.AllowAllRefrigerants = allowAllRefrigerants;
                             // Register "M130" is looked up from the current project on every
                             // change of the option, so it follows project reloads.
-                            variantManager.EnvelopeEnableRegister = _projectContext.CurrentProject.GetRegister<RegisterNumeric>("M130");
+                            variantManager.EnvelopeEnableRegister = _projectContext.CurrentProject?.GetRegister<RegisterNumeric>("M130");
                         }))
                     )!
                 );
