@@ -67,6 +67,17 @@ namespace Best.Tests.CALMENOMobileServices010
         }
 
         [Fact]
+        public void Device_serial_falls_back_to_the_device_id_when_the_build_serial_is_unknown()
+        {
+            AppContext();
+
+            var serial = new AndroidDeviceService(null).DeviceSerialNumber;
+
+            Assert.False(string.IsNullOrEmpty(serial));
+            Assert.NotEqual("android_id", serial);
+        }
+
+        [Fact]
         public void Toast_length_switches_to_long_above_two_and_a_half_seconds()
         {
             var messages = new Messages(AppContext());
