@@ -78,7 +78,16 @@ namespace Best.Tests.IxnemexDataFoundation
             Assert.Equal("plain", new StreamReader(resource.GetResource("Modbus", "2", "fr", "map.xml")).ReadToEnd());
             Assert.Null(resource.GetResource("Modbus", "3", null, "map.xml"));
             Assert.Equal(new[] { "1_3", "1_2" }, resource.FirmwareVersions);
-            Assert.Equal("1_2", resource.CurrentFirmwareVersion);
+            Assert.Equal("1_3", resource.CurrentFirmwareVersion);
+        }
+
+        [Fact]
+        public void ZippedResource_GivesOnlyTheVersionOfTheVersionedFirmwareFile()
+        {
+            var zip = Zip(new Dictionary<string, string> { ["Firmware/FIRMWARE_V12_3.HEX"] = "" });
+            var resource = new DataFoundationZippedResource(() => new MemoryStream(zip));
+
+            Assert.Equal("12", resource.CurrentFirmwareVersion);
         }
     }
 }
