@@ -37,7 +37,7 @@ namespace Best.Tests.TordalioUpdateService014
             };
         }
 
-        private static async Task<UpdateEventArgs> CheckAgainstServerAsync(string projectVersion)
+        private static async Task<UpdateEventArgs> CheckAgainstServerAsync(string projectVersion, string versionInfo = VersionInfo)
         {
             int port = FreePort();
             using (var listener = new HttpListener())
@@ -49,7 +49,7 @@ namespace Best.Tests.TordalioUpdateService014
                 {
                     var context = await listener.GetContextAsync();
                     requestedPath = context.Request.Url.AbsolutePath;
-                    byte[] body = Encoding.UTF8.GetBytes(VersionInfo);
+                    byte[] body = Encoding.UTF8.GetBytes(versionInfo);
                     context.Response.OutputStream.Write(body, 0, body.Length);
                     context.Response.Close();
                 });
@@ -73,6 +73,17 @@ namespace Best.Tests.TordalioUpdateService014
             Assert.Equal(UpdateEventArgs.UpdateResult.NewVersionAvailable, result.Result);
             Assert.Equal("2.5.0.0", result.Version);
             Assert.Contains("Better graphs", result.WhatsNew);
+        }
+
+        [Fact]
+        public async Task CheckNow_ReadsReleaseDateInfoAndUpdateCheckThatFollowTheInfo()
+        {
+            UpdateEventArgs result = await CheckAgainstServerAsync("2.4.9.0",
+                "RELEASEINFO\t\t2017,07,03\nRelease\n[UPDATECHECK]\nV=TORDALIO\nD=2.5.0.0\nA=http://127.0.0.1/best.zip\n[WHATSNEW]\nBetter graphs\n[INFO]\nNotes\n");
+
+            Assert.Equal(UpdateEventArgs.UpdateResult.NewVersionAvailable, result.Result);
+            Assert.Equal(new DateTime(2017, 7, 3), result.InfoTime);
+            Assert.Contains("Notes", result.InfoText);
         }
 
         [Fact]
