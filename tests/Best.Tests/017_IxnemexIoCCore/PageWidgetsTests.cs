@@ -52,5 +52,16 @@ namespace Best.Tests.IoCCore
             Assert.Equal(temp.ActualValueAsString, text.Text);
             Assert.False(text.Visible);
         }
+
+        [Fact]
+        public void A_page_without_background_keeps_its_view_and_caption()
+        {
+            var device = new TestDevice { Parameters = new Parameter[0] };
+            WidgetConfiguration config = new GeneralPageBuilder().AddPage("Main", ViewId.Dashboard, "CAPTION").Build().Build();
+
+            var page = Assert.Single(config.ToPageWidgets(device));
+
+            Assert.Equal((ViewId.Dashboard, "CAPTION"), (page.ViewId, page.CaptionKey));
+        }
     }
 }
