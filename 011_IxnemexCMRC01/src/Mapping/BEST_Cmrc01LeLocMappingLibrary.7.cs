@@ -253,9 +253,10 @@ namespace Ixnemex.CM_RC_01.Mapping
                 // runs on the text and not on the raw index.
                 cprType = Property.GetText(cprType);
 
-                // Blank text always gives 0. Otherwise only the third character is compared with
-                // "T", ignoring case, so "abT1" and "abt1" both give 1.
-                if (!String.IsNullOrWhiteSpace(cprType) && cprType.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase))
+                // Blank text or text shorter than three characters always gives 0. Otherwise only
+                // the third character is compared with "T", ignoring case, so "abT1" and "abt1"
+                // both give 1.
+                if (!String.IsNullOrWhiteSpace(cprType) && cprType.Length >= 3 && cprType.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase))
                     return 1;
 
                 return 0;

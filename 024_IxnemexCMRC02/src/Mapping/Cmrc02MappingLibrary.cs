@@ -57,9 +57,10 @@ namespace Ixnemex.CM_RC_02.Mapping
                 return false;
             }
             // Only the third character of the type string decides the result, compared
-            // case-insensitively. For example, "xxT..." gives true and "xxS..." gives false.
+            // case-insensitively. For example, "xxT..." gives true and "xxS..." gives false, and
+            // text shorter than three characters gives false.
             // EndsWith on a one-character substring works as an equality check on that character.
-            return value.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase);
+            return value.Length >= 3 && value.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase);
         }
 
    

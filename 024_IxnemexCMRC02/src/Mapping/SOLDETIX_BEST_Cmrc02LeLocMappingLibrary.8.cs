@@ -249,9 +249,8 @@ namespace Ixnemex.CM_RC_02.Mapping
 
             // A one-character string ends with "T" only when it is that letter, so this tests the
             // third character of the display text, ignoring case. "ABT" or "abt" gives 1, "ABC"
-            // gives 0. Non-blank text shorter than three characters makes Substring throw, so the
-            // text must be blank or at least three characters long.
-            if (!string.IsNullOrWhiteSpace(ct) && ct.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase))
+            // gives 0. Text shorter than three characters also gives 0.
+            if (!string.IsNullOrWhiteSpace(ct) && ct.Length >= 3 && ct.Substring(2, 1).EndsWith("T", StringComparison.OrdinalIgnoreCase))
             {
                 return 1;
             }
