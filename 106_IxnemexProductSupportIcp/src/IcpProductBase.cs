@@ -78,11 +78,12 @@ namespace Ixnemex.ProductSupport.Icp
             // the command and state text.
             state = this._comprStatusStrParams[StatusState].ActualValue ?? double.NaN;
 
-            if (state is 3d)
+            // ShCycRemain is read as seconds. A missing value gives NaN, which
+            // TimeSpan.FromSeconds rejects, so state 3 then shows the state text alone, as state 10.
+            double remain = this._comprStatusStrParams[ShCycRemain].ActualValue ?? double.NaN;
+            if (state is 3d && !double.IsNaN(remain))
             {
-                // ShCycRemain is read as seconds. A missing value gives NaN, which
-                // TimeSpan.FromSeconds rejects with an exception.
-                var ts = TimeSpan.FromSeconds(this._comprStatusStrParams[ShCycRemain].ActualValue ?? double.NaN);
+                var ts = TimeSpan.FromSeconds(remain);
                 return parameter.Create(ParameterManager.IsParameterChangeAllowedWhileCompressorRunning(parameter),
                                         Ixnemex.Common.Functional.F.None,
                                         ParameterManager,
@@ -92,7 +93,7 @@ namespace Ixnemex.ProductSupport.Icp
                                 );
             }
 
-            if (state == 10d)
+            if (state == 10d || state is 3d)
             {
                 return parameter.Create(ParameterManager.IsParameterChangeAllowedWhileCompressorRunning(parameter),
                                         Ixnemex.Common.Functional.F.None,

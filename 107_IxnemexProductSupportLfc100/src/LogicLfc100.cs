@@ -154,12 +154,12 @@ namespace Ixnemex.ProductSupport.Lfc100
 
             // State 3 appends the short-cycle countdown to the state text. For example, 125
             // seconds remaining formats as "(2:05)".
-            if ( statusValue == 3 )
+            // A missing value gives NaN, and TimeSpan.FromSeconds throws on NaN, so state 3
+            // without a ShCycRemain value shows the state text alone, as state 10.
+            double shortCycleRemain = _comprStatusStrParams[ShCycRemain].ActualValue ?? double.NaN;
+            if ( statusValue == 3 && !double.IsNaN( shortCycleRemain ) )
             {
-                // A missing value gives NaN, and TimeSpan.FromSeconds throws on NaN, so this
-                // branch expects ShCycRemain to hold a value whenever the state is 3.
-                double statusDelayRemain = _comprStatusStrParams[ShCycRemain].ActualValue ?? double.NaN;
-                TimeSpan t               = TimeSpan.FromSeconds( statusDelayRemain );
+                TimeSpan t               = TimeSpan.FromSeconds( shortCycleRemain );
 
                 // Only the Minutes and Seconds components are printed, so a delay of an hour or
                 // more loses its hours. For example, 3725 seconds shows as "(2:05)".
@@ -179,7 +179,7 @@ namespace Ixnemex.ProductSupport.Lfc100
             }
 
             // State 10 shows the state text alone, with no command prefix.
-            if ( statusValue == 10 )
+            if ( statusValue == 10 || statusValue == 3 )
             {
                 return parameter.Create( ParameterManager.IsParameterChangeAllowedWhileCompressorRunning( parameter ), None, ParameterManager, txtId => Localizer.Localize( ProductConfig.LanguageId ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, txtId ) )
                     .With( Value: ((Parameter) _comprStatusStrParams[StatusState]).ActualValueAsString ?? string.Empty );

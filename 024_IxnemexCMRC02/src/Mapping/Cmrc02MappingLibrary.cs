@@ -656,8 +656,12 @@ namespace Ixnemex.CM_RC_02.Mapping
                     case 3:
                         // TimeSpan.Minutes is only the minutes component, so a remaining time of
                         // 60 minutes or more loses its hours. For example, 125 s shows "(2:05)",
-                        // but 3725 s shows "(2:05)" as well.
-                        TimeSpan countDown = TimeSpan.FromSeconds(Parameter.Get("CprStart.ShCycRemain"));
+                        // but 3725 s shows "(2:05)" as well. TimeSpan.FromSeconds throws on NaN, so
+                        // an unknown remaining time shows only the state text.
+                        double remain = Parameter.Get("CprStart.ShCycRemain");
+                        if (double.IsNaN(remain))
+                            return Parameter.GetAsString("Status.StatusState") ?? String.Empty;
+                        TimeSpan countDown = TimeSpan.FromSeconds(remain);
                         // State 3 appends the remaining short-cycle countdown as m:ss after the
                         // state text. A null state text becomes empty, leaving only the countdown.
                         return String.Format("{0} ({1:D1}:{2:D2})", Parameter.GetAsString("Status.StatusState") ?? String.Empty, countDown.Minutes, countDown.Seconds);

@@ -65,7 +65,12 @@ namespace Ixnemex.LFC202.Mapping
                 // so 3725 seconds shows as 2:05.
                 if (StatusState == 3)
                 {
-                    timeSpan = TimeSpan.FromSeconds(Parameter.Get("CompStatus.ShCycRemain"));
+                    // TimeSpan.FromSeconds throws on NaN, so an unknown remaining time shows only
+                    // the state text.
+                    var remain = Parameter.Get("CompStatus.ShCycRemain");
+                    if (double.IsNaN(remain))
+                        return Parameter.GetAsString("FC_Status.StatusState") ?? string.Empty;
+                    timeSpan = TimeSpan.FromSeconds(remain);
                     return string.Format("{0} ({1:D1}:{2:D2})", Parameter.GetAsString("FC_Status.StatusState") ?? string.Empty, timeSpan.Minutes, timeSpan.Seconds);
                 }
                 if (StatusState == 4)

@@ -47,7 +47,12 @@ namespace Ixnemex.LFC100.Mapping
                     // The countdown uses only the Minutes and Seconds parts of the TimeSpan. For
                     // example, 125 seconds remaining shows as "Short cycle (2:05)" style text,
                     // with {1:D1} for minutes and zero-padded {2:D2} for seconds.
-                    var timeRemaining = TimeSpan.FromSeconds(Parameter.Get("LFC100.CompStatus.ShCycRemain"));
+                    // TimeSpan.FromSeconds throws on NaN, so an unknown remaining time shows only
+                    // the state text.
+                    var remain = Parameter.Get("LFC100.CompStatus.ShCycRemain");
+                    if (double.IsNaN(remain))
+                        return RunStatus;
+                    var timeRemaining = TimeSpan.FromSeconds(remain);
                     return string.Format("{0} ({1:D1}:{2:D2})", RunStatus, timeRemaining.Minutes, timeRemaining.Seconds);
 
                 }

@@ -207,7 +207,12 @@ namespace Ixnemex.Best.LFC201.Mapping
                 // more loses its hours: 3725 seconds also shows "(2:05)".
                 if (state == 3)
                 {
-                    var ts = TimeSpan.FromSeconds(Parameter.Get("LFC201.CompStatus.ShCycRemain"));
+                    // TimeSpan.FromSeconds throws on NaN, so an unknown remaining time shows only
+                    // the state text.
+                    var remain = Parameter.Get("LFC201.CompStatus.ShCycRemain");
+                    if (double.IsNaN(remain))
+                        return Parameter.GetAsString("LFC201.FC_Status.StatusState") ?? string.Empty;
+                    var ts = TimeSpan.FromSeconds(remain);
                     return string.Format("{0} ({1:D1}:{2:D2})", Parameter.GetAsString("LFC201.FC_Status.StatusState") ?? string.Empty, ts.Minutes, ts.Seconds);
                 }
 
