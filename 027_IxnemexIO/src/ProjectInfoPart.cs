@@ -561,7 +561,7 @@ namespace Ixnemex.IO
             }
             else if (legacyFormat && (registerId == "dalton_applied_scaling_protocol" || registerId == "dalton_setpoint_applied_scaling_protocol"))
             {
-                if (float.TryParse(valueElement.Value, out float ft))
+                if (float.TryParse(valueElement.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float ft))
                 {
                     // Get percentage
                     ft = ft / 16843.0f;
@@ -583,7 +583,7 @@ namespace Ixnemex.IO
 
             if (legacyFormat && (parameterId == "dalton_scale_factor" || parameterId == "dalton_setpoint_scale_factor"))
             {
-                if (float.TryParse(valueElement.Value, out float ft))
+                if (float.TryParse(valueElement.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out float ft))
                 {
                     // Same legacy scaling as for registers: 250 becomes 2.5. Values that fail to
                     // parse return null and leave the parameter unchanged.
