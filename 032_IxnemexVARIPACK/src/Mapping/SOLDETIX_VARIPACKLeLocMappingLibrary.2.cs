@@ -20,11 +20,11 @@ namespace Ixnemex.VARIPACK.Mapping
         public double ComprRunTimeParameter()
         {
             // The ratio is 1407 divided by the counter in 1537. For example, 3000 / 4000 gives
-            // 0.75. When the counter is NaN, the mapping returns 0 instead of letting NaN reach
-            // the SOLDETIX parameter. Only NaN in the counter is checked; a NaN numerator still yields
-            // NaN.
+            // 0.75. When the counter is NaN or zero, the mapping returns 0 instead of letting NaN
+            // or Infinity reach the SOLDETIX parameter. Only the counter is checked; a NaN numerator
+            // still yields NaN.
             double counterValue = Parameter.Get("VariPack.1537");
-            return double.IsNaN(counterValue) ? 0 : Parameter.Get("VariPack.1407") / counterValue;
+            return double.IsNaN(counterValue) || counterValue == 0 ? 0 : Parameter.Get("VariPack.1407") / counterValue;
         }
 
         [ParameterMapping("SOLDETIX.ModuleOperateTime", READ)]
@@ -33,10 +33,10 @@ namespace Ixnemex.VARIPACK.Mapping
         public double ModuleOperateTimeParameter()
         {
             // This is the same ratio rule as ComprRunTime, with 1252 as the numerator and the
-            // shared 1537 counter as the divisor. For example, 500 / 2000 gives 0.25. A NaN
+            // shared 1537 counter as the divisor. For example, 500 / 2000 gives 0.25. A NaN or zero
             // counter maps to 0.
             double counterValue = Parameter.Get("VariPack.1537");
-            return double.IsNaN(counterValue) ? 0 : Parameter.Get("VariPack.1252") / counterValue;
+            return double.IsNaN(counterValue) || counterValue == 0 ? 0 : Parameter.Get("VariPack.1252") / counterValue;
         }
 
         /// <summary>
