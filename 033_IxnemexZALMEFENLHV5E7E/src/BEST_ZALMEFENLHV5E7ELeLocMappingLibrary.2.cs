@@ -319,9 +319,13 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 			{
 				return 1.0;
 			}
-			// Parsing Info.AppVersion with new Version throws on text that is not two to four
-			// dot-separated numbers; only null or empty text is caught before this point.
-			Version version = new Version(actualAsString);
+			// Text that is not two to four dot-separated numbers does not parse, and such a
+			// firmware version shows the warning like a missing one.
+			Version version;
+			if (!Version.TryParse(actualAsString, out version))
+			{
+				return 1.0;
+			}
 			if (string.IsNullOrEmpty(userAsString))
 			{
 				return 1.0;

@@ -271,9 +271,13 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
             {
                 return (1);
             }
-            // new Version throws on a non-empty string that is not two to four numeric parts, such
-            // as "5" or "5.0.x". Only null or empty is caught above.
-            Version ver = new Version(appVer);
+            // A non-empty string that is not two to four numeric parts, such as "5" or "5.0.x",
+            // does not parse and shows the hint like an empty one.
+            Version ver;
+            if (!Version.TryParse(appVer, out ver))
+            {
+                return (1);
+            }
             // An empty or missing user model code also shows the hint.
             if (String.IsNullOrEmpty(modCode))
             {

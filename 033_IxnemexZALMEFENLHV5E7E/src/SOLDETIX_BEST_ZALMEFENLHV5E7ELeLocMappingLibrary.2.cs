@@ -179,9 +179,13 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 			{
 				return 1;
 			}
-			// The Version constructor throws if the version string is not in a dotted numeric
-			// form, so a malformed version text from the register propagates out of this method.
-			Version v1 = new Version(v);
+			// A version text that is not in a dotted numeric form shows the hint like a missing
+			// one.
+			Version v1;
+			if (!Version.TryParse(v, out v1))
+			{
+				return 1;
+			}
 			if (String.IsNullOrEmpty(m))
 			{
 				return 1;

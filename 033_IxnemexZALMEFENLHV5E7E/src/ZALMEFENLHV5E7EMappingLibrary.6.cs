@@ -403,9 +403,10 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E
 			string serverAppVersion = Register.GetActualAsString("Info.AppVersion");
 			if (Register.HasActualValue("Info.AppVersion"))
 			{
-				Version aktAppVersion = new Version(serverAppVersion);
+				// A version text that does not parse keeps the register maximum.
+				Version aktAppVersion;
 				Version verAppVersion = new Version("4.4.1.0");
-				if (aktAppVersion < verAppVersion)
+				if (Version.TryParse(serverAppVersion, out aktAppVersion) && aktAppVersion < verAppVersion)
 				{
 					// if firmware is already loaded and firmware version is older than ver
 					return 135;
