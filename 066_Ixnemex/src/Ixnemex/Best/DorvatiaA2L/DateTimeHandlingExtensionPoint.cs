@@ -33,9 +33,19 @@ namespace Ixnemex.Best.DorvatiaA2L
             var hour = (registers.FirstOrDefault(r => r.Id.Equals("Dorvatia.9049")) as Ixnemex.Core.Models.RegisterNumeric)?.ActualValue;
             var minute = (registers.FirstOrDefault(r => r.Id.Equals("Dorvatia.9050")) as Ixnemex.Core.Models.RegisterNumeric)?.ActualValue;
             // If any of the five registers is missing, is not numeric or has no value, the result
-            // is null. Values that do not form a valid date make the DateTime constructor throw.
+            // is null. Values that do not form a valid date make the DateTime constructor throw,
+            // and the reading is then returned as null too.
             if (year != null && month != null && day != null && hour != null && minute != null)
-                return new DateTime((int)year.Value + 2000, (int)month.Value, (int)day.Value, (int)hour.Value, (int)minute.Value, 0);
+            {
+                try
+                {
+                    return new DateTime((int)year.Value + 2000, (int)month.Value, (int)day.Value, (int)hour.Value, (int)minute.Value, 0);
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    return null;
+                }
+            }
             else
                 return null;
         }
