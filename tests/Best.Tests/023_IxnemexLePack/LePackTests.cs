@@ -44,6 +44,22 @@ namespace Best.Tests.P023_IxnemexLePack
         }
 
         [Fact]
+        public void ImageItemWithVersion3Header_ReadsBack()
+        {
+            var package = new Package();
+            var item = new Item(AppType.Image, (ushort)LePackApplicationId.Cmrc01, (ushort)LePackHardwareId.Cmrc01,
+                1, 2, false, new ushort[] { 1, 2, 3, 4 }, 77u, 5, "T1");
+            item.Data = new byte[] { 10, 20, 30 };
+            package.Items.Add(item);
+
+            var read = LePacReader.Read(new MemoryStream(package.GetBytes())).Items.Single();
+
+            Assert.IsType<ItemHeader3>(read.Header);
+            Assert.Equal(77u, ((ItemHeader3)read.Header).ProductId);
+            Assert.Equal(new byte[] { 10, 20, 30 }, read.Data);
+        }
+
+        [Fact]
         public void CorruptPackage_IsRejected()
         {
             var bytes = MakePackage().GetBytes();
