@@ -99,10 +99,7 @@ namespace Best.Tests.IxnemexIO
             using (DevicelogFile read = DevicelogFile.Create(file))
             {
                 Assert.True(read.IsValid);
-                // The first key is read from just past "$ProductId" (the check that picks the chunked
-                // format has consumed it), so only the later fields are compared by key.
-                Assert.Equal("LFC100", read.Header.First().Value);
-                Assert.Equal(new[] { ("$Version", "1.0"), ("Serial", "A17") }, read.Header.Skip(1).ToArray());
+                Assert.Equal(new[] { ("$ProductId", "LFC100"), ("$Version", "1.0"), ("Serial", "A17") }, read.Header.ToArray());
                 Assert.Equal(new[] { "010203", "7365636F6E64" }, read.SubStreams.Select(s => Convert.ToHexString(((MemoryStream)s).ToArray())).ToArray());
             }
 

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Resources;
+using Ixnemex.Alarms.Models;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
 using Ixnemex.ZALMEFEN.LHV5E7E;
@@ -68,6 +71,53 @@ namespace Best.Tests.P033_IxnemexZALMEFENLHV5E7E
                 new Ixnemex.ZALMEFEN.LHV6.MappingLibraryExtensionPoint(context), values, () => ItemProperty.ActualValue);
 
             Assert.Equal(1.0, library.RefrigerantFirmwareCheck());
+        }
+
+        private static RegisterNumeric Clock(string id, double value)
+        {
+            var register = new RegisterNumeric(id, id, DataType.uint16, null, 1, false, false, false, true, false, false,
+                null, null, null, null, null, null, WriteConditionType.Always);
+            register.ActualValue = value;
+            return register;
+        }
+
+        [Fact]
+        public void Lhv5e7e_DeviceClockWithAnImpossibleDate_IsNoDateTime()
+        {
+            var registers = new[] { Clock("YEAR", 2024), Clock("MONTH", 4), Clock("DAY", 31), Clock("HOUR", 12), Clock("MINUTE", 0), Clock("SECOND", 0) };
+
+            Assert.Null(new Ixnemex.ZALMEFEN.LHV5E7E.Device.DateTimeHandling().GetDeviceDateTime(registers, true));
+        }
+
+        private sealed class KeyResources : ResourceManager
+        {
+            public override string GetString(string name) => name;
+        }
+
+        private static ParameterNumeric Numeric(string id) => new ParameterNumeric(id, id, null, null, null, null, null, null, 0, 0, false);
+
+        private static (Ixnemex.ZALMEFEN.LHV5E7E.Alarms.AlarmManager, ParameterNumeric[]) AlarmManager(double limit1)
+        {
+            var limits = Enumerable.Range(1, 3).Select(n => Numeric($"Parameters.SL{n}.Limit")).ToArray();
+            limits[0].ActualValue = limit1;
+            var parameters = Enumerable.Range(1, 16).Select(n => Numeric($"Parameters.Sys.Alarm{n}"))
+                .Concat(Enumerable.Range(1, 3).SelectMany(s => Enumerable.Range(1, 3).Select(n => Numeric($"Parameters.SL{s}.Alarm{n}"))))
+                .Concat(limits).Cast<Parameter>().ToArray();
+            return (new Ixnemex.ZALMEFEN.LHV5E7E.Alarms.AlarmManager(parameters, new AlarmType[0], new KeyResources()), limits);
+        }
+
+        [Fact]
+        public void Lhv5e7e_CompressorAlarmGroupFollowsItsOwnLimit()
+        {
+            // A limit set before the manager starts shows its compressor group at once.
+            var (first, firstLimits) = AlarmManager(5);
+            Assert.True(first.AlarmGroups[1].Visible);
+
+            // A second manager leaves the first one's groups to the first one's limits.
+            var (second, _) = AlarmManager(0);
+            firstLimits[1].ActualValue = 7;
+            Assert.True(first.AlarmGroups[2].Visible);
+            Assert.False(second.AlarmGroups[2].Visible);
         }
     }
 }
