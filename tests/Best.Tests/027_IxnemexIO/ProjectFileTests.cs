@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -83,6 +84,33 @@ namespace Best.Tests.IxnemexIO
             Assert.True(ProjectInfoPart.LoadProjectData(legacy, new Parameter[] { zeroV2, scale }, new Register[0], true).Success);
             Assert.Equal("7", zeroV2.ActualValueFileString);
             Assert.Equal("2.5", scale.ActualValueFileString);
+        }
+
+        [Fact]
+        public void LegacyScaledValuesAreReadWithTheInvariantCulture()
+        {
+            var legacy = XDocument.Parse(
+                "<project><parameter>" +
+                "<param id=\"dalton_scale_factor\"><value>1250.5</value></param>" +
+                "</parameter><registers>" +
+                "<reg name=\"dalton_scale_factor\"><value>1250.5</value></reg>" +
+                "</registers></project>");
+            ParameterText scale = Text("dalton_scale_factor");
+            var register = new RegisterNumeric("dalton_scale_factor", "dalton_scale_factor", DataType.float32, null, 1, false, false, false, true, false, false,
+                null, null, null, null, null, null, WriteConditionType.Always);
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                Assert.True(ProjectInfoPart.LoadProjectData(legacy, new Parameter[] { scale }, new Register[] { register }, true).Success);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal("12.505", scale.ActualValueFileString);
+            Assert.Equal(12.505, register.ActualValue.Value, 3);
         }
 
         [Fact]
