@@ -416,6 +416,23 @@ namespace Best.Tests.BestCore
         }
 
         [Fact]
+        public async Task ImportNotices_ARecordReplacesOnlyTheNoticeOfItsOwnFormAndSerial()
+        {
+            var notices = Get<ImportNoticeService>();
+            var mark = Guid.NewGuid().ToString("N")[..8];
+            ImportNotice Notice(string form, string serial) =>
+                new() { CreatedUtc = DateTime.UtcNow, FormKey = form + mark, Serial = serial, Title = "Import", Problem = "Row skipped" };
+            await notices.RecordAsync([Notice("invoice", "7")]);
+            // Another form's notice of serial 7 is not replaced by one of the invoice form's serial 3.
+            await notices.RecordAsync([Notice("invoice", "3"), Notice("receipt", "7")]);
+
+            using var context = await Get<Microsoft.EntityFrameworkCore.IDbContextFactory<CoreDbContext>>().CreateDbContextAsync();
+            var stored = context.ImportNotices.Where(n => n.FormKey.EndsWith(mark)).AsEnumerable()
+                                .Select(n => n.FormKey[..^mark.Length] + "/" + n.Serial).OrderBy(k => k).ToList();
+            Assert.Equal(["invoice/3", "invoice/7", "receipt/7"], stored);
+        }
+
+        [Fact]
         public void ConnectedUsers_JoinAndLeave()
         {
             var connected = Get<ConnectedUsers>();
