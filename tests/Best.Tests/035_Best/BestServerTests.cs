@@ -337,6 +337,16 @@ namespace Best.Tests.BestCore
         }
 
         [Fact]
+        public async Task Landing_TheManagePageOpensWithItsFeedbackExport()
+        {
+            using var client = server.NewClient();
+            await BestServerFixture.SignInAsync(client, BestServerFixture.SuperAdmin, BestServerFixture.Password);
+            var page = await client.GetAsync("/manage-landing");
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("grid-export-btn", await page.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
         public async Task BusinessRules_TheDiscountSampleRuns()
         {
             var result = await Get<BusinessRuleService>().TryAsync("discount", "{ \"loyaltyYears\": 6, \"totalSpend\": 75000, \"orderCount\": 3 }");
