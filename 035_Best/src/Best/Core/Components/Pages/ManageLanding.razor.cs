@@ -120,7 +120,7 @@ public class ManageLanding : ComponentBase
         // otherwise target an id that no longer exists.
         if (testimonial.Id == id)
             testimonial = new LandingTestimonial();
-        await LoadAsync();
+        await ReloadTestimonialsAsync();
     }
 
     private async Task OnSlideUploadAsync(FilesUploadingEventArgs e)
@@ -189,7 +189,7 @@ public class ManageLanding : ComponentBase
         // Starts a blank slide after saving, so the next submit adds a new one instead of
         // overwriting this one.
         slide = new LandingSlide();
-        await LoadAsync();
+        await ReloadSlidesAsync();
         Toast("Slide saved.", ToastRenderStyle.Success);
     }
 
@@ -199,7 +199,7 @@ public class ManageLanding : ComponentBase
         // Same rule as for testimonials: do not keep editing a deleted slide.
         if (slide.Id == id)
             slide = new LandingSlide();
-        await LoadAsync();
+        await ReloadSlidesAsync();
     }
 
     private async Task ApproveAsync(int id, bool approved)
@@ -211,7 +211,7 @@ public class ManageLanding : ComponentBase
     private async Task DeleteFeedbackAsync(int id)
     {
         await Landing.DeleteFeedbackAsync(id);
-        await LoadAsync();
+        await ReloadFeedbackAsync();
     }
 
     // Every entry to CSV, sample ones flagged too.
