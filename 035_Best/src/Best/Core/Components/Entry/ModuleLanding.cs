@@ -50,7 +50,7 @@ public class ModuleLanding : ComponentBase
                 builder.AddAttribute(11, "type", "button");
                 builder.AddAttribute(12, "class", "module-card");
                 builder.AddAttribute(13, "data-route", route);
-                builder.AddAttribute(14, "onclick", EventCallback.Factory.Create(this, () => Navigation.NavigateTo(route)));
+                builder.AddAttribute(14, "onclick", EventCallback.Factory.Create(this, () => Navigation.NavigateTo(route.TrimStart('/'))));
                 builder.OpenComponent<NavIcon>(15);
                 builder.AddComponentParameter(16, "Name", page.Icon);
                 builder.AddComponentParameter(17, "CssClass", "nav-icon-lg");
