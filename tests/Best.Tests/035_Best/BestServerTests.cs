@@ -5,8 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using Best.Core.BusinessRules;
 using Best.Core.Campaigns;
@@ -440,6 +442,49 @@ namespace Best.Tests.BestCore
             var stored = context.ImportNotices.Where(n => n.FormKey.EndsWith(mark)).AsEnumerable()
                                 .Select(n => n.FormKey[..^mark.Length] + "/" + n.Serial).OrderBy(k => k).ToList();
             Assert.Equal(["invoice/3", "invoice/7", "receipt/7"], stored);
+        }
+
+        [Fact]
+        public async Task Support_AnAgentThatConnectsAgainStaysAttachedWhenItsOldConnectionEnds()
+        {
+            var hub = new SupportHub();
+            var old = new HeldSocket();
+            var renewed = new HeldSocket();
+            var first = hub.RunAgentAsync(41, old);
+            var second = hub.RunAgentAsync(41, renewed);
+            old.Close();
+            await first;
+            Assert.True(hub.IsAgentConnected(41));
+            renewed.Close();
+            await second;
+            Assert.False(hub.IsAgentConnected(41));
+        }
+
+        /// <summary>A connection that stays open, with nothing to say, until it is closed.</summary>
+        private sealed class HeldSocket : WebSocket
+        {
+            private readonly TaskCompletionSource closed = new(TaskCreationOptions.RunContinuationsAsynchronously);
+            private WebSocketState state = WebSocketState.Open;
+
+            public void Close() => closed.TrySetResult();
+
+            public override WebSocketState State => state;
+            public override WebSocketCloseStatus? CloseStatus => null;
+            public override string CloseStatusDescription => null;
+            public override string SubProtocol => null;
+
+            public override async Task<WebSocketReceiveResult> ReceiveAsync(ArraySegment<byte> buffer, CancellationToken cancellationToken)
+            {
+                await closed.Task;
+                state = WebSocketState.Closed;
+                return new WebSocketReceiveResult(0, WebSocketMessageType.Close, true);
+            }
+
+            public override Task SendAsync(ArraySegment<byte> buffer, WebSocketMessageType messageType, bool endOfMessage, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override Task CloseAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override Task CloseOutputAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override void Abort() { }
+            public override void Dispose() { }
         }
 
         [Fact]
