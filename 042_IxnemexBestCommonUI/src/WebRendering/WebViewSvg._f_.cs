@@ -167,7 +167,7 @@ namespace Ixnemex.Best.Common.UI.WebRendering
                 webView.Visibility = Visibility.Collapsed;
                 logger.LogDebug(StringLookup.GetString2(9872));
             }
-            else if (cloneImage.IsVisible)
+            else if (!showClone && (cloneImage.IsVisible || webView.Visibility == Visibility.Collapsed))
             {
                 cloneImage.Visibility = Visibility.Collapsed;
                 cloneImage.Source = null;
