@@ -12,7 +12,7 @@ namespace Ixnemex.Best.Common.UI.Extensions
     public class ListViewColumns : DependencyObject
     {
         public static readonly DependencyProperty AutoStretchProperty =
-            DependencyProperty.RegisterAttached(nameof(AutoStretchProperty),
+            DependencyProperty.RegisterAttached("AutoStretch",
                 typeof(bool),
                 typeof(ListViewColumns),
                 new PropertyMetadata(true, null, OnCoerceAutoStretch));
@@ -21,7 +21,7 @@ namespace Ixnemex.Best.Common.UI.Extensions
         /// NaN means no upper limit for a stretched column.
         /// </summary>
         public static readonly DependencyProperty MaxWidthProperty =
-            DependencyProperty.RegisterAttached(nameof(MaxWidthProperty),
+            DependencyProperty.RegisterAttached("MaxWidth",
                 typeof(double),
                 typeof(ListViewColumns),
                 new PropertyMetadata(double.NaN, null));
