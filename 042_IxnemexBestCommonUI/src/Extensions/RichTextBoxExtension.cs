@@ -13,14 +13,14 @@ namespace Ixnemex.Best.Common.UI.Extensions
         /// changes.
         /// </summary>
         public static readonly DependencyProperty DocumentXamlProperty =
-            DependencyProperty.RegisterAttached(nameof(DocumentXamlProperty), typeof(string), typeof(RichTextBoxExtension),
+            DependencyProperty.RegisterAttached("DocumentXaml", typeof(string), typeof(RichTextBoxExtension),
                 new FrameworkPropertyMetadata((PropertyChangedCallback)OnDocumentXamlChanged));
 
         /// <summary>
         /// Assigns a ready FlowDocument directly to the RichTextBox.
         /// </summary>
         public static readonly DependencyProperty DocumentFlowProperty =
-            DependencyProperty.RegisterAttached(nameof(DocumentFlowProperty), typeof(FlowDocument), typeof(RichTextBoxExtension),
+            DependencyProperty.RegisterAttached("DocumentFlow", typeof(FlowDocument), typeof(RichTextBoxExtension),
                 new FrameworkPropertyMetadata((PropertyChangedCallback)OnDocumentFlowChanged));
 
         public static string GetDocumentXaml(DependencyObject obj)
