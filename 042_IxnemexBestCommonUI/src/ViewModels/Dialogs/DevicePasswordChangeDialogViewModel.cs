@@ -356,7 +356,7 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs {
             // The close message is sent only after the task completes. If the task throws, no
             // close message is sent and both commands are enabled again, so the user can retry or
             // cancel.
-            WeakReferenceMessenger.Default.Send(new NotificationMessage(DevicePasswordChangeDialogViewModel.DialogMessageId), "ClosePasswordChangeDialog");
+            WeakReferenceMessenger.Default.Send(new NotificationMessage(NotificationMessage.DIALOG_OKCLOSE_TOKEN), NotificationMessage.DIALOG_OKCLOSE_TOKEN);
         }
 
         /// <summary>
@@ -372,9 +372,9 @@ namespace Ixnemex.Best.Common.UI.ViewModels.Dialogs {
         /// Executed when the user clicks on the dialog cancel button.
         /// </summary>
         private void Cancel_Executed() {
-            // Sends the same token and message id as a successful OK, so whatever receives it
-            // cannot tell a cancel from a completed change.
-            WeakReferenceMessenger.Default.Send(new NotificationMessage(DevicePasswordChangeDialogViewModel.DialogMessageId), "ClosePasswordChangeDialog");
+            // Sent on the cancel token that DevicePasswordChangeDialog listens to, so the dialog
+            // closes without a dialog result.
+            WeakReferenceMessenger.Default.Send(new NotificationMessage(NotificationMessage.DIALOG_CANCELCLOSE_TOKEN), NotificationMessage.DIALOG_CANCELCLOSE_TOKEN);
         }
 
         /// <summary>
