@@ -91,11 +91,11 @@ namespace Extensions
                 var readAfterWrite = deviceHelper.Device.ReadAfterWrite;
                 deviceHelper.Device.ReadAfterWrite = false;
 
+                var written = false;
                 try
                 {
-                    // Any failure of the write is swallowed, so the result is Ok even when the
-                    // write did not succeed.
-                    await Task.Run(() => deviceHelper.WriteValue("ParameterBluetoothPassword.Set_Category_Bluetooth_Password", newPasswordValue));
+                    // A failed or throwing write is reported as Error below.
+                    written = await Task.Run(() => deviceHelper.WriteValue("ParameterBluetoothPassword.Set_Category_Bluetooth_Password", newPasswordValue));
                 }
                 catch
                 {
@@ -103,6 +103,11 @@ namespace Extensions
 
                 //restore
                 deviceHelper.Device.ReadAfterWrite = readAfterWrite;
+
+                if (!written)
+                {
+                    return (PasswordChangeResult.Error, false);
+                }
 
                 // The second item tells the caller whether the old password was required for this
                 // change.
