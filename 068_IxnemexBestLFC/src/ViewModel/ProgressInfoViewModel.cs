@@ -59,14 +59,16 @@ namespace Ixnemex.Best.LFC.ViewModel
                 {
                     // Go back to the correct level
                     var leveledInfo = previousViewModel;
-                    // Walks up the parent chain to the predecessor at the same level; if no
-                    // ancestor has this level, the walk reaches a null parent and throws.
-                    while (leveledInfo.IndentationLevel != this.IndentationLevel)
+                    // Walks up the parent chain to the first predecessor at or above this level;
+                    // if none is left, this info becomes a root.
+                    while (leveledInfo != null && leveledInfo.IndentationLevel > this.IndentationLevel)
                         leveledInfo = leveledInfo._parentViewModel;
 
                     // A same-level predecessor found this way is a sibling, so its parent becomes
-                    // this info's parent.
-                    _parentViewModel = leveledInfo._parentViewModel;
+                    // this info's parent; a higher-level one becomes the parent itself.
+                    _parentViewModel = leveledInfo == null || leveledInfo.IndentationLevel == this.IndentationLevel
+                        ? leveledInfo?._parentViewModel
+                        : leveledInfo;
                 }
 
                 // Registering with the parent lets the parent's Severity take this info's severity
