@@ -42,12 +42,15 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
             try
             {
                 // TryCreate only yields a URI. The image is loaded by the BitmapImage constructor,
-                // and only UriFormatException is caught here, so bitmapImage1 stays null when that
-                // exception occurs.
+                // and a malformed URI or a missing image leaves bitmapImage1 null.
                 if (Uri.TryCreate("pack://application:,,,/Ixnemex.Best.VariSpeed.Dorrevia;component/Resources/ProductVariSpeed.png", UriKind.Absolute, out url1))
                     bitmapImage1 = new BitmapImage(url1);
             }
             catch(UriFormatException)
+            {
+                /*Ignore*/
+            }
+            catch (System.IO.IOException)
             {
                 /*Ignore*/
             }
@@ -61,6 +64,10 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
                     bitmapImage2 = new BitmapImage(url2);
             }
             catch (UriFormatException)
+            {
+                /*Ignore*/
+            }
+            catch (System.IO.IOException)
             {
                 /*Ignore*/
             }
