@@ -30,6 +30,9 @@ namespace LFC202Support
             catch (UriFormatException)
             {
             }
+            catch (System.IO.IOException)
+            {
+            }
             var makesPackCard = new SetupItemDescription("LFC202",
                                                         () => ChoiceResources.ChoiceProductLFC202,
                                                         () => Resources.ChoiceTypeProduct,
