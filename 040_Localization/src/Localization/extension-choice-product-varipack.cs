@@ -28,6 +28,9 @@ namespace Localization
             catch (UriFormatException)
             {
             }
+            catch (System.IO.IOException)
+            {
+            }
         }
 
         /// <summary>
