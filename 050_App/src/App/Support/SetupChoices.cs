@@ -23,6 +23,9 @@ namespace App.Support
             catch (UriFormatException)
             {
             }
+            catch (System.IO.IOException)
+            {
+            }
 
             var setupItem = new SetupItemDescription(
                 "CM-RC-02 ",
