@@ -62,6 +62,10 @@ namespace Accessors
             {
                 return null;
             }
+            catch (System.IO.IOException)
+            {
+                return null;
+            }
         }
     }
 }
