@@ -17,13 +17,16 @@ namespace LanvozoExtensions
         static SetupChoiceProvider()
         {
             System.Windows.Media.Imaging.BitmapImage imageDvd = null;
-            // A bad pack URI leaves the image null and the choice still appears without a picture;
-            // other load failures are not caught here.
+            // A bad pack URI or a missing image leaves the image null and the choice still appears
+            // without a picture.
             try
             {
                 imageDvd = new System.Windows.Media.Imaging.BitmapImage(new Uri("pack://application:,,,/Lanvozo;component/Resources/Collage.png", UriKind.Absolute));
             }
             catch (UriFormatException)
+            {
+            }
+            catch (IOException)
             {
             }
 
