@@ -24,12 +24,16 @@ namespace App.Attributes
             }
             catch (UriFormatException)
             { }
+            catch (System.IO.IOException)
+            { }
             CHOISE1_ICON = Ixnemex.Best.Common.Img.DorvaTia;
             try
             {
                 CHOISE1_ICON = new BitmapImage(new Uri("pack://application:,,,/BEST.DorvatiaA2L;component/Images/dorvatia_a2l_200x240_lineart_OUT_C1T.png", UriKind.Absolute));
             }
             catch (UriFormatException)
+            { }
+            catch (System.IO.IOException)
             { }
         }
 
