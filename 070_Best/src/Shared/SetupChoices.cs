@@ -21,6 +21,9 @@ internal static class SetupChoices
         catch (UriFormatException)
         {
         }
+        catch (System.IO.IOException)
+        {
+        }
 
         // The name and descriptions are passed as delegates, so they are read at display time in
         // the current culture.
