@@ -18,11 +18,14 @@ internal static class SetupChoices
         BitmapImage image = null;
         try
         {
-            // A malformed pack URI leaves the image null and the choice is still created; other
-            // load errors are not caught.
+            // A malformed pack URI or a missing image leaves the image null and the choice is still
+            // created.
             image = new BitmapImage(new Uri("pack://application:,,,/Placeholder;component/Resources/DeviceImage.png", UriKind.Absolute));
         }
         catch (UriFormatException)
+        {
+        }
+        catch (System.IO.IOException)
         {
         }
 
