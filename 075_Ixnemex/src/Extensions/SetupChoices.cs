@@ -23,6 +23,7 @@ namespace Extensions
                 logo = new BitmapImage(new Uri("pack://application:,,,/Ixnemex.Best.CM_SW_01;component/Resources/Logo/product.png", UriKind.Absolute));
             }
             catch (UriFormatException) { }
+            catch (System.IO.IOException) { }
 
             // Texts are supplied as lambdas, so they are looked up in the current culture each
             // time they are read.
