@@ -36,5 +36,32 @@ namespace Best.Tests.IxnemexCore
 
             Assert.Equal("Off", parameter.ActualValueAsString);
         }
+
+        [Fact]
+        public void TimeOfDay_IsWrittenToTheProjectFile()
+        {
+            var ticks = new TimeSpan(1, 2, 3).Ticks;
+
+            Assert.Equal("01:02:03.000", ValueFormConverter.GetFileStringFromValue(ticks, "DateTime_hms_1"));
+        }
+
+        [Fact]
+        public void DurationInMilliseconds_IsShownAndWrittenAsMilliseconds()
+        {
+            Assert.Equal("01.01.500", ValueFormConverter.ValueToString(61500, "DateTime_ms", null, null, false, CultureInfo.InvariantCulture));
+            Assert.Equal(61500.0, ValueFormConverter.EncodeRegister(61500, "DateTime_ms"));
+        }
+
+        [Fact]
+        public void DisablingAParameter_ReportsItsUserValue_AndReEnablingClearsTheError()
+        {
+            var parameter = new ParameterNumeric("P2", "Setpoint", null, null, null, null, null, null, 0, 0, false) { UserValue = 5 };
+
+            parameter.Enabled = false;
+            Assert.Equal(Parameter.ValueError.ValueNotWhenReadOnlyOrDisabled, parameter.UserValueError);
+
+            parameter.Enabled = true;
+            Assert.Equal(Parameter.ValueError.Ok, parameter.UserValueError);
+        }
     }
 }
