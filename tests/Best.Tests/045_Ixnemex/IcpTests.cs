@@ -43,7 +43,7 @@ namespace Best.Tests.P045_Ixnemex
 
             Assert.Equal("2.6", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
             Assert.Equal("System.IterationTimeLimitToAlarm",
-                document.XPathSelectElement("//System.IterationTimeLimitToWarning").Attribute("QualifiedName").Value);
+                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
         }
 
         [Fact]
