@@ -35,6 +35,20 @@ namespace Best.Tests.P045_Ixnemex
         }
 
         [Fact]
+        public void LoadingAnOldProjectFile_RenamesALegacyLimitAndMakesItAbsolute()
+        {
+            var document = XDocument.Parse(
+                "<ProjectInfo><FileInfo><Device.Version>8</Device.Version></FileInfo><Parameters>" +
+                "<System.WarningWhenUnitHoursExceed><Value>2.6</Value></System.WarningWhenUnitHoursExceed>" +
+                "</Parameters></ProjectInfo>");
+
+            new ProjectInfoPreprocessor().PreprocessProjectInfoDocument(document);
+
+            Assert.Null(document.XPathSelectElement("//System.WarningWhenUnitHoursExceed"));
+            Assert.Equal("4", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
+        }
+
+        [Fact]
         public void LoadingACurrentProjectFile_KeepsItsLimits()
         {
             var document = LegacyProject(9);
