@@ -60,6 +60,34 @@ namespace Best.Tests.P045_Ixnemex
                 document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
         }
 
+        private sealed class OilTypeLibrary : Ixnemex.ICP.Mapping.IcpMappingLibrary
+        {
+            public OilTypeLibrary() : base(null, null, null) { }
+
+            public System.Collections.Generic.List<(int, int)> OilTypePairs => _configurationsWithOilType;
+        }
+
+        private sealed class OilTypeProvisioning : Ixnemex.ICP.Mapping.IcpMappingLibraryProvisioning
+        {
+            public OilTypeProvisioning() : base(null) { }
+
+            public override Ixnemex.Mapping.Mapping.RuntimeMappingLibraryFactory GetMappingLibraryFactory() => null;
+
+            public static void Add(Ixnemex.ICP.Mapping.IcpMappingLibrary library, string[] compressors, string[] refrigerants, string[] oilTypes)
+                => AddConfigurationsWithOilTypeForSetupVariant(library, compressors, refrigerants, oilTypes);
+        }
+
+        [Fact]
+        public void OilTypeTen_KeepsItsCompressorRefrigerantPair()
+        {
+            var library = new OilTypeLibrary();
+
+            // Oil type 0 means none and is skipped; 10 is a real oil type.
+            OilTypeProvisioning.Add(library, new[] { "5" }, new[] { "12" }, new[] { "10", "0" });
+
+            Assert.Equal(new[] { (5, 12) }, library.OilTypePairs);
+        }
+
         [Fact]
         public void LogFileName_CarriesStampCalibrationRevisionAndProductName()
         {
