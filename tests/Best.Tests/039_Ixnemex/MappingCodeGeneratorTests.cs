@@ -27,5 +27,21 @@ namespace Best.Tests.P039_Ixnemex
             Assert.True(source.IndexOf("MappingParameterDependency") < source.IndexOf("MappingRegisterDependency"));
             Assert.Contains("=> (decimal)(Parameter.ToInt(\"P1-01\")", source);
         }
+
+        [Fact]
+        public void MappingWithoutExpressionOrCode_DeclaresANullableDecimal()
+        {
+            var parameter = new ParameterNumeric("P2-04", "P2-04", null, null, null, null, null, null, 0, 0, false);
+            var register = new RegisterNumeric("R8", "R8", DataType.int16, null, 1, false, false, false, true, false, false,
+                null, null, null, null, null, null, WriteConditionType.Always);
+
+            var source = MappingCodeGenerator.OutputClass(new[] { "APP" }, "Lib", "BaseLib", "h1", CodeGenTime.RunTime,
+                new[] { new LeLocParameterMapping { Parameter = parameter, Property = ItemProperty.Max } },
+                new[] { new LeLocRegisterMapping { Register = register } });
+
+            // The body yields (decimal?)null, so the method must be declared decimal? to compile.
+            Assert.Contains("public decimal? MapParameter_", source);
+            Assert.Contains("public decimal? MapRegister_", source);
+        }
     }
 }
