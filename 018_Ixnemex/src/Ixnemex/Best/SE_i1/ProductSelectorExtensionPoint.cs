@@ -147,14 +147,18 @@ namespace EmbeddedResources
 
         static SetupChoices()
         {
-            // A malformed URI leaves the image null and the choice is still listed without a
-            // picture.
+            // A malformed URI or a missing image leaves the image null and the choice is still
+            // listed without a picture.
             BitmapImage image = null;
             try
             {
-                image = new BitmapImage(new Uri("/Ixnemex.Best.SE_i1;component/Images/SE-i1.png", UriKind.Absolute));
+                image = new BitmapImage(new Uri("pack://application:,,,/Ixnemex.Best.SE_i1;component/Images/SE-i1.png", UriKind.Absolute));
             }
             catch (UriFormatException)
+            {
+                // image will be null, ignore
+            }
+            catch (System.IO.IOException)
             {
                 // image will be null, ignore
             }
