@@ -40,6 +40,18 @@ namespace Best.Tests.P049_IxnemexCommon
             ((ITracker<int>)tracker).Next();
             Assert.Equal(new[] { 2 }, seen);
         }
+
+        [Fact]
+        public void AnObserverLeavingDuringNext_DoesNotKeepTheValueFromTheOthers()
+        {
+            var tracker = new ValueTracker { Value = 5 };
+            var seen = new List<int>();
+            IDisposable first = null;
+            first = tracker.Subscribe(Observer.Create<int>(v => first.Dispose()));
+            tracker.Subscribe(Observer.Create<int>(seen.Add));
+            ((ITracker<int>)tracker).Next();
+            Assert.Equal(new[] { 5 }, seen);
+        }
     }
 
     public class FunctionalTests
