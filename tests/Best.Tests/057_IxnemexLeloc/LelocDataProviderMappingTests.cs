@@ -103,5 +103,27 @@ namespace Best.Tests.P057_IxnemexLeloc
 
             Assert.Throws(exceptionType, () => provider.GetParameterMappings(Parameters()));
         }
+
+        [Fact]
+        public void AMappingWithoutRegisterKeepsItsItems()
+        {
+            var provider = Load("<lel:LeLoc xmlns:lel=\"urn:leloc\"><lel:Mapping>" +
+                "<lel:SimpleMapping Name=\"Speed\"><lel:Item Property=\"MaximumValue\" Expression=\"100\" /></lel:SimpleMapping>" +
+                "</lel:Mapping></lel:LeLoc>");
+
+            Assert.Equal("100", Assert.Single(provider.GetParameterMappings(Parameters())).Expression);
+        }
+
+        [Fact]
+        public void AViewWhoseEntriesNameNoGroupIsStillRead()
+        {
+            var provider = Load("<Ixnemex_LELOC_DataProvider><Application AppMainId=\"\"><Owner><Component><ViewDefinition><View>" +
+                "<ListOfViewParameters><ViewParameter ClntViewMainId=\"3\" ClntViewName=\"Overview\" /></ListOfViewParameters>" +
+                "</View></ViewDefinition></Component></Owner></Application></Ixnemex_LELOC_DataProvider>");
+
+            var view = Assert.Single(provider.Views("en", new Parameter[0]));
+            Assert.Equal("Overview", view.Name);
+            Assert.Empty(view.Groups);
+        }
     }
 }
