@@ -14,18 +14,20 @@ namespace CondensingUnit
         private static readonly BitmapImage mainHardwareV3;
 
         /// <summary>
-        /// The images are loaded once per process; a malformed pack URI leaves the image null
-        /// rather than stopping type initialization.
+        /// The images are loaded once per process; a malformed pack URI or a missing image leaves
+        /// the image null rather than stopping type initialization.
         /// </summary>
         static SetupChoices()
         {
             try
             {
-                // Only UriFormatException is caught, so any other failure while the image loads
-                // still escapes the static constructor.
                 productZalmefen = new BitmapImage(new System.Uri("pack://application:,,,/Best.Zalmefen.Lhv6;component/Resource/ZalmefenV6.High_Res.png", System.UriKind.Absolute));
             }
             catch (System.UriFormatException)
+            {
+                productZalmefen = null;
+            }
+            catch (System.IO.IOException)
             {
                 productZalmefen = null;
             }
@@ -36,6 +38,10 @@ namespace CondensingUnit
                 mainHardwareV3 = new BitmapImage(new System.Uri("pack://application:,,,/Best.Zalmefen.Lhv6;component/Resource/ZalmefenV6.High_Res.png", System.UriKind.Absolute));
             }
             catch (System.UriFormatException)
+            {
+                mainHardwareV3 = null;
+            }
+            catch (System.IO.IOException)
             {
                 mainHardwareV3 = null;
             }
