@@ -80,6 +80,7 @@ namespace Ixnemex.Best.Common.UI.WebRendering
 
             var stream = new MemoryStream();
             await webView.CoreWebView2.CapturePreviewAsync(CoreWebView2CapturePreviewImageFormat.Png, stream);
+            stream.Position = 0;
             return stream;
         }
 
@@ -166,7 +167,7 @@ namespace Ixnemex.Best.Common.UI.WebRendering
                 webView.Visibility = Visibility.Collapsed;
                 logger.LogDebug(StringLookup.GetString2(9872));
             }
-            else if (cloneImage.IsVisible)
+            else if (!showClone && (cloneImage.IsVisible || webView.Visibility == Visibility.Collapsed))
             {
                 cloneImage.Visibility = Visibility.Collapsed;
                 cloneImage.Source = null;

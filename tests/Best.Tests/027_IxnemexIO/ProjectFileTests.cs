@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -86,6 +87,33 @@ namespace Best.Tests.IxnemexIO
         }
 
         [Fact]
+        public void LegacyScaledValuesAreReadWithTheInvariantCulture()
+        {
+            var legacy = XDocument.Parse(
+                "<project><parameter>" +
+                "<param id=\"dalton_scale_factor\"><value>1250.5</value></param>" +
+                "</parameter><registers>" +
+                "<reg name=\"dalton_scale_factor\"><value>1250.5</value></reg>" +
+                "</registers></project>");
+            ParameterText scale = Text("dalton_scale_factor");
+            var register = new RegisterNumeric("dalton_scale_factor", "dalton_scale_factor", DataType.float32, null, 1, false, false, false, true, false, false,
+                null, null, null, null, null, null, WriteConditionType.Always);
+
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                Assert.True(ProjectInfoPart.LoadProjectData(legacy, new Parameter[] { scale }, new Register[] { register }, true).Success);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Equal("12.505", scale.ActualValueFileString);
+            Assert.Equal(12.505, register.ActualValue.Value, 3);
+        }
+
+        [Fact]
         public void DeviceLogFileWithHeaderAndChunksIsReadBack()
         {
             var log = new DevicelogFile("LFC100");
@@ -99,10 +127,7 @@ namespace Best.Tests.IxnemexIO
             using (DevicelogFile read = DevicelogFile.Create(file))
             {
                 Assert.True(read.IsValid);
-                // The first key is read from just past "$ProductId" (the check that picks the chunked
-                // format has consumed it), so only the later fields are compared by key.
-                Assert.Equal("LFC100", read.Header.First().Value);
-                Assert.Equal(new[] { ("$Version", "1.0"), ("Serial", "A17") }, read.Header.Skip(1).ToArray());
+                Assert.Equal(new[] { ("$ProductId", "LFC100"), ("$Version", "1.0"), ("Serial", "A17") }, read.Header.ToArray());
                 Assert.Equal(new[] { "010203", "7365636F6E64" }, read.SubStreams.Select(s => Convert.ToHexString(((MemoryStream)s).ToArray())).ToArray());
             }
 

@@ -5,8 +5,10 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
+using System.Net.WebSockets;
 using System.Text;
 using System.Text.Json;
+using System.Threading;
 using System.Threading.Tasks;
 using Best.Core.BusinessRules;
 using Best.Core.Campaigns;
@@ -337,6 +339,16 @@ namespace Best.Tests.BestCore
         }
 
         [Fact]
+        public async Task Landing_TheManagePageOpensWithItsFeedbackExport()
+        {
+            using var client = server.NewClient();
+            await BestServerFixture.SignInAsync(client, BestServerFixture.SuperAdmin, BestServerFixture.Password);
+            var page = await client.GetAsync("/manage-landing");
+            Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("grid-export-btn", await page.Content.ReadAsStringAsync());
+        }
+
+        [Fact]
         public async Task BusinessRules_TheDiscountSampleRuns()
         {
             var result = await Get<BusinessRuleService>().TryAsync("discount", "{ \"loyaltyYears\": 6, \"totalSpend\": 75000, \"orderCount\": 3 }");
@@ -413,6 +425,66 @@ namespace Best.Tests.BestCore
             Assert.Equal(updates.Options.DisabledReason, await updates.CheckNowAsync());
             var forged = "{\"format\":1,\"signed\":\"eyJQcm9kdWN0IjoiQkVTVCJ9.AAAA\"}";
             Assert.Equal(UpdateFeedFailure.BadSignature, UpdateFeed.Verify(forged, Convert.ToBase64String(System.Security.Cryptography.ECDsa.Create().ExportSubjectPublicKeyInfo()), "BEST", "C1").Failure);
+        }
+
+        [Fact]
+        public async Task ImportNotices_ARecordReplacesOnlyTheNoticeOfItsOwnFormAndSerial()
+        {
+            var notices = Get<ImportNoticeService>();
+            var mark = Guid.NewGuid().ToString("N")[..8];
+            ImportNotice Notice(string form, string serial) =>
+                new() { CreatedUtc = DateTime.UtcNow, FormKey = form + mark, Serial = serial, Title = "Import", Problem = "Row skipped" };
+            await notices.RecordAsync([Notice("invoice", "7")]);
+            // Another form's notice of serial 7 is not replaced by one of the invoice form's serial 3.
+            await notices.RecordAsync([Notice("invoice", "3"), Notice("receipt", "7")]);
+
+            using var context = await Get<Microsoft.EntityFrameworkCore.IDbContextFactory<CoreDbContext>>().CreateDbContextAsync();
+            var stored = context.ImportNotices.Where(n => n.FormKey.EndsWith(mark)).AsEnumerable()
+                                .Select(n => n.FormKey[..^mark.Length] + "/" + n.Serial).OrderBy(k => k).ToList();
+            Assert.Equal(["invoice/3", "invoice/7", "receipt/7"], stored);
+        }
+
+        [Fact]
+        public async Task Support_AnAgentThatConnectsAgainStaysAttachedWhenItsOldConnectionEnds()
+        {
+            var hub = new SupportHub();
+            var old = new HeldSocket();
+            var renewed = new HeldSocket();
+            var first = hub.RunAgentAsync(41, old);
+            var second = hub.RunAgentAsync(41, renewed);
+            old.Close();
+            await first;
+            Assert.True(hub.IsAgentConnected(41));
+            renewed.Close();
+            await second;
+            Assert.False(hub.IsAgentConnected(41));
+        }
+
+        /// <summary>A connection that stays open, with nothing to say, until it is closed.</summary>
+        private sealed class HeldSocket : WebSocket
+        {
+            private readonly TaskCompletionSource closed = new(TaskCreationOptions.RunContinuationsAsynchronously);
+            private WebSocketState state = WebSocketState.Open;
+
+            public void Close() => closed.TrySetResult();
+
+            public override WebSocketState State => state;
+            public override WebSocketCloseStatus? CloseStatus => null;
+            public override string CloseStatusDescription => null;
+            public override string SubProtocol => null;
+
+            public override async Task<WebSocketReceiveResult> ReceiveAsync(ArraySegment<byte> buffer, CancellationToken cancellationToken)
+            {
+                await closed.Task;
+                state = WebSocketState.Closed;
+                return new WebSocketReceiveResult(0, WebSocketMessageType.Close, true);
+            }
+
+            public override Task SendAsync(ArraySegment<byte> buffer, WebSocketMessageType messageType, bool endOfMessage, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override Task CloseAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override Task CloseOutputAsync(WebSocketCloseStatus closeStatus, string statusDescription, CancellationToken cancellationToken) => Task.CompletedTask;
+            public override void Abort() { }
+            public override void Dispose() { }
         }
 
         [Fact]

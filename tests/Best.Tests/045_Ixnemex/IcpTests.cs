@@ -29,8 +29,22 @@ namespace Best.Tests.P045_Ixnemex
             Assert.Equal("1341", refrigerant.Element("Key").Value);
             Assert.Equal("1341", refrigerant.Element("Value").Value);
             Assert.Equal("System.IterationTimeLimitToWarning",
-                document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+                document.XPathSelectElement("//System.IterationTimeLimitToWarning").Attribute("QualifiedName").Value);
             // Relative hour limits become absolute (+1, whole numbers).
+            Assert.Equal("4", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
+        }
+
+        [Fact]
+        public void LoadingAnOldProjectFile_RenamesALegacyLimitAndMakesItAbsolute()
+        {
+            var document = XDocument.Parse(
+                "<ProjectInfo><FileInfo><Device.Version>8</Device.Version></FileInfo><Parameters>" +
+                "<System.WarningWhenUnitHoursExceed><Value>2.6</Value></System.WarningWhenUnitHoursExceed>" +
+                "</Parameters></ProjectInfo>");
+
+            new ProjectInfoPreprocessor().PreprocessProjectInfoDocument(document);
+
+            Assert.Null(document.XPathSelectElement("//System.WarningWhenUnitHoursExceed"));
             Assert.Equal("4", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
         }
 
@@ -44,6 +58,34 @@ namespace Best.Tests.P045_Ixnemex
             Assert.Equal("2.6", document.XPathSelectElement("//System.WarningWhenUnitHoursExceeds/Value").Value);
             Assert.Equal("System.IterationTimeLimitToAlarm",
                 document.XPathSelectElement("//System.IterationTimeLimitToAlarm").Attribute("QualifiedName").Value);
+        }
+
+        private sealed class OilTypeLibrary : Ixnemex.ICP.Mapping.IcpMappingLibrary
+        {
+            public OilTypeLibrary() : base(null, null, null) { }
+
+            public System.Collections.Generic.List<(int, int)> OilTypePairs => _configurationsWithOilType;
+        }
+
+        private sealed class OilTypeProvisioning : Ixnemex.ICP.Mapping.IcpMappingLibraryProvisioning
+        {
+            public OilTypeProvisioning() : base(null) { }
+
+            public override Ixnemex.Mapping.Mapping.RuntimeMappingLibraryFactory GetMappingLibraryFactory() => null;
+
+            public static void Add(Ixnemex.ICP.Mapping.IcpMappingLibrary library, string[] compressors, string[] refrigerants, string[] oilTypes)
+                => AddConfigurationsWithOilTypeForSetupVariant(library, compressors, refrigerants, oilTypes);
+        }
+
+        [Fact]
+        public void OilTypeTen_KeepsItsCompressorRefrigerantPair()
+        {
+            var library = new OilTypeLibrary();
+
+            // Oil type 0 means none and is skipped; 10 is a real oil type.
+            OilTypeProvisioning.Add(library, new[] { "5" }, new[] { "12" }, new[] { "10", "0" });
+
+            Assert.Equal(new[] { (5, 12) }, library.OilTypePairs);
         }
 
         [Fact]

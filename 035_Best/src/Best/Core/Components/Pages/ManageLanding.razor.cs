@@ -109,7 +109,7 @@ public class ManageLanding : ComponentBase
         await Landing.SaveTestimonialAsync(testimonial);
         // Clears the editor after saving, so the next submit adds a new testimonial.
         testimonial = new LandingTestimonial();
-        await LoadAsync();
+        await ReloadTestimonialsAsync();
         Toast("Testimonial saved.", ToastRenderStyle.Success);
     }
 
@@ -120,7 +120,7 @@ public class ManageLanding : ComponentBase
         // otherwise target an id that no longer exists.
         if (testimonial.Id == id)
             testimonial = new LandingTestimonial();
-        await LoadAsync();
+        await ReloadTestimonialsAsync();
     }
 
     private async Task OnSlideUploadAsync(FilesUploadingEventArgs e)
@@ -173,7 +173,7 @@ public class ManageLanding : ComponentBase
             pendingUpload = null;
             pendingUploadName = null;
         }
-        else if (!slide.IsUploaded)
+        else if (LandingPageService.BundledSlides.Any(s => s.Item1 == slide.ImageFile))
         {
             slide.IsUploaded = false;
         }
@@ -189,7 +189,7 @@ public class ManageLanding : ComponentBase
         // Starts a blank slide after saving, so the next submit adds a new one instead of
         // overwriting this one.
         slide = new LandingSlide();
-        await LoadAsync();
+        await ReloadSlidesAsync();
         Toast("Slide saved.", ToastRenderStyle.Success);
     }
 
@@ -199,19 +199,19 @@ public class ManageLanding : ComponentBase
         // Same rule as for testimonials: do not keep editing a deleted slide.
         if (slide.Id == id)
             slide = new LandingSlide();
-        await LoadAsync();
+        await ReloadSlidesAsync();
     }
 
     private async Task ApproveAsync(int id, bool approved)
     {
         await Landing.SetFeedbackApprovedAsync(id, approved);
-        await LoadAsync();
+        await ReloadFeedbackAsync();
     }
 
     private async Task DeleteFeedbackAsync(int id)
     {
         await Landing.DeleteFeedbackAsync(id);
-        await LoadAsync();
+        await ReloadFeedbackAsync();
     }
 
     // Every entry to CSV, sample ones flagged too.
