@@ -22,10 +22,11 @@ namespace Accessors
         public const string TheSetupCodeFamilyForLHProductGroup = "E7E";
 
         /// <summary>
-        /// Both fields load the same pack URI; either may be null when the URI cannot be parsed.
+        /// Both fields load the same pack URI of this assembly; either may be null when the resource
+        /// cannot be loaded.
         /// </summary>
-        private static readonly ImageSource _productIconS = GetBitmapImage("Ixnemex.Best.Zalmefen.LHV5E7E;component/Resources/zalmefen.png");
-        private static readonly BitmapImage _iconZalmefen = GetBitmapImage("Ixnemex.Best.Zalmefen.LHV5E7E;component/Resources/zalmefen.png");
+        private static readonly ImageSource _productIconS = GetBitmapImage("pack://application:,,,/BEST.Zalmefen.LHV5E7E;component/Resources/zalmefen.png");
+        private static readonly BitmapImage _iconZalmefen = GetBitmapImage("pack://application:,,,/BEST.Zalmefen.LHV5E7E;component/Resources/zalmefen.png");
 
         /// <summary>
         /// Builds a two-level tree: a product group node holding one product entry whose setup code
