@@ -793,6 +793,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
 
                     Task.Run(() =>
                     {
+                      try
+                      {
                         // Start the transfer
                         progress.Report((15, Properties.Resources.FirmwareTransferfirmware));
                         var firmwareResourceStream = _releaseNotes.FirmwareResourceStream(FirmwareVersion);
@@ -844,6 +846,14 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.FirmwareUpdate
                             ApplicationHelper.InvokeOnDispatcher<string>(() => FailureDescription = Properties.Resources.FirmwareUpdateFailed);
                             CurrentStage = FirmwareStage.FailedHttp;
                         }
+                      }
+                      catch (Exception ex)
+                      {
+                        Logger.LogError(ex, "Firmware Update: Transfer failed.");
+                        progress.Report((100, Properties.Resources.FirmwareTransferFailed));
+                        ApplicationHelper.InvokeOnDispatcher<string>(() => FailureDescription = ex.Message);
+                        CurrentStage = FirmwareStage.FailedHttp;
+                      }
                     });
 
                     break;
