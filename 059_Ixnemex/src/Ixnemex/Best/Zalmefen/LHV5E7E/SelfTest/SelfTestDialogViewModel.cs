@@ -250,10 +250,10 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                         // first comparison in the loop starts from a fresh index.
                         UpdateActualValue(projectContext, TestIndexParameter, TestStepProgressPctParameter);
 
-                        // Polls until the step index, the selected test and the question all read
-                        // the same value, so the state below is built from one consistent step and
-                        // not from registers read across a step change. There is no exit other
-                        // than that match, so the loop runs for as long as they differ.
+                        // Polls until the step index reads the same before and after a re-read, so
+                        // the state below is built from one consistent step and not from registers
+                        // read across a step change. The loop also ends when the device is
+                        // disconnected, since no read then takes place.
                         for (; ; )
                         {
                             // The index is sampled before the re-read and compared after it; a
@@ -273,9 +273,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                                 TheCurrRefrigerantParameter,
                                 ProductTypeRegParameter,
                                 TestStepProgressPctParameter);
-                            if (testIndex == TestIndexParameter.ActualValueAsInt() &&
-                                testIndex == SelectTestParameter.ActualValueAsInt() &&
-                                testIndex == TestQuestionParameter.ActualValueAsInt())
+                            if (!projectContext.DeviceManager.IsConnected ||
+                                testIndex == TestIndexParameter.ActualValueAsInt())
                                 break;
                         }
 
