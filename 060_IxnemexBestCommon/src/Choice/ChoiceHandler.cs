@@ -37,6 +37,7 @@ public abstract class ChoiceHandler : IChoiceHandler<SetupItemDescription, Guid>
         {
             if (source.Children != null)
             {
+                candidates.First().Children ??= new List<Core.Models.Choice<SetupItemDescription, Guid>>();
                 foreach (var child in source.Children)
                 {
                     // Only the first match takes the merged children; later matches with the same
