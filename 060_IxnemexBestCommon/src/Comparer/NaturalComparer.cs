@@ -30,6 +30,8 @@ namespace Ixnemex.Best.Common.Comparer
 
             // Equal strings return zero before splitting, which also covers two null keys.
             if (x == y) return 0;
+            if (x == null) return -1;
+            if (y == null) return 1;
 
             // Splits are cached per string until Dispose, after which Compare can no longer be
             // used.
