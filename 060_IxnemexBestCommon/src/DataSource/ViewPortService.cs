@@ -112,6 +112,22 @@ namespace Ixnemex.Best.Common.DataSource
 				if (!_window.Equals(window))
 				{
 					_window = window;
+					// Only Flow and Full follow the log, as in OnDatalogUpdate, so only they get new
+					// bounds here.
+					if (window.State == ViewPortWindowState.Flow || window.State == ViewPortWindowState.Full)
+					{
+						Task<DatalogWindow> w = _datalog.WindowAsync;
+						w.Wait();
+						try
+						{
+							_windowStart = window.State == ViewPortWindowState.Full ? w.Result.Start : w.Result.End.Add(window.GetTimeSpan());
+							_windowEnd = w.Result.End;
+						}
+						catch (ArgumentOutOfRangeException)
+						{
+						}
+					}
+
 					_windowTracker.OnNext();
 				}
 
@@ -130,7 +146,15 @@ namespace Ixnemex.Best.Common.DataSource
 			{
 				// On reconnect the current cursor is re-requested so subscribers get fresh values;
 				// with a LatestTime cursor this always re-fetches.
-				Task<ViewPortCursorMessage> update = RequestCursorTrackerUpdateAsync(_cursor);
+				Task update = RunInWorkerThread(() =>
+					{
+						if (_cursor.State == ViewPortTimeMarkerState.LatestTime)
+						{
+							Task<DatalogUpdateInfo> updateInfo = GetDatalogUpdateInfo(_cursor);
+							updateInfo.Wait();
+							_cursorTracker.DatalogUpdateInfo(updateInfo.Result.Items.ToImmutableDictionary());
+						}
+					});
 			}
 		}
 
@@ -138,6 +162,7 @@ namespace Ixnemex.Best.Common.DataSource
 		{
 			_connectionStatusService.ConnectionStatusChanged -= OnConnectionStatusChanged;
 			_datalogSubscription?.Dispose();
+			_workerThread.CancellationTokenSource.Cancel();
 		}
 
 		private Task<DatalogUpdateInfo> GetDatalogUpdateInfo(ViewPortTimeMarker marker)
