@@ -50,7 +50,7 @@ namespace Ixnemex.Best.Common.Datalog
                 throw new ArgumentException(nameof(fileName), nameof(fileName));
             }
 
-            return WriteToCsv(fileName, unitConverter, devicelog, true, true);
+            return WriteToCsv(fileName, unitConverter, devicelog, true, writeColumns);
         }
 
         public static Result WriteToCsv(string fileName, UnitConverter unitConverter, Log devicelog, bool writeHeaders, bool writeColumns)
@@ -134,7 +134,7 @@ namespace Ixnemex.Best.Common.Datalog
 
                     // X/Y columns are dropped here, so they appear neither in the column row nor
                     // in the data rows.
-                    columns = columns.Where(c => !c.IsXOrY()).ToList();
+                    columns = columns?.Where(c => !c.IsXOrY()).ToList();
 
                     if (columns != null)
                     {
@@ -221,7 +221,7 @@ namespace Ixnemex.Best.Common.Datalog
 
                                     break;
                                 case RecordType.Data:
-                                    foreach (Column c in columns)
+                                    foreach (Column c in columns ?? Enumerable.Empty<Column>())
                                     {
                                         if (c.Type() == RecordType.Data)
                                         {
