@@ -1,8 +1,9 @@
 using System.Collections.Immutable;
-using LoggedDataCsvExport;
 
 namespace Ixnemex.Best.Common.Datalog
 {
+    using static LoggedDataCsvExport;
+
     /// <summary>
     /// Live log of device values; the base class enforces the maxLoggedValuesCount size limit and
     /// holds the name-to-unit map for each logged value.
