@@ -106,7 +106,7 @@ namespace Ixnemex.Best.Common.Datalog
 					foreach (var series in activeSeries)
 					{
 						string val = values.Where(x => x.Name == series.Name)
-						                   .Select(x => new { x.Value, Unit = nameToUnitDictionary?.GetValueOrDefault(x.Name) })
+						                   .Select(x => new { x.Value, Unit = nameToUnitDictionary?.GetValueOrDefault(x.Name) ?? nameToUnitDictionary?.GetValueOrDefault(columnConverter(x.Name)) })
 						                   .Select(x => x.Value.ConvertToPreferredUnit(unitConverter, x.Unit))
 						                   .FirstOrDefault()
 						                   ?.Format(Thread.CurrentThread.CurrentCulture);
