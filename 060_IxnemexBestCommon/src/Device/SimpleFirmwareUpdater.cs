@@ -67,6 +67,8 @@ namespace Ixnemex.Best.Common.Device
             // Set once reconnect handling has been turned off, so the finally block turns it back
             // on exactly when this method disabled it.
             var reconnectHandlerEnabled = false;
+            XYModemCommunicator? communicator = null;
+            XYModemDevice? device = null;
             try
             {
                 postFirmwareUpdateState(UpdateFirmwareState.UpdateFirmwareSendDeviceBootloaderCommand);
@@ -82,12 +84,18 @@ namespace Ixnemex.Best.Common.Device
                     // Connecting is done synchronously between park and resume so the manager's
                     // background operations do not run against the half-built connection.
                     var token = _deviceManager.ParkAsyncOperation();
-                    _deviceManager.ConnectAsync(_projectContext.CurrentProject.CommunicationSettings, _projectContext.CreateDeviceHelperHelper(
-                        _projectContext.CurrentProject.ProductSelection,
-                        _projectContext.CurrentProject.CommunicationSettings.TransportConfig,
-                        _projectContext.CurrentProject.LiveLog)
-                        , _projectContext.CurrentProject.LiveLog, false, null!).Wait();
-                    _deviceManager.ResumeAsyncOperation(token);
+                    try
+                    {
+                        _deviceManager.ConnectAsync(_projectContext.CurrentProject.CommunicationSettings, _projectContext.CreateDeviceHelperHelper(
+                            _projectContext.CurrentProject.ProductSelection,
+                            _projectContext.CurrentProject.CommunicationSettings.TransportConfig,
+                            _projectContext.CurrentProject.LiveLog)
+                            , _projectContext.CurrentProject.LiveLog, false, null!).Wait();
+                    }
+                    finally
+                    {
+                        _deviceManager.ResumeAsyncOperation(token);
+                    }
                 }
 
                 // Reconnect handling is turned off before the device is sent into its bootloader;
@@ -176,9 +184,9 @@ namespace Ixnemex.Best.Common.Device
                     _deviceManager.UpdateCommunicationtPort(_projectContext.CurrentProject.CommunicationSettings);
                 }
 
-                var communicator = new XYModemCommunicator(new TransportConfigCom(115200, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One));
+                communicator = new XYModemCommunicator(new TransportConfigCom(115200, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One));
                 communicator.Open(_projectContext.CurrentProject.CommunicationSettings.TransportConfig.Port);
-                var device = communicator.CreateDevice() as XYModemDevice;
+                device = communicator.CreateDevice() as XYModemDevice;
                 device.Connect();
 
                 // LegacyXModemSpeed limits the transfer to 1k blocks instead of all features.
@@ -222,6 +230,7 @@ namespace Ixnemex.Best.Common.Device
                                 _log.LogDebug("Writing ok - disconnecting from device");
                                 device.Disconnect();
                                 communicator.Close(device);
+                                device = null;
 
                                 // After a good transfer the device restarts, so the port is
                                 // awaited to drop and return before validation talks to it.
@@ -289,6 +298,7 @@ namespace Ixnemex.Best.Common.Device
                 _log.LogDebug("Writing failed - disconnecting from device");
                 device.Disconnect();
                 communicator.Close(device);
+                device = null;
                 Thread.Sleep(500);
 
                 postFirmwareUpdateState(UpdateFirmwareState.UpdateFirmwareFailed);
@@ -296,6 +306,17 @@ namespace Ixnemex.Best.Common.Device
             catch (Exception ex)
             {
                 _log.LogDebug("Writing failed with exception: {Message} ({Type})", ex.Message, ex.GetType().Name);
+                if (communicator != null && device != null)
+                {
+                    try
+                    {
+                        communicator.Close(device);
+                    }
+                    catch (Exception closeEx)
+                    {
+                        _log.LogDebug("Closing port failed: {Message}", closeEx.Message);
+                    }
+                }
                 postFirmwareUpdateState(UpdateFirmwareState.UpdateFirmwareFailed);
             }
             finally
