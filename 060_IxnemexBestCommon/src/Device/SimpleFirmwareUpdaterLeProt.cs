@@ -65,12 +65,18 @@ namespace Ixnemex.Best.Common.Device
                 if (!_deviceManager.IsConnected)
                 {
                     var token = _deviceManager.ParkAsyncOperation();
-                    _deviceManager.ConnectAsync(_projectContext.CurrentProject.CommunicationSettings,
-                        _projectContext.CreateDeviceHelperHelper(
-                            _projectContext.CurrentProject.ProductSelection,
-                            _projectContext.CurrentProject.CommunicationSettings.TransportConfig,
-                            _projectContext.CurrentProject.LiveLog), _projectContext.CurrentProject.LiveLog, false, null!).Wait();
-                    _deviceManager.ResumeAsyncOperation(token);
+                    try
+                    {
+                        _deviceManager.ConnectAsync(_projectContext.CurrentProject.CommunicationSettings,
+                            _projectContext.CreateDeviceHelperHelper(
+                                _projectContext.CurrentProject.ProductSelection,
+                                _projectContext.CurrentProject.CommunicationSettings.TransportConfig,
+                                _projectContext.CurrentProject.LiveLog), _projectContext.CurrentProject.LiveLog, false, null!).Wait();
+                    }
+                    finally
+                    {
+                        _deviceManager.ResumeAsyncOperation(token);
+                    }
                 }
 
                 // A failed connect ends the update as failed without touching reconnect handling.
