@@ -31,7 +31,7 @@ public class FirmwareInfoExtensionBase : IComparer<(int, int, int)>
             .Where(entry => string.IsNullOrEmpty(entry.Language) || entry.Language == languageCode)
             .GroupBy(entry => entry.Version)
             .Select(group => group.OrderBy(entry => entry.Priority).First())
-            .OrderBy(entry => entry.Version);
+            .OrderBy(entry => ParseVersion(entry.Version), new FirmwareInfoExtensionBase());
 
         foreach (var entry in entries)
         {
@@ -54,6 +54,17 @@ public class FirmwareInfoExtensionBase : IComparer<(int, int, int)>
                 yield return (entry.Version, buffer);
             }
         }
+    }
+
+    private static (int, int, int) ParseVersion(string version)
+    {
+        int[] parts = Regex.Matches(version ?? string.Empty, @"\d+")
+            .Cast<Match>()
+            .Take(3)
+            .Select(match => int.TryParse(match.Value, out int number) ? number : int.MaxValue)
+            .Concat(Enumerable.Repeat(0, 3))
+            .ToArray();
+        return (parts[0], parts[1], parts[2]);
     }
 
     /// <summary>
