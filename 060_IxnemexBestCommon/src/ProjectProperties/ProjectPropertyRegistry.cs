@@ -121,10 +121,15 @@ public sealed class ProjectPropertyRegistry
             if (Message is not null) throw new InvalidOperationException("A property change is already being published.");
 
             Message = property;
-            Next();
-            // Cleared after notifying so the next change can publish; an exception from a listener
-            // skips this and blocks later publishes.
-            Message = default;
+            try
+            {
+                Next();
+            }
+            finally
+            {
+                // Cleared after notifying so the next change can publish, also when a listener throws.
+                Message = default;
+            }
         }
     }
 
