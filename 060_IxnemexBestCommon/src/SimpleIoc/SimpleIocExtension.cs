@@ -44,13 +44,13 @@ namespace Ixnemex.Best.Common.SimpleIoc
             var isRegisteredMethod = methods.Where(m => m.Name == "IsRegistered" &&
                                                         m.GetParameters().Count() == 0).First();
 
-            // Unregister old instanse
+            // Register the type if it is not registered yet
             if (!(bool) isRegisteredMethod.MakeGenericMethod(type).Invoke(ioc, new object[0]))
             {
-                var unregisterMethodUnmake = ioc.GetType().GetMethods().Where(m => m.Name == "Unregister" &&
-                                                                       m.GetParameters().Count() == 0 &&
-                                                                       m.GetGenericArguments().Count() == 1).First();
-                unregisterMethodUnmake.MakeGenericMethod(type).Invoke(ioc, new object[0]);
+                var registerMethodUnmake = ioc.GetType().GetMethods().Where(m => m.Name == "Register" &&
+                                                                     m.GetParameters().Count() == 0 &&
+                                                                     m.GetGenericArguments().Count() == 1).First();
+                registerMethodUnmake.MakeGenericMethod(type).Invoke(ioc, new object[0]);
             }
 
             var retval = ioc.GetInstance(type);
