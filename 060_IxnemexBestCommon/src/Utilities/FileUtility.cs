@@ -94,7 +94,7 @@ public abstract class FileUtility
             if (path2.StartsWith(@":"))
                 path2 = path2.Substring(1);
         }
-        return Path.Combine(path1, path2);
+        return Path.Combine(path1, path2 ?? string.Empty);
     }
 
     /// <summary>
