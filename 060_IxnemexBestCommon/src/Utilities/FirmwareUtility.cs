@@ -207,9 +207,10 @@ namespace Ixnemex.Best.Common.Utilities
 
             if (updateValid) {
                 // Runs only after the product rule passes: triggers are made to see the new
-                // version, then the setup variants in use are checked against it. new Version
-                // throws on a string it cannot parse.
-                var dummyTriggerResolver = new FixedFirmwareTriggerInputResolverDecorator(context.ProductConfig.SetupVariantTriggerInputResolver, new Version(NewFirmwareVersion));
+                // version, then the setup variants in use are checked against it. A version string
+                // that Version cannot parse is read the same way as in GetVersionNumber.
+                var dummyTriggerResolver = new FixedFirmwareTriggerInputResolverDecorator(context.ProductConfig.SetupVariantTriggerInputResolver,
+                    Version.TryParse(NewFirmwareVersion, out var newVersion) ? newVersion : VersionUtility.DecoratedVersion(NewFirmwareVersion));
 
                 if (!context.ProductConfig.CheckSetupVariant(context.SetupVariantManager.GetActualValueSetupVariantIds(),
                     dummyTriggerResolver, out IEnumerable<string> neededIds)) {
