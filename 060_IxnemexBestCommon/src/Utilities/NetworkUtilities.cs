@@ -37,6 +37,7 @@ public class NetworkUtilities {
     /// <summary>
     /// Structure with proxy information.
     /// </summary>
+    [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Auto)]
     public struct InternetProxyInfo {
 
         /// <summary>
