@@ -87,14 +87,8 @@ namespace Ixnemex.Best.Common.Utilities
             // FeatureControl settings are per-process
             try
             {
-                string keypath;
-
-                // In a 64-bit process a Wow6432Node segment is appended to the given root, so the
-                // two public calls' roots lead to different final paths.
-                if (Environment.Is64BitProcess)
-                    keypath = $@"{root}\Wow6432Node";
-                else
-                    keypath = root;
+                // The given root is used as the key path in both 32-bit and 64-bit processes.
+                string keypath = root;
 
                 var RegPermission = new System.Security.Permissions.RegistryPermission(PermissionState.Unrestricted);
                 RegPermission.AddPathList(RegistryPermissionAccess.Write, keypath);
