@@ -73,7 +73,7 @@ public class ProductConfig
 			IsArtificialFunc = (string id) => id.StartsWith(Resources.AR), 
 			IsCommissioningFunc = (string id) => id == Resources.CMF, 
 			IsResetAtVariantChangeFunc = (string id) => id.StartsWith(Resources.FI), 
-			IncludeDefaultValueFunc = (XPathNavigator n) => string.Compare(nameFunc(n), CurrentValue.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), LfcStatus.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), Alarm.Reset.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && !nameFunc(n).StartsWith(SetupParameter.ID), 
+			IncludeDefaultValueFunc = (XPathNavigator n) => string.Compare(nameFunc(n), CurrentValue.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), LfcStatus.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && string.Compare(nameFunc(n), Alarm.Reset.ID, StringComparison.InvariantCultureIgnoreCase) != 0 && !(nameFunc(n)?.StartsWith(SetupParameter.ID) ?? false), 
 			ExpertParameterFlagRequired = false
 		};
 		// The tolerance is in ticks: 10 seconds gives 100,000,000 ticks, used as a double for the
