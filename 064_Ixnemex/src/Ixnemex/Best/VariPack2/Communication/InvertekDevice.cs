@@ -114,7 +114,7 @@ namespace Ixnemex.Best.VariPack2.Communication
         private readonly ILogger _logger = ApplicationLogging.LoggerFactory.CreateLogger(nameof(InvertekDevice));
         private readonly ILogger _connectLogger = ApplicationLogging.LoggerFactory.CreateLogger("ConnectLog");
 
-        private readonly CancellationTokenSource mCancellationSource = new CancellationTokenSource();
+        private CancellationTokenSource mCancellationSource = new CancellationTokenSource();
         #endregion
         
         #region Private methods
@@ -358,6 +358,9 @@ namespace Ixnemex.Best.VariPack2.Communication
             if (!mInvertekMaster.IsOpen)
                 return;
 
+            if (mCancellationSource.IsCancellationRequested)
+                mCancellationSource = new CancellationTokenSource();
+
             try
             {
                 _logger.LogDebug(@"Connecting to InvertekDevice..");
@@ -457,8 +460,7 @@ namespace Ixnemex.Best.VariPack2.Communication
 
         public override void ConnectCancel()
         {
-            // The token source is never reset, so once cancelled, later Connect calls skip the
-            // address scan entirely.
+            // A cancelled token source is replaced at the start of the next Connect call.
             mCancellationSource.Cancel();
         }
 
@@ -491,6 +493,7 @@ namespace Ixnemex.Best.VariPack2.Communication
             // background poll never talk to the drive at the same time.
             if (forceRead || valueInfos.Any(info => !_valueCache.Exists(info)))
             {
+                var previousReadLock = mReadLock;
                 mReadLock = true;
                 try
                 {
@@ -535,7 +538,9 @@ namespace Ixnemex.Best.VariPack2.Communication
                 }
                 finally
                 {
-                    mReadLock = false;
+                    // A read nested in a write (ReadAfterWrite) leaves the pause to the write.
+                    if (!previousReadLock)
+                        mReadLock = false;
                 }
             }
             // This is the cache-only path; the original infos are used here, not the redirected
@@ -564,7 +569,7 @@ namespace Ixnemex.Best.VariPack2.Communication
                 if (!string.IsNullOrEmpty(valueInfo.ReadRedirect))
                     testInfo = _valueInfoRedirect[valueInfo.ReadRedirect];
 
-                if (_idGroupNumber.TryGetValue(testInfo.Id, out int groupNo))
+                if (IoVersion >= 251 && _idGroupNumber.TryGetValue(testInfo.Id, out int groupNo))
                 {
                     //Only add one in each group
                     if (!groupNumbers.Contains(groupNo))
