@@ -31,8 +31,8 @@ namespace Ixnemex.Best.VariPack2.Communication
 
         public void Close()
         {
-            // Throws if CreateDriveSupport has never succeeded, since the field is still null.
-            _driveSupport.DisableCommunication();
+            // Skips disabling if CreateDriveSupport has never succeeded, since the field is still null.
+            _driveSupport?.DisableCommunication();
             _isOpen = false;
         }
 
