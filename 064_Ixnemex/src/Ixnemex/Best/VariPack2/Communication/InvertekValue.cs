@@ -115,8 +115,8 @@ namespace Ixnemex.Best.VariPack2.Communication
 
                 }
                 // Reverses the decode: 12.34 with Decimals 2 gives round(1234.0) = 1234; the cast
-                // does not guard against values outside the ushort range.
-                return (ushort)Math.Round(dDouble * InvertekValueInfo.Scaling);
+                // keeps the low 16 bits, so negative values become the two's-complement word.
+                return (ushort)(long)Math.Round(dDouble * InvertekValueInfo.Scaling);
 
             }
 
