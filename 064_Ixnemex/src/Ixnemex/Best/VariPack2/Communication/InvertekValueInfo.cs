@@ -15,14 +15,14 @@ namespace Ixnemex.Best.VariPack2.Communication
             SpeedParamHz = SpeedParamsHz.Contains(id);
             SpeedParamRpm = SpeedParamsRpm.Contains(id);
 
-            if (id.StartsWith("P"))
+            if (id.StartsWith("P") && !id.StartsWith("PN"))
             {
                 var parts = id.Split('.');
-                // For "P1.2" this gives Index1 = 1, then splits "2" on '-'; parts[1] must exist,
-                // so an id without a '-' part throws here.
+                // For "P1.2" this gives Index1 = 1, then splits "2" on '-'; an id without a '-'
+                // part takes Index2 from the number itself.
                 Index1 = int.Parse(parts[0].Substring(1));
                 parts = parts[1].Split('-');
-                Index2 = int.Parse(parts[1]);
+                Index2 = int.Parse(parts.Length > 1 ? parts[1] : parts[0]);
                 if (parts.Length > 2)
                 {
                     Index3 = int.Parse(parts[2]);
