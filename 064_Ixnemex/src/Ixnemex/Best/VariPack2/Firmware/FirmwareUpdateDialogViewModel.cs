@@ -175,7 +175,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 							// This runs for any numeric register event, not only
 							// DeviceStateRegisterId. ContinueFirmwareUpdate may therefore be
 							// called several times before the state moves on.
-							if (FirmwareUpdateStatus == UpdateState.Started)
+							if (FirmwareUpdateStatus == UpdateState.Started || FirmwareUpdateStatus == UpdateState.TransferDefaults)
 							{
 								ContinueFirmwareUpdate();
 							}
@@ -736,7 +736,7 @@ namespace Ixnemex.Best.VariPack2.Firmware
 											PowerFirmwareFileName = string.Empty;
 											IoFirmwareFileName = string.Empty;
 											KeypadFirmwareFileName = string.Empty;
-											_ = _projectContext.ConnectAsync(comSettings, deviceHelper, proj.LiveLog, true);
+											_ = _projectContext.ConnectAsync(comSettings ?? _projectContext.CurrentProject.CommunicationSettings, deviceHelper, (proj ?? _projectContext.CurrentProject).LiveLog, true);
 										}
 										else
 										{
