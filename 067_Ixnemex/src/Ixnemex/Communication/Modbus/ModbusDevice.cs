@@ -21,7 +21,7 @@ using System.Text;
 public class ModbusDevice : Device
 {
         // Default maximum number of bytes per single device request.
-        private const int DefaultMaxRegisterBytesPerRequest = 30000;
+        private const int DefaultMaxRegisterBytesPerRequest = MaximumRegisterBytesPerRequestR;
         private const int DefaultTransmitRetries = 3;
         private const int MinimumTransmitRetries = 0;
         private const int MaximumTransmitRetries = 8;
@@ -121,8 +121,8 @@ public class ModbusDevice : Device
             }
         }
         /// <summary>
-        /// The initial 30000 is above the 250 cap because the field bypasses the setter; until the
-        /// property is set, splitting uses 30000.
+        /// The initial value equals the 250 cap; the field bypasses the setter, and until the
+        /// property is set, splitting uses 250.
         /// </summary>
         private int _maxRegisterBytesPerRequest = DefaultMaxRegisterBytesPerRequest;
 
@@ -417,11 +417,10 @@ public class ModbusDevice : Device
             {
                 try
                 {
-                    if (this.IsCaching)
+                    if (this.IsCaching && requestsList.Count > 0)
                     {
                         // One chunk is read per pass, so a full refresh takes chunk count times
-                        // CachingIntervalMs; an empty register list makes this index throw on
-                        // every pass.
+                        // CachingIntervalMs; an empty register list reads nothing.
                         this.ReadRegisterChunk(requestsList[currentRequestIndex]);
 
                         // goto next request
@@ -471,7 +470,7 @@ public class ModbusDevice : Device
             {
                 // Size is in bytes and the device counts 16-bit registers, so a 4-byte value asks
                 // for 2 registers.
-                size += (ushort)(request.Size / 2);
+                size += (ushort)(request.Size > 0 ? request.Size / 2 : 1);
             }
 
             return size;
@@ -495,7 +494,7 @@ public class ModbusDevice : Device
             // Split to each requests.
             foreach (var request in requests)
             {
-                var registerSize = request.Size / 2;
+                var registerSize = request.Size > 0 ? request.Size / 2 : 1;
 
                 var currentReadPacket = modbusReadPacket.Take(registerSize).ToArray();
                 modbusReadPacket = modbusReadPacket.Skip(registerSize).ToArray();
