@@ -91,8 +91,7 @@ namespace Ixnemex.Communication.Modbus
                 }
             }
 
-            // ReadMultiple returns an empty array when the request fails, so this index throws
-            // IndexOutOfRangeException rather than returning a default value.
+            // ReadMultiple rethrows a failed request, so a failed read never reaches this index.
             return answers[0];
         }
 
@@ -127,16 +126,18 @@ namespace Ixnemex.Communication.Modbus
                                 registerQuantity);
                         default:
                             // This throw is caught by the handler below like any transport error,
-                            // so an unsupported type also yields an empty array.
+                            // so an unsupported type is also traced and rethrown.
                             throw new ArgumentException(
                                 $"Register type {registerType} is not supported by the Modbus driver.");
                     }
                 }
                 catch (Exception e)
                 {
-                    // Read failures are only traced and never rethrown, so callers must treat an
-                    // empty result as a failed read.
+                    // Read failures are traced and then rethrown as they are, so a caller can tell
+                    // a failed read apart from a successful one, and a timeout stays a
+                    // TimeoutException for ModbusDevice.ReadValues.
                     Trace.WriteLine(e);
+                    throw;
                 }
                 return new ushort[0];
             }
