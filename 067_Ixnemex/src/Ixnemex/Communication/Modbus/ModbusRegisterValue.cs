@@ -103,7 +103,7 @@ namespace Ixnemex.Communication.Modbus
             var values = new ushort[1];
             // Scaling multiplies on encode where decode divides. With a factor of 10, -1.0 becomes
             // -10 and is cast to 0xFFF6. Values outside the 16-bit range wrap silently.
-            values[0] = (ushort)Math.Round((double)value.Content * value.RegisterInfo.ScalingFactor);
+            values[0] = (ushort)(int)Math.Round((double)value.Content * value.RegisterInfo.ScalingFactor);
             return values;
         }
 
