@@ -49,8 +49,10 @@ namespace Ixnemex.Best.LFC.DeviceUpdate
 
                     // Passing "" as language means a version is listed when its language-neutral
                     // release note exists, since the lookup falls back to the "" path anyway.
-                    if (GetReleaseNote(mainModuleVersion, "") != null)
+                    Stream? releaseNote = GetReleaseNote(mainModuleVersion, "");
+                    if (releaseNote != null)
                     {
+                        releaseNote.Dispose();
                         versionsWithReleaseNotes.Add(mainModuleVersion);
                     }
                 }
