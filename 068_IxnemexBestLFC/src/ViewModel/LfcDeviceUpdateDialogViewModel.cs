@@ -1215,29 +1215,32 @@ namespace Ixnemex.Best.LFC.ViewModel
                 _currentFirmwareVersion = existingVersion;
                 var currentFirmwareVersionParsed = new FirmwareVersion(existingVersion.MainModuleVersion);
 
-                PossibleFirmwareVersions.Clear();
-                foreach (var possibleFirmwareVersion in possibleVersions)
+                lock (_firmwareLock)
                 {
-                    var possibleFirmwareVersionParsed = new FirmwareVersion(possibleFirmwareVersion.MainModuleVersion);
-                    // isMinor is true only when major and minor both equal the device's current
-                    // version. Example: current 3.2 build 10, candidate 3.2 build 14 gives isMinor
-                    // true and buildNumber 4; candidate 3.3 gives isMinor false and buildNumber
-                    // null.
-                    bool isMinor = possibleFirmwareVersionParsed.Major == currentFirmwareVersionParsed.Major &&
-                        possibleFirmwareVersionParsed.Minor == currentFirmwareVersionParsed.Minor;
-                    int? buildNumber = (isMinor && possibleFirmwareVersionParsed.BuildNumber != null && currentFirmwareVersionParsed.BuildNumber != null) 
-                        ? possibleFirmwareVersionParsed.BuildNumber!.Value - currentFirmwareVersionParsed.BuildNumber!.Value
-                        : null;
-                    // A candidate is marked as the suggested version when its ToString matches the
-                    // suggested version's ToString.
-                    PossibleFirmwareVersions.Add(new LfcFirmwareVersionChoice(possibleFirmwareVersion, possibleFirmwareVersion.ToString() == suggestedNewVersion.ToString(), isMinor, buildNumber));
-                }
+                    PossibleFirmwareVersions.Clear();
+                    foreach (var possibleFirmwareVersion in possibleVersions)
+                    {
+                        var possibleFirmwareVersionParsed = new FirmwareVersion(possibleFirmwareVersion.MainModuleVersion);
+                        // isMinor is true only when major and minor both equal the device's current
+                        // version. Example: current 3.2 build 10, candidate 3.2 build 14 gives isMinor
+                        // true and buildNumber 4; candidate 3.3 gives isMinor false and buildNumber
+                        // null.
+                        bool isMinor = possibleFirmwareVersionParsed.Major == currentFirmwareVersionParsed.Major &&
+                            possibleFirmwareVersionParsed.Minor == currentFirmwareVersionParsed.Minor;
+                        int? buildNumber = (isMinor && possibleFirmwareVersionParsed.BuildNumber != null && currentFirmwareVersionParsed.BuildNumber != null) 
+                            ? possibleFirmwareVersionParsed.BuildNumber!.Value - currentFirmwareVersionParsed.BuildNumber!.Value
+                            : null;
+                        // A candidate is marked as the suggested version when its ToString matches the
+                        // suggested version's ToString.
+                        PossibleFirmwareVersions.Add(new LfcFirmwareVersionChoice(possibleFirmwareVersion, possibleFirmwareVersion.ToString() == suggestedNewVersion.ToString(), isMinor, buildNumber));
+                    }
 
-                // The single file transfer entry is always added last, after all real firmware
-                // versions.
-                if (IsSingleFirmwareFileTransferAllowed)
-                {
-                    PossibleFirmwareVersions.Add(LfcFirmwareVersionChoice.CreateSingleFirmwareFileTransfer());
+                    // The single file transfer entry is always added last, after all real firmware
+                    // versions.
+                    if (IsSingleFirmwareFileTransferAllowed)
+                    {
+                        PossibleFirmwareVersions.Add(LfcFirmwareVersionChoice.CreateSingleFirmwareFileTransfer());
+                    }
                 }
 
                 // Set appropriate UI flags to show available options
