@@ -341,9 +341,9 @@ namespace Ixnemex.LFC100.DeviceUpdate
             compressorName = compressorName.Trim();
             if (compressorName.StartsWith("CSVU"))
             {
-                // This drops the third character of a "CSVU" name, e.g. "CSVU-38-40A" becomes
-                // "CSU-38-40A". Every other name is only trimmed.
-                compressorName = compressorName.Remove(2, 1);
+                // This drops the fourth character of a "CSVU" name, e.g. "CSVU-38-40A" becomes
+                // "CSV-38-40A". Every other name is only trimmed.
+                compressorName = compressorName.Remove(3, 1);
             }
 
             return compressorName;
