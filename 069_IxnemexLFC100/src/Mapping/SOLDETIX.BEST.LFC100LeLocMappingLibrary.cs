@@ -65,7 +65,7 @@ namespace Ixnemex.LFC100.Mapping
 		/// from the controller.
 		/// </summary>
 		[ParameterMapping("LFC_has_STO", MappingAttrFlags.None, null, ItemProperty.Easy2Edit)]
-		[MappingRegisterDependency("VerInfoSW.HwID", ItemProperty.Easy2Edit)]
+		[MappingRegisterDependency("VerInfoSW.HwID", ItemProperty.Actual)]
 		public double HasStoSupport()
 		{
 			// Without an actual hardware ID the answer is unknown rather than false, so NaN is
