@@ -86,7 +86,7 @@ namespace Ixnemex.LFC100
                     !(string.Compare(n(x), "Gas.Gas Standard", StringComparison.InvariantCultureIgnoreCase) == 0 ||
                     string.Compare(n(x), "Copy.Copy Function", StringComparison.InvariantCultureIgnoreCase) == 0 ||
                     string.Compare(n(x), "Copy.Copy from UD", StringComparison.InvariantCultureIgnoreCase) == 0 ||
-                    n(x).StartsWith("Trigger.Trigger 1 ")),
+                    (n(x)?.StartsWith("Trigger.Trigger 1 ") ?? false)),
                 ExpertParameterFlagRequired = false,
                 ExpertParameterNamePrefix = Resources.ExpertParameterNamePrefix
             };
