@@ -55,8 +55,8 @@ namespace Ixnemex.LFC100.ProjectInfo
 			}
 
 			// A missing element is skipped silently rather than created.
-			projectInfo.XPathSelectElement("/ProjectSettings")?.SetAttributeValue("CopyExemptFirmwareBank", "True");
-			projectInfo.XPathSelectElement("/GeneralSettings")?.SetAttributeValue("CopyExemptFirmwareBank", "False");
+			projectInfo.XPathSelectElement("ProjectSettings")?.SetAttributeValue("CopyExemptFirmwareBank", "True");
+			projectInfo.XPathSelectElement("GeneralSettings")?.SetAttributeValue("CopyExemptFirmwareBank", "False");
 		}
 	}
 }
