@@ -87,7 +87,7 @@ namespace Ixnemex.Cloud.Core.Models
 
         public override string ToString()
         {
-            return Content.ToString();
+            return Content?.ToString() ?? string.Empty;
         }
     }
 }
