@@ -144,7 +144,7 @@ namespace Ixnemex.Cloud.Core.Models
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return UntypedValue?.GetHashCode() ?? 0;
         }
 
         public override string ToString()
