@@ -99,9 +99,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
     {
         public string ParamProperty;
 
+        public List<ConditionOperatorMeta> Operators = new List<ConditionOperatorMeta>();
+
         /// <summary>
-        /// Converts only ParamProperty and the subtype field; Operators are not carried into the
-        /// surrogate.
+        /// Converts ParamProperty, the subtype field and Operators into the surrogate.
         /// </summary>
         public static implicit operator ConditionMetaSurrogate(ConditionMeta source)
         {
@@ -109,23 +110,26 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
 
             var visible = source as ConditionMetaVisible;
             if (visible != null)
-                return (ConditionMetaVisibleSurrogate)visible;
+                target = (ConditionMetaVisibleSurrogate)visible;
 
             var image = source as ConditionMetaImage;
             if (image != null)
-                return (ConditionMetaImageSurrogate)image;
+                target = (ConditionMetaImageSurrogate)image;
 
             var color = source as ConditionMetaColor;
             if (color != null)
-                return (ConditionMetaColorSurrogate)color;
+                target = (ConditionMetaColorSurrogate)color;
 
             var rotation = source as ConditionMetaRotation;
             if (rotation != null)
-                return (ConditionMetaRotationSurrogate)rotation;
+                target = (ConditionMetaRotationSurrogate)rotation;
 
             var tf = source as ConditionMetaTrueFalse;
             if (tf != null)
-                return (ConditionMetaTrueFalseSurrogate)tf;
+                target = (ConditionMetaTrueFalseSurrogate)tf;
+
+            if (target != null)
+                target.Operators = source.Operators;
 
             return target;
         }
@@ -162,7 +166,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
             // The subtype conversions already copy ParamProperty; this repeats it for any matched
             // subtype.
             if (target != null)
+            {
                 target.ParamProperty = surrogate.ParamProperty;
+                target.Operators = surrogate.Operators;
+            }
 
             return target;
         }
