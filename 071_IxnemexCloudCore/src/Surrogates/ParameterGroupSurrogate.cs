@@ -41,9 +41,8 @@ namespace Ixnemex.Cloud.Core.Surrogates
 
         public static implicit operator ParameterGroup(ParameterGroupSurrogate surrogate)
         {
-            // The wire value of DefaultCollapsed is not passed here. The last argument is always
-            // false.
-            return new ParameterGroup(surrogate.Id, surrogate.Name, surrogate.HelpText, surrogate.ParameterIds, false);
+            // The wire value of DefaultCollapsed is passed as the last argument.
+            return new ParameterGroup(surrogate.Id, surrogate.Name, surrogate.HelpText, surrogate.ParameterIds, surrogate.DefaultCollapsed);
         }
     }
 }
