@@ -298,8 +298,9 @@ namespace Ixnemex.DeviceLog
                 // Records are held in a small queue so that trace records can be sorted by time
                 // together with their neighbours. While no group is open, at most two records
                 // wait. When a third non-trace record arrives, the oldest is stored. This keeps up
-                // to two records before a trace in the group.
-                while (devicelogReader.BitPosition < devicelogReader.BitLength)
+                // to two records before a trace in the group. Fewer than 8 bits left are the
+                // padding of the last byte, so decoding ends there.
+                while (devicelogReader.BitLength - devicelogReader.BitPosition >= 8)
                 {
                     Domains.Record record = decoderRecord.BuildRecord(devicelogReader, datalogDescription.record);
 

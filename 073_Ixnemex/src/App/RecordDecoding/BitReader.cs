@@ -72,12 +72,12 @@ namespace App.RecordDecoding
 
 				if (_stream != null)
 				{
-					// Example: Position 3 with _bitIndex 2 gives 26.
-					bitPosition = _stream.Position * BITS_ON_BYTE + _bitIndex;
+					// Example: Position 3 with _bitIndex 2 gives 18, since the cached byte was already read.
+					bitPosition = (_stream.Position - (_bitIndex > 0 ? 1 : 0)) * BITS_ON_BYTE + _bitIndex;
 				}
 				else if (_data != null)
 				{
-					bitPosition = _dataIndex;
+					bitPosition = (_dataIndex - (_bitIndex > 0 ? 1 : 0)) * BITS_ON_BYTE + _bitIndex;
 				}
 				else
 				{
@@ -103,7 +103,7 @@ namespace App.RecordDecoding
 				}
 				else if (_data != null)
 				{
-					bitLength = _data.Length;
+					bitLength = _data.Length * BITS_ON_BYTE;
 				}
 				else
 				{
