@@ -173,7 +173,7 @@ namespace App.RecordDecoding
 			}
 			else
 			{
-				_logBuffer[title] = ParseExpression(sender, value, expression, consumer.UnitToText);
+				_logBuffer[title] = ParseExpression(sender, value, expression, consumer != null ? consumer.UnitToText : null);
 			}
 		}
 
