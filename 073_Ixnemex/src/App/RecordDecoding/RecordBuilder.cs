@@ -195,7 +195,7 @@ namespace App.RecordDecoding {
                 case Ixnemex.DeviceLog.Descriptions.T_itemContenttype.numeric:
                 double value = _converter.ReadUInt32(bytes);
                 if(itemDescription.signedSpecified) {
-                    if(itemDescription.signed && value > BitMasks[itemDescription.bits - 1]) { value -= (BitMasks[itemDescription.bits] + 1u); }
+                    if(itemDescription.signed && value > BitMasks[itemDescription.bits - 1]) { value -= ((double) BitMasks[itemDescription.bits] + 1); }
                 }
                 // Scaling comes before the offset: raw 100, factor 0.5 and offset -10 give 40.
                 value = value * factor + offset;
