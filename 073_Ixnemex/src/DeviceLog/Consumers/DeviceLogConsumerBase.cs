@@ -171,6 +171,17 @@ namespace Ixnemex.DeviceLog.Consumers
         }
 
         /// <summary>
+        /// Lets a consumer that starts a new output on OutputBegin write the headers and the
+        /// title row again for it.
+        /// </summary>
+        protected void ResetHeaderOutput()
+        {
+            _headers.Clear();
+            _headersStarted = false;
+            _headerOutputStarted = false;
+        }
+
+        /// <summary>
         /// Is called when a headers has been decoded.
         /// These event will cover headers for both device log files and systeminformation files.
         /// "Log category" and "Time" is not saved in a collective.

@@ -63,9 +63,10 @@ namespace Ixnemex.DeviceLog.Consumers
         protected override void OutputBegin()
         {
             // Both lists are emptied when output begins, so results from a previous decode with
-            // this instance are discarded.
+            // this instance are discarded, and its headers and title row are written again.
             _headerItems.Clear();
             _logItems.Clear();
+            ResetHeaderOutput();
         }
 
         /// <summary>
