@@ -354,7 +354,7 @@ namespace Ixnemex.Devicelog
             {
                 try
                 {
-                    bitStream = new BitStream(File.Open(_devicelogFileName, FileMode.Open), _errorHandler);
+                    bitStream = new BitStream(File.Open(_devicelogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), _errorHandler);
                 }
                 catch (Exception e)
                 {
