@@ -171,6 +171,7 @@ namespace Ixnemex.DeviceLog
         public Domains.Log Decode(string devicelogFileName)
         {
             this.devicelogFileName = devicelogFileName;
+            this.devicelogStream = null;
 
             this.Decode(Thread.CurrentThread.CurrentCulture);
 
@@ -189,6 +190,7 @@ namespace Ixnemex.DeviceLog
         public void DecodeAsync(string devicelogFileName)
         {
             this.devicelogFileName = devicelogFileName;
+            this.devicelogStream = null;
 
             this.DecodeAsync();
         }
@@ -565,7 +567,7 @@ namespace Ixnemex.DeviceLog
                 {
                     // FileMode.Open requires the file to exist. The opened file is closed through
                     // the reader in Decode's finally block.
-                    binaryReader = new BitReader(File.Open(this.devicelogFileName, FileMode.Open), this.eventErrorChannel);
+                    binaryReader = new BitReader(File.Open(this.devicelogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), this.eventErrorChannel);
                 }
                 catch (Exception e)
                 {
