@@ -257,7 +257,7 @@ namespace Ixnemex.DeviceLog.Decoders
                     // Sign extension: for 8 bits, 200 exceeds 127 and becomes 200 - 256 = -56.
                     if ((signedExtend) && (value > SignedBitMask[bitsLength - 1]))
                     {
-                        valueAsDouble = valueAsDouble - (SignedBitMask[bitsLength] + 1);
+                        valueAsDouble = valueAsDouble - ((double)SignedBitMask[bitsLength] + 1);
                     }
                     // Scaling runs after sign extension: raw -56 with factor 0.5 and offset 10
                     // gives -18.
