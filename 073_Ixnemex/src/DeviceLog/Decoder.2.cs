@@ -208,8 +208,9 @@ namespace Ixnemex.Devicelog
                     _deviceLog.AddHeader(header);
 
                 // Position and Length are in bits for a stream. A truncated last record raises
-                // EndOfStreamException, which the general catch wraps.
-                while (bitStream.Position < bitStream.Length)
+                // EndOfStreamException, which the general catch wraps. Fewer than 8 bits left are
+                // the padding of the last byte, so decoding ends there.
+                while (bitStream.Length - bitStream.Position >= 8)
                 {
                     var record = recordDecoder.Decode(bitStream, description.record);
                     if (record != null)

@@ -27,7 +27,7 @@ namespace Ixnemex.Devicelog.Utilities
             {
                 long position = 0;
                 if (_dataStream != null)
-                    position = _dataStream.Position * ByteSize + _bitIndex;
+                    position = _dataStream.Position * ByteSize + _bitIndex - (_bitIndex > 0 ? ByteSize : 0);
                 else if (_dataArray != null)
                     position = _dataIndex;
                 else
