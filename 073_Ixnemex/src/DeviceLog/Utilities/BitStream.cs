@@ -24,7 +24,7 @@ namespace Ixnemex.DeviceLog.Utilities
 
                 if (_dataStream != null)
                 {
-                    result = _dataStream.Position * ByteSize + _bitIndex;
+                    result = (_dataStream.Position - ((_bitIndex > 0) ? 1 : 0)) * ByteSize + _bitIndex;
                 }
                 else if (_dataArray != null)
                 {
