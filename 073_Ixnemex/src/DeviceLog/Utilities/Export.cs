@@ -45,7 +45,7 @@ namespace Ixnemex.DeviceLog.Utilities
                               unitConverter,
                               devicelog,
                               writeHeaders: true,
-                              writeColumns: true);
+                              writeColumns: writeColumns);
         }
 
         public static Result WriteToCsv(string fileName,
@@ -136,7 +136,7 @@ namespace Ixnemex.DeviceLog.Utilities
                         writer.Write(Resources.Time);
                         foreach (var column in columns)
                         {
-                            if (column.Type == RecordType.Data)
+                            if (column.Type == RecordType.Data || column.Type == RecordType.Trace)
                             {
                                 writer.Write(Separator);
                                 writer.Write(column.Title);
