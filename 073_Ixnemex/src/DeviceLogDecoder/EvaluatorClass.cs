@@ -21,7 +21,7 @@ namespace Ixnemex.DeviceLogDecoder
         /// </summary>
         readonly Regex valueExtractor = new Regex("\\[([a-zA-Z0-9_ \\.]+)\\]", RegexOptions.Compiled);
         readonly Regex stringExtractor = new Regex("\\\"([a-zA-Z0-9_\\,\\.\\%\\/\\$<> -]+)\\\"", RegexOptions.Compiled);
-        readonly Regex formatExtractor = new Regex("{(\\d+)}", RegexOptions.Compiled);
+        readonly Regex formatExtractor = new Regex("{([^{}]+)}", RegexOptions.Compiled);
         readonly Regex funcExtractor = new Regex("(\\w+)\\((\\w+)\\)", RegexOptions.Compiled);
 
 
