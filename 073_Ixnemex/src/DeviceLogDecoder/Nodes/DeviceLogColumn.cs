@@ -53,7 +53,8 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                 // UserLevel defaults to 0, which is also why saving leaves out a zero level.
                 UserLevel = xmlNode.Attribute("UserLevel")?.Value.
                     Apply(int.Parse) ?? default;
-                // DisplayUnit is not read here, though it is saved when set.
+                // DisplayUnit stays null when absent.
+                DisplayUnit = xmlNode.Attribute("DisplayUnit")?.Value;
                 UnitLess = xmlNode.Attribute("UnitLess")?.Value.
                     Apply(bool.Parse) ?? false;
             }
