@@ -161,7 +161,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 
             StringBuilder sbValues = new StringBuilder();
             if (DefaultEnumValueStr != null)
-                sbValues.Append(DefaultEnumValueStr + "=Dec, ");
+                sbValues.Append("Dec=" + DefaultEnumValueStr + ", ");
             foreach (KeyValuePair<int, string> kvp in _enumValues) 
             { 
                 sbValues.Append(string.Format("{1}={0}, ", kvp.Value, kvp.Key));
