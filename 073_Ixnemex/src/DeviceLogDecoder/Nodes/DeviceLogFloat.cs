@@ -117,7 +117,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                 Title,
                 new ValueFloat(
                     v,
-                    8,
+                    Decimals,
                     Hidden,
                     DisplayUnit,
                     Prefix,
