@@ -171,7 +171,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 				var attr3 = xmlNode.Attribute(nameof(Offset));
 				if (attr3 != null)
 				{
-					Offset = double.Parse(attr3.Value, Formats);
+					Offset = XmlConvert.ToDouble(attr3.Value);
 				}
 				else
 				{
