@@ -92,8 +92,8 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                 _logBuffer[title] = value;
             else
             {
-                // Needs a non-null consumer for unit text, unlike the null check during Decode.
-                _logBuffer[title] = ParseExpression(sender, value, expression, consumer.UnitToText);
+                // Unit text comes from the consumer when one is given, as with the null check during Decode.
+                _logBuffer[title] = ParseExpression(sender, value, expression, consumer != null ? consumer.UnitToText : null);
             }
         }
         #endregion
