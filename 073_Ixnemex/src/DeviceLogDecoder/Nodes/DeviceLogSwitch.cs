@@ -107,7 +107,8 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                 node.SetAttributeValue("expression", Expression);
             else if (!string.IsNullOrWhiteSpace(Variable))
                 node.SetAttributeValue("expression", $"[{Variable}]");
-            RemoveAttribute(node, "bits");
+            if (Bits == 0)
+                RemoveAttribute(node, "bits");
             RemoveAttribute(node, "hidden");
             return node;
         }
