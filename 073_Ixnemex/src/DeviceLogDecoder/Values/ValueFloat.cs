@@ -59,7 +59,7 @@ namespace Ixnemex.DeviceLogDecoder.Values
 			var seconds = Math.Truncate(minutes);
 			var fraction = (minutes - seconds) * 60;
 
-			return string.Format("{0}°{1}'{2}'{3}", Math.Truncate(value), Math.Truncate(minutes), fraction.ToString("000.000", provider), direction);
+			return string.Format("{0}°{1}'{2}'{3}", Math.Truncate(Math.Abs(value)), Math.Truncate(minutes), fraction.ToString("000.000", provider), direction);
 		}
 		public double AsDouble()
 		{
