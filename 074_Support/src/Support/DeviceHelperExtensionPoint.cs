@@ -128,10 +128,10 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
     internal class HeatPumpDeviceHelper : DeviceHelper
     {
         /// <summary>
-        /// The program field the device must report: "PRG=HE" read from its third character on (see
-        /// CheckDeviceInformation), the program named by the port detect string "HE".
+        /// The program the device must report in its "PRG=HE" field (see CheckDeviceInformation),
+        /// the program named by the port detect string "HE".
         /// </summary>
-        private const string InvalidDeviceError = "=HE";
+        private const string InvalidDeviceError = "HE";
 
         /// <summary>
         /// The m_registers.
@@ -258,7 +258,7 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
             /* |01|FC|0000493|LMC320-C;REL=L1-02-06;LUA=DK/EN/NL/PL/CZ/DE/SE/NO;OPT=SMARTHOMEBUS;
              * PRG=HE;TEFRIGTYPE=R410A;TEFRIGOPT=SCROLL;MODEL=HP12-R1vf;CTRTYPE=HP-RSD01;|11|12|18| */
 
-            var values = deviceInfo.Split(new string[] { "|" }, StringSplitOptions.RemoveEmptyEntries);
+            var values = deviceInfo.Split(new string[] { "|", ";" }, StringSplitOptions.RemoveEmptyEntries);
             // Stays empty when no PRG= field is present, and that empty value is returned with the
             // success result.
             var device = string.Empty;
@@ -269,8 +269,8 @@ internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
                     continue;
                 }
 
-                // Substring(3) keeps the '=' sign, so for "PRG=HE" device becomes "=HE".
-                device = s.Substring(3);
+                // Substring(4) drops the "PRG=" prefix, so for "PRG=HE" device becomes "HE".
+                device = s.Substring(4);
                 // Returns at the first PRG= field whose value differs from InvalidDeviceError;
                 // later fields are not examined.
                 if (device != InvalidDeviceError)
