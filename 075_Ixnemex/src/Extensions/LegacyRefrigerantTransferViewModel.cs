@@ -46,11 +46,12 @@ namespace Extensions
                 if (mode == TransferMode.Mode2)
                 {
                     // First throws if the register is missing, and the cast yields null if it is
-                    // not numeric. ActualValue.Value also throws when it has no value.
+                    // not numeric.
                     RegisterNumeric regLegacyRefrigerant = _projectContext.CurrentProject.Registers.First(r => r.Id == ProductRegister.RegLegacyRefrigerant) as RegisterNumeric;
 
-                    // A value the user has entered takes priority, so no conversion happens then.
-                    if (!regLegacyRefrigerant.HasUserValue)
+                    // A value the user has entered takes priority, so no conversion happens then;
+                    // without a value read from the device there is nothing to convert.
+                    if (!regLegacyRefrigerant.HasUserValue && regLegacyRefrigerant.ActualValue.HasValue)
                     {
 
                         // Refrigerants with no legacy mapping are transferred unchanged.
