@@ -307,7 +307,7 @@ namespace Ixnemex.Best
         private static void CloseAllInstancesOfBEST()
         {
             var name = Process.GetProcesses();
-            var count = name.Where(d => d.ProcessName == "BEST.exe").Count();
+            var count = name.Where(d => d.ProcessName == "BEST").Count();
             // Cleanup runs only when exactly two processes match the name. Any other count,
             // including zero, skips it.
             if (count == 2)
