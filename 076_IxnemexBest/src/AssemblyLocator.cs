@@ -7,6 +7,7 @@ namespace Ixnemex.Best
     public static class AssemblyLocator
     {
         private static Dictionary<string, Assembly> _loadedAssemblies;
+        private static readonly object _sync = new object();
 
         /// <summary>
         /// Init replaces the map, so it should be called once, before any load events are needed.
@@ -24,7 +25,7 @@ namespace Ixnemex.Best
             var asm = default(Assembly);
             // Lookup uses the exact full display name. A request with a partial name misses and
             // returns null, which lets normal resolution fail.
-            var found = _loadedAssemblies.TryGetValue(args.Name, out asm);
+            lock (_sync) { var found = _loadedAssemblies.TryGetValue(args.Name, out asm); }
             return asm;
         }
 
@@ -32,7 +33,7 @@ namespace Ixnemex.Best
         {
             var asm = args.LoadedAssembly;
             // If a later assembly has the same full name, it overwrites the earlier entry.
-            _loadedAssemblies[asm.FullName] = asm;
+            lock (_sync) { _loadedAssemblies[asm.FullName] = asm; }
         }
     }
 }
