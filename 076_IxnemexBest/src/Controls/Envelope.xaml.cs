@@ -313,7 +313,7 @@ namespace Ixnemex.Best.Controls {
             // Clearing comes first, so a control that is too small, or that has a zero or
             // non-finite tick spacing, shows no stale axes. The spacing check also keeps the
             // marker count division below meaningful.
-            if (ActualWidth < IntConstants.GetDouble(4348) || ActualHeight < IntConstants.GetDouble(4356) || XMarkerInterval <= IntConstants.GetDouble(4364)) {
+            if (ActualWidth < IntConstants.GetDouble(4348) || ActualHeight < IntConstants.GetDouble(4356) || XMarkerInterval <= IntConstants.GetDouble(4364) || !DoubleExtensions.IsNumeric(YMarkerInterval)) {
                 return;
             }
 
