@@ -43,6 +43,8 @@ public sealed partial class MainWindow : MetroWindow
 {
 	private readonly IViewService viewService;
 	private readonly IProjectContextProvider contextProvider;
+	private readonly List<Action> extensionTabHeaderUpdates = new();
+	private bool cultureChangedSubscribed;
 
 	public MainWindow()
 	{
@@ -374,6 +376,7 @@ public sealed partial class MainWindow : MetroWindow
 			ExtensionTabControl.Items.RemoveAt(index);
 		}
 
+		extensionTabHeaderUpdates.Clear();
 		foreach (var windowExtension in extensionManager.GetWorkbenchWindowExtensionPoint(contextProvider.ProjectContext.ExtensionGuid, 0).OrderBy(p => p.SortKey))
 		{
 			var workbenchWindow = windowExtension;
@@ -425,10 +428,20 @@ public sealed partial class MainWindow : MetroWindow
 				};
 				if (languageService is not null)
 				{
-					// This handler is added to the language service every time the tabs are
-					// rebuilt, and nothing here removes it. A handler left over from an earlier
-					// rebuild still holds on to its old tab item.
-					languageService.CultureChanged += (_, _) => tabItem.Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}";
+					// Each rebuild replaces the header updates of the previous tabs. The language
+					// service gets a single handler that runs the current ones.
+					extensionTabHeaderUpdates.Add(() => tabItem.Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}");
+					if (!cultureChangedSubscribed)
+					{
+						cultureChangedSubscribed = true;
+						languageService.CultureChanged += (_, _) =>
+						{
+							foreach (var update in extensionTabHeaderUpdates.ToArray())
+							{
+								update();
+							}
+						};
+					}
 				}
 
 				var index = ExtensionTabControl.Items.Add(tabItem);
