@@ -116,6 +116,7 @@ namespace Ixnemex.Best.ViewModel
                             if (at.Id != at.DeviceErrorCode.ToString())
                             {
                                 generateIndex = true;
+                                break;
                             }
                             else
                             {
