@@ -147,7 +147,7 @@ public class AlarmsViewViewModel : CommunicationViewModel
     /// </summary>
     private void OnDataChanged(object sender, EventArgs e)
     {
-        ShouldSortByTimeStamp = _extensionManager.GetShouldSortByTimeStamp(ProjectContext.ExtensionGuid);
+        ShouldSortByTimeStamp = ProjectContext != null && _extensionManager.GetShouldSortByTimeStamp(ProjectContext.ExtensionGuid);
 
 
         // Detach the handlers from the previous alarms before replacing the source. Otherwise
