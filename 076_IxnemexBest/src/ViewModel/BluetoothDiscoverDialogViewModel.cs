@@ -56,12 +56,12 @@ namespace Ixnemex.Best.ViewModel
 
             if (ProjectContext != null)
             {
-                // This assumes the project's transport is Bluetooth; any other transport type
-                // makes the cast yield null and the next property read throws.
+                // For any other transport type than Bluetooth the cast yields null and the
+                // project's settings are not read.
                 TransportConfigBt transportConfig = ProjectContext.CurrentProject.CommunicationSettings.TransportConfig as TransportConfigBt;
-                if (!ShowBLE)
+                if (!ShowBLE && transportConfig != null)
                     ShowBLE = transportConfig.BLEScanning;
-                if (!BLE)
+                if (!BLE && transportConfig != null)
                     BLE = transportConfig.BLE;
             }
 
@@ -273,7 +273,7 @@ namespace Ixnemex.Best.ViewModel
                     // A name that looks garbled never replaces the stored one. With BLE scanning
                     // on, only a longer non-empty name replaces it; without BLE scanning, any
                     // readable name does.
-                    if (!IsUnicodeText(e.Name) && ((_showBle && !string.IsNullOrEmpty(e.Name) && e.Name.Length > device.Name.Length) || !_showBle))
+                    if (!IsUnicodeText(e.Name) && ((_showBle && !string.IsNullOrEmpty(e.Name) && e.Name.Length > (device.Name?.Length ?? 0)) || !_showBle))
                     {
                         device.Name = e.Name;
                     }
