@@ -96,7 +96,7 @@ namespace Ixnemex.Best.ViewModel.Dialogs
 
                 if (!tokenSource.IsCancellationRequested)
                 {
-                    if (File.Exists(fileName))
+                    if (ant.Exception == null && File.Exists(fileName))
                     {
                         if (LaunchInstallProcess(fileName))
                         {
