@@ -64,9 +64,8 @@ public class IQBusViewViewModel : ViewModelBase
         }
       }
     }
-    // Tiles are cleared on a data change and come back only when the bus next reports
-    // SatelliteTiles.
-    _tiles.Clear();
+    // Tiles are rebuilt from the current SatelliteTiles on a data change.
+    UpdateTiles();
   }
   private void OnIQBUSServicePropertyChanged(object? sender, PropertyChangedEventArgs e)
   {
