@@ -152,9 +152,9 @@ namespace Ixnemex.Best.ViewModel
             switch (connectionStatus)
             {
                 case ConnectionStatus.Connecting:
-                    // While cloudLoginEnabled is false, a reset-alarms or data-log download owns
-                    // the progress overlay. Connecting updates then leave its text and visibility
-                    // unchanged.
+                    // cloudLoginEnabled is set only by CancelProgress. After a cancel, Connecting
+                    // updates leave the overlay's text and visibility unchanged until a new
+                    // connect, a reset-alarms or data-log download or a firmware update clears it.
                     if (!cloudLoginEnabled)
                     {
                         if (ProjectContext.IsReconnecting)
@@ -388,7 +388,7 @@ namespace Ixnemex.Best.ViewModel
                 return;
             }
 
-            ShowProgress(false, false, null);
+            ProgressPercentage = e.ProgressPercentage;
         }
 
         private void OnWritingValuesChanged(object? sender, WritingValuesEventArgs e)
@@ -419,8 +419,7 @@ namespace Ixnemex.Best.ViewModel
         {
             if (e.SubState == ResetAlarmsState.ResetAllAlarmsStarted)
             {
-                // Clearing the flag hands the overlay to this operation, which stops connection
-                // updates from changing it and enables the generic cancel.
+                // Clearing the flag enables the generic cancel again after an earlier cancel.
                 cloudLoginEnabled = false;
                 ProgressText = Properties.Resources.ResetAllAlarmsProgressText;
                 ShowProgress(true, true, null);
