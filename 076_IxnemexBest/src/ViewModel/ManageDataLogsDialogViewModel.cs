@@ -53,9 +53,9 @@ namespace Ixnemex.Best.ViewModel
 			dataLogManager.Items.CollectionChanged += (d, e) => PopulateItems();
 			Items = new System.Collections.ObjectModel.ObservableCollection<DataLogItemViewModel>();
 
-			// An "All files" entry is added only when the resource filter holds a single
-			// description/pattern pair with no separator.
-			ImportCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => viewService.ShowFileDialog(new OpenFileDialog() { Title = Properties.Resources.TitleImportDataLogString, Filter = Properties.Resources.TextImportDataLogFilterString + (Properties.Resources.TextImportDataLogFilterString.Contains("|") ? "" : "|All files|*.*"), CheckFileExists = false, CheckPathExists = false }, d => dataLogManager.ImportDataLog(d.FileName)));
+			// A resource filter of complete description/pattern pairs gets an "All files" entry;
+			// a description without its pattern gets the all-files pattern.
+			ImportCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => viewService.ShowFileDialog(new OpenFileDialog() { Title = Properties.Resources.TitleImportDataLogString, Filter = Properties.Resources.TextImportDataLogFilterString + (Properties.Resources.TextImportDataLogFilterString.Split('|').Length % 2 == 0 ? "|All files|*.*" : "|*.*"), CheckFileExists = false, CheckPathExists = false }, d => dataLogManager.ImportDataLog(d.FileName)));
 			CloseCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(() => Messenger.Send(new NotificationMessage(ParentViewModel.CloseDialog), ParentViewModel.CloseDialogToken));
 
 			PopulateItems();
