@@ -106,9 +106,12 @@ public class DataLogItemViewModel : ViewModelBase
         // joined filter is "Log (*.csv)|*.csv|Raw (*.xml)|*.xml" after the trailing pipe is
         // trimmed.
         var exports = this._dataLogItem.ExportFeatures.Where(d => d.Extension != removeExtension).Select(d => d.Name + " (*." + d.Extension + ")|*." + d.Extension + "|");
-        // Aggregate without a seed throws when no format remains, so CanExport must see at least
-        // one feature and the hidden format must not be the only one.
-        var filter = exports.Aggregate(string.Concat).TrimEnd('|');
+        // When no format remains after hiding, the filter is empty and there is nothing to export.
+        var filter = exports.Aggregate(string.Empty, string.Concat).TrimEnd('|');
+        if (filter.Length == 0)
+        {
+            return;
+        }
 
         this._viewService.ShowFileDialog(new SaveFileDialog()
         {
