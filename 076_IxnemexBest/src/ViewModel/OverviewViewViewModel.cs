@@ -1017,9 +1017,10 @@ namespace Ixnemex.Best.ViewModel
                     var angleParameter = this.FindEnvelopeZoomParameter($"ENV_GEN_DIST_PLUS_SIGN_{zoneIndex}");
                     if (distanceParameter is null || angleParameter is null)
                     {
-                        // A zone within the count but missing either parameter aborts the update.
-                        // This exception is not caught inside this method.
-                        throw new Exception($"Parameters ENV_GEN_DIST_PLUS_{zoneIndex}/ENV_GEN_DIST_PLUS_SIGN_{zoneIndex} missing.");
+                        // A zone within the count but missing either parameter discards all zones
+                        // gathered so far, so no polygon is drawn.
+                        this._envelopePoints.Clear();
+                        break;
                     }
 
                     var x = ConvertToDouble(distanceParameter);
