@@ -137,7 +137,8 @@ namespace Ixnemex.Best.ViewModel
 				if (value != progressNumericMax)
 				{
 					progressNumericMax = value;
-					RaisePropertyChanged(nameof(ProgressNumeric));
+					RaisePropertyChanged(nameof(ProgressNumericMax));
+					RaisePropertyChanged(nameof(ProgressNumericText));
 					if (progressNumericMax > 0)
 					{
 						// The percentage is recomputed from the current count. With a count of 250
@@ -157,6 +158,7 @@ namespace Ixnemex.Best.ViewModel
 				{
 					progressNumeric = value;
 					RaisePropertyChanged(nameof(ProgressNumeric));
+					RaisePropertyChanged(nameof(ProgressNumericText));
 					if (progressNumericMax > 0)
 					{
 						ProgressPercentage = (int)(progressNumeric * 100 / progressNumericMax);
