@@ -67,6 +67,7 @@ namespace Ixnemex.Best.ViewModel
             ResurceNameAndValue.KeyValuePair(PressureRelationType.GaugePressure, Resources.GaugePressure),
             ResurceNameAndValue.KeyValuePair(PressureRelationType.AbsolutePressure, Resources.AbsolutePressure),
             ResurceNameAndValue.KeyValuePair(PressureRelationType.DifferentialPressure, Resources.DifferentialPressure),
+            ResurceNameAndValue.KeyValuePair(PressureRelationType.Undefined, nameof(PressureRelationType.Undefined)),
         }.ToImmutableDictionary();
 
         private static readonly ImmutableDictionary<PressureUnit, ResurceNameAndValue<PressureUnit>> _pressureSelectionLookup = new[]
@@ -440,9 +441,13 @@ namespace Ixnemex.Best.ViewModel
             // undone.
             try
             {
-                // The language code is stored on every OK, even when the language is unchanged.
-                Ixnemex.Best.Properties.Settings.Default.LanguageCode = this.SelectedLanguage.Code;
-                Ixnemex.Best.App.LanguageCodeSetThisSession = true;
+                // The language code is stored on every OK with a language selected, even when it is
+                // unchanged.
+                if (this.SelectedLanguage != null)
+                {
+                    Ixnemex.Best.Properties.Settings.Default.LanguageCode = this.SelectedLanguage.Code;
+                    Ixnemex.Best.App.LanguageCodeSetThisSession = true;
+                }
                 Ixnemex.Best.Properties.Settings.Default.AutoLookForNewVersion = this.AutoLookForNewVersion;
 
                 // The order matters. The settings are written first, then the service is updated
