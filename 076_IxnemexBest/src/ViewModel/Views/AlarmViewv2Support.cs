@@ -42,11 +42,12 @@ namespace Ixnemex.Best.ViewModel.Views
             set
             {
                 // Change fires only on a real toggle, so setting the same value twice never
-                // reaches list listeners; PropertyChanged is not raised here.
+                // reaches list listeners; PropertyChanged is raised on the same toggle.
                 if (value != _isSelected)
                 {
                     _isSelected = value;
                     Change?.Invoke(this, EventArgs.Empty);
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsSelected)));
                 }
             }
         }
@@ -85,6 +86,7 @@ namespace Ixnemex.Best.ViewModel.Views
                 {
                     _isSelected = value;
                     Change?.Invoke(this, EventArgs.Empty);
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(IsSelected)));
                 }
             }
         }
