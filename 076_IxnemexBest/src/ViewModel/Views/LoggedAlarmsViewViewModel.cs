@@ -196,6 +196,7 @@ namespace Ixnemex.Best.ViewModel.Views
             this.sourceTrackerDisposable?.Dispose();
             base.ProjectContextChanged(newProjectContext, oldProjectContext, e);
             LoggedAlarms.Clear();
+            this.RaisePropertyChanged(nameof(this.HasNoLoggedAlarms));
             this.UpdateTextBasedOnDataSource();
             // With no project context, Disposable.Empty is stored so the next context change can
             // call Dispose without a null check.
@@ -218,6 +219,7 @@ namespace Ixnemex.Best.ViewModel.Views
                                   this.dataRangeSubscription?.Dispose();
                                   this.dataRangeSubscription = null;
                                   LoggedAlarms.Clear();
+                                  this.RaisePropertyChanged(nameof(this.HasNoLoggedAlarms));
                                   this.SeverityFilter.Clear();
                                   this.CategoryFilter.Clear();
                                   break;
