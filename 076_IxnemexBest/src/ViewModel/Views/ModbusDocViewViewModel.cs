@@ -439,14 +439,15 @@ namespace Ixnemex.Best.ViewModel.Views
                 string filenameExtension;
                 // The output arguments are required by Render but are not used here. The file is
                 // written only after the PDF bytes have been rendered.
-                byte[] bytes = report.Render("PDF", mimeType, out renderedMimeType, out encoding, out filenameExtension, out streamids, out warnings);
+                byte[] bytes = report.Render("PDF", null, out renderedMimeType, out encoding, out filenameExtension, out streamids, out warnings);
                 using (FileStream fs = File.Create(fileName))
                 {
                     fs.Write(bytes, 0, bytes.Length);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Properties.Resources.ModbusDocModbusData, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
