@@ -232,7 +232,7 @@ public partial class ModbusDocView : UserControl
         {
             _logger.LogError("Failed to load documentation asset.");
         }
-        if (num < 2)
+        if (!e.IsSuccess && num < 2)
         {
             @object.Reload();
         }
