@@ -61,7 +61,7 @@ namespace Ixnemex.DorvatiaA2L
       {
         ExpertParameterFlagRequired = false,
         IsNotUsedFunc = navigator => navigator.GetAttribute("Usage", string.Empty) == "NotUsed",
-        IsReadOnlyFunc = navigator => navigator.ToInt("PropertyFlags") != (int)PropertyFlags.ReadOnly || isRegisterId(navigator, PRODUCT_NUMBER_KEY),
+        IsReadOnlyFunc = navigator => navigator.ToInt("PropertyFlags") == (int)PropertyFlags.ReadOnly || isRegisterId(navigator, PRODUCT_NUMBER_KEY),
         IsCommissioningFunc = _ => new[] { PRODUCT_NUMBER_KEY, "700709C0" }.Contains(_)
       };
 
