@@ -77,6 +77,8 @@ public class HttpWeb
                     isConnected = true;
                 }
             }
+
+            response.Dispose();
         }
 
         return isConnected;
