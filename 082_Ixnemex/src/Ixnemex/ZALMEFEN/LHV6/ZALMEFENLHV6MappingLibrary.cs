@@ -25,7 +25,7 @@ namespace Ixnemex.ZALMEFEN.LHV6
 			_FCT_0_10V = 3
 		}
 
-		[MappingRegisterDependency("FCAPI.FCTypeForced", ItemProperty.Min)]
+		[MappingRegisterDependency("FCAPI.FCTypeForced", ItemProperty.DefaultValue)]
 		[MappingHelperMethod]
 		protected FCType GetFCType()
 		{
