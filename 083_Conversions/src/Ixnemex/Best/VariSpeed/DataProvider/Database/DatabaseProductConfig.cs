@@ -199,9 +199,9 @@ namespace Ixnemex.Best.VariSpeed.DataProvider.Database
 
     public bool SelectSetupVariant(IEnumerable<int> setupVariantId)
     {
-      // An empty id list matches no key, so this yields an empty list rather than the variant-0
-      // defaults, and the loop then applies only the chosen variants.
-      var defaults = GetRegistersForSetupVariant(Enumerable.Empty<int>());
+      // Variant 0 holds the default register set, so registers the chosen variants do not
+      // override get their defaults back.
+      var defaults = GetRegistersForSetupVariant(new[] { 0 });
       var currentSetupVariant = GetRegistersForSetupVariant(setupVariantId);
       if (defaults is null || currentSetupVariant is null)
       {
