@@ -71,13 +71,13 @@ namespace Ixnemex.LFC.Device
             RegisterNumeric dateRegister = registers.FirstOrDefault(x => x.Id == GetDateParameterId) as RegisterNumeric;
             if (dateRegister != null)
             {
-                parameters.Add((dateRegister, ValueFormConverter.EncodeRegister(Convert.ToDouble(now.Ticks), "ulong") ?? Double.NaN));
+                parameters.Add((dateRegister, ValueFormConverter.EncodeRegister(Convert.ToDouble(now.Date.Ticks), "ulong") ?? Double.NaN));
             }
             // Time Register
             RegisterNumeric timeRegister = registers.FirstOrDefault(x => x.Id == GetTimeParameterId) as RegisterNumeric;
             if (timeRegister != null)
             {
-                parameters.Add((timeRegister, ValueFormConverter.EncodeRegister(Convert.ToDouble(now.Ticks), "ulong") ?? Double.NaN));
+                parameters.Add((timeRegister, ValueFormConverter.EncodeRegister(Convert.ToDouble(now.TimeOfDay.Ticks), "ulong") ?? Double.NaN));
             }
             return parameters;
         }
