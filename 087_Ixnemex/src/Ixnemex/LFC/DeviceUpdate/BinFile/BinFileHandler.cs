@@ -112,10 +112,9 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFile
             if (value as string != null)
                 return value.ToString();
 
-            // The decimals value is put into the pattern as a digit, not as repeated zeros:
-            // decimals 2 gives "{0:0.2}", so the 2 is printed as a literal digit rather than
-            // setting the precision.
-            return string.Format(CultureInfo.InvariantCulture, "{0:0." + decimals.ToString() + "}", value);
+            // The decimals value is put into the pattern as repeated zeros: decimals 2 gives
+            // "{0:0.00}", which sets the precision.
+            return string.Format(CultureInfo.InvariantCulture, "{0:0" + (decimals > 0 ? "." + new string('0', decimals) : "") + "}", value);
         }
     }
 
