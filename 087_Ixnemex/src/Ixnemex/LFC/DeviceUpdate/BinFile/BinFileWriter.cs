@@ -199,8 +199,9 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFile
 
             if (type.IsTextType)
             {
-                // Unlike the branch above, this has no length cap and throws on null text.
-                return Encoding.ASCII.GetBytes(valueStr);
+                // Capped to the field size, so a longer text is cut off instead of running into the
+                // next field; this throws on null text.
+                return Encoding.ASCII.GetBytes(valueStr).Take(dataType.Bytes).ToArray();
             }
 
             // The result is scaled by decimals. Convert.To* throws OverflowException when it does
