@@ -224,8 +224,8 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFileReporting
             // The name column is at least KMinDataNameWidth characters wide, so short names still
             // line up, e.g. a longest name of 25 pads to 40.
             int maxDataNameWidth = Math.Max(this.GetMaxDataNameLength(binFile.DataElements), KMinDataNameWidth);
-            // Both maxima call Max on a sequence with no default, so a file with no data elements,
-            // or only text elements, throws.
+            // Both maxima default to zero when a file has no data elements, or only text
+            // elements.
             int maxDatatValueWidth = this.GetMaxDataValueLength(binFile.DataElements);
 
             foreach (BinFileDataElement dataElement in binFile.DataElements)
@@ -279,6 +279,7 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFileReporting
             // Uses the same display-name lookup as the report lines, so the padding matches the
             // printed text.
             return dataElements.Select(item => this.ProductFileDefinitions.GetDataParamValueName(item.Definition.FunctionName, item.Name).Length)
+                               .DefaultIfEmpty()
                                .Max();
         }
 
@@ -291,6 +292,7 @@ namespace Ixnemex.LFC.DeviceUpdate.BinFileReporting
         {
             return dataElements.Where(item => item.Definition.DataType.IsTextType == false)
                                .Select(item => (item.FormattedValue ?? string.Empty).Length)
+                               .DefaultIfEmpty()
                                .Max();
         }
 
