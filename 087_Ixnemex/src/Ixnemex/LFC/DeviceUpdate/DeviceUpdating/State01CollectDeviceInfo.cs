@@ -34,6 +34,8 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
                 }
             }
 
+            int readCount = 0;
+
             // Keys are copied to an array first because the loop writes values back into the same
             // dictionary, which would otherwise break the enumeration.
             foreach (string regName in Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Keys.ToArray())
@@ -50,6 +52,7 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
                 {
                     var value = Context.GetRegisterValue(regName);
                     Context.DeviceUpdateInfo.ExistingDeviceRegisterValues[regName] = value;
+                    readCount++;
 
                     Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.DeviceUpdateAction, ProgressSeverity.Undefined, string.Format(Properties.Resources.GotRegisterValueFormatStr, regName,value ?? "(null)")));
                 }
@@ -59,9 +62,9 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
                 }
             }
 
-            // This checks how many register names were requested, not how many reads succeeded, so
-            // it only fails when no names were listed at all.
-            if (Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Count < 1)
+            // This checks how many reads succeeded, so it fails when no register could be read
+            // or no names were listed at all.
+            if (readCount < 1)
             {
                 Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.DeviceUpdateAction, ProgressSeverity.Error, Properties.Resources.FailedGettingRegisterValuesString));
                 Context.SetState(null);
