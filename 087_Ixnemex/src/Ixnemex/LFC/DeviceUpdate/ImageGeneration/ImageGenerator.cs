@@ -298,6 +298,7 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                 //
                 // Build each file name
                 //
+                var atLeastOneFileFailed = false;
                 foreach(string binFileName in binFileNames)
                 {
                     //
@@ -331,6 +332,10 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                         packageInfo,
                         binFileName,
                         outputImageFiles);
+                    if (!wasGenSuccessful)
+                    {
+                        atLeastOneFileFailed = true;
+                    }
 
                     //
                     // Invoke function to output bin/image file and report
@@ -343,7 +348,7 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                         packageInfo);
                 }
 
-                return 0;
+                return atLeastOneFileFailed ? 1 : 0;
             }
             catch (Exception exc)
             {
