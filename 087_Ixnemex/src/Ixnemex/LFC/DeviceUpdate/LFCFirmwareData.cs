@@ -167,13 +167,13 @@ namespace Ixnemex.LFC.DeviceUpdate
         public string GetMainModuleFirmwareFile(int mainModuleMajorVersion, int mainModuleMinorVersion, string cpuType)
         {
             var versionDir = GetFirmwareVersionFolder(mainModuleMajorVersion, mainModuleMinorVersion);
-            return GetMainModuleFirmwareFile(versionDir, cpuType);
+            return versionDir != null ? GetMainModuleFirmwareFile(versionDir, cpuType) : null;
         }
 
         public string GetModuleFirmwareFile(string moduleName, int mainModuleMajorVersion, int mainModuleMinorVersion, int moduleMajorVersion, int moduleMinorVersion)
         {
             var versionDir = GetFirmwareVersionFolder(mainModuleMajorVersion, mainModuleMinorVersion);
-            return GetModuleFirmwareFile(moduleName, versionDir);
+            return versionDir != null ? GetModuleFirmwareFile(moduleName, versionDir) : null;
         }
 
         public string GetModuleFirmwareFile(string moduleName, string versionDir)
@@ -221,10 +221,10 @@ namespace Ixnemex.LFC.DeviceUpdate
             if (firstDelimiterIndex <= startPos)
                 return null;
 
-            // A second '_' with no third '_' after it ("3_12_45") is rejected. A build number is
-            // read only when another '_' follows it, as in "3_12_45_x".
+            // A second '_' with no third '_' after it ("3_12_45") makes the build number run to the
+            // end of the name. With another '_', as in "3_12_45_x", it stops at that '_'.
             if (secondDelimiterIndex > firstDelimiterIndex && thirdDelimiterIndex <= secondDelimiterIndex)
-                return null;
+                thirdDelimiterIndex = fileName.Length;
 
             // With exactly two parts ("3_12") the minor runs to the end of the name. With three
             // parts it stops at the second '_', so "3_12_45" gives minor 12.
@@ -249,10 +249,10 @@ namespace Ixnemex.LFC.DeviceUpdate
         {
             var versions = new List<(int major, int minor, int? buildNumber)>();
 
-            // The pattern ends in a directory separator. The second search, for
+            // The first search is for "<prefix>v*" folders. The second search, for
             // "<prefix>_v<digits>*" folders, uses a different form. A folder that matches both
             // searches is added twice.
-            var firmwareVersionFolders = Directory.EnumerateDirectories(FirmwareDataRootFolder, String.Format(@"{0}v[0-9]*{1}", SystemInfo.LFCProductPrefix, Path.DirectorySeparatorChar)).ToArray() ?? new string[0];
+            var firmwareVersionFolders = Directory.EnumerateDirectories(FirmwareDataRootFolder, String.Format(@"{0}v*", SystemInfo.LFCProductPrefix)).ToArray() ?? new string[0];
             foreach (var folder in firmwareVersionFolders)
             {
                 TryAdd(folder);
