@@ -55,7 +55,7 @@ namespace Ixnemex.LFC.Devicelog
                     }
                     else
                     {
-                        var name = record.Items[1].DisplayName ?? "Default Event";
+                        var name = record.Items[0].DisplayName ?? "Default Event";
                         var value = ((ValueItem)record.Items[1]).Type == Ixnemex.DeviceLog.Domains.ValueType.Double ? (object)((ValueItem)record.Items[1]).ValueAsDouble : ((ValueItem)record.Items[1]).ValueAsString;
 
                         // These two markers both map to the "Upgrade" event: 100.0 for the alarm
