@@ -43,8 +43,8 @@ namespace Ixnemex.VARIPACK2
                 if (matches.Success)
                 {
                     // For the IO and power patterns, group 2 is everything after the ".ini-" in
-                    // the resource name.
-                    return matches.Groups[2].Value;
+                    // the resource name. For the keypad pattern it is group 3.
+                    return matches.Groups[fwType == FwType.KeypadFirmware ? 3 : 2].Value;
                 }
             }
             return null;
