@@ -26,12 +26,12 @@ public enum DeviceConnectionType
     /// <summary>
     /// Network connection to device (Can only be combined with <see cref="WirelessDirect"/>)
     /// </summary>
-    Network,
+    Network = 4,
 
     /// <summary>
     /// Wireless, direct connection to device (Can only be combined with <see cref="Network"/>)
     /// </summary>
-    WirelessDirect,
+    WirelessDirect = 8,
 }
 
 /// <summary>
