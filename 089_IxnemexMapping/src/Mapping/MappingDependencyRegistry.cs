@@ -287,6 +287,15 @@ namespace Ixnemex.Mapping.Mapping
         //     The source property.
         private void GetParametersDeeplyDependentOnItemProperty(Dictionary<string, HashSet<ItemProperty>> parametersAndRegistersDependentOnSource, string registerId, ItemProperty sourceProperty)
         {
+            GetParametersDeeplyDependentOnItemProperty(parametersAndRegistersDependentOnSource, registerId, sourceProperty, new HashSet<(string, ItemProperty)>());
+        }
+
+        private void GetParametersDeeplyDependentOnItemProperty(Dictionary<string, HashSet<ItemProperty>> parametersAndRegistersDependentOnSource, string registerId, ItemProperty sourceProperty, HashSet<(string, ItemProperty)> visited)
+        {
+            if (!visited.Add((registerId, sourceProperty)))
+            {
+                return;
+            }
             // Register-to-parameter mappings are end points and are collected here.
             // Register-to-register mappings are followed recursively below. Parameter-to-parameter
             // chains are not followed. For example, if register R1.Value feeds register R2.Value,
@@ -313,9 +322,9 @@ namespace Ixnemex.Mapping.Mapping
                 {
                     foreach (RegisterPropertyMapping ppMp in rpMps)
                     {
-                        // No visited set is kept, so a cycle of register mappings recurses until
-                        // the stack overflows, and shared paths are walked more than once.
-                        GetParametersDeeplyDependentOnItemProperty(parametersAndRegistersDependentOnSource, ppMp.TargetRegisterId, ppMp.TargetProperty);
+                        // Each register property is visited once, so cycles and shared paths are
+                        // walked only once.
+                        GetParametersDeeplyDependentOnItemProperty(parametersAndRegistersDependentOnSource, ppMp.TargetRegisterId, ppMp.TargetProperty, visited);
                     }
                 }
             }
