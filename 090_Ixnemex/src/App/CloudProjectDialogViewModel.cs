@@ -58,8 +58,8 @@ namespace App
                 try
                 {
                     // PopulateItems is async void, so this catch only sees exceptions thrown
-                    // before its first await; a failure inside the web call itself does not reach
-                    // this handler.
+                    // before its first await; PopulateItems shows the error itself when the web
+                    // call fails.
                     PopulateItems();
                 }
                 catch (Exception ex) 
@@ -164,10 +164,22 @@ namespace App
 
         private async void PopulateItems()
         {
-            var userId = _cloudService.GetUserId();
-            var accessToken = _cloudService.GetAccessToken();
+            IEnumerable<CloudProjectFile> files;
+            try
+            {
+                var userId = _cloudService.GetUserId();
+                var accessToken = _cloudService.GetAccessToken();
 
-            IEnumerable<CloudProjectFile> files = await CloudApi.GetCloudProjectFiles(userId, accessToken);
+                files = await CloudApi.GetCloudProjectFiles(userId, accessToken);
+            }
+            catch (Exception ex)
+            {
+                _viewService.MessageDialog(Resources.TextCloudError, Resources.TextCloudServiceUnavailable, MessageBoxButton.OK);
+                CloseCommandExecute();
+                if (CloudService.Logger.IsEnabled(Microsoft.Extensions.Logging.LogLevel.Error))
+                    CloudService.Logger.LogError(ex.Message);
+                return;
+            }
 
             // Collections bound to the view must change on the UI thread, so the add loops are
             // marshalled to the dispatcher.
