@@ -186,7 +186,8 @@ namespace App
         void DoCancel()
         {
             // The working copy is discarded and the message's Infos is left untouched; the
-            // messenger registration stays in place.
+            // messenger registration is removed before closing.
+            this.Messenger.Unregister<NotificationMessage, string>(this, string.Empty);
             NotificationMessage message = this.Messenger.Send<NotificationMessage, string>(
                 new NotificationMessage(Notifications.CloseWindow), "CancelCloudProjectFileView");          
         }
