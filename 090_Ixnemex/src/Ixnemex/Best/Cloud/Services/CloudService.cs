@@ -227,13 +227,17 @@ namespace Ixnemex.Best.Cloud.Services
                 {
                     Logger.LogError(ex.Message);
                 }
+
+                // The caller does not await the upload, so the failure is shown here as well.
+                var diagResult = _viewService.MessageDialog(Ixnemex.Best.Cloud.Properties.Resources.TextCloudError, Ixnemex.Best.Cloud.Properties.Resources.TextCloudServiceUnavailable, MessageBoxButton.OK);
+                throw;
             }
             finally
             {
                 var progress = _viewService.ShowProgress(false);
             }
 
-            // Runs after the upload whether it succeeded or failed; a failed delete is ignored.
+            // Runs after the upload returns, whatever its status; a failed delete is ignored.
             if (deleteWhenDone)
             {
                 try
