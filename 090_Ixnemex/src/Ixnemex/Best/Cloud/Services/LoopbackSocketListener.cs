@@ -111,13 +111,15 @@ namespace Ixnemex.Best.Cloud.Services
                     {
                         index += CONTENT_LENGTH_FIELD.Length;
                         // Assumes CRLF line ends, as Environment.NewLine is "\r\n" on Windows;
-                        // without a line end after the field, Substring throws and the reader task
-                        // gives up.
+                        // without a line end after the field yet, parsing waits for the next chunk.
                         int endOfLine = sbString.IndexOf(Environment.NewLine, index);
-                        string len = sbString.Substring(index, endOfLine - index);
-                        if (!int.TryParse(len, out contentLength))
+                        if (endOfLine != -1)
                         {
-                            CloudService.Logger.LogError("Couldn't extract content length from login response: " + len);
+                            string len = sbString.Substring(index, endOfLine - index);
+                            if (!int.TryParse(len, out contentLength))
+                            {
+                                CloudService.Logger.LogError("Couldn't extract content length from login response: " + len);
+                            }
                         }
                     }
 
