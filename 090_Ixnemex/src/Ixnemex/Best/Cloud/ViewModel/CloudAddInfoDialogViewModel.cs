@@ -79,6 +79,10 @@ namespace Ixnemex.Best.Cloud.ViewModel
                     // text, not the raw key.
                     SelectedType = _keyToTranslation.First(kv => kv.Key == addInfo.Key).Value;
                 }
+                else
+                {
+                    SelectedType = null;
+                }
             }
             else
             {
