@@ -187,8 +187,9 @@ public class CloudItemViewModel : ViewModelBase
     /// </summary>
     private void UpdateSharedTo()
     {
-        // With SharedTo null or empty the property keeps its previous value, so removing every
-        // recipient leaves the old text shown.
+        // With SharedTo null or empty the property is set to an empty string, so no recipients
+        // are shown.
+        SharedTo = string.Empty;
         if (cloudProjFile.SharedTo != null)
         {
             if (cloudProjFile.SharedTo.Any())
