@@ -31,7 +31,8 @@ public class ProjectFilesCloudDialogViewModel : ViewModelBase
             try
             {
                 // The async void call returns at its first await, so this catch only sees errors
-                // thrown before then; failures of the service request itself never reach it.
+                // thrown before then; GetCloudItemsAsync handles failures of the service request
+                // itself.
                 GetCloudItemsAsync();
             }
             catch (Exception exception)
@@ -57,27 +58,40 @@ public class ProjectFilesCloudDialogViewModel : ViewModelBase
 
     private async void GetCloudItemsAsync()
     {
-        var files = await cloudService.GetFilesViewAsync(cloudService.GetUserId(), cloudService.GetAccessToken());
-        ApplicationHelper.BeginInvokeOnDispatcher(() =>
+        try
         {
-            // Own files come first and shared files after, each group ordered by file name; the
-            // list is filled on the dispatcher because the await may resume off the UI thread.
-            foreach (var file in files.OrderBy(f => f.FileName).Where(f => f.SharedToMe == false))
-                Items.Add(new CloudProjectFileViewModel
-                {
-                    FileName = file.FileName,
-                    FileId = file.FileId,
-                    SharedToMe = file.SharedToMe
-                });
-            foreach (var file in files.OrderBy(f => f.FileName).Where(f => f.SharedToMe))
-                Items.Add(new CloudProjectFileViewModel
-                {
-                    FileName = file.FileName,
-                    FileId = file.FileId,
-                    SharedToMe = file.SharedToMe,
-                    SharedBy = Resources.TextSharedBy + " " + file.SharedBy
-                });
-        });
+            var files = await cloudService.GetFilesViewAsync(cloudService.GetUserId(), cloudService.GetAccessToken());
+            ApplicationHelper.BeginInvokeOnDispatcher(() =>
+            {
+                // Own files come first and shared files after, each group ordered by file name; the
+                // list is filled on the dispatcher because the await may resume off the UI thread.
+                foreach (var file in files.OrderBy(f => f.FileName).Where(f => f.SharedToMe == false))
+                    Items.Add(new CloudProjectFileViewModel
+                    {
+                        FileName = file.FileName,
+                        FileId = file.FileId,
+                        SharedToMe = file.SharedToMe
+                    });
+                foreach (var file in files.OrderBy(f => f.FileName).Where(f => f.SharedToMe))
+                    Items.Add(new CloudProjectFileViewModel
+                    {
+                        FileName = file.FileName,
+                        FileId = file.FileId,
+                        SharedToMe = file.SharedToMe,
+                        SharedBy = Resources.TextSharedBy + " " + file.SharedBy
+                    });
+            });
+        }
+        catch (Exception ex)
+        {
+            if (CloudService.Logger.IsEnabled(Microsoft.Extensions.Logging.LogLevel.Error))
+                CloudService.Logger.LogError(ex.Message);
+            ApplicationHelper.BeginInvokeOnDispatcher(() =>
+            {
+                var dr = viewService.MessageDialog(Resources.TextCloudError, Resources.TextCloudServiceUnavailable, MessageBoxButton.OK);
+                OnCancel();
+            });
+        }
     }
 
     private void OnCancel()
