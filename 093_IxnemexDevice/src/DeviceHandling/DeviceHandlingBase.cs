@@ -552,7 +552,7 @@ namespace Ixnemex.Device.DeviceHandling
                             // e.g. "3.1.12" and "3-1-12" both match. Group 3 captures one or more
                             // digits. A string like "3.1" does not match and leaves the result
                             // undecided (null).
-                            Match m = Regex.Match(parameterText.ActualValue, @"(\d+).(\d).(\d|(\d{2,}))");
+                            Match m = Regex.Match(parameterText.ActualValue, @"(\d+).(\d+).(\d+)");
                             if (m.Success)
                             {
                                 // Each part is compared in order and the first difference decides.
