@@ -135,8 +135,10 @@ namespace Ixnemex.Datalog.Decorators
                         // This runs before UpdateActiveAlarms so that a stale entry is removed
                         // first and can then be raised again in the same pass.
                         if (allInitialized)
-                            CheckAlarmsClearedDuringDisconnect(alarmsToPost, isInitialValueAfterConnect);
+                            CheckAlarmsClearedDuringDisconnect(alarmsToPost, false);
                     }
+                    else
+                        CheckAlarmsClearedDuringDisconnect(alarmsToPost, false);
 
                     UpdateActiveAlarms(alarmsToPost, isInitialValueAfterConnect);
 
@@ -182,8 +184,7 @@ namespace Ixnemex.Datalog.Decorators
         /// </summary>
         private void CheckAlarmsClearedDuringDisconnect(List<DatalogAlarm> alarmsToPost, bool atConnect)
         {
-            // Does nothing when called with atConnect true, which is the value HandleValue
-            // currently passes.
+            // Does nothing when called with atConnect true; HandleValue currently passes false.
             if (atConnect)
                 return;
             var activesToClearAtDisconnect = new HashSet<(int deviceErrorCode, AlarmSeverity severity)>();
