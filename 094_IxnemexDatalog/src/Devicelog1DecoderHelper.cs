@@ -88,6 +88,7 @@ namespace Ixnemex.Datalog
                     // DecodeAsync returns at once; the wait below holds this pool thread until
                     // DecodeCompleted sets the signal, so the result is only read after the
                     // completion handler has set it.
+                    @file.SubStreams.First().Seek(0, SeekOrigin.Begin);
                     decoder.DecodeAsync(@file.SubStreams.First());
                     signal.WaitOne();
                 }
@@ -119,8 +120,8 @@ namespace Ixnemex.Datalog
 
             decoder.DecodeProgressChanged += (o, e) =>
             {
-                // On cancellation the decoder is stopped and the waiting task is released before
-                // the throw, so a missing completion event cannot leave WaitOne blocked.
+                // On cancellation the decoder is stopped and the waiting task is released, which
+                // then reports the cancellation, so a missing completion event cannot leave WaitOne blocked.
                 if (token.IsCancellationRequested) 
                 {
                     try
@@ -131,7 +132,7 @@ namespace Ixnemex.Datalog
                     {
                         signal.Set();
                     }
-                    token.ThrowIfCancellationRequested();
+                    return;
                 }
                 progress?.Report(e.ProgressPercentage);
                 var record = e.NextRecord;
@@ -175,11 +176,15 @@ namespace Ixnemex.Datalog
                         // Each stream is rewound so decoding starts at its beginning even if it
                         // was read before.
                         stream.Seek(0, SeekOrigin.Begin);
+                        // The decoder clears IsBusy only after raising DecodeCompleted, so the
+                        // next stream waits until it is free; a busy decoder would not start it.
+                        SpinWait.SpinUntil(() => !decoder.IsBusy);
                         decoder.DecodeAsync(stream);
+                        // Each stream is decoded to its completion or cancellation before the
+                        // next one starts.
+                        signal.WaitOne();
+                        token.ThrowIfCancellationRequested();
                     }
-                    // The first completion or cancellation of any stream releases this wait, so
-                    // the returned data may not yet hold every stream.
-                    signal.WaitOne();
                 }
 
                 return _loggedData;
