@@ -285,6 +285,8 @@ namespace Ixnemex.Datalog
                 return;
             
             var record = ProcessValuesList(values);
+            if (record == null)
+                return;
             // The Alarm2, AlarmAcknowledge2 and AlarmSummary categories map to other record types;
             // unlisted categories keep the record's current type.
             record.Type = logCategory switch
