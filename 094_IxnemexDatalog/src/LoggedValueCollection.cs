@@ -205,7 +205,7 @@ namespace Ixnemex.Datalog
 							if (powerUpEventsIndex < powerUpEvents.Count && i < Values.Count - 1 && Values[i + 1].Time >= powerUpEvents[powerUpEventsIndex].Time && !double.IsNaN((double)Values[i].Value))
 							{
 								LoggedValue logValue = new LoggedValue(Values[i].Time.Add(TimeSpan.FromSeconds(1)), double.NaN, LoggedValueType.Data, null, Values[i].Tick + TimeSpan.FromSeconds(1).Ticks);
-								Values.Insert(i, logValue);
+								Values.Insert(i + 1, logValue);
 								// Skips over the inserted NaN so that the same trace value is not
 								// checked again.
 								i++;
