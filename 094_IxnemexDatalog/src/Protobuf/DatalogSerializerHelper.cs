@@ -117,7 +117,7 @@ namespace Ixnemex.Datalog.Protobuf
             var scale = ScaleToTicks(surrogate.Scale);
             // The value is scaled back to ticks first and then shifted from 1970 to DateTime's own
             // epoch, mirroring the order used when writing.
-            return new DateTime(surrogate.Value * scale, GetDateTimeKind(surrogate.Kind)).Add(ProtobufDateTimeOffset);
+            return new DateTime(surrogate.Value * scale + ProtobufDateTimeOffset.Ticks, GetDateTimeKind(surrogate.Kind));
         }
 
         private static DateTimeSurrogate GetSurrogate(DateTime dateTime)
@@ -131,7 +131,7 @@ namespace Ixnemex.Datalog.Protobuf
             return DateTimeSurrogate.CreateBuilder()
                 .SetScale(ToTimeSpanScale(timespan))
                 .SetKind(GetSurrogate(dateTime.Kind))
-                .SetValue(dateTime.Subtract(ProtobufDateTimeOffset).Ticks / timespan)
+                .SetValue((dateTime.Ticks - ProtobufDateTimeOffset.Ticks) / timespan)
                 .Build();
         }
 
