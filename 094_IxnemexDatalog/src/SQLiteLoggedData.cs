@@ -217,6 +217,7 @@ namespace Ixnemex.Datalog
                     "(" +
                         "Id   INTEGER NOT NULL, " +
                         "Name TEXT NOT NULL," +
+                        "TypeName TEXT NOT NULL," +
                         "PRIMARY KEY(Id AUTOINCREMENT)" +
                     "); " +
                     "CREATE TABLE DataHistory " +
@@ -325,7 +326,7 @@ namespace Ixnemex.Datalog
                                                                     "WHERE Name = @name", _writeConnection))
                                 {
                                     command1.Parameters.AddWithValue("@name",  infoName);
-                                    command1.Parameters.AddWithValue("@value", Convert.ToString(infoValue));
+                                    command1.Parameters.AddWithValue("@value", GetContentString(infoValue));
                                     // Unsupported value types have no type name. The column is NOT
                                     // NULL, so an empty string is stored, and ReadContent reads
                                     // that back as a number if it parses, otherwise as text.
@@ -341,7 +342,7 @@ namespace Ixnemex.Datalog
                                                                     "VALUES(@name, @value, @type)", _writeConnection))
                                 {
                                     command2.Parameters.AddWithValue("@name",  infoName);
-                                    command2.Parameters.AddWithValue("@value", Convert.ToString(infoValue));
+                                    command2.Parameters.AddWithValue("@value", GetContentString(infoValue));
                                     command2.Parameters.AddWithValue("@type",  (object)typeName ?? string.Empty);
                                     int rowCount = command2.ExecuteNonQuery();
                                 }
@@ -443,7 +444,7 @@ namespace Ixnemex.Datalog
                                 var result = cmd.ExecuteScalar();
                                 if (result != null)
                                 {
-                                    command = string.Format("SELECT DataHistory.LastValueId from DataHistory WHERE DataHistory.FirstValueId <= {0} and  DataHistory.LastValueId >= {0} and DataHistory.DataTypeId = {1};", result, _dataTypeInfos[name].DbId);
+                                    command = string.Format("SELECT Value.Content from DataHistory JOIN Value ON Value.Id = DataHistory.LastValueId WHERE DataHistory.FirstValueId <= {0} and  DataHistory.LastValueId >= {0} and DataHistory.DataTypeId = {1};", result, _dataTypeInfos[name].DbId);
                                     object possibleResult;
                                     using (var cmd1 = new SqliteCommand(command, _readConnection))
                                     {
@@ -454,7 +455,7 @@ namespace Ixnemex.Datalog
                                     // channel's earliest history entry is used instead.
                                     if (possibleResult == DBNull.Value && first)
                                     {
-                                        command = string.Format("SELECT MIN(DataHistory.LastValueId) from DataHistory WHERE DataHistory.DataTypeId = {0}", _dataTypeInfos[name].DbId);
+                                        command = string.Format("SELECT Value.Content FROM Value WHERE Value.Id = (SELECT MIN(DataHistory.LastValueId) from DataHistory WHERE DataHistory.DataTypeId = {0})", _dataTypeInfos[name].DbId);
                                         using (var cmd2 = new SqliteCommand(command, _readConnection))
                                         {
                                             possibleResult = cmd2.ExecuteScalar();
@@ -513,7 +514,7 @@ namespace Ixnemex.Datalog
                             {
                                 foreach (var dataTypeInfo in _dataTypeInfos)
                                 {
-                                    command = string.Format("SELECT DataHistory.LastValueId from DataHistory WHERE DataHistory.FirstValueId <= {0} and  DataHistory.LastValueId >= {0} and DataHistory.DataTypeId = {1};", result1, dataTypeInfo.Value.DbId);
+                                    command = string.Format("SELECT Value.Content from DataHistory JOIN Value ON Value.Id = DataHistory.LastValueId WHERE DataHistory.FirstValueId <= {0} and  DataHistory.LastValueId >= {0} and DataHistory.DataTypeId = {1};", result1, dataTypeInfo.Value.DbId);
                                     object possibleResult;
                                     using (var cmd1 = new SqliteCommand(command, _readConnection))
                                     {
@@ -522,7 +523,7 @@ namespace Ixnemex.Datalog
 
                                     if (possibleResult == DBNull.Value && first)
                                     {
-                                        command = string.Format("SELECT MIN(DataHistory.LastValueId) from DataHistory WHERE DataHistory.DataTypeId = {0}", dataTypeInfo.Value.DbId);
+                                        command = string.Format("SELECT Value.Content FROM Value WHERE Value.Id = (SELECT MIN(DataHistory.LastValueId) from DataHistory WHERE DataHistory.DataTypeId = {0})", dataTypeInfo.Value.DbId);
                                         using (var cmd2 = new SqliteCommand(command, _readConnection))
                                         {
                                             possibleResult = cmd2.ExecuteScalar();
@@ -668,7 +669,7 @@ namespace Ixnemex.Datalog
                                 {
                                     using (var command1 = _writeConnection.CreateCommand())
                                     {
-                                        command1.CommandText = "INSERT INTO Value (TimeStamp) VALUES (@timestamp)";
+                                        command1.CommandText = "INSERT INTO Value (TimeStamp) VALUES (@timestamp); SELECT last_insert_rowid();";
                                         command1.Parameters.AddWithValue ("@timestamp", LogItem.ConvertDateTimeToUnixTimeStampSeconds(cmdGroup.Key));
                                         command1.Prepare();
                                         _lastWriteValueId = ConvertTo.Int64or(command1.ExecuteScalar());
@@ -683,7 +684,7 @@ namespace Ixnemex.Datalog
                                         string typeName = GetTypeName(logItem.Content);
                                         using (var command2 = _writeConnection.CreateCommand())
                                         {
-                                            command2.CommandText = "INSERT INTO DataType (Name, TypeName) VALUES (@name, @typeName)";
+                                            command2.CommandText = "INSERT INTO DataType (Name, TypeName) VALUES (@name, @typeName); SELECT last_insert_rowid();";
                                             command2.Parameters.AddWithValue ("@name",     logItem.Id);
                                             command2.Parameters.AddWithValue ("@typeName", typeName);
                                             command2.Prepare();
@@ -705,8 +706,8 @@ namespace Ixnemex.Datalog
                                     {
                                         command3.CommandText = "INSERT INTO DataHistory (FirstValueId, LastValueId, DataTypeId) VALUES (@firstId, @lastId, @typeid)";
                                         command3.Parameters.AddWithValue("@firstId", _lastWriteValueId);
-                                        command3.Parameters.AddWithValue("@lastId",  dataHistoryId);
-                                        command3.Parameters.AddWithValue("@typeid",  GetContentString(logItem.Content));
+                                        command3.Parameters.AddWithValue("@lastId",  _lastWriteValueId);
+                                        command3.Parameters.AddWithValue("@typeid",  dataHistoryId);
                                         command3.Prepare();
 
                                         // The cache is updated only for rows that were actually
@@ -746,8 +747,14 @@ namespace Ixnemex.Datalog
 
             public void Close()
             {
-                // Cancelling first stops the background loop from taking further batches. The
-                // locks below then wait for any insert or read already in progress.
+                // Batches still queued are written first. Cancelling then stops the background
+                // loop from taking further batches. The locks below then wait for any insert or
+                // read already in progress.
+                IEnumerable<LogItem> pending;
+                while (_writeConnection != null && _logItems.TryTake(out pending))
+                {
+                    WriteBatch(pending);
+                }
                 if (_cancelAll != null)
                 {
                     _cancelAll.Cancel();
@@ -906,19 +913,31 @@ namespace Ixnemex.Datalog
                 {
                     // Cancellation makes the consuming enumerable throw
                     // OperationCanceledException, which ends the loop here. Batches still in the
-                    // queue are not written.
+                    // queue are written by Close before it cancels.
                     foreach (IEnumerable<LogItem> logItems in _logItems.GetConsumingEnumerable(_cancelAll.Token))
                     {
                         // Batches that arrive after the write connection is gone are dropped.
                         if (_writeConnection != null)
                         {
-                            InsertInternal(logItems);
+                            WriteBatch(logItems);
                         }
                     }
                 }
                 catch (Exception)
                 {
                 } // normal closing
+            }
+
+            private void WriteBatch(IEnumerable<LogItem> logItems)
+            {
+                try
+                {
+                    InsertInternal(logItems);
+                }
+                catch (Exception e)
+                {
+                    _logger.LogError(e.Message);
+                }
             }
             #endregion
         }
@@ -1182,17 +1201,21 @@ namespace Ixnemex.Datalog
             _sqlite?.Insert(logItems);
 
             // logItems is a lazy query that is enumerated again here and once more by the writer.
-            // An empty input throws on Last. Only the latest time of the batch is used, for both
-            // bounds.
-            var time = logItems.OrderBy(c => c.TimeStamp).Last().TimeStamp;
+            // The earliest and latest times of the batch set the bounds.
+            if (!logItems.Any())
+            {
+                return true;
+            }
+            var time = logItems.Max(c => c.TimeStamp);
             if (time > WindowEndTime)
             {
                 WindowEndTime = time;
             }
 
-            if (WindowStartTime > time)
+            var startTime = logItems.Min(c => c.TimeStamp);
+            if (WindowStartTime > startTime)
             {
-                WindowStartTime = time;
+                WindowStartTime = startTime;
             }
 
             return true;
@@ -1216,7 +1239,7 @@ namespace Ixnemex.Datalog
             {
                 if (disposing)
                 {
-                    _sqlite.Dispose();
+                    _sqlite?.Dispose();
                     _sqlite = null;
                 }
 
