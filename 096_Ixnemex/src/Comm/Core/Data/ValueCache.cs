@@ -48,7 +48,10 @@ namespace Ixnemex.Comm.Core.Data
 
         public void Clear()
         {
-            _values.Clear();
+            using (_valueLock.DisposableWriteLock())
+            {
+                _values.Clear();
+            }
         }
 
         /// <summary>
