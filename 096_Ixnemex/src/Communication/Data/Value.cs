@@ -23,7 +23,7 @@ namespace Ixnemex.Communication.Data
                 {
                     try
                     {
-                        _content = value != null ? Convert.ChangeType(value, Information.Type) : null;
+                        value = value != null ? Convert.ChangeType(value, Information.Type) : null;
                     }
                     catch
                     {
