@@ -26,7 +26,10 @@ namespace Ixnemex.Communication.Data
 
         public void Clear()
         {
-            _values.Clear();
+            using (_valueLock.DisposableWriteLock())
+            {
+                _values.Clear();
+            }
         }
 
         public bool Exists(ValueInfo valueInfo)
