@@ -12,9 +12,9 @@ namespace Ixnemex.Comm.LeProt
         {
             var result = new char[32];
             var c = 0;
-            // For a negative value, the arithmetic shift keeps the sign bit set, so value never
-            // reaches 0 and c runs past 32, throwing IndexOutOfRangeException.
-            for (; value != 0; value >>= 1)
+            // For a negative value, the logical shift clears the sign bit, so value reaches 0
+            // within 32 steps and the two's complement digits are given.
+            for (; value != 0; value = (int)((uint)value >> 1))
             {
                 result[c++] = ((value & 1) == 1)
                     ? '1'
