@@ -134,11 +134,11 @@ namespace Ixnemex.Comm.LeProt.Features
 
                 parameterBatches = SplitToReadRequests(read_only).ToList();
 
-                // This sequence never ends in continuous mode, so callers must stop enumerating
-                // themselves; a LINQ call such as ToList or Count on it never returns. If every
-                // parameter is Const, the batch list is empty and this loop spins without
-                // yielding.
-                while (true)
+                // Unless every parameter is Const, this sequence never ends in continuous mode, so
+                // callers must stop enumerating themselves; a LINQ call such as ToList or Count on
+                // it never returns. If every parameter is Const, the batch list is empty and the
+                // sequence ends after the first pass.
+                while (parameterBatches.Count > 0)
                 {
                     foreach (LeProtParameterInfo[] info in parameterBatches)
                     {
