@@ -424,7 +424,7 @@ namespace Ixnemex.Communication.LeProt
                                 if (stringValue.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                                 {
                                     // Read "0x0A4F"
-                                    Content = Convert.ToDouble(int.Parse(stringValue.Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier));
+                                    Content = Convert.ToDouble(uint.Parse(stringValue.Substring(2), System.Globalization.NumberStyles.AllowHexSpecifier));
                                 }
                                 else
                                 {
@@ -940,9 +940,9 @@ namespace Ixnemex.Communication.LeProt
                     }
                     else
                     {
-                        // The cast check rejects both values out of range and fractional values.
-                        // 2.5 differs from (byte)2.5, so it throws, while Convert.ToByte would
-                        // round it.
+                        // The scaled value is rounded to the nearest integer first, as
+                        // Convert.ToByte would do. The cast check then rejects values out of range.
+                        temp = Math.Round(temp);
                         if ((long)temp != (byte)temp)
                         {
                             throw new OverflowException("Conversion to byte: value " + temp + " not in range");
