@@ -382,7 +382,7 @@ namespace Ixnemex.Comm.LeProt
             var output = DecodeAnswer(response, LaBussTelegramType.Call).Data;
             // The status telegram is one status byte followed by a 4 byte offset, so at least 5
             // data bytes are needed; an unknown status byte throws.
-            if (output.Length >= 5)
+            if (output != null && output.Length >= 5)
             {
                 fileOffset = BitConverter.ToUInt32(output, 1);
                 var statusCode = output[0];
@@ -407,7 +407,7 @@ namespace Ixnemex.Comm.LeProt
             var output = DecodeAnswer(response, LaBussTelegramType.Call);
 
             // A file info payload must be at least 89 bytes long before it is deserialized.
-            if (output.Data.Length >= 89)
+            if (output.Data != null && output.Data.Length >= 89)
                 return FileXferFileInfo.Deserialize(output.Data, 0);
 
             throw new CommunicationException("File info size mismatch.");
@@ -636,7 +636,7 @@ namespace Ixnemex.Comm.LeProt
             var output = DecodeAnswer(response, LaBussTelegramType.Call).Data;
             // A delete reply must be exactly one status byte, and that byte must be a defined
             // status.
-            if (output.Length == 1)
+            if (output != null && output.Length == 1)
             {
                 var statusCode = output[0];
                 if (Enum.IsDefined(typeof(FileXferStatus), (int)statusCode))
