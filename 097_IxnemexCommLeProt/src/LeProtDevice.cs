@@ -45,6 +45,8 @@ namespace Ixnemex.Comm.LeProt
         {
             if (!_isDisposed)
             {
+                if (diposing)
+                    Reset();
                 _isDisposed = true;
             }
         }
