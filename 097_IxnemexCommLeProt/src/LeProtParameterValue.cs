@@ -116,12 +116,11 @@ namespace Ixnemex.Comm.LeProt
                             case ParameterFormat.FormHex8:
                             case ParameterFormat.FormHex10:
                             case ParameterFormat.FormHex12:
-                                // With a "0x" prefix the digits parse as hex into a signed int, so
-                                // "0x80000000" and higher throw OverflowException; without it the
-                                // text is read as decimal.
+                                // With a "0x" prefix the digits parse as hex into a uint; without
+                                // it the text is read as decimal.
                                 if (stringValue.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                                 {
-                                    Content = Convert.ToDouble(int.Parse(stringValue.Substring(2), NumberStyles.AllowHexSpecifier));
+                                    Content = Convert.ToDouble(uint.Parse(stringValue.Substring(2), NumberStyles.AllowHexSpecifier));
                                     return;
                                 }
 
