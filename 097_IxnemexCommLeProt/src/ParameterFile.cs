@@ -20,12 +20,12 @@ namespace Ixnemex.Comm.LeProt
         public static Guid FingerPrint = new Guid("DF4F778C-1549-4C1D-A504-6F0C69A615E5");
 
         /// <summary>
-        /// The file is opened read/write with FileMode.Open, so a missing file throws here rather
+        /// The file is opened read-only with FileMode.Open, so a missing file throws here rather
         /// than yielding an empty dictionary.
         /// </summary>
         public static Dictionary<int, string> LoadIxnemexInfo(string xmlFileName)
         {
-            using (var fs = File.Open(xmlFileName, FileMode.Open))
+            using (var fs = File.Open(xmlFileName, FileMode.Open, FileAccess.Read))
                 return LoadIxnemexInfo(fs);
         }
 
