@@ -29,8 +29,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
         public override void DecodeTelegram(IStateContext context, List<byte> response)
         {
             var abstraction = context.DeviceAbstraction;
-            // A null log counts as length zero here, but the copy below still reads DeviceLog
-            // directly.
+            // A null log counts as length zero here and below.
             var logLength = abstraction.DeviceLog?.Length ?? 0;
             switch (_command)
             {
@@ -50,7 +49,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
             }
 
             // The last batch holds only the remainder, so 239 bytes give a second batch of 1 byte.
-            var batchSize = Math.Min(abstraction.DeviceLog.Length - (abstraction.LogBatchCurrent * BATCH_SIZE), BATCH_SIZE);
+            var batchSize = Math.Min(logLength - (abstraction.LogBatchCurrent * BATCH_SIZE), BATCH_SIZE);
 
             // The four leading bytes hold the total and the 1-based batch number, each
             // little-endian.
@@ -60,7 +59,8 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
             batch[2] = (byte)((abstraction.LogBatchCurrent+1) & 0xFF);
             batch[3] = (byte)(((abstraction.LogBatchCurrent+1) >> 8) & 0xFF);
 
-            Array.Copy(abstraction.DeviceLog, abstraction.LogBatchCurrent*BATCH_SIZE, batch, 4, batchSize);
+            if (abstraction.DeviceLog != null)
+                Array.Copy(abstraction.DeviceLog, abstraction.LogBatchCurrent*BATCH_SIZE, batch, 4, batchSize);
 
             var ack = LaBussProtocol.EncodeTxd(0, LaBussTelegramType.Log, (ushort) _command, batch, false);
             context.Send(ack);
