@@ -146,7 +146,11 @@ namespace Ixnemex.Communication.BT
         {
             if (!_lastConnectedDevices.Any(a => a.Address.Equals(selectedDeviceAddress)))
             {
-                BTDevice dev = _devices.First(a => a.Key == selectedDeviceAddress).Value;
+                BTDevice dev;
+                lock (_devices)
+                {
+                    dev = _devices.First(a => a.Key == selectedDeviceAddress).Value;
+                }
                 _lastConnectedDevices.Add(dev);
             }
 
