@@ -187,6 +187,8 @@ namespace Ixnemex.Communication.BT
         {
             get
             {
+                if (_so == null)
+                    return false;
                 IsOpenCmd cmd = new IsOpenCmd(this);
                 _so.Service.ExecuteCmd(cmd).Wait();
                 return cmd.IsOpen;
@@ -302,6 +304,7 @@ namespace Ixnemex.Communication.BT
                 }
             }
             _receivedEvent.Set();
+            OnDataReceived();
         }
 
         public BluetoothSerialPortProvider(TransportConfigBt transportConfig)
@@ -358,7 +361,7 @@ namespace Ixnemex.Communication.BT
                 int res = 0;
                 do
                 {
-                    if (res == 0)
+                    if (count < 3)
                     {
                         String adr = PortName.Replace("(", "").Replace(")", "").Replace(":", "");
                         _wclClient.Address = Convert.ToInt64(adr, 16);
