@@ -356,7 +356,7 @@ namespace Ixnemex.Communication.BT
 
             _dispatcher = null;
 
-            _manager.Close();
+            _manager?.Close();
             _manager = null;
         }
         #endregion
