@@ -283,6 +283,7 @@ namespace Ixnemex.Communication.IO
             }
             // Hooked before base.Open so no data event is missed; Close unhooks it, keeping open
             // and close in pairs without double handlers.
+            base.DataReceived -= PortDataReceived;
             base.DataReceived += PortDataReceived;
             // Nun haben wir die Schnittstelle reseted also können wir jetzt die Schnittstelle Normal öffnen
             base.Open();
