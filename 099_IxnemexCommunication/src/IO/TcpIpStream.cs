@@ -20,6 +20,13 @@ namespace Ixnemex.Communication.IO
 
 		public override void Flush() => _tcpClient.GetStream().Flush();
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_tcpClient.Close();
+			base.Dispose(disposing);
+		}
+
 		/// <summary>
 		/// The network stream does not support seeking, so Seek, SetLength, Length and Position
 		/// throw NotSupportedException.
@@ -39,6 +46,14 @@ namespace Ixnemex.Communication.IO
 		public override bool CanWrite => _tcpClient.GetStream().CanWrite;
 
 		public override long Length => _tcpClient.GetStream().Length;
+
+		public override bool CanTimeout => _tcpClient.GetStream().CanTimeout;
+
+		public override int ReadTimeout
+		{
+			get => _tcpClient.GetStream().ReadTimeout;
+			set => _tcpClient.GetStream().ReadTimeout = value;
+		}
 
 		public override long Position
 		{
