@@ -225,7 +225,7 @@ namespace Ixnemex.Communication.LeProt
         /// <summary>
         /// Token used to cancel the connect loop.
         /// </summary>
-        private readonly CancellationTokenSource _cancelTokenSource = new CancellationTokenSource();
+        private CancellationTokenSource _cancelTokenSource = new CancellationTokenSource();
 
         /// <summary>
         /// Initializes a new instance of the <see cref="LeProtDevice"/> class
@@ -245,7 +245,7 @@ namespace Ixnemex.Communication.LeProt
             ConnectTimeOutMs = DefaultConnectTimeOutMs;
             CompatibilityMode = LeProtCompatibilityMode.Auto;
 
-            if (AddressAsInt < 0 && AddressAsInt > 0x3F)
+            if (AddressAsInt < 0 || AddressAsInt > 0x3F)
                 throw new CommunicationException($"Invalid slave address (0 - 63)");
             _leProtMaster = leProtMaster;
             _leProtMaster.PropertyChanged += LeProtMasterPropertyChanged;
@@ -270,6 +270,12 @@ namespace Ixnemex.Communication.LeProt
         public override void Connect(ProgressCallback progressCallback, DeviceInformationCheckCallback deviceInformationCheckCallback)
         {
             _responseTimeoutCount = 0;
+
+            if (_cancelTokenSource.IsCancellationRequested)
+            {
+                _cancelTokenSource.Dispose();
+                _cancelTokenSource = new CancellationTokenSource();
+            }
 
             var baudRateSwitched = false;
 
