@@ -117,6 +117,7 @@ namespace Ixnemex.Communication.LeProt
             try
             {
                 var line = new List<string>();
+                var skipLine = false;
                 line.Add(DateTime.Now.ToString(DateTimeFormat));
                 // A failed read still writes the row, holding only the timestamp, so the time
                 // series keeps every tick.
@@ -127,17 +128,20 @@ namespace Ixnemex.Communication.LeProt
                     else
                     {
                         // Blank cells keep the column count equal to the headers; with empty lines
-                        // off, a disconnected tick writes the timestamp alone.
+                        // off, a disconnected tick writes no row.
                         if (_logEmptyLines)
                             for (int i = 0; i < _parameters.Length; i++)
                                 line.Add(string.Empty);
+                        else
+                            skipLine = true;
                     }
                 }
                 catch (Exception lineEx) 
                 {
                     Error.Instance.Report($"Unable to append line to log file ({lineEx.Message})", Environment.StackTrace);
                 }
-                _logFile.AppendLine(line.ToArray());
+                if (!skipLine)
+                    _logFile.AppendLine(line.ToArray());
                 _callbackCount++;
                 // Each delay is measured from the fixed start, not from the previous tick, so
                 // callback time never adds up as drift; a late tick gets delay 0.
