@@ -80,7 +80,7 @@ namespace Ixnemex.Communication.Modbus
             CachingIntervalMs = 100;
             ConnectTimeOutMs = DefaultConnectTimeOutMs;
 
-            if (AddressAsInt < 1 && AddressAsInt > 247)
+            if (AddressAsInt < 1 || AddressAsInt > 247)
             {
                 throw new CommunicationException("Invalid slave address (1 - 247)");
             }
@@ -343,7 +343,7 @@ namespace Ixnemex.Communication.Modbus
             {
                 try
                 {
-                    if (IsCaching)
+                    if (IsCaching && requests.Count > 0)
                     {
                         ReadRegisterChunk(requests[currentChunk]);
 
