@@ -141,7 +141,7 @@ namespace Ixnemex.Communication.XYModem
             this.log.LogDebug("Close() called.");
             // The master is closed before its stream so it stops using the port first.
             this._master.Close();
-            this._transportStream.Close();
+            this._transportStream?.Close();
         }
     }
 }
