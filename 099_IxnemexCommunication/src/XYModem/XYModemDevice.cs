@@ -1298,7 +1298,12 @@ namespace Ixnemex.Communication.XYModem
                 foreach (string filePath in filePathsList)
                 {
                     // An empty path maps to a null record, which marks the end of a YModem batch.
-                    Files.Add(filePath.Length > 0 ? fileStreamFactory.GetFileRecord(filePath) : null);
+                    var fileRecord = filePath.Length > 0 ? fileStreamFactory.GetFileRecord(filePath) : null;
+                    if (filePath.Length > 0 && fileRecord == null)
+                    {
+                        throw new CommunicationException(string.Format("XYModem: Cannot read file {0}.", filePath));
+                    }
+                    Files.Add(fileRecord);
                 }
                 Features = features;
                 CurrentFileIndex = 0;
