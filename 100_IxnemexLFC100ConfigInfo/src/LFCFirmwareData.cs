@@ -381,10 +381,9 @@ namespace Ixnemex.LFC100.ConfigInfo
                 {
                     if (string.IsNullOrWhiteSpace(val))
                         continue;
-                    // With no provider the type is null and the line throws, despite the summary
-                    // saying double is assumed; a provider must return string or double for every
-                    // name listed.
-                    Type valType = registerTypeProvider?.Invoke(regName);
+                    // With no provider double is assumed; a provider must return string or double
+                    // for every name listed.
+                    Type valType = registerTypeProvider != null ? registerTypeProvider(regName) : typeof(double);
                     object regVal = null;
                     if (valType == typeof(string))
                         regVal = val.Trim();
