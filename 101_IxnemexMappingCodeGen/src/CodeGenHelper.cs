@@ -101,7 +101,7 @@ namespace Ixnemex.Mapping.CodeGen
                         break;
                     case RegisterText _:
                         builder.AppendLine(!string.IsNullOrWhiteSpace(r.Expression)
-                            ? "    public string " + funcName + "() { return " + r.Expression + "; }"
+                            ? "    public string " + funcName + "() { return ToStr(" + r.Expression + "); }"
                             : "    public string " + funcName + "() { " + r.Code + " }");
                         break;
                     default:
