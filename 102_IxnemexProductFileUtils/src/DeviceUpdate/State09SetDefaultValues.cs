@@ -31,31 +31,31 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
                 }
                 if (HasUpdatedFirmware())
                 {
-                    // ProgressHandler is used without ?. from here on, so this state requires a
-                    // non-null handler whenever a reset is needed.
-                    Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NewFirmwareUpdatingDatalogString));
+                    // ProgressHandler is optional throughout this state, including when a
+                    // reset is needed.
+                    Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NewFirmwareUpdatingDatalogString));
                     if (!Context.DeviceUpdateInfo.UpdateDataLog())
                     {
-                        Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToUpdateDatalogString));
+                        Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToUpdateDatalogString));
                         Context.SetState(null);
                         return;
                     }
                 }
                 // The order matters: the datalog is updated first, then registers are reset, then
                 // the exception log is cleared, and the two log steps run only after new firmware.
-                Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.ResettingRegistersFormatStr));
+                Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.ResettingRegistersFormatStr));
                 if (!Context.DeviceUpdateInfo.ResetConfigRegisters())
                 {
-                    Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToUpdateRegistersString));
+                    Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToUpdateRegistersString));
                     Context.SetState(null);
                     return;
                 }
                 if (HasUpdatedFirmware())
                 {
-                    Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NewFirmwareClearingExceptionLogString));
+                    Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NewFirmwareClearingExceptionLogString));
                     if (!Context.DeviceUpdateInfo.ClearExceptionLog())
                     {
-                        Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToClearExceptionLogString));
+                        Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToClearExceptionLogString));
                         Context.SetState(null);
                         return;
                     }
@@ -63,7 +63,7 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
             }
             else
             {
-                Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NoParameterValuesToResetString));
+                Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, Resources.NoParameterValuesToResetString));
             }
 
             Context.SetState(new State10SetDateAndTime(Context));
