@@ -197,16 +197,20 @@ namespace Ixnemex.ProductFileUtils.ImageGeneration
 
                 BinFileConfigDef = ProductFileDefinitions.BinFileConfigDef;
 
+                var hasFailures = false;
                 foreach (var fileName in binFileNames)
                 {
                     bool useCrc;
                     var pkg = GetFilePackage(deviceName, compressorName, fileName, out useCrc);
 
-                    GenerateBinFile(ProductFileDefinitions.DataDefinitionsXml, pkg, fileName, outputImageFiles);
+                    if (!GenerateBinFile(ProductFileDefinitions.DataDefinitionsXml, pkg, fileName, outputImageFiles))
+                    {
+                        hasFailures = true;
+                    }
                     GenerateFileOutputs(outputBinFiles, outputImageFiles, outputReport, destDir, archiveDir, defsFile, pkg);
                 }
 
-                return 0;
+                return hasFailures ? 1 : 0;
             }
             catch (Exception exc)
             {
@@ -256,7 +260,7 @@ namespace Ixnemex.ProductFileUtils.ImageGeneration
                 {
                     // The archive report is named after the production serial number, e.g.
                     // "12345.txt". This needs the package's production XML.
-                    OutputBinFileReport(package, ProductFileDefinitions.GetProductionDataSerialNo(package.XmlFileDocument.Root) + ".txt", archiveDir, defsFile);
+                    OutputBinFileReport(package, Path.Combine(Path.GetFullPath(archiveDir), ProductFileDefinitions.GetProductionDataSerialNo(package.XmlFileDocument.Root) + ".txt"), destDir, defsFile);
                 }
                 else
                 {
