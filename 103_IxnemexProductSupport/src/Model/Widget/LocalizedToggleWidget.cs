@@ -15,9 +15,9 @@ namespace Ixnemex.ProductSupport.Model.Widget {
 		public string LocalizedValue(Common.Localizer localizer, string lanCode = null) => Localize(Data.Value, localizer, lanCode);
 		public string LocalizedDescription(Common.Localizer localizer, string lanCode = null) => Localize(Data.Description, localizer, lanCode);
 		/// <summary>
-		/// When localization returns null, this falls back to Data.Value even when a description
+		/// When localization returns null, this falls back to the unlocalized text that
 		/// was being localized.
 		/// </summary>
-		private string Localize(string text, Common.Localizer localizer, string lanCode = null) => localizer.Localize(lanCode ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, text ?? string.Empty) ?? this.Data.Value;
+		private string Localize(string text, Common.Localizer localizer, string lanCode = null) => localizer.Localize(lanCode ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName, text ?? string.Empty) ?? text;
 	}
 }
