@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Xml.Linq;
 using Ixnemex.Common;
 using Ixnemex.Comm.Core;
@@ -46,7 +47,7 @@ namespace Ixnemex.ProductSupport.Session
             {
                 // Releasing a transport that is no longer registered throws instead of adding an
                 // entry with a negative count.
-                var (counter, _) = _masters.AddOrUpdate(transport,
+                var (counter, releasedMaster) = _masters.AddOrUpdate(transport,
                                      tp =>
                               throw new ObjectDisposedException("The object no longer exists in the registry."),
                                      (tp, data) =>
@@ -56,7 +57,8 @@ namespace Ixnemex.ProductSupport.Session
                 // then 1, then 0.
                 if (counter == 0)
                 {
-                    _masters.TryRemove(transport, out _);
+                    ((ICollection<KeyValuePair<ITransport, (int counter, IMaster<IDevice> master)>>)_masters).Remove(
+                        new KeyValuePair<ITransport, (int counter, IMaster<IDevice> master)>(transport, (0, releasedMaster)));
                 }
             }, master);
         }
