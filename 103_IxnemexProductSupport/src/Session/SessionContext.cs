@@ -173,7 +173,7 @@ namespace Ixnemex.ProductSupport.Session
 
             using (var executor = sessionOperationExecuterFactory.Create(_connection, _master, dispatcher.Value, DecorateDevice, OnValues))
             using (executor.WhenConnectionChange
-                           .Subscribe(t => extraFailureDetail = OnConnectionChange(internalTokenSource, taskScheduler, dispatcher, predefinedProduct, optionalPinCode, deviceLookup, t.Item1, t.Item2)))
+                           .Subscribe(t => extraFailureDetail = OnConnectionChange(internalTokenSource, taskScheduler, dispatcher, predefinedProduct, optionalPinCode, deviceLookup, t.Item1, t.Item2).OrElse(() => extraFailureDetail)))
             {
 
                 void ReportProgress(double progress, string label) => _sessionStatusSubject.OnNext((SessionState.Operation, F.Some<SessionProgress>((progress, label))));
