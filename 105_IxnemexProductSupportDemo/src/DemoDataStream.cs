@@ -137,8 +137,8 @@ namespace Ixnemex.ProductSupport.Demo
 
                 var millisSinceInit = DateTime.Now - _initTime;
                 var log = _demoDatalogTask.Result;
-                // Without an override, the start is the log's window end rather than its start.
-                var start = _overrideLogStartTime ?? log.WindowEndTime;
+                // Without an override, the start is the log's window start.
+                var start = _overrideLogStartTime ?? log.WindowStartTime;
                 var length = (_overrideLogEndTime ?? log.WindowEndTime) - start;
                 // Elapsed time wraps around the window length, so playback loops. For example, a
                 // 160 s window and 170 s since init read the log at start + 10 s. A zero or
