@@ -87,9 +87,9 @@ namespace Ixnemex.ProductSupport.Icp
                                                   // through ToLegacyId before it reaches the device.
                                                   if (!LegacyRefrigerantConverter.ToLegacyId.TryGetValue((uint)legacyId, out uint newId))
                                                   {
-                                                      // An id with no legacy mapping is forwarded with a
-                                                      // null value instead of the untranslated id.
-                                                      return (v.Item1, null);
+                                                      // An id with no legacy mapping is forwarded
+                                                      // untranslated, as it was given.
+                                                      return v;
                                                   }
                                                   else
                                                   {
