@@ -37,7 +37,7 @@ namespace Ixnemex.ProductSupport.Lfc100
                     if (f is IDeviceParametersFeature<LeProtParameterInfo> paramFeature)
                         return _parametersFeature ?? (_parametersFeature = new Lfc100ParametersFeature(new RobustWriteParameterFeature<LeProtParameterInfo>(paramFeature)));
                     else if (f is IDeviceParametersFeature<ValueInfo> paramFeatureV)
-                        return _parametersFeature ?? (_parametersFeature = new Lfc100ParametersFeature(new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>)paramFeatureV)));
+                        return paramFeatureV;
                     return f;
                 });
             }
