@@ -128,15 +128,16 @@ namespace teldetor.Droid
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
-            // Only the first entry of grantResults decides the outcome, so a request for several
-            // permissions is reported as granted or denied by its first permission alone.
+            // The request is reported as granted only when every entry of grantResults is granted;
+            // an empty array counts as denied.
             // Subscribers to PermissionsGranted see the result before the awaiting task is
             // completed.
-            _permissionsGranted.OnNext(grantResults[0] == Permission.Granted);
+            var granted = grantResults.Length > 0 && grantResults.All(x => x == Permission.Granted);
+            _permissionsGranted.OnNext(granted);
             // Completes whichever task the most recent CheckAndRequest or CCRequestPermissions
             // call returned. The null check covers results that arrive when no request from this
             // class is pending.
-            permissionAcceptCompletion?.SetResult(grantResults[0] == Permission.Granted);
+            permissionAcceptCompletion?.TrySetResult(granted);
         }
 
         protected override void OnCreate(Bundle savedInstanceState)
