@@ -66,6 +66,7 @@ namespace Ixnemex.Best.ViewModel {
                 if (value != lastUpdateTicks) {
                     lastUpdateTicks = value;
                     RaisePropertyChanged(nameof(ProgressNumeric));
+                    RaisePropertyChanged(nameof(ProgressNumericText));
                     if (lastCheckTicks > 0)
                         ProgressPercentage = (int)(lastUpdateTicks * 100 / lastCheckTicks);
                 }
@@ -94,6 +95,7 @@ namespace Ixnemex.Best.ViewModel {
                 if (value != lastCheckTicks) {
                     lastCheckTicks = value;
                     RaisePropertyChanged(nameof(ProgressNumeric));
+                    RaisePropertyChanged(nameof(ProgressNumericText));
                     if (lastCheckTicks > 0)
                         ProgressPercentage = (int)(lastUpdateTicks * 100 / lastCheckTicks);
                 }
