@@ -44,6 +44,7 @@ public sealed partial class MainWindow : MetroWindow
 	private readonly IViewService viewService;
 	private readonly IProjectContextProvider contextProvider;
 	private readonly List<Action> extensionTabHeaderUpdates = new();
+	private readonly List<Action> extensionTabUnsubscribes = new();
 	private bool cultureChangedSubscribed;
 
 	public MainWindow()
@@ -377,6 +378,10 @@ public sealed partial class MainWindow : MetroWindow
 		}
 
 		extensionTabHeaderUpdates.Clear();
+		// The workbench windows outlive the rebuild, so the handlers of the removed tabs are taken
+		// off them.
+		extensionTabUnsubscribes.ForEach(unsubscribe => unsubscribe());
+		extensionTabUnsubscribes.Clear();
 		foreach (var windowExtension in extensionManager.GetWorkbenchWindowExtensionPoint(contextProvider.ProjectContext.ExtensionGuid, 0).OrderBy(p => p.SortKey))
 		{
 			var workbenchWindow = windowExtension;
@@ -405,7 +410,7 @@ public sealed partial class MainWindow : MetroWindow
 				// "Tab n" fallback never applies.
 				Func<string, string> translate = key => resourceManager.Select(rm => rm.GetString(key)).FirstOrDefault(s => s is not null) ?? key;
 				var tabItem = new TabItem { Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}", Content = content, Visibility = getVisibility() };
-				workbenchWindow.PropertyChanged += (_, args) =>
+				PropertyChangedEventHandler availableChanged = (_, args) =>
 				{
 					if (args.PropertyName == nameof(IWorkbenchWindowExtensionPoint.Available))
 					{
@@ -426,6 +431,8 @@ public sealed partial class MainWindow : MetroWindow
 						});
 					}
 				};
+				workbenchWindow.PropertyChanged += availableChanged;
+				extensionTabUnsubscribes.Add(() => workbenchWindow.PropertyChanged -= availableChanged);
 				if (languageService is not null)
 				{
 					// Each rebuild replaces the header updates of the previous tabs. The language
