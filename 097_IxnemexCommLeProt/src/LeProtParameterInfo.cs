@@ -343,22 +343,21 @@ namespace Ixnemex.Comm.LeProt
         {
             var dval = Convert.ToDouble(content);
             // Float types are stored unscaled. Integer types are multiplied by Scaling when it is
-            // set, otherwise by the format factor.
+            // set, otherwise by the format factor, and rounded to the nearest integer, so 0.29 at
+            // a factor of 100 gives 29 and not 28.
             if (this.DataType != ParameterType.Float32 && this.DataType != ParameterType.Float64)
-                dval *= this.Scaling ?? factor;
+                dval = Math.Round(dval * (this.Scaling ?? factor));
 
             switch (this.DataType)
             {
                 case ParameterType.None:
                     return new byte[1];
                 case ParameterType.UChar:
-                    // With BCD, range checking is left to Convert.ToByte. Without BCD, a
-                    // fractional or out-of-range value is rejected by comparing its long and byte
-                    // casts, so 256 and -1 both throw.
+                    // With BCD, range checking is left to Convert.ToByte. Without BCD, an
+                    // out-of-range value is rejected by comparing its long and byte casts, so 256
+                    // and -1 both throw.
                     if (this.BcdEncoded)
                         return BcdBitConverter.GetBytes(Convert.ToByte(dval));
-                    // Without BCD, a fractional part is cut off by the cast before the check. 12.7
-                    // passes as 12.
                     if ((long)dval != (byte)dval)
                         throw new OverflowException("Conversion to byte: value " + dval.ToString() + " not in range");
                     return new byte[] { (byte)dval };
@@ -370,8 +369,7 @@ namespace Ixnemex.Comm.LeProt
                     return new byte[] { (byte)(sbyte)dval };
                 case ParameterType.UShort:
                 case ParameterType.ObsoleteUShort:
-                    // Convert.ToUInt16 rounds to nearest (banker's rounding) and throws on
-                    // overflow, unlike the truncating UChar and Char paths.
+                    // Convert.ToUInt16 throws on overflow.
                     return this.BcdEncoded
                         ? BcdBitConverter.GetBytes(Convert.ToUInt16(dval))
                         : BitConverter.GetBytes(Convert.ToUInt16(dval));
