@@ -958,6 +958,7 @@ namespace Ixnemex.Communication.LeProt
                     }
                     else
                     {
+                        temp = Math.Round(temp);
                         if ((long)temp != (sbyte)temp)
                         {
                             throw new OverflowException("Conversion to sbyte: value " + temp + " not in range");
