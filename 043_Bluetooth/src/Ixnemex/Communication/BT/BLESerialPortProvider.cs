@@ -236,6 +236,7 @@ namespace Ixnemex.Communication.BT
             // Set after the whole notification is queued, so a woken reader sees the complete
             // chunk.
             _receivedEvent.Set();
+            OnDataReceived();
         }
 		#endregion
 

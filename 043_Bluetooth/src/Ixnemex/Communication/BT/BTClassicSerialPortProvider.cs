@@ -161,6 +161,7 @@ namespace Ixnemex.Communication.BT
 
 			// indicate that new data was received
 			bool signaled = _receivedEvent.Set();
+			OnDataReceived();
 		}
 	}
 }

@@ -77,6 +77,8 @@ namespace Ixnemex.Communication.BT
         {
             get
             {
+                if (_so == null)
+                    return false;
                 IsOpenCommand opened = new IsOpenCommand(this);
                 // Blocks until the service has run the status check, so the result reflects the
                 // command's own run.
