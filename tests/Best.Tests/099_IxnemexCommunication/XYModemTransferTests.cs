@@ -112,5 +112,21 @@ namespace Best.Tests.IxnemexCommunication
             endB.Dispose();
             Directory.Delete(folder, true);
         }
+
+        [Fact]
+        public void A_file_that_does_not_exist_is_refused_before_the_transfer_starts()
+        {
+            var folder = TempFolder();
+            var (endA, endB) = Link();
+            var (communicator, sender) = Connect(endA, "A");
+
+            Assert.Throws<CommunicationException>(() => sender.TransmitFileBegin(Path.Combine(folder, "missing.bin"), XYModemDevice.XModemCrc));
+
+            Assert.False(sender.IsTransferActive);
+            sender.Disconnect();
+            communicator.Close();
+            endB.Dispose();
+            Directory.Delete(folder, true);
+        }
     }
 }
