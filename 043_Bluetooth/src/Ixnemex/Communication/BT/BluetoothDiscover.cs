@@ -116,7 +116,11 @@ namespace Ixnemex.Communication.BT
                 // Precondition: selectedDeviceAddress must be a key in _devicesDictionary when it
                 // is not already in _lastDevices, otherwise First throws
                 // InvalidOperationException.
-                DiscoveredDevice btDevice = this._devicesDictionary.First(p => p.Key.Equals(selectedDeviceAddress)).Value;
+                DiscoveredDevice btDevice;
+                lock (this._devicesDictionary)
+                {
+                    btDevice = this._devicesDictionary.First(p => p.Key.Equals(selectedDeviceAddress)).Value;
+                }
                 this._lastDevices.Add(btDevice);
             }
             //take only 10 last connected device
