@@ -16,7 +16,7 @@ using Ixnemex.Core.Diagnostics;
 using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Models;
 using Ixnemex.Core.Models.Units;
-using LoggedDataCsvExport;
+using static Ixnemex.Best.Common.Datalog.LoggedDataCsvExport;
 using Ixnemex.Datalog;
 using System.Reactive.Linq;
 using Ixnemex.Communication;
