@@ -190,8 +190,20 @@ namespace Ixnemex.Datalog.DataSource
             // Only a live log reacts to reconnects; a stored log has nothing new to fetch.
             if (LivelogCaster.AsLivelog(Datalog) == null)
                 return;
+            // The cursor is read on the scheduler thread, after any change queued before this
+            // notice, so a reconnect does not put an older marker back; as before, only a Latest
+            // cursor is fetched again.
             if (value == ConnectionStatus.Connected)
-                RequestCursorTrackerUpdateAsync(_cursor);
+                UpdateStart(delegate
+                {
+                    if (_cursor.State == ViewPortTimeMarkerState.LatestTime)
+                    {
+                        var datalogSnapShotAsync = GetDatalogSnapShotAsync(_cursor);
+                        datalogSnapShotAsync.Wait();
+                        _cursorTracker.SetLatestValues(
+                            datalogSnapShotAsync.Result.UpdatedValues.ToImmutableDictionary());
+                    }
+                });
         }
 
         private Task<T> RunOnSchedulerAsync<T>(Func<T> callback)
