@@ -224,9 +224,9 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
 
          /// <summary>
          /// Runs on a worker thread. The test number is read alone first; then everything is read
-         /// again. The batch is accepted only when number, name and question all equal the number
-         /// read before it, so the values belong to one step. There is no retry limit; while
-         /// disconnected nothing is read, so the loop stops and the cached values are used.
+         /// again. The batch is accepted once the number reads the same before and after it, so the
+         /// values belong to one step. There is no retry limit; while disconnected nothing is read,
+         /// so the loop stops and the cached values are used.
          /// </summary>
          private void RunTestSequence(Action<TestResultSnapshot> callback)
          {
@@ -249,12 +249,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
                   _selftestRefrigerantParameter,
                   _selftestCoolingUnit);
 
-               // The name and question parameters are enums whose numeric value equals the step
-               // number they describe.
                done = !_context.Access.IsConnected
-                  || (testNumber == _selftestTestNrParameter.ToInt()
-                  && testNumber == _selftestTestNameParameter.ToInt()
-                  && testNumber == _selftestTestQuestionParameter.ToInt());
+                  || testNumber == _selftestTestNrParameter.ToInt();
             }
 
             uint data1 = _selftestResult1.ToUInt();
