@@ -153,7 +153,7 @@ namespace Ixnemex.ProductFileUtils
 			var baseType = (dataType.BaseType ?? dataType);
 			if (baseType.IsTextType)
 			{
-				return System.Text.Encoding.ASCII.GetBytes(valueStr);
+				return System.Text.Encoding.ASCII.GetBytes(valueStr).Take(dataType.Bytes).ToArray();
 			}
 
 			// "12.3" with 2 decimals becomes 1230. Extra decimal digits are truncated, not
