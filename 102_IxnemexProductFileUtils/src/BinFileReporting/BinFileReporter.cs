@@ -186,14 +186,14 @@ namespace Ixnemex.ProductFileUtils.BinFileReporting
 
         private int GetMaxFileElementParamValueNameLength(System.Collections.Generic.IList<BinFileDataElement> elements)
         {
-            // Max() throws on an empty sequence, so a file with no data elements fails here.
-            return elements.Select(element => ProductFileDefinitions.GetDataParamValueName(element.Definition.FunctionName, element.Name).Length).Max();
+            // An empty sequence gives 0, so a file with no data elements still gets its report.
+            return elements.Select(element => ProductFileDefinitions.GetDataParamValueName(element.Definition.FunctionName, element.Name).Length).DefaultIfEmpty().Max();
         }
 
         private int GetMaxFileElementNumericValueLength(System.Collections.Generic.IList<BinFileDataElement> elements)
         {
-            // This also throws when every element is text, because the filtered sequence is empty.
-            return elements.Where(e => !e.Definition.DataType.IsTextType).ToList().Select(e => e.FormattedValue?.Length ?? 0).Max();
+            // This also gives 0 when every element is text, because the filtered sequence is empty.
+            return elements.Where(e => !e.Definition.DataType.IsTextType).ToList().Select(e => e.FormattedValue?.Length ?? 0).DefaultIfEmpty().Max();
         }
     }
 }
