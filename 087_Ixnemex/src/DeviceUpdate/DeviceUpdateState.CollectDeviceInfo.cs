@@ -37,6 +37,7 @@ namespace DeviceUpdate
 
             // get existing device register values
             var dget = this.Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Keys.ToArray();
+            int readCount = 0;
             // Iterates over a copy of the keys, because the loop assigns into the same dictionary
             // and changing it while enumerating its keys would throw.
             for (int i = 0; i < dget.Length; i++)
@@ -53,6 +54,7 @@ namespace DeviceUpdate
                 {
                     object value = this.Context.ReadRegister(deviceRegister);
                     this.Context.DeviceUpdateInfo.ExistingDeviceRegisterValues[deviceRegister] = value;
+                    readCount++;
                     this.Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Level2, ProgressSeverity.Verbose, string.Format(Resources.GotRegisterValueFormatStr, deviceRegister, value ?? "(null)")));
                 }
                 catch (Exception ex)
@@ -63,9 +65,9 @@ namespace DeviceUpdate
                 }
             }
 
-            // Count counts keys, not successful reads, so failed reads don't lower it; this branch
-            // is taken only when there were no registers to read at all.
-            if (this.Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Count < 1)
+            // This counts successful reads, so the branch is taken when no register could be read
+            // or there were no registers to read at all.
+            if (readCount < 1)
             {
                 this.Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Level2, ProgressSeverity.Critical, Resources.FailedGettingRegisterValuesString));
                 this.Context.ChangeState(LoadedConfigurationHolder.Configuration);
