@@ -254,6 +254,8 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
 				}
 			}
 
+			var readCount = 0;
+
 			// Keys are copied first because the loop assigns into the same dictionary, which would
 			// otherwise invalidate the enumeration.
 			foreach (string ele in Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Keys.ToArray())
@@ -272,6 +274,7 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
 				{
 					object regVal = Context.GetRegisterValue(ele);
 					Context.DeviceUpdateInfo.ExistingDeviceRegisterValues[ele] = regVal;
+					readCount++;
 					Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Debug, string.Format(Resources.GotRegisterValueFormatStr, ele, regVal ?? "(null)")));
 				}
 				catch (Exception ex)
@@ -282,7 +285,7 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
 			}
 
 			// Report failure or success.
-			if (Context.DeviceUpdateInfo.ExistingDeviceRegisterValues.Count < 1)
+			if (readCount < 1)
 			{
 				Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Error, Resources.FailedGettingRegisterValuesString));
 				Context.SetState(null);
