@@ -307,9 +307,9 @@ namespace Ixnemex.Best.VariPack2.Communication
             if (MotorRatedFrequency != null)
             {
                 var factor = GetSpeedHzFactor();
-                return (ushort)Math.Round(realValue * factor);
+                return (ushort)(long)Math.Round(realValue * factor);
             }
-            return (ushort)Math.Round(realValue);
+            return (ushort)(long)Math.Round(realValue);
         }
 
 
@@ -322,9 +322,9 @@ namespace Ixnemex.Best.VariPack2.Communication
             if (MotorRatedFrequency != null && MotorRatedSpeed != null)
             {
                 var factor = GetSpeedRpmFactor();
-                return (ushort)Math.Round(realValue * MotorPolePairs / factor);
+                return (ushort)(long)Math.Round(realValue * MotorPolePairs / factor);
             }
-            return (ushort)Math.Round(realValue);
+            return (ushort)(long)Math.Round(realValue);
         }
 
         /// <summary>
