@@ -656,8 +656,8 @@ namespace Localization
                 {
                     ushort[] valueArray = new ushort[1];
                     // The scaled value is rounded to one word. For example, 12.34 with a scaling
-                    // factor of 100 is written as 1234.
-                    valueArray[0] = (ushort)Math.Round(Convert.ToDouble(value.Content) * (value.Information as ModbusRegisterInfo).ScalingFactor);
+                    // factor of 100 is written as 1234, and -0.1 with a factor of 10 as 0xFFFF.
+                    valueArray[0] = (ushort)(int)Math.Round(Convert.ToDouble(value.Content) * (value.Information as ModbusRegisterInfo).ScalingFactor);
                     return valueArray;
                 }
             }
