@@ -657,9 +657,10 @@ namespace Ixnemex.Best.Managers.Extension
                         inputStream = extension.GetReleaseNote(version, "");
                     if (inputStream != null)
                     {
-                        // The note is copied fully into memory so the caller gets a self-contained
-                        // array.
+                        // The note is copied fully into memory and its stream closed, so the caller
+                        // gets a self-contained array and no file stays open.
                         inputStream.CopyTo(outputStream);
+                        inputStream.Dispose();
                         return outputStream.ToArray();
                     }
                 }
