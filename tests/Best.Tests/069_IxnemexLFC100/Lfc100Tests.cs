@@ -48,5 +48,15 @@ namespace Best.Tests.P069_IxnemexLFC100
             Assert.False(Check(2, 20, 1, 0, new int[0], out failure, out message, out _));
             Assert.Null(message);
         }
+
+        [Fact]
+        public void CustomerVariantCompressor_GetsTheEnvelopeOfItsNeutralName()
+        {
+            var systemInfo = new LFC100SystemInfo();
+
+            // "CSVU-38-40A" is the customer variant of "CSV-38-40A" (a CSV38 field-test compressor here),
+            // so it gets the CSV envelope.
+            Assert.Equal("CSV_R134a_7", systemInfo.GetEnvelopeName("CSVU-38-40A", "R134a", false, true, false, false));
+        }
     }
 }
