@@ -199,9 +199,8 @@ namespace App.RecordDecoding
                 node.SetAttributeValue("Expression", string.Format("${0}", Variable));
             }
 
-            // Bits and Hidden are removed from the written Switch element even when they were set
-            // on the node.
-            RemoveAttribute(node, DeviceLogPlugin.XmlBits);
+            // Hidden is removed from the written Switch element even when it was set on the node.
+            // Bits stays, so a reloaded switch is padded to its size again.
             RemoveAttribute(node, DeviceLogPlugin.XmlHidden);
 
             return node;
