@@ -127,12 +127,12 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 			if ((Factor != 1) || (Offset != Math.Round(Offset)))
 			{
 				Parent.AddValue(this, LogCategory.None,
-					Title, new ValueFloat(value * Factor + Offset, Decimals, Hidden, DisplayUnit, Prefix, Suffix, consumer.UnitToText, (int)FumoUnit), consumer, Expression);
+					Title, new ValueFloat(value * Factor + Offset, Decimals, Hidden, DisplayUnit, Prefix, Suffix, consumer != null ? consumer.UnitToText : null, (int)FumoUnit), consumer, Expression);
 			}
 			else
 			{
 				Parent.AddValue(this, LogCategory.None,
-					Title, new ValueInteger(value + Convert.ToInt64(Offset), Hidden, DisplayUnit, Prefix, Suffix, consumer.UnitToText, (int)FumoUnit), consumer, Expression);
+					Title, new ValueInteger(value + Convert.ToInt64(Offset), Hidden, DisplayUnit, Prefix, Suffix, consumer != null ? consumer.UnitToText : null, (int)FumoUnit), consumer, Expression);
 			}
 
 			// Reports the bits consumed so the enclosing group can check the record length.
