@@ -122,7 +122,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                     DisplayUnit,
                     Prefix,
                     Suffix,
-                    consumer.UnitToText,
+                    consumer != null ? consumer.UnitToText : null,
                     (int)FumoUnit),
                 consumer);
             return Bits;
