@@ -37,7 +37,7 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
 			// An expression, when given, replaces the incoming value. Otherwise the value is
 			// passed on as it is.
 			if (!String.IsNullOrEmpty(expression))
-				v = ParseExpression(sender, value, expression, consumer.UnitToText);
+				v = ParseExpression(sender, value, expression, consumer != null ? consumer.UnitToText : null);
 			else
 				v = value;
 			// Hidden values are never shown but are still stored below.
