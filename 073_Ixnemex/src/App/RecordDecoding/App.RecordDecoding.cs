@@ -67,12 +67,12 @@ namespace App.RecordDecoding
                 {
                     // An unresolved variable is treated as integer 0, so the case matching 0, or
                     // else the default, is decoded instead of failing.
-                    switchValue = new ValueInteger(0L, true, "", "", "", consumer.UnitToText, 0);
+                    switchValue = new ValueInteger(0L, true, "", "", "", consumer != null ? consumer.UnitToText : null, 0);
                 }
             }
             else
             {
-                switchValue = ParseExpression(this, null, Expression, consumer.UnitToText);
+                switchValue = ParseExpression(this, null, Expression, consumer != null ? consumer.UnitToText : null);
             }
 
             // We find the int value of the variable.
