@@ -36,11 +36,11 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
             {
                 value = GetSpecificVariable(Variable);
                 if (value == null)
-                    value = new ValueInteger(0, true, "", "", "", consumer.UnitToText, 0);
+                    value = new ValueInteger(0, true, "", "", "", consumer != null ? consumer.UnitToText : null, 0);
             }
             else
             {
-                value = ParseExpression(this, null, Expression, consumer.UnitToText);
+                value = ParseExpression(this, null, Expression, consumer != null ? consumer.UnitToText : null);
             }
 
             long condition;
