@@ -112,5 +112,26 @@ namespace Best.Tests.P073_Ixnemex
             Assert.Single(errors);
             Assert.Equal(8, log.Records.Single().GetItemByTitle("Code").ValueAsDouble);
         }
+
+        private const string StampItems =
+            "<timestamp><item title='sec' bits='6'/><item title='min' bits='6'/><item title='hour' bits='5'/>" +
+            "<item title='day' bits='5'/><item title='month' bits='4'/><item title='year' bits='6' offset='2000'/></timestamp>";
+
+        [Fact]
+        public void SignedItemOf32BitsWithTopBitSetIsNegative()
+        {
+            var errors = new List<string>();
+            var decoder = new Decoder(
+                "<datalog><header title='Info' bits='24'><item title='Version' bits='24' contenttype='text' /></header>" +
+                "<record title='Rec'><item title='Kind' bits='8' switch='true'><switch value='4' title='Sample'>" + StampItems +
+                "<item title='Count' bits='32' signed='true' /></switch></item></record></datalog>", null)
+            { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            var writer = new BitWriter().Text("V12").Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(0x100000000L - 42, 32);
+
+            var log = decoder.Decode(writer.ToStream());
+
+            Assert.Empty(errors);
+            Assert.Equal(-42, log.Records.Single().GetItemByTitle("Count").ValueAsDouble);
+        }
     }
 }
