@@ -133,5 +133,38 @@ namespace Best.Tests.P073_Ixnemex
             Assert.Empty(errors);
             Assert.Equal(-42, log.Records.Single().GetItemByTitle("Count").ValueAsDouble);
         }
+
+        [Fact]
+        public void CsvColumnRowNamesTraceColumnsThatDataRowsFill()
+        {
+            var errors = new List<string>();
+            var decoder = new Decoder(
+                "<datalog><header title='Info' bits='24'><item title='Version' bits='24' contenttype='text' /></header>" +
+                "<record title='Rec'><item title='Kind' bits='8' switch='true' hidden='true'>" +
+                "<switch value='2' title='Trace' trace='1'>" + StampItems + "<item title='Delta' bits='8' /></switch>" +
+                "<switch value='4' title='Sample'>" + StampItems + "<item title='Temp' bits='8' /></switch>" +
+                "</item></record></datalog>", null)
+            { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            var writer = new BitWriter().Text("V12")
+                .Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(21, 8)
+                .Put(2, 8).Stamp(2024, 5, 17, 13, 45, 31).Put(7, 8);
+            var log = decoder.Decode(writer.ToStream());
+            var fileName = Path.GetTempFileName();
+
+            try
+            {
+                Assert.True(Ixnemex.DeviceLog.Utilities.Export.WriteToCsv(fileName, null, null, log.Columns, log.Records));
+                var lines = File.ReadAllLines(fileName);
+
+                Assert.Empty(errors);
+                Assert.Equal(new[] { "Delta", "Temp" }, lines[0].Split(';').Skip(1));
+                Assert.Equal(new[] { "", "21" }, lines[1].Split(';').Skip(1));
+                Assert.Equal(new[] { "7", "" }, lines[2].Split(';').Skip(1));
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
+        }
     }
 }
