@@ -22,13 +22,12 @@ namespace Ixnemex.Core.Data
 
         }
 
-        /// <summary>
-        /// Clears without taking the write lock, so it must not run while other threads use the
-        /// cache.
-        /// </summary>
         public void Clear()
         {
-            this._values.Clear();
+            using (this._lock.DisposableWriteLock())
+            {
+                this._values.Clear();
+            }
         }
 
         /// <summary>
