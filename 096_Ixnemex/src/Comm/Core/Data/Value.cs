@@ -34,16 +34,14 @@ namespace Ixnemex.Comm.Core.Data
                 {
                     try
                     {
-                        // Converts only to check that the value can convert to the info type. A
-                        // null value skips the check.
-                        _content = value != null ? Convert.ChangeType(value, Information.Type) : null;
+                        // Converts the value to the info type. A null value skips the conversion.
+                        value = value != null ? Convert.ChangeType(value, Information.Type) : null;
                     }
                     catch
                     {
                         throw new CommunicationException($"Content value type mismatch (Expected value type '{Information.Type}')");
                     }
 
-                    // The original, unconverted value is what gets stored.
                     _content = value;
                 }
             }
