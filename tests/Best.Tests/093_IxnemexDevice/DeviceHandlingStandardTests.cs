@@ -54,5 +54,19 @@ namespace Best.Tests.IxnemexDevice
             _fw.ActualValue = "unknown";
             Assert.True(handling.IsFirmwareKnown(new Version(1, 0)));
         }
+
+        [Fact]
+        public void FirmwareWithMultiDigitMinorOrBuildIsComparedInFull()
+        {
+            DeviceHandlingStandard handling = Create();
+
+            _fw.ActualValue = "3.2.15";
+            Assert.False(handling.IsFirmwareKnown(new Version(3, 2, 9)));
+            Assert.True(handling.IsFirmwareKnown(new Version(3, 2, 15)));
+
+            _fw.ActualValue = "3.12.0";
+            Assert.False(handling.IsFirmwareKnown(new Version(3, 11)));
+            Assert.True(handling.IsFirmwareKnown(new Version(3, 12, 0)));
+        }
     }
 }
