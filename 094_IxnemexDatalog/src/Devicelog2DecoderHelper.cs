@@ -245,8 +245,9 @@ namespace Ixnemex.Datalog
                         progress?.Report(workingCount * 100 / devicelogFile.SubStreams.Count());
                     }
 
-                    // On cancellation the data logged so far is returned, not an empty result,
-                    // unless the token cancels before the task starts.
+                    // On cancellation the task is cancelled rather than returning the data logged
+                    // so far as a complete result.
+                    token.ThrowIfCancellationRequested();
                     return _loggedData;
                 }, token);
         }
