@@ -148,7 +148,9 @@ namespace Ixnemex.DeviceLog
 
         private long recordPosition = 0;
 
-        private bool IsPostingEvents => this.PostEvents;
+        // Events are sent while a DecodeAsync worker runs; PostEvents only decides whether they
+        // are posted to the caller's context or raised on the worker.
+        private bool IsPostingEvents => this.thread != null;
 
         public Decoder()
             : this(null, null)
