@@ -113,6 +113,26 @@ namespace Best.Tests.P073_Ixnemex
             Assert.Equal(8, log.Records.Single().GetItemByTitle("Code").ValueAsDouble);
         }
 
+        [Fact]
+        public void DecodeAsyncReportsEachRecordAndCompletes()
+        {
+            var errors = new List<string>();
+            var records = new List<Ixnemex.DeviceLog.Domains.Record>();
+            var completed = new System.Threading.ManualResetEventSlim();
+            var decoder = new Decoder(Description, null) { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            decoder.DecodeProgressChanged += (o, e) => records.Add(e.NextRecord);
+            decoder.DecodeCompleted += (o, e) => completed.Set();
+            var writer = new BitWriter().Text("V12")
+                .Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(655, 16).Put(1, 8)
+                .Put(1, 8).Stamp(2024, 5, 17, 14, 0, 0).Put(256 - 42, 8);
+
+            var task = System.Threading.Tasks.Task.Run(() => decoder.DecodeAsync(writer.ToStream()));
+
+            Assert.True(task.Wait(10000) && completed.Wait(10000));
+            Assert.Empty(errors);
+            Assert.Equal(2, records.Count);
+        }
+
         private const string StampItems =
             "<timestamp><item title='sec' bits='6'/><item title='min' bits='6'/><item title='hour' bits='5'/>" +
             "<item title='day' bits='5'/><item title='month' bits='4'/><item title='year' bits='6' offset='2000'/></timestamp>";
