@@ -310,9 +310,10 @@ namespace Ixnemex.Best.ViewModel
                     ProjectContext.SaveProject(tempProjectFileName, true);
                 }
                 // The upload is started without awaiting it, so the steps below run while the
-                // transfer may still be in progress. The second argument is true only when no
-                // temporary copy was written.
-                Task _ = cloudService.SaveProjectFileToCloud(ProjectContext.ProjectFileName, string.IsNullOrEmpty(tempProjectFileName));
+                // transfer may still be in progress. A temporary copy is the file uploaded, and it
+                // is deleted when done; the project file itself is kept.
+                bool uploadTempCopy = !string.IsNullOrEmpty(tempProjectFileName);
+                Task _ = cloudService.SaveProjectFileToCloud(uploadTempCopy ? tempProjectFileName : ProjectContext.ProjectFileName, uploadTempCopy);
                 // When a temporary copy was uploaded, the project is saved again with no file name
                 // right after the upload starts.
                 if (!string.IsNullOrEmpty(tempProjectFileName)) ProjectContext.SaveProject(null, true);
