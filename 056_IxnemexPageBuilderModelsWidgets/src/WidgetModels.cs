@@ -7,12 +7,14 @@ using ProtoBuf;
 namespace Ixnemex.PageBuilder.Models.Widgets
 {
 	/// <summary>
-	/// Serialization twin of ConditionMeta. It holds ParamProperty, and each subtype adds the one
-	/// value of its own condition kind.
+	/// Serialization twin of ConditionMeta. It holds ParamProperty and the operators, and each
+	/// subtype adds the one value of its own condition kind.
 	/// </summary>
 	public abstract class ConditionMetaSurrogate
 	{
 		public string ParamProperty;
+
+		public List<ConditionOperatorMeta> Operators = new List<ConditionOperatorMeta>();
 
 		/// <summary>
 		/// Picks the surrogate subtype that matches the runtime type of the condition, so the
@@ -22,30 +24,33 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 		{
 			ConditionMetaSurrogate surrogate = null;
 
-			// Each typed cast below already copies ParamProperty, so a match returns straight away
-			// and skips the assignment further down.
+			// Each typed cast below already copies ParamProperty; the operators are carried over
+			// further down.
 			var visible = source as ConditionMetaVisible;
 			if (visible != null)
-				return (ConditionMetaVisibleSurrogate) visible;
+				surrogate = (ConditionMetaVisibleSurrogate) visible;
 
 			var image = source as ConditionMetaImage;
 			if (image != null)
-				return (ConditionMetaImageSurrogate) image;
+				surrogate = (ConditionMetaImageSurrogate) image;
 
 			var color = source as ConditionMetaColor;
 			if (color != null)
-				return (ConditionMetaColorSurrogate) color;
+				surrogate = (ConditionMetaColorSurrogate) color;
 
 			var rotation = source as ConditionMetaRotation;
 			if (rotation != null)
-				return (ConditionMetaRotationSurrogate) rotation;
+				surrogate = (ConditionMetaRotationSurrogate) rotation;
 
 			var trueFalse = source as ConditionMetaTrueFalse;
 			if (trueFalse != null)
-				return (ConditionMetaTrueFalseSurrogate) trueFalse;
+				surrogate = (ConditionMetaTrueFalseSurrogate) trueFalse;
 
 			if (surrogate != null)
+			{
 				surrogate.ParamProperty = source.ParamProperty;
+				surrogate.Operators = source.Operators;
+			}
 
 			return surrogate;
 		}
@@ -86,10 +91,13 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 		        }
 		    }
 
-			// Set after the type switch, so ParamProperty is written once here whichever branch
-			// built the condition.
+			// Set after the type switch, so ParamProperty and the operators are written once here
+			// whichever branch built the condition.
 			if (source != null)
+			{
 				source.ParamProperty = surrogate.ParamProperty;
+				source.Operators = surrogate.Operators;
+			}
 
 			return source;
 		}
