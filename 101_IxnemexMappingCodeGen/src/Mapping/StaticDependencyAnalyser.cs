@@ -88,8 +88,8 @@ namespace Ixnemex.Mapping.CodeGen.Mapping
                 a.MappingMethodName == b.MappingMethodName &&
                 a.MappingMode == b.MappingMode &&
                 a.NumericMappingDelegate == b.NumericMappingDelegate &&
-                a.SourceParameterProperties.Keys.Select(key => a.SourceParameterProperties[key].SetEquals(b.SourceParameterProperties[key])).All(m => m) &&
-                a.SourceRegisterProperties.Keys.Select(key => a.SourceRegisterProperties[key].SetEquals(b.SourceRegisterProperties[key])).All(m => m) &&
+                a.SourceParameterProperties.Keys.Select(key => b.SourceParameterProperties.ContainsKey(key) && a.SourceParameterProperties[key].SetEquals(b.SourceParameterProperties[key])).All(m => m) &&
+                a.SourceRegisterProperties.Keys.Select(key => b.SourceRegisterProperties.ContainsKey(key) && a.SourceRegisterProperties[key].SetEquals(b.SourceRegisterProperties[key])).All(m => m) &&
                 a.TargetItem.Id == b.TargetItem.Id &&
                 a.TargetItem.Name == b.TargetItem.Name &&
                 a.TargetRegister == b.TargetRegister &&
