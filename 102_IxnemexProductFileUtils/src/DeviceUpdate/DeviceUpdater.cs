@@ -190,11 +190,11 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
 
 			if(StateContext.Result == 0)
 			{
-				ProgressHandler.Report(new ProgressInfo(ProgressLevel.Overall, ProgressSeverity.Verbose, Resources.ProgressEndSuccess, 100));
+				ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Overall, ProgressSeverity.Verbose, Resources.ProgressEndSuccess, 100));
 			}
 			else
 			{
-				ProgressHandler.Report(new ProgressInfo(ProgressLevel.Overall, ProgressSeverity.Error, Resources.ProgressEndFailed, 100));
+				ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Overall, ProgressSeverity.Error, Resources.ProgressEndFailed, 100));
 			}
 
 			return StateContext.Result;

@@ -28,14 +28,14 @@ namespace Ixnemex.ProductFileUtils.DeviceUpdate
             }
             // Local host time is sent, not UTC, so the device clock follows the PC's time zone.
             DateTime dateTime = DateTime.Now;
-            Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, dateTime.ToString()));
+            Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Status, dateTime.ToString()));
             if (Context.DeviceUpdateInfo.SetDeviceDateAndTime(dateTime))
             {
                 Context.Result = StateContext.ResultOk;
             }
             else
             {
-                Context.ProgressHandler.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToSetDateOrTimeString));
+                Context.ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Debug, ProgressSeverity.Failed, Resources.FailedToSetDateOrTimeString));
             }
 
             Context.SetState(null);
