@@ -85,12 +85,11 @@ public partial class IcpDeviceHelper : DeviceHelper
 				if (dataValue != null)
 				{
 					// Only ids above the legacy range are translated back. An id with no legacy
-					// equivalent is written as null, and ids already in the legacy range go out as
-					// they are.
+					// equivalent, like ids already in the legacy range, goes out as it is.
 					var RefrigerantId = (int?)dataValue;
 					if (RefrigerantId > LegacyRefrigerantConverter.MaxLegacyRefrigerantId)
 					{
-						value.UpdateContent(LegacyRefrigerantConverter.ToLegacyId.TryGetValue((uint)RefrigerantId.Value, out var legacyId) ? ((object)legacyId) : null, null);
+						value.UpdateContent(LegacyRefrigerantConverter.ToLegacyId.TryGetValue((uint)RefrigerantId.Value, out var legacyId) ? ((object)legacyId) : dataValue.Value, null);
 					}
 				}
 			});
