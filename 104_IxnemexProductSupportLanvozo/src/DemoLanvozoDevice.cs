@@ -32,7 +32,6 @@ namespace Ixnemex.ProductSupport.Lanvozo
             .Select(f => f switch
             {
                 IDeviceParametersFeature<LeProtParameterInfo> p => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>(p)),
-                IDeviceParametersFeature<ValueInfo> v => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>)v)),
                 _ => f
             })
             .ToList();
@@ -51,7 +50,6 @@ namespace Ixnemex.ProductSupport.Lanvozo
             return f switch
             {
                 IDeviceParametersFeature<LeProtParameterInfo> p => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>(p)),
-                IDeviceParametersFeature<ValueInfo> v => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>)v)),
                 _ => f
             };
         }

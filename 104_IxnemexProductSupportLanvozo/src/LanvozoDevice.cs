@@ -30,7 +30,6 @@ namespace Ixnemex.ProductSupport.Lanvozo
             base.Features.Select(f => f switch
             {
                 IDeviceParametersFeature<LeProtParameterInfo> p => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>(p)),
-                IDeviceParametersFeature<ValueInfo> v => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>)v)),
                 _ => f
             })
             .ToList();
@@ -49,7 +48,6 @@ namespace Ixnemex.ProductSupport.Lanvozo
             return f switch
             {
                 IDeviceParametersFeature<LeProtParameterInfo> p => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>(p)),
-                IDeviceParametersFeature<ValueInfo> v => _parametersFeature ?? (_parametersFeature = new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>)v)),
                 _ => f
             };
         }

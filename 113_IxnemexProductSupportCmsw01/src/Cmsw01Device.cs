@@ -66,15 +66,6 @@ namespace Ixnemex.ProductSupport.Cmsw01
                                        CreateRefrigerantDecoratedParameterFeature(parametersFeature))));
                     }
 
-                    // This branch casts the feature to the LeProt parameter type, so the cast
-                    // throws if the feature is not actually of that type.
-                    if (f is IDeviceParametersFeature<ValueInfo> icpParametersFeature)
-                    {
-                        return _parametersFeature ?? (_parametersFeature = new Cmsw01ParametersFeature(
-                                new RobustWriteParameterFeature<LeProtParameterInfo>(
-                                    CreateRefrigerantDecoratedParameterFeature((IDeviceParametersFeature<LeProtParameterInfo>)icpParametersFeature))));
-                    }
-
                     return f;
                 });
             }

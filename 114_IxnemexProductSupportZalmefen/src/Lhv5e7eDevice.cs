@@ -37,8 +37,8 @@ namespace Ixnemex.ProductSupport.Zalmefen
 				                          new ZalmefenBluetoothUnlockFeature(() =>
 					                          _parametersFeature as IDeviceParametersFeature<ValueInfo>);
 
-				// Both parameter cases share one cached wrapper, so only one wrapped parameter
-				// feature exists however many times Features is read.
+				// The parameter feature's wrapper is cached, so only one wrapped parameter feature
+				// exists however many times Features is read.
 				return ((Device) Decoratee).Features.Select(f =>
 				{
 					switch (f)
@@ -46,12 +46,6 @@ namespace Ixnemex.ProductSupport.Zalmefen
 						case IDeviceParametersFeature<LeProtParameterInfo> paramFeature:
 							return _parametersFeature ?? (_parametersFeature = new Lhv5e7eParametersFeature(
 								       new RobustWriteParameterFeature<LeProtParameterInfo>(paramFeature), keepAliveFeature));
-
-						case IDeviceParametersFeature<ValueInfo> paramFeature:
-							// A value-typed parameter feature is cast to the LeProt form; the cast
-							// throws if the feature does not also implement it.
-							return _parametersFeature ?? (_parametersFeature = new Lhv5e7eParametersFeature(
-								       new RobustWriteParameterFeature<LeProtParameterInfo>((IDeviceParametersFeature<LeProtParameterInfo>) paramFeature), keepAliveFeature));
 
 						default:
 							return f;
