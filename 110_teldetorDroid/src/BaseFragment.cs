@@ -46,8 +46,8 @@ namespace teldetor.Droid
         public XRouter AppRouter => Resolve<XRouter>();
 
         /// <summary>
-        /// Emits one (granted, permissions) pair per permission result; the flag reflects only the
-        /// first entry of the result.
+        /// Emits one (granted, permissions) pair per permission result; the flag is true only when
+        /// every entry of the result is granted.
         /// </summary>
         private Subject<(bool granted, string[] requestedPermissions)> _permissionsGranted = new Subject<(bool granted, string[] requestedPermissions)>();
         /// <summary>
@@ -143,16 +143,16 @@ namespace teldetor.Droid
         #endregion UI elements
 
         /// <summary>
-        /// Only grantResults[0] is read, so a multi-permission request counts as granted when the
-        /// first one is; an empty result array would throw here.
+        /// A request counts as granted only when every permission in it is; an empty result array
+        /// counts as denied.
         /// </summary>
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
+            var granted = grantResults.Length > 0 && grantResults.All(x => x == Permission.Granted);
             // Observers are notified before the awaiting task is completed.
-            _permissionsGranted.OnNext((grantResults[0] == Permission.Granted, permissions));
-            // SetResult throws if this completion source was already completed by an earlier
-            // result.
-            permissionAcceptCompletion?.SetResult(grantResults[0] == Permission.Granted);
+            _permissionsGranted.OnNext((granted, permissions));
+            // A completion source already completed by an earlier result is left as it is.
+            permissionAcceptCompletion?.TrySetResult(granted);
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
         }
 
