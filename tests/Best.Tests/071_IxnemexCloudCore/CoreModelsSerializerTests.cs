@@ -39,5 +39,18 @@ namespace Best.Tests.CloudCore
             Assert.True(registerCopy.CommissioningRegister);
             Assert.Equal((-50.0, 50.0, 5.0, 12.5), (registerCopy.DeviceMinValue, registerCopy.DeviceMaxValue, registerCopy.DeviceDefaultValue, registerCopy.ActualValue));
         }
+
+        [Fact]
+        public void Parameter_group_keeps_its_default_collapsed_flag()
+        {
+            var serializer = new CoreModelsSerializer();
+            var group = new ParameterGroup("G1", "Settings", "help", new[] { "P1", "P2" }, true);
+
+            var copy = serializer.Deserialize<ParameterGroup>(serializer.Serialize(group));
+
+            Assert.Equal(("G1", "Settings", "help"), (copy.Id, copy.Name, copy.HelpText));
+            Assert.Equal(new[] { "P1", "P2" }, copy.ParameterIds);
+            Assert.True(copy.DefaultCollapsed);
+        }
     }
 }
