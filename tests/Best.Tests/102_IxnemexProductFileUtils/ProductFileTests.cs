@@ -45,12 +45,12 @@ namespace Best.Tests.P102_IxnemexProductFileUtils
 
         public void Dispose() => Directory.Delete(dir, true);
 
-        private int Generate(string serialElement)
+        private int Generate(string serialElement, params string[] options)
         {
             var prod = Path.Combine(dir, "prod.xml");
             File.WriteAllText(prod, "<Production PackageName='P1' Product='Comp1'>" + serialElement + "</Production>");
             var generator = new ImageGenerator("gen", "1.0", "en", new Progress(reports), definitions, new HeaderFactory());
-            return generator.Execute(new[] { "-b", "-d", dir, "-D", Path.Combine(dir, "defs.xml"), prod });
+            return generator.Execute(new[] { "-b", "-d", dir, "-D", Path.Combine(dir, "defs.xml") }.Concat(options).Append(prod).ToArray());
         }
 
         [Fact]
@@ -65,6 +65,22 @@ namespace Best.Tests.P102_IxnemexProductFileUtils
             Assert.Equal(12.5m, reader.GetDataElement("Motor", "Speed").Value);
             Assert.Equal("AB123", ((string)reader.GetDataElement("Motor", "Serial").Value).TrimEnd('\0'));
             Assert.Equal(reader.GetCalculatedDataCRC32(0, 0), Convert.ToUInt32(reader.GetHeaderElement("CRC1Value").Value));
+        }
+
+        [Fact]
+        public void ArchivesTheReportOfTheBinFilesWrittenToTheDestination()
+        {
+            // a report reads a change date from each bin file's header and drops the product's bin file
+            // prefix from its name
+            File.WriteAllText(Path.Combine(dir, "defs.xml"), Defs.Replace("</HeaderDefinition>",
+                "  <Element Name='ChangeDate' DataType='U32' offset='6' datasource='calculation' />\n  </HeaderDefinition>"));
+            definitions.BinFilePrefix = "cfg_";
+            var archive = Path.Combine(dir, "archive");
+            Directory.CreateDirectory(archive);
+
+            Assert.Equal(0, Generate("<Motor.Serial>AB123</Motor.Serial>", "-a", archive));
+            Assert.True(File.Exists(Path.Combine(dir, "cfg_Motor.bin")));
+            Assert.Contains("Config file report - Name: Motor", File.ReadAllText(Path.Combine(archive, "AB123.txt")));
         }
 
         [Fact]
@@ -91,7 +107,7 @@ namespace Best.Tests.P102_IxnemexProductFileUtils
         private class Definitions : IProductFileDefinitions
         {
             private string path;
-            public string BinFilePrefix => "";
+            public string BinFilePrefix { get; set; } = "";
             public string BinFilePostfix => "";
             public string BinFileExtension => "bin";
             public string ImageFilePrefix => "";
