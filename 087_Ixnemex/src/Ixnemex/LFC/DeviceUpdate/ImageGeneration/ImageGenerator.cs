@@ -407,13 +407,14 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
             // Output archived report?
             if(!String.IsNullOrWhiteSpace(archiveDir))
             {
-                // Bin files must be output in order to be archived.
+                // Bin files must be output in order to be archived. The report goes to the archive
+                // directory, built from the bin files written to the destination directory.
                 if (outputBinFiles)
                 {
                     OutputImageAndReportFiles(
                         p,
-                        ProductFileDefinitions.GetProductionDataSerialNo(p.XmlFileDocument.Root) + Resources.FileExtensionUnderScore,
-                        archiveDir);
+                        Path.Combine(Path.GetFullPath(archiveDir), ProductFileDefinitions.GetProductionDataSerialNo(p.XmlFileDocument.Root) + Resources.FileExtensionUnderScore),
+                        destDir);
                 }
                 else
                 {
