@@ -394,8 +394,9 @@ namespace Ixnemex.Communication.Modbus
             ushort numberOfRequestWords = 0;
             foreach (ModbusRegisterInfo info in request)
             {
-                // Integer division by 2, so an odd size loses its extra byte.
-                numberOfRequestWords += (ushort)(info.Size / 2);
+                // Integer division by 2, so an odd size loses its extra byte; a size of 0 counts as one
+                // word, as the splitter counts it.
+                numberOfRequestWords += (ushort)(info.Size > 0 ? info.Size / 2 : 1);
             }
 
             return numberOfRequestWords;
@@ -418,7 +419,7 @@ namespace Ixnemex.Communication.Modbus
 
             foreach (ModbusRegisterInfo info in requests)
             {
-                var numberOfRegistersForRegisterInfo = info.Size / 2;
+                var numberOfRegistersForRegisterInfo = info.Size > 0 ? info.Size / 2 : 1;
 
                 ushort[] data = values.Take(numberOfRegistersForRegisterInfo).ToArray();
                 values = values.Skip(numberOfRegistersForRegisterInfo).ToArray();
