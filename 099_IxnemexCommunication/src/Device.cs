@@ -122,12 +122,12 @@ namespace Ixnemex.Communication
         }
 
         /// <summary>
-        /// Update action handed to the value update strategy; raises ValueChanged for a changed value.
+        /// Update action handed to the value update strategy; raises ValueChanged for a changed value,
+        /// and with TimeChangedEventArgs when the strategy says only its time stamp changed.
         /// </summary>
-        protected void OnValueChanged(Value value, bool changed)
+        protected void OnValueChanged(Value value, bool timeOnly)
         {
-            if (changed)
-                ValueChanged?.Invoke(this, new ValueChangedEventArgs(value));
+            ValueChanged?.Invoke(this, timeOnly ? new TimeChangedEventArgs(value) : new ValueChangedEventArgs(value));
         }
 
         protected void OnResponseTimeout(ResponseTimeoutEventArgs e)
