@@ -90,6 +90,9 @@ namespace Best.Tests.IxnemexCommunication
             RunSimulator(simulatorEnd);
             var device = CreateDevice(port);
 
+            var changed = new System.Collections.Generic.List<string>();
+            device.ValueChanged += (o, e) => { if (e is Ixnemex.Core.Data.ValueChangedEventArgs c) changed.Add(c.ChangedValue.Information.Id); };
+
             device.Connect(null, null);
             try
             {
@@ -101,6 +104,7 @@ namespace Best.Tests.IxnemexCommunication
                 device.WriteValue("Main.Setp", -42);
 
                 Assert.Equal(-42d, Convert.ToDouble(device.ReadValue("Main.Setp", true).Content));
+                Assert.Contains("Main.Setp", changed);
             }
             finally
             {
