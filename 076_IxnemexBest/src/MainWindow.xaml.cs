@@ -43,6 +43,9 @@ public sealed partial class MainWindow : MetroWindow
 {
 	private readonly IViewService viewService;
 	private readonly IProjectContextProvider contextProvider;
+	private readonly List<Action> extensionTabHeaderUpdates = new();
+	private readonly List<Action> extensionTabUnsubscribes = new();
+	private bool cultureChangedSubscribed;
 
 	public MainWindow()
 	{
@@ -374,6 +377,11 @@ public sealed partial class MainWindow : MetroWindow
 			ExtensionTabControl.Items.RemoveAt(index);
 		}
 
+		extensionTabHeaderUpdates.Clear();
+		// The workbench windows outlive the rebuild, so the handlers of the removed tabs are taken
+		// off them.
+		extensionTabUnsubscribes.ForEach(unsubscribe => unsubscribe());
+		extensionTabUnsubscribes.Clear();
 		foreach (var windowExtension in extensionManager.GetWorkbenchWindowExtensionPoint(contextProvider.ProjectContext.ExtensionGuid, 0).OrderBy(p => p.SortKey))
 		{
 			var workbenchWindow = windowExtension;
@@ -402,7 +410,7 @@ public sealed partial class MainWindow : MetroWindow
 				// "Tab n" fallback never applies.
 				Func<string, string> translate = key => resourceManager.Select(rm => rm.GetString(key)).FirstOrDefault(s => s is not null) ?? key;
 				var tabItem = new TabItem { Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}", Content = content, Visibility = getVisibility() };
-				workbenchWindow.PropertyChanged += (_, args) =>
+				PropertyChangedEventHandler availableChanged = (_, args) =>
 				{
 					if (args.PropertyName == nameof(IWorkbenchWindowExtensionPoint.Available))
 					{
@@ -423,12 +431,24 @@ public sealed partial class MainWindow : MetroWindow
 						});
 					}
 				};
+				workbenchWindow.PropertyChanged += availableChanged;
+				extensionTabUnsubscribes.Add(() => workbenchWindow.PropertyChanged -= availableChanged);
 				if (languageService is not null)
 				{
-					// This handler is added to the language service every time the tabs are
-					// rebuilt, and nothing here removes it. A handler left over from an earlier
-					// rebuild still holds on to its old tab item.
-					languageService.CultureChanged += (_, _) => tabItem.Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}";
+					// Each rebuild replaces the header updates of the previous tabs. The language
+					// service gets a single handler that runs the current ones.
+					extensionTabHeaderUpdates.Add(() => tabItem.Header = translate(windowExPoint.Name) ?? $"Tab {ExtensionTabControl.Items.Count}");
+					if (!cultureChangedSubscribed)
+					{
+						cultureChangedSubscribed = true;
+						languageService.CultureChanged += (_, _) =>
+						{
+							foreach (var update in extensionTabHeaderUpdates.ToArray())
+							{
+								update();
+							}
+						};
+					}
 				}
 
 				var index = ExtensionTabControl.Items.Add(tabItem);

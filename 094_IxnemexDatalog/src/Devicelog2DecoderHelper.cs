@@ -245,8 +245,9 @@ namespace Ixnemex.Datalog
                         progress?.Report(workingCount * 100 / devicelogFile.SubStreams.Count());
                     }
 
-                    // On cancellation the data logged so far is returned, not an empty result,
-                    // unless the token cancels before the task starts.
+                    // On cancellation the task is cancelled rather than returning the data logged
+                    // so far as a complete result.
+                    token.ThrowIfCancellationRequested();
                     return _loggedData;
                 }, token);
         }
@@ -285,6 +286,8 @@ namespace Ixnemex.Datalog
                 return;
             
             var record = ProcessValuesList(values);
+            if (record == null)
+                return;
             // The Alarm2, AlarmAcknowledge2 and AlarmSummary categories map to other record types;
             // unlisted categories keep the record's current type.
             record.Type = logCategory switch

@@ -208,8 +208,9 @@ namespace Ixnemex.Devicelog
                     _deviceLog.AddHeader(header);
 
                 // Position and Length are in bits for a stream. A truncated last record raises
-                // EndOfStreamException, which the general catch wraps.
-                while (bitStream.Position < bitStream.Length)
+                // EndOfStreamException, which the general catch wraps. Fewer than 8 bits left are
+                // the padding of the last byte, so decoding ends there.
+                while (bitStream.Length - bitStream.Position >= 8)
                 {
                     var record = recordDecoder.Decode(bitStream, description.record);
                     if (record != null)
@@ -354,7 +355,7 @@ namespace Ixnemex.Devicelog
             {
                 try
                 {
-                    bitStream = new BitStream(File.Open(_devicelogFileName, FileMode.Open), _errorHandler);
+                    bitStream = new BitStream(File.Open(_devicelogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), _errorHandler);
                 }
                 catch (Exception e)
                 {

@@ -148,7 +148,9 @@ namespace Ixnemex.DeviceLog
 
         private long recordPosition = 0;
 
-        private bool IsPostingEvents => this.PostEvents;
+        // Events are sent while a DecodeAsync worker runs; PostEvents only decides whether they
+        // are posted to the caller's context or raised on the worker.
+        private bool IsPostingEvents => this.thread != null;
 
         public Decoder()
             : this(null, null)
@@ -171,6 +173,7 @@ namespace Ixnemex.DeviceLog
         public Domains.Log Decode(string devicelogFileName)
         {
             this.devicelogFileName = devicelogFileName;
+            this.devicelogStream = null;
 
             this.Decode(Thread.CurrentThread.CurrentCulture);
 
@@ -189,6 +192,7 @@ namespace Ixnemex.DeviceLog
         public void DecodeAsync(string devicelogFileName)
         {
             this.devicelogFileName = devicelogFileName;
+            this.devicelogStream = null;
 
             this.DecodeAsync();
         }
@@ -298,8 +302,9 @@ namespace Ixnemex.DeviceLog
                 // Records are held in a small queue so that trace records can be sorted by time
                 // together with their neighbours. While no group is open, at most two records
                 // wait. When a third non-trace record arrives, the oldest is stored. This keeps up
-                // to two records before a trace in the group.
-                while (devicelogReader.BitPosition < devicelogReader.BitLength)
+                // to two records before a trace in the group. Fewer than 8 bits left are the
+                // padding of the last byte, so decoding ends there.
+                while (devicelogReader.BitLength - devicelogReader.BitPosition >= 8)
                 {
                     Domains.Record record = decoderRecord.BuildRecord(devicelogReader, datalogDescription.record);
 
@@ -564,7 +569,7 @@ namespace Ixnemex.DeviceLog
                 {
                     // FileMode.Open requires the file to exist. The opened file is closed through
                     // the reader in Decode's finally block.
-                    binaryReader = new BitReader(File.Open(this.devicelogFileName, FileMode.Open), this.eventErrorChannel);
+                    binaryReader = new BitReader(File.Open(this.devicelogFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite), this.eventErrorChannel);
                 }
                 catch (Exception e)
                 {

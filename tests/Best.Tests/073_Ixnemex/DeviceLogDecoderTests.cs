@@ -112,5 +112,79 @@ namespace Best.Tests.P073_Ixnemex
             Assert.Single(errors);
             Assert.Equal(8, log.Records.Single().GetItemByTitle("Code").ValueAsDouble);
         }
+
+        [Fact]
+        public void DecodeAsyncReportsEachRecordAndCompletes()
+        {
+            var errors = new List<string>();
+            var records = new List<Ixnemex.DeviceLog.Domains.Record>();
+            var completed = new System.Threading.ManualResetEventSlim();
+            var decoder = new Decoder(Description, null) { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            decoder.DecodeProgressChanged += (o, e) => records.Add(e.NextRecord);
+            decoder.DecodeCompleted += (o, e) => completed.Set();
+            var writer = new BitWriter().Text("V12")
+                .Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(655, 16).Put(1, 8)
+                .Put(1, 8).Stamp(2024, 5, 17, 14, 0, 0).Put(256 - 42, 8);
+
+            var task = System.Threading.Tasks.Task.Run(() => decoder.DecodeAsync(writer.ToStream()));
+
+            Assert.True(task.Wait(10000) && completed.Wait(10000));
+            Assert.Empty(errors);
+            Assert.Equal(2, records.Count);
+        }
+
+        private const string StampItems =
+            "<timestamp><item title='sec' bits='6'/><item title='min' bits='6'/><item title='hour' bits='5'/>" +
+            "<item title='day' bits='5'/><item title='month' bits='4'/><item title='year' bits='6' offset='2000'/></timestamp>";
+
+        [Fact]
+        public void SignedItemOf32BitsWithTopBitSetIsNegative()
+        {
+            var errors = new List<string>();
+            var decoder = new Decoder(
+                "<datalog><header title='Info' bits='24'><item title='Version' bits='24' contenttype='text' /></header>" +
+                "<record title='Rec'><item title='Kind' bits='8' switch='true'><switch value='4' title='Sample'>" + StampItems +
+                "<item title='Count' bits='32' signed='true' /></switch></item></record></datalog>", null)
+            { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            var writer = new BitWriter().Text("V12").Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(0x100000000L - 42, 32);
+
+            var log = decoder.Decode(writer.ToStream());
+
+            Assert.Empty(errors);
+            Assert.Equal(-42, log.Records.Single().GetItemByTitle("Count").ValueAsDouble);
+        }
+
+        [Fact]
+        public void CsvColumnRowNamesTraceColumnsThatDataRowsFill()
+        {
+            var errors = new List<string>();
+            var decoder = new Decoder(
+                "<datalog><header title='Info' bits='24'><item title='Version' bits='24' contenttype='text' /></header>" +
+                "<record title='Rec'><item title='Kind' bits='8' switch='true' hidden='true'>" +
+                "<switch value='2' title='Trace' trace='1'>" + StampItems + "<item title='Delta' bits='8' /></switch>" +
+                "<switch value='4' title='Sample'>" + StampItems + "<item title='Temp' bits='8' /></switch>" +
+                "</item></record></datalog>", null)
+            { ThrowExceptions = false, ErrorCallback = e => errors.Add(e.Message) };
+            var writer = new BitWriter().Text("V12")
+                .Put(4, 8).Stamp(2024, 5, 17, 13, 45, 30).Put(21, 8)
+                .Put(2, 8).Stamp(2024, 5, 17, 13, 45, 31).Put(7, 8);
+            var log = decoder.Decode(writer.ToStream());
+            var fileName = Path.GetTempFileName();
+
+            try
+            {
+                Assert.True(Ixnemex.DeviceLog.Utilities.Export.WriteToCsv(fileName, null, null, log.Columns, log.Records));
+                var lines = File.ReadAllLines(fileName);
+
+                Assert.Empty(errors);
+                Assert.Equal(new[] { "Delta", "Temp" }, lines[0].Split(';').Skip(1));
+                Assert.Equal(new[] { "", "21" }, lines[1].Split(';').Skip(1));
+                Assert.Equal(new[] { "7", "" }, lines[2].Split(';').Skip(1));
+            }
+            finally
+            {
+                File.Delete(fileName);
+            }
+        }
     }
 }

@@ -117,12 +117,12 @@ namespace Ixnemex.DeviceLogDecoder.Nodes
                 Title,
                 new ValueFloat(
                     v,
-                    8,
+                    Decimals,
                     Hidden,
                     DisplayUnit,
                     Prefix,
                     Suffix,
-                    consumer.UnitToText,
+                    consumer != null ? consumer.UnitToText : null,
                     (int)FumoUnit),
                 consumer);
             return Bits;

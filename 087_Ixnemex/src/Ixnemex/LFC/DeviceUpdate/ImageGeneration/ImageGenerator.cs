@@ -298,6 +298,7 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                 //
                 // Build each file name
                 //
+                var atLeastOneFileFailed = false;
                 foreach(string binFileName in binFileNames)
                 {
                     //
@@ -331,6 +332,10 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                         packageInfo,
                         binFileName,
                         outputImageFiles);
+                    if (!wasGenSuccessful)
+                    {
+                        atLeastOneFileFailed = true;
+                    }
 
                     //
                     // Invoke function to output bin/image file and report
@@ -343,7 +348,7 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
                         packageInfo);
                 }
 
-                return 0;
+                return atLeastOneFileFailed ? 1 : 0;
             }
             catch (Exception exc)
             {
@@ -402,13 +407,14 @@ namespace Ixnemex.LFC.DeviceUpdate.ImageGeneration
             // Output archived report?
             if(!String.IsNullOrWhiteSpace(archiveDir))
             {
-                // Bin files must be output in order to be archived.
+                // Bin files must be output in order to be archived. The report goes to the archive
+                // directory, built from the bin files written to the destination directory.
                 if (outputBinFiles)
                 {
                     OutputImageAndReportFiles(
                         p,
-                        ProductFileDefinitions.GetProductionDataSerialNo(p.XmlFileDocument.Root) + Resources.FileExtensionUnderScore,
-                        archiveDir);
+                        Path.Combine(Path.GetFullPath(archiveDir), ProductFileDefinitions.GetProductionDataSerialNo(p.XmlFileDocument.Root) + Resources.FileExtensionUnderScore),
+                        destDir);
                 }
                 else
                 {
