@@ -241,7 +241,12 @@ namespace teldetor.Droid
             }
             catch (System.ArgumentException)
             {
-                this.EtValue.Text = this.EtValue.Text.Substring(0, this.EtValue.Text.Length - 1);
+                int cursor = this.EtValue.SelectionStart;
+                if (cursor > 0 && cursor <= this.EtValue.Text.Length)
+                {
+                    this.EtValue.Text = this.EtValue.Text.Remove(cursor - 1, 1);
+                    this.EtValue.SetSelection(Math.Min(cursor - 1, this.EtValue.Text.Length));
+                }
             }
             catch (Exception e)
             {
