@@ -162,13 +162,13 @@ namespace teldetor.Droid
                 int section = Convert.ToInt32(tag[0]);
                 int row = Convert.ToInt32(tag[1]);
 
-                // The continuation may run off the UI thread, and OnItemChange calls
-                // NotifyItemChanged from there.
+                // The continuation may run off the UI thread, so OnItemChange is posted back to
+                // the UI thread before NotifyItemChanged runs.
                 this.configurationHandler.OnItemClick((section, row)).ContinueWith(async prevTask =>
                 {
                     if (await prevTask)
                     {
-                        this.OnItemChange((section, row, null));
+                        this.activity.RunOnUiThread(() => this.OnItemChange((section, row, null)));
                     }
                 });
             }
