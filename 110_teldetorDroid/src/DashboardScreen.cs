@@ -56,7 +56,7 @@ namespace teldetor.Droid
         Drawable hamburgerIcon;
         LinearLayout LLDrawerRoot;
         BESTDashboardSideMenuViewModel drawerModel { get; set; }
-        private CompositeDisposable _disposables;
+        private CompositeDisposable _disposables = new CompositeDisposable();
 
         protected override int LayoutId => Resource.Layout.activity_dashboard;
         protected override int ToolbarLayoutId => Resource.Id.activityToolbar;
@@ -103,6 +103,12 @@ namespace teldetor.Droid
             Model.FeatureUnlocked.Subscribe((f) => {
                 gridAdapter.NotifyDataSetChanged();
             }).DisposeWith(_disposables);
+        }
+
+        protected override void OnDestroy()
+        {
+            _disposables.Dispose();
+            base.OnDestroy();
         }
 
         void InitDrawerLayout()
