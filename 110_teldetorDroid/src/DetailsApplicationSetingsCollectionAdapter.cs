@@ -74,11 +74,12 @@ namespace teldetor.Droid
 
 		public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 		{
-            // A header of HEADER_TYPE matches no case and yields a null holder.
+            // Both header types use the empty layout; the header binder sets no content.
             RecyclerView.ViewHolder holder = null;
             switch (viewType)
             {
                 case NO_HEADER_TYPE:
+                case HEADER_TYPE:
                     var emptyItemView = LayoutInflater.From(mContext).Inflate (Resource.Layout.applications_settings_empty_item, parent, false);
                     holder = new EmptyItemViewHolder (emptyItemView);
                     break;
