@@ -81,6 +81,7 @@ namespace teldetor.Droid
 
                 if (!datalog)
                 {
+                    RlDeviceConnectedDatalog.Visibility = ViewStates.Gone;
                     InitParameterAdapter(DeviceViewModel);
                 }
                 else
@@ -166,10 +167,13 @@ namespace teldetor.Droid
             // Header data
             var color = Color.ParseColor(Theme.card_disconnected_unexpectedly);
             RlDeviceConnectedHeader.SetBackgroundColor(color);
-            // No null check here, unlike InitConnectedCard; an unknown name makes GetIdentifier
-            // return 0.
-            var resourceId = Context.Resources.GetIdentifier(deviceImage, "drawable", Context.PackageName);
-            IvDeviceConnectedImage.SetImageResource(resourceId);
+            // As in InitConnectedCard, a null name keeps the previous drawable; an unknown name
+            // makes GetIdentifier return 0.
+            if (deviceImage.IsNotNull())
+            {
+                var resourceId = Context.Resources.GetIdentifier(deviceImage, "drawable", Context.PackageName);
+                IvDeviceConnectedImage.SetImageResource(resourceId);
+            }
             TvDeviceConnectedProductName.Text = productName;
             TvDeviceConnectedProductModel.Text = productModel;
 
