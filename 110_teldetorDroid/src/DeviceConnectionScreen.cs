@@ -114,6 +114,9 @@ namespace teldetor.Droid
 
         protected override void RegisterHandlers()
         {
+            // The grant subscription is replaced here, not dropped on pause: the permission
+            // result arrives while the screen is paused, before it resumes.
+            _disposables.Clear();
             // The grant callback is observed on the UI synchronization context, since it re-runs
             // the checks that switch fragments.
             ObservableExtensions.DisposeWith(System.ObservableExtensions.Subscribe(_permissionsFragment.PermissionsGranted.ObserveOn(SynchronizationContext.Current),
