@@ -132,7 +132,7 @@ namespace teldetor.Droid
                 switch (widget.IconId)
                 {
                     case "compressor-stopped":
-                        resource = ContextCompat.GetDrawable(mContext, Resource.Drawable.cycle);
+                        resource = ContextCompat.GetDrawable(mContext, Resource.Drawable.cycle).Mutate();
                         // A fresh drawable is tinted with the theme colour matching the compressor
                         // state; fault uses the alarm icon.
                         resource.SetColorFilter(
@@ -140,7 +140,7 @@ namespace teldetor.Droid
                             PorterDuff.Mode.Multiply);
                         break;
                     case "compressor-running":
-                        resource = ContextCompat.GetDrawable(mContext, Resource.Drawable.cycle);
+                        resource = ContextCompat.GetDrawable(mContext, Resource.Drawable.cycle).Mutate();
                         resource.SetColorFilter(
                             Color.ParseColor(FactoryFacade.Factory.Config.Theme.compressor_running),
                             PorterDuff.Mode.Multiply);

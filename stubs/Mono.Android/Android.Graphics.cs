@@ -217,6 +217,9 @@ namespace Android.Graphics.Drawables
         {
         }
 
+        /// <summary>Each drawable here keeps its own state already, so it is its own mutable copy.</summary>
+        public Drawable Mutate() => this;
+
         public void SetTint(int tintColor)
         {
         }
