@@ -225,7 +225,7 @@ namespace teldetor.Droid
         {
             base.OnCreateActivity(savedInstanceState);
             InitFragmentList();
-            Title = Model.SelectedDataSource.Title.ToUpper();
+            Title = Model.SelectedDataSource?.Title.ToUpper();
             ViewPager = FindViewById<NonSwipableViewPager>(Resource.Id.vpDeviceSettingsMenu);
             // Every page stays alive off screen, so switching tabs never recreates a fragment or
             // loses its state.
@@ -334,6 +334,7 @@ namespace teldetor.Droid
             if (Model.SelectedDataSource.IsNull())
             {
                 Model.SelectedDataSource = Model.SettingsList.FirstOrDefault(x => x is OverviewViewModel);
+                Title = Model.SelectedDataSource?.Title.ToUpper();
             }
             // The index in SettingsList is used as the index into Fragments and into the bar menu.
             // All three must list the pages in the same order, and a selection not found in the
@@ -465,6 +466,7 @@ namespace teldetor.Droid
         void Subscribe()
         {
             _disposables.Add(Factory.DeviceManager.OnDeviceStatusChanged
+                .Where(data => data.Item2.Device.Address == Model.DeviceAddress)
                 .DistinctUntilChanged()
                 .Throttle(TimeSpan.FromMilliseconds(600))
                 .Subscribe(data =>
