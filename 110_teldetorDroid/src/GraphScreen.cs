@@ -32,9 +32,9 @@ namespace teldetor.Droid
 		private Drawable backIcon;
 
         /// <summary>
-        /// The static instance is shared by every GraphScreen and reused across resumes.
+        /// Each GraphScreen has its own instance, reused across resumes.
         /// </summary>
-        static OperationalGraphFragment operationalGraphFragment = new OperationalGraphFragment();
+        OperationalGraphFragment operationalGraphFragment = new OperationalGraphFragment();
 
 		protected override int LayoutId => Resource.Layout.Activity_OperationalGraph;
 
@@ -57,7 +57,7 @@ namespace teldetor.Droid
 
         protected override void OnResume()
 		{
-            // Each resume gives the shared fragment the current model and swaps it back into the
+            // Each resume gives the screen's fragment the current model and swaps it back into the
             // container.
             operationalGraphFragment.SetModel(this.Model);
             SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, operationalGraphFragment).Commit();
@@ -67,9 +67,9 @@ namespace teldetor.Droid
 
 		public override void OnBackPressed()
 		{
-			// The hardware back press only runs the pause path and does not finish the activity.
-			// Leaving the screen goes through the Home item instead.
-			base.OnPause();
+			// The hardware back press uses the base back handling and leaves the screen,
+			// like the Home item.
+			base.OnBackPressed();
 		}
 
 
