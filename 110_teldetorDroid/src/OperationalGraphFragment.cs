@@ -130,7 +130,7 @@ namespace teldetor.Droid
 
         void SubscribeToModelProperties()
         {
-            Model.OnPropertyChanges(nameof(Model.DecodeState))
+            Disposable.Add(Model.OnPropertyChanges(nameof(Model.DecodeState))
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(_ =>
             {
@@ -144,8 +144,8 @@ namespace teldetor.Droid
                         PbDecodingProgress.Visibility = ViewStates.Gone;
                         break;
                     case DatalogDecodeState.Decoding:
-                        // The screen is kept on while decoding. Only the Finished branch that has
-                        // data clears this flag again.
+                        // The screen is kept on while decoding. Both Finished branches clear this
+                        // flag again.
                         Activity.Window.AddFlags(WindowManagerFlags.KeepScreenOn);
 
                         LlDecodingProgress.Visibility = ViewStates.Visible;
@@ -163,6 +163,7 @@ namespace teldetor.Droid
                             TvDecodingProgressStatus.Visibility = ViewStates.Invisible;
                             FlDatalogProgressHolder.Visibility = ViewStates.Invisible;
                             PbDecodingProgress.Visibility = ViewStates.Invisible;
+                            Activity.Window.ClearFlags(WindowManagerFlags.KeepScreenOn);
 
                             return;
                         }
@@ -183,10 +184,10 @@ namespace teldetor.Droid
                         Activity.Window.ClearFlags(WindowManagerFlags.KeepScreenOn);
                         break;
                 }
-            });
+            }));
 
 
-            Model.OnPropertyChanges(nameof(Model.DecodingProgress))
+            Disposable.Add(Model.OnPropertyChanges(nameof(Model.DecodingProgress))
                 .ObserveOn(SynchronizationContext.Current)
                 .Subscribe(_ =>
             {
@@ -194,9 +195,9 @@ namespace teldetor.Droid
                 // example, 45 becomes 0.45.
                 LavDecodingProgress.Progress = (float)Model.DecodingProgress / 100;
                 TvDecodingProgressPercentage.Text = Model.DecodingProgressPercentageLabel;
-            });
+            }));
 
-            Model.OnPropertyChanges(nameof(Model.SeriesList)).ObserveOn(SynchronizationContext.Current).Subscribe(async _ =>
+            Disposable.Add(Model.OnPropertyChanges(nameof(Model.SeriesList)).ObserveOn(SynchronizationContext.Current).Subscribe(async _ =>
             {
 
                 // The series must be added before the range limiters are set, because the limiters
@@ -215,7 +216,7 @@ namespace teldetor.Droid
                 UpdateAlarmsListByEnabledSeverities();
                 
                 
-            });
+            }));
 
 
             Disposable.Add(Model.OnPropertyChanges(nameof(Model.LegendsAreEmpty)).ObserveOn(SynchronizationContext.Current)
