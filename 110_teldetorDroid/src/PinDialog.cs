@@ -30,9 +30,9 @@ namespace teldetor.Droid
         private WeakReference<IPinDialogDelegate> unlockDelegate;
         public IPinDialogDelegate UnlockDelegate
         {
-            // Throws if UnlockDelegate was never assigned, because the WeakReference field is
-            // still null.
-            get => unlockDelegate.TryGetTarget(out var @delegate) ? @delegate : null;
+            // Reads as null if UnlockDelegate was never assigned, because the WeakReference field
+            // is still null.
+            get => unlockDelegate != null && unlockDelegate.TryGetTarget(out var @delegate) ? @delegate : null;
             set => this.unlockDelegate = new WeakReference<IPinDialogDelegate>(value);
         }
 
