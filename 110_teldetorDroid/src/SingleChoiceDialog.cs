@@ -90,6 +90,7 @@ namespace teldetor.Droid
             var choices = parameter.ValueChoices.Select(Model.Localize).ToArray();
             var adapter = new ArrayAdapter<string>(this.activity, Android.Resource.Layout.SimpleListItemSingleChoice, choices);
             this.Parameter = parameter;
+            this.NewValue = ix >= 0 ? parameter.ValueChoices.ElementAt(ix) : null;
 
             this.TvTitle.Text = dialogTitle;
             this.LvChoices.Adapter = adapter;
@@ -160,8 +161,8 @@ namespace teldetor.Droid
 
         private void OnSubmitClicked()
         {
-            // NewValue stays null until an item is clicked, and it is not reset between Starts, so
-            // submitting without a click sends the value from an earlier session.
+            // NewValue is set to the parameter's current choice on each Start, so submitting
+            // without a click keeps that value.
             this.DialogDelegate.Submit(this.Parameter.Id, this.NewValue);
             this.toolTipsManager.FindAndDismiss(this.BtnError);
             this.Hide();
