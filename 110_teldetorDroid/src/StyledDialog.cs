@@ -186,9 +186,8 @@ namespace teldetor.Droid
             BtnSubmit.Click += OnSubmitClicked;
             dialog = new Android.App.Dialog(activity);
             dialog.SetContentView(dialogLayout);
-            // Runs in the constructor while isCancelable still has its default of false, and Show
-            // never calls SetCancelable again, so the isCancelable argument to Show has no effect
-            // on the dialog.
+            // Runs in the constructor while isCancelable still has its default of false; each Show
+            // call applies its isCancelable argument through SetVisibilityOnFields.
             dialog.SetCancelable(isCancelable);
         }
 
@@ -231,6 +230,7 @@ namespace teldetor.Droid
         void SetVisibilityOnFields()
         {
             BtnCancel.Visibility = hasCancel.ToInvisibleViewState();
+            dialog.SetCancelable(isCancelable);
             // The title uses ToViewState while the message and cancel button use
             // ToInvisibleViewState, so the title and the others can be hidden in different ways.
             TvTitle.Visibility = Title.IsNotNullOrEmpty().ToViewState();
