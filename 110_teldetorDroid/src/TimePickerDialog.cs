@@ -160,9 +160,8 @@ namespace teldetor.Droid
             DateTime dummy = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, timePicker.Hour, timePicker.Minute, 0);
 
 
-            // The submitted value uses ToShortTimeString, which depends on culture, while
-            // CheckError validates a ToSmallTimeString value, so the two strings can differ.
-            string newVal = dummy.ToShortTimeString();
+            // The submitted value uses ToSmallTimeString, the same format CheckError validates.
+            string newVal = dummy.ToSmallTimeString();
             this.DialogDelegate.Submit(this.Parameter.Id, newVal);
 
             this.toolTipsManager.FindAndDismiss(this.BtnError);
