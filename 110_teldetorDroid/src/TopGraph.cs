@@ -527,8 +527,13 @@ namespace teldetor.Droid
 
             var newHeight = parentHeight - this.DateXAxis.LayoutHeight;
 
-            // The right legend relies on _initialRightHeight, which is captured only in the left
-            // legend path. It stays 0 until a non-empty left legend has been laid out.
+            // The right legend relies on _initialRightHeight, which is captured in the left legend
+            // path, or here when it has not been captured yet.
+            if (this._initialRightHeight == 0)
+            {
+                this._initialRightHeight = this._rightCardView.Height;
+            }
+
             if (this._rightCardView.Height > newHeight || this._initialRightHeight > newHeight)
             {
                 this._rightCardView.LayoutParameters.Height = newHeight;
