@@ -61,7 +61,7 @@ namespace teldetor.Droid.Utils
             int rowCount = itemCount / _numColumns;
             var restOfRow = itemCount % _numColumns; // for last column
 
-            for (int i = 1; i < _numColumns; i++)
+            for (int i = 1; i < _numColumns && i < itemCount; i++)
             {
                 int view2;
                 if (i < restOfRow)
