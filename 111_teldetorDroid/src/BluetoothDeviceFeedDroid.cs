@@ -381,9 +381,10 @@ namespace teldetor.Droid.Services
                     if (existing.DisconnectedUnexpectedly)
                         ConnectToDevice(existing, null);
                 }
-                // This subscription is not tracked in _disposables, so each matching sighting adds
-                // another forwarder.
-                existing.OnDeviceStatusChange.Subscribe(_onDeviceStatusChangedSubject);
+                // One status subscription per address here, tracked so it can be disposed on
+                // the next scan.
+                if (!_disposables.ContainsKey(existing.Address))
+                    _disposables.Add(existing.Address, existing.OnDeviceStatusChange.Subscribe(_onDeviceStatusChangedSubject));
                 OnDeviceDiscovered?.Invoke(this, new DeviceEventArgs(existing, FeedType));
             }
         }
@@ -425,8 +426,8 @@ namespace teldetor.Droid.Services
 
         private void UpdateFeedItems()
         {
-            ClearItems();
             DisposeStatusSubscription();
+            ClearItems();
         }
 
         private void ClearItems()
