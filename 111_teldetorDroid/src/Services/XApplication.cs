@@ -58,8 +58,8 @@ namespace teldetor.Droid.Services
             // XApplication.Context as the container's context.
             Context = ApplicationContext;
             // Handlers are installed before the container exists, so _factory is still null here;
-            // the Java handler tolerates that through a null check, while the service error
-            // handler reads _factory only when an event fires.
+            // InitConfig installs the Java handler again once _factory is resolved, while the
+            // service error handler reads _factory only when an event fires.
             SetUnhandledExceptionHandlers();
             Init();
         }
@@ -97,6 +97,7 @@ namespace teldetor.Droid.Services
         void InitConfig()
         {
             _factory = Resolve<IServiceFactory>();
+            Java.Lang.Thread.DefaultUncaughtExceptionHandler = new GeneralExceptionHandler( _factory );
             FactoryFacade.Factory = Resolve<IServiceFactory>();
             // Overrides the ApplicationData root given at registration with the Personal folder.
             _factory.StorageRootPath = Environment.GetFolderPath( Environment.SpecialFolder.Personal );
