@@ -47,10 +47,11 @@ namespace Ixnemex.ProductSupport.Zalmefen
         public OperationDelegate<bool> Set(BluetoothPinCode pinCode)
         {
             return OperationDelegate.FromLog("Set Bluetooth pin code.")
-                .ThenRight(OperationDelegate.FromResult(IsValidPinCode((int)pinCode)))
-                .ThenRight(_getParametersFeatureFunc()
-                    .WriteParameter((BluetoothPasswordSetId, (object)(double)(int)pinCode)))
-                .Map(_ => true);
+                .Bind(_ => IsValidPinCode((int)pinCode)
+                    ? _getParametersFeatureFunc()
+                        .WriteParameter((BluetoothPasswordSetId, (object)(double)(int)pinCode))
+                        .Map(written => true)
+                    : OperationDelegate.FromResult(false));
         }
 
         public OperationDelegate<BluetoothParamAccess> UnlockOperation(BluetoothPinCode pinCode)
