@@ -65,12 +65,20 @@ namespace Ixnemex.ProductSupport.Zalmefen
             IEnumerable<(ValueInfo valueInfo, object value)> values)
         {
             // Steps run in sequence: unlock, disable validation, write, then re-enable validation.
-            // ThenLeft keeps the write's result as the overall result.
-            return
-                AuthorizeOperation
-                    .ThenRight(DisableValidationOperation)
-                    .ThenRight(WriteParametersWithDependencies(values))
-                    .ThenLeft(EnableValidationOperation);
+            // Validation is re-enabled even when the write fails; the write's result stays the
+            // overall result.
+            return (stream, progress) =>
+            {
+                var prepared = AuthorizeOperation
+                    .ThenRight(DisableValidationOperation)(stream, progress);
+                if (prepared.IsError())
+                    return prepared.Map(_ => Enumerable.Empty<ValueInfo>());
+                var result = WriteParametersWithDependencies(values)(stream, progress);
+                var enabled = EnableValidationOperation(stream, progress);
+                return enabled.IsError() && !result.IsError()
+                    ? enabled.Map(_ => Enumerable.Empty<ValueInfo>())
+                    : result;
+            };
         }
 
         OperationDelegate<IEnumerable<ValueInfo>> WriteParametersWithDependencies(
@@ -117,8 +125,8 @@ namespace Ixnemex.ProductSupport.Zalmefen
                                 (acc.Item1, acc.Item2.Add(dependent.Id, entry)));
                         return OperationDelegate.Map(Decoratee.ReadParameter(dependent),
                             dependentValue =>
-                            (acc.Item1.Add(dependent.Id, (dependent, dependentValue)), acc.Item2.Add(dependent.Id,
-                                (dependent, dependentValue))));
+                            (acc.Item1.Add(dependent.Id, (dependent, dependentValue.Content)), acc.Item2.Add(dependent.Id,
+                                (dependent, dependentValue.Content))));
                     }
 
                     return OperationDelegate.FromResult(acc);
@@ -177,10 +185,10 @@ namespace Ixnemex.ProductSupport.Zalmefen
                         value => value.Content.Equals(1.0))(
                     stream, progress);
 
-                    // A failed detection read returns an empty result, even though the linked
+                    // A failed detection read returns its error, even though the linked
                     // parameters above may already be written.
                     if (detected.IsError())
-                        return writtenParameters
+                        return detected
                             .Map(_ => Enumerable.Empty<ValueInfo>());
 
                     // When a frequency converter is detected (content 1.0), every requested FC.
