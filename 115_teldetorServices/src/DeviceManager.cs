@@ -53,12 +53,11 @@ namespace teldetor.Services
             deviceFeed.OnDiscoveryFinished += DiscoveryFinished;
 
 
-            // Each registration wraps the previous merged stream in another ObserveOn, so earlier
-            // feeds' events are marshalled to the UI thread while the newest feed's are not until
-            // a further feed is registered.
+            // Each feed's events are marshalled to the UI thread before being merged with the
+            // previously registered feeds' stream.
             OnDeviceStatusChanged = Observable.Merge(
-                    OnDeviceStatusChanged.ObserveOn(factory.Scheduler.UIThread),
-                    deviceFeed.OnDeviceStatusChanged.Select(d => (deviceFeed, d))
+                    OnDeviceStatusChanged,
+                    deviceFeed.OnDeviceStatusChanged.Select(d => (deviceFeed, d)).ObserveOn(factory.Scheduler.UIThread)
                    ).DistinctUntilChanged();
         }
 
