@@ -237,16 +237,18 @@ namespace teldetor.Services
                             }
                         }));
 
+                    var widgetUpdates = new SerialDisposable();
+                    _observableContainer.Add(widgetUpdates);
+
                     _observableContainer.Add(LogicDevice.WhenTilesChange.Subscribe(
                         widgets =>
                         {
                             Widgets.Clear();
                             Widgets.AddRange(widgets);
                             _widgetsChangedSubject.OnNext(widgets);
-                            // The merged PropertyChanged subscription is not added to
-                            // _observableContainer, so it is not disposed with the other device
-                            // subscriptions.
-                            widgets?.Select(widget =>
+                            // The merged PropertyChanged subscription replaces the previous one
+                            // and is disposed with the other device subscriptions.
+                            widgetUpdates.Disposable = widgets?.Select(widget =>
                                     Observable.FromEventPattern(widget, nameof(IWidget.PropertyChanged)))
                                 .Merge()
                                 .Subscribe(pattern =>
@@ -513,7 +515,7 @@ namespace teldetor.Services
                     // Disconnected.
                     if (!_sessionContextConnectionCancellationToken.IsCancellationRequested)
                     {
-                        var failedStatus = _previousStatus == ConnectionStatus.Connected ? ConnectionStatus.DisconnectionUnexpected : ConnectionStatus.DisconnectionFailed;
+                        var failedStatus = (Status == ConnectionStatus.Connected || _previousStatus == ConnectionStatus.Connected) ? ConnectionStatus.DisconnectionUnexpected : ConnectionStatus.DisconnectionFailed;
                         Status = DidChangePin ? ConnectionStatus.Disconnected : failedStatus;
                         _sessionContextConnectionCancellationToken.Cancel();
                     }
@@ -831,8 +833,9 @@ namespace teldetor.Services
             set
             {
                 // _previousStatus is updated before the equality check, so after a repeated
-                // assignment it equals the current status. The session error handler relies on it
-                // to tell a drop from a Connected session apart from a failed attempt.
+                // assignment it equals the current status. The session error handler reads it with
+                // the current status to tell a drop from a Connected session apart from a failed
+                // attempt.
                 _previousStatus = _connectionStatus;
 
                 // Assigning the same status again raises no status event and no property
@@ -932,9 +935,19 @@ namespace teldetor.Services
 
                 if (bluetoothUnlockFeature != null)
                 {
-                    // Convert.ToInt32 throws on a non-numeric newPin, and in that case
-                    // IsChangingPin stays true.
-                    var pin = Ixnemex.Comm.LeProt.Features.BluetoothPinCode.Create(Convert.ToInt32(newPin)).OrDefault();
+                    // A newPin that Convert.ToInt32 cannot convert is reported as out of range.
+                    int newPinValue;
+                    try
+                    {
+                        newPinValue = Convert.ToInt32(newPin);
+                    }
+                    catch (Exception e) when (e is FormatException || e is OverflowException)
+                    {
+                        IsChangingPin = false;
+                        return PinChangeStatus.InvalidRange;
+                    }
+
+                    var pin = Ixnemex.Comm.LeProt.Features.BluetoothPinCode.Create(newPinValue).OrDefault();
 
                     if (pin == null)
                     {
