@@ -99,12 +99,14 @@ namespace teldetor.ViewModels
 
         public            int                   GroupsCount        => AlarmGroups.Where(group => group.IsVisible).Count();
 
+        private IEnumerable<AlarmGroupData> VisibleAlarmGroups => AlarmGroups.Where(group => group.IsVisible);
 
-        public string GetAlarmId(int section, int row)                           => AlarmGroups.ElementAt(section).Alarms.ElementAt(row).Id;
+
+        public string GetAlarmId(int section, int row)                           => VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row).Id;
         public string GetAlarmId(Alarm alarm)                                    => alarm.Id;
 
-        public string GetAlarmDescription(int section, int row)                  => GetAlarmDescription(AlarmGroups.ElementAt(section).Alarms.ElementAt(row));
-        public string GetMarkdownText(int section, int row)                      => GetMarkdownText(AlarmGroups.ElementAt(section).Alarms.ElementAt(row));
+        public string GetAlarmDescription(int section, int row)                  => GetAlarmDescription(VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row));
+        public string GetMarkdownText(int section, int row)                      => GetMarkdownText(VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row));
 
         public string GetAlarmDescription(Alarm alarm)                           => alarm.Description.Apply(Localize);
         public string GetMarkdownText(Alarm alarm)                               => MarkdownUtility.AlarmHelpMarkdownToHtml(alarm.GetAlarmHelpAsMarkdown(Localize), GetAlarmDescription(alarm));
@@ -118,11 +120,11 @@ namespace teldetor.ViewModels
         /// Unlike Localize, this returns null when no localizer is set, because it has no fallback
         /// to the group name.
         /// </summary>
-        public string TitleForSection(int section)                               => _localizer?.Localize(Locale.Culture.TwoLetterISOLanguageName, AlarmGroups.ElementAt(section).Name);
+        public string TitleForSection(int section)                               => _localizer?.Localize(Locale.Culture.TwoLetterISOLanguageName, VisibleAlarmGroups.ElementAt(section).Name);
 
-        public string FaultCountValue(int section, int row)                      => AlarmGroups.ElementAt(section).Alarms.ElementAt(row).Value;
+        public string FaultCountValue(int section, int row)                      => VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row).Value;
         public bool HasMarkdownText(int section, int row)                        => this[section, row].HasAlarmHelpAsMarkdown();
-        public bool IsActive(int section, int row)                               => AlarmGroups.ElementAt(section).Alarms.ElementAt(row).IsActive;
+        public bool IsActive(int section, int row)                               => VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row).IsActive;
 
         /// <summary>
         /// Sums over all groups, hidden ones included; for example groups of 3 and 2 alarms with 1
@@ -156,19 +158,19 @@ namespace teldetor.ViewModels
             {
                 return 0;
             }
-            var group = AlarmGroups.ElementAt(section);
+            var group = VisibleAlarmGroups.ElementAt(section);
             return group.Alarms.Count() == 0 ? 1 : group.Alarms.Count();
         }
 
-        public Alarm                this[int section, int row]   => AlarmGroups.ElementAt(section).Alarms.ElementAt(row);
+        public Alarm                this[int section, int row]   => VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row);
         public Alarm[]              GetAlarmsAtSection(int section)
-            => AlarmGroups.ElementAt(section).Alarms;
+            => VisibleAlarmGroups.ElementAt(section).Alarms;
 
         public Ixnemex.Core.Models.AlarmSeverity GetAlarmSeverity(int section, int row)
-            => AlarmGroups.ElementAt(section).Alarms.ElementAt(row).InstanceSeverity;
+            => VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row).InstanceSeverity;
 
         public MarkdownViewModel    GetMarkdownVMForAlarm(int section, int row)
-            => GetMarkdownVMForAlarm(AlarmGroups.ElementAt(section).Alarms.ElementAt(row));
+            => GetMarkdownVMForAlarm(VisibleAlarmGroups.ElementAt(section).Alarms.ElementAt(row));
 
         /// <summary>
         /// Resolves a new markdown view model each call and titles it with the alarm id rather than
