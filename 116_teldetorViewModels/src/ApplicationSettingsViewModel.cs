@@ -59,8 +59,9 @@ namespace teldetor.ViewModels
                 if(selectedDataSource.IsNotNull())
                     selectedDataSource.IsSelected = false;
                 selectedDataSource = value;
-                // Assigning null throws here, after the old selection was already cleared.
-                selectedDataSource.IsSelected = true;
+                // Assigning null only clears the old selection and publishes null.
+                if(selectedDataSource.IsNotNull())
+                    selectedDataSource.IsSelected = true;
                 dataSourceChanged.OnNext(value);
             }
         }
