@@ -15,7 +15,7 @@ namespace teldetor.ViewModels
         public int PreviousStepNumber { get; private set; }
         public int NextStepNumber { get; private set; }
         public int OldStepNumber { get; private set; }
-        public virtual IObservable<bool> WizardFinished { get; }
+        public virtual IObservable<bool> WizardFinished => _wizardFinishedSubject;
         public int WizardStepsCount => WizardList.Count;
         public List<IBaseWizardStepViewModel> WizardList = new List<IBaseWizardStepViewModel>();
         public IBaseWizardStepViewModel ActiveStepModel { get; private set; }
