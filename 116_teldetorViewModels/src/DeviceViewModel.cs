@@ -174,8 +174,8 @@ namespace teldetor.ViewModels
 
         /// <summary>
         /// The two flag properties are raised by hand because they are computed from the state and
-        /// have no setter of their own. The other visibility flags that derive from the state are
-        /// not raised here.
+        /// have no setter of their own. The other visibility flags and the status text that derive
+        /// from the state are raised here too.
         /// </summary>
         public DeviceDatalogState DatalogState {
             get => this.datalogState;
@@ -183,6 +183,12 @@ namespace teldetor.ViewModels
                 if (this.RaiseAndSetIfChanged(ref this.datalogState, value)) {
                     this.SendPropertyChanged(nameof(this.IsUploadingDatalog));
                     this.SendPropertyChanged(nameof(this.IsDownloadingDatalog));
+                    this.SendPropertyChanged(nameof(this.IsDevicePropertiesGridHidden));
+                    this.SendPropertyChanged(nameof(this.IsDatalogProgressHidden));
+                    this.SendPropertyChanged(nameof(this.IsProgressCircleHidden));
+                    this.SendPropertyChanged(nameof(this.IsProgressCompletionHidden));
+                    this.SendPropertyChanged(nameof(this.ShouldStartDatalogCompletionAnimation));
+                    this.SendPropertyChanged(nameof(this.DatalogStatusText));
                 }
             }
         }
@@ -340,6 +346,7 @@ namespace teldetor.ViewModels
                 datalogFileName = Path.Combine(dir, $"{file} ({n}){ext}");
                 n++;
             }
+            filename = Path.GetFileName(datalogFileName);
 
             var datalog = new Domain.Datalog(projectName, filename, this.IxnemexDevice.Name);
             try {
