@@ -192,6 +192,10 @@ namespace teldetor.ViewModels
                 this.GraphWidget = gw;
                 this.OperationalBehaviorGraph = gw.Data.Where(w => w is OperationalBehaviorGraphWidget).OfType<IOperationalBehaviorGraph>().FirstOrDefault();
             }
+            if (this.OperationalBehaviorGraph == null)
+            {
+                return;
+            }
             try
             {
                 this._dataProvider = await ConsumerParameterDataProvider
@@ -515,12 +519,13 @@ namespace teldetor.ViewModels
                 .Select(t =>
                 {
                     var (_, series, graphSeries) = t;
-                    // Localized before the temperature check below, which matches on the localized
-                    // name.
+                    var englishName = Localizer.Localize("en", series.SeriesName) ?? series.SeriesName;
+                    // The temperature check below matches on the English name, so it works for any
+                    // UI language.
                     series.SeriesName = Localizer.Localize(Locale.Culture.TwoLetterISOLanguageName,series.SeriesName);
 
                     //Handling temperature conversion to F
-                    if (_unitSystemService.UnitSystem.TemperatureUnit == ConvertibleUnit.F && graphSeries.GraphType.Location.Equals(Location.TopLeft) && series.SeriesName.ToLower().Contains("temperature"))
+                    if (_unitSystemService.UnitSystem.TemperatureUnit == ConvertibleUnit.F && graphSeries.GraphType.Location.Equals(Location.TopLeft) && englishName.ToLower().Contains("temperature"))
                     {
                         var newYVals = new List<double>();
                        foreach(var oldYVal in series.YVals)
@@ -576,7 +581,7 @@ namespace teldetor.ViewModels
                     var (_, series, graphEvent, targetSeries) = t;
 
                     //Making a series with the same timestamps as the target series
-                    series.XVals
+                    var alignedSeries = series.XVals
                         .Select((xVal, idx) =>
                         {
                             var foundIdx = targetSeries.XVals.FindLastIndex(targetDt => targetDt <= xVal);
@@ -588,14 +593,14 @@ namespace teldetor.ViewModels
                             SeriesName = Localizer.Localize(Locale.Culture.TwoLetterISOLanguageName,series.SeriesName)
                         });
 
-                    // The returned series is the original event series. Only its name is localized
-                    // here; its y values are left as they came.
+                    // The returned series is the aligned series. The original event series only has
+                    // its name localized here.
                     series.SeriesName = Localizer.Localize(Locale.Culture.TwoLetterISOLanguageName,series.SeriesName);
 
                     return new GraphLineRenderableSeries
                     {
                         Locations = new SerieLocations { Axis = graphEvent.TargetGraph.GraphType.Location, Legend = graphEvent.GraphType.Location },
-                        DataSeries = series,
+                        DataSeries = alignedSeries,
                         ColorR = graphEvent.Color.R,
                         ColorG = graphEvent.Color.G,
                         ColorB = graphEvent.Color.B,
