@@ -13,8 +13,8 @@ namespace teldetor.ViewModels
     public class ScanCompressorQRViewModel : BaseWizardStepViewModel
     {
         /// <summary>
-        /// One source for the life of the view model, so a single Cancel affects every validation
-        /// that uses its token.
+        /// Replaced with a new source after each Cancel, so a Cancel affects only the validations
+        /// already using its token.
         /// </summary>
         private CancellationTokenSource validatorCancelationSource;
         public ProductActivationWizardViewModel ParentCast => WizardModel as ProductActivationWizardViewModel;
@@ -49,6 +49,7 @@ namespace teldetor.ViewModels
         public void CancelValidation()
         {
             this.validatorCancelationSource?.Cancel();
+            this.validatorCancelationSource = new CancellationTokenSource();
         }
 
         public async Task ValidateProductQRCode(string qrcode)
