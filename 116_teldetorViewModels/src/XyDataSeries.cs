@@ -36,6 +36,10 @@ namespace teldetor.ViewModels
             {
                 MetaData = metaData;
             }
+            else
+            {
+                MetaData = new List<string>(new string[XVals.Count]);
+            }
         }
 
         /// <summary>
@@ -51,6 +55,10 @@ namespace teldetor.ViewModels
             if (metaData != null)
             {
                 MetaData = metaData.ToList();
+            }
+            else
+            {
+                MetaData = new List<string>(new string[XVals.Count]);
             }
         }
 
