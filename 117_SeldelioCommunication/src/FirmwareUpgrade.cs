@@ -32,6 +32,7 @@ namespace Seldelio.Communication
         /// waking the upgrade wait loop.
         /// </summary>
         AutoResetEvent _waitUpgradeComplete = new AutoResetEvent(false);
+        FirmwareUpgradeStatus _upgradeOutcome = FirmwareUpgradeStatus.Unknown;
         public Action<FirmwareUpgradeStatus> FwUpgradeProgress { get; set; }
 
         /// <summary>
@@ -135,19 +136,22 @@ namespace Seldelio.Communication
                         if (IsLogEnabled(LogLevel.Debug))
                             _log.LogDebug("Sending fw to Seldelio");
 
+                        _waitUpgradeComplete.Reset();
                         fwUpgrader.SendFwStream();
                         int counter = 0;
                         // Waits ten times, each ending on a signal or after 30 s, so up to about 5
-                        // minutes. It always runs all ten rounds and returns OK; an error signal
-                        // shortens a round without changing the result. Cancellation is seen only
-                        // between rounds.
+                        // minutes. A signal ends the wait with the reported outcome; ten timeouts
+                        // return OK. Cancellation is seen only between rounds.
                         do
                         {
                             if (cancelToken.IsCancellationRequested)
                             {
                                 return FirmwareUpgradeStatus.UserAborted;
                             }
-                            _waitUpgradeComplete.WaitOne(TimeSpan.FromSeconds(30));
+                            if (_waitUpgradeComplete.WaitOne(TimeSpan.FromSeconds(30)))
+                            {
+                                return _upgradeOutcome == FirmwareUpgradeStatus.FlashProgramComplete ? FirmwareUpgradeStatus.OK : _upgradeOutcome;
+                            }
                             counter++;
                         } while (counter != 10);
                         return FirmwareUpgradeStatus.OK;
@@ -176,6 +180,7 @@ namespace Seldelio.Communication
                 // below do.
                 case "TcpConnectFailed":
                     {
+                        _upgradeOutcome = FirmwareUpgradeStatus.DeviceNotResponding;
                         _waitUpgradeComplete.Set();
                         if (IsLogEnabled(LogLevel.Error))
                             _log.LogError($"Unknown error: {args.Message}");
@@ -197,18 +202,21 @@ namespace Seldelio.Communication
                         case DriveState.ClientNotRecognised:
                             {
                                 fwUpgradeStatus = FirmwareUpgradeStatus.ClientNotRecognised;
+                                _upgradeOutcome = fwUpgradeStatus;
                                 _waitUpgradeComplete.Set();
                             }
                             break;
                         case DriveState.FileHeaderWrong:
                             {
                                 fwUpgradeStatus = FirmwareUpgradeStatus.FileHeaderWrong;
+                                _upgradeOutcome = fwUpgradeStatus;
                                 _waitUpgradeComplete.Set();
                             }
                             break;
                         case DriveState.FlashProgramComplete:
                             {
                                 fwUpgradeStatus = FirmwareUpgradeStatus.FlashProgramComplete;
+                                _upgradeOutcome = fwUpgradeStatus;
                                 _waitUpgradeComplete.Set();
                             }
                             break;
