@@ -71,8 +71,8 @@ namespace Seldelio.DctEthernetComms
                     IPAddress ipAddress = IPAddress.None;
                     IPAddress subNet = IPAddress.None;
 
-                    IPAddress.TryParse(GetIPv4AddressFromArray((string[])adapter["IPAddress"]),out ipAddress);
-                    IPAddress.TryParse(GetIPv4AddressFromArray((string[])adapter["IPSubnet"]),out subNet);
+                    if (!IPAddress.TryParse(GetIPv4AddressFromArray((string[])adapter["IPAddress"]),out ipAddress)) ipAddress = IPAddress.None;
+                    if (!IPAddress.TryParse(GetIPv4AddressFromArray((string[])adapter["IPSubnet"]),out subNet)) subNet = IPAddress.None;
 
                     newAdapter.IPAddress = ipAddress;
                     newAdapter.Subnet = subNet;
