@@ -140,7 +140,7 @@ namespace Seldelio.DctEthernetComms
 
         private void ping_PingCompleted(object sender, PingCompletedEventArgs e)
         {
-            if (e.Reply.Status == IPStatus.Success)
+            if (e.Error == null && e.Reply != null && e.Reply.Status == IPStatus.Success)
             {
                 FwUpgraderState = FwUpgraderState.TcpConnectSuccess;
             }
@@ -306,7 +306,7 @@ namespace Seldelio.DctEthernetComms
                 }
                 catch (Exception ex)
                 {
-                    RaiseTcpMessage(ex.Message);
+                    RaiseTcpErrorMessage(ex.Message);
                 }
             }
             else
@@ -363,7 +363,23 @@ namespace Seldelio.DctEthernetComms
         }
         private void WriteCompleted(IAsyncResult result)
         {
-            tcpStream.EndWrite(result);
+            try
+            {
+                tcpStream.EndWrite(result);
+            }
+            catch (Exception ex)
+            {
+                RaiseTcpErrorMessage(ex.Message);
+            }
+        }
+        private void RaiseTcpErrorMessage(string message)
+        {
+            if (TcpReceivedMessage != null)
+            {
+                MessageReceivedEventArgs args = new MessageReceivedEventArgs();
+                args.Message = message;
+                TcpReceivedMessage(this, args);
+            }
         }
         public void Dispose()
         {
