@@ -121,7 +121,14 @@ namespace Seldelio.DctEthernetComms
         }
         private void WriteCompleted(IAsyncResult result)
         {
-            tcpStream.EndWrite(result);
+            try
+            {
+                tcpStream.EndWrite(result);
+            }
+            catch (Exception ex)
+            {
+                RaiseMessage(ex.Message);
+            }
         }
         public void Dispose()
         {
