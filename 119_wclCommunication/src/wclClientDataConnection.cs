@@ -267,7 +267,17 @@ namespace wclCommunication
             if (FTcp == null) FTcp = new TcpClient();
             FTcp.SendTimeout = FWriteTimeout;
             FTcp.ReceiveTimeout = FReadTimeout;
-            FTcp.Connect(FHost, FPort);
+            try
+            {
+                FTcp.Connect(FHost, FPort);
+            }
+            catch
+            {
+                FTcp.Close();
+                FTcp = null;
+                FState = wclClientState.csDisconnected;
+                throw;
+            }
             FState = wclClientState.csConnected;
             DoConnect(0);
         }
@@ -323,25 +333,36 @@ namespace wclCommunication
                         ReadWork(out Buffer);
                         if ((Buffer != null) && (Buffer.Length > 0))
                         {
-                            byte[] NewHeader = new byte[2];
+                            byte[] NewHeader = new byte[1 + Buffer.Length];
                             NewHeader[0] = Header[0];
-                            NewHeader[1] = Buffer[0];
+                            Buffer.CopyTo(NewHeader, 1);
+                            Read += Buffer.Length;
                             Header = null;
                             Header = NewHeader;
                         }
                         Buffer = null;
                     }
+                    if (Header.Length < 2) return Read;
                     Size = wclHelpers.MakeWord(Header[0], Header[1]);
 
-                    ReadWork(out Buffer);
-                    if (Buffer != null) Read += Buffer.Length;
+                    if (Header.Length > 2)
+                    {
+                        Buffer = new byte[Header.Length - 2];
+                        Array.Copy(Header, 2, Buffer, 0, Buffer.Length);
+                    }
+                    else
+                    {
+                        ReadWork(out Buffer);
+                        if (Buffer != null) Read += Buffer.Length;
+                    }
                     BufferSize = Size;
-                    while (Read < Size)
+                    while (Read < Size + 2)
                     {
                         byte[] NewBuffer;
 
                         ReadWork(out NewBuffer);
                         if ((NewBuffer == null) || (NewBuffer.Length == 0)) break;
+                        if (Buffer == null) Buffer = new byte[0];
 
                         byte[] TempBuffer = new byte[Buffer.Length + NewBuffer.Length];
                         Read += NewBuffer.Length;
@@ -363,18 +384,38 @@ namespace wclCommunication
 
                 if (Header != null)
                 {
+                    while (Header.Length < 4)
+                    {
+                        byte[] More;
+                        ReadWork(out More);
+                        if ((More == null) || (More.Length == 0)) return Read;
+                        byte[] NewHeader = new byte[Header.Length + More.Length];
+                        Header.CopyTo(NewHeader, 0);
+                        More.CopyTo(NewHeader, Header.Length);
+                        Read += More.Length;
+                        Header = NewHeader;
+                    }
                     Size = wclHelpers.MakeDword(wclHelpers.MakeWord(Header[0], Header[1]),
                         wclHelpers.MakeWord(Header[2], Header[3]));
 
-                    ReadWork(out Buffer);
-                    if (Buffer != null) Read += Buffer.Length;
+                    if (Header.Length > 4)
+                    {
+                        Buffer = new byte[Header.Length - 4];
+                        Array.Copy(Header, 4, Buffer, 0, Buffer.Length);
+                    }
+                    else
+                    {
+                        ReadWork(out Buffer);
+                        if (Buffer != null) Read += Buffer.Length;
+                    }
                     BufferSize = (int)Size;
-                    while (Read < Size)
+                    while (Read < Size + 4)
                     {
                         byte[] NewBuffer;
 
                         ReadWork(out NewBuffer);
                         if ((NewBuffer == null) || (NewBuffer.Length == 0)) break;
+                        if (Buffer == null) Buffer = new byte[0];
 
                         byte[] TempBuffer = new byte[(uint)Buffer.Length + (uint)NewBuffer.Length];
                         Read += NewBuffer.Length;
@@ -429,6 +470,7 @@ namespace wclCommunication
                 }
 
                 WriteWork(FSendBuffer);
+                FSendBuffer = null;
             }
         }
 
