@@ -584,7 +584,15 @@ namespace wclCommunication
 			        		FThread.Start();
 			        		FThreadInitDoneEvent.WaitOne();
 			        		if (FThreadInitResult == 0)
-			        			DoConnect(FThreadInitResult);
+			        		{
+			        			try
+			        			{
+			        				DoConnect(FThreadInitResult);
+			        			}
+			        			catch
+			        			{
+			        			}
+			        		}
 			        			
 			        		Res = FThreadInitResult;
 			        	}
@@ -1263,7 +1271,8 @@ namespace wclCommunication
         protected override void Free()
         {
         	// Detaching restores delivery of data through OnData.
-        	FConnection.FProcessor = null;
+        	if (FConnection.FProcessor == this)
+        		FConnection.FProcessor = null;
 			FConnection = null;
         }
 
