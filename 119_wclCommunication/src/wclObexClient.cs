@@ -285,6 +285,12 @@ namespace wclCommunication
                     ProcessAbort(ref Buffer);
                     break;
 
+                case wclObex.REQ_SETPATH:
+                    FRequest = wclObex.REQ_IDLE;
+                    DoSetPathComplete(wclObex.DecodeError((Byte)(Buffer[0] & wclObex.RESP_MASK)),
+                        wclObex.GetDescription(ref Buffer, (UInt16)((Buffer[1] << 8) + Buffer[2]), 3));
+                    break;
+
                 default:
                     break;
             }
