@@ -66,6 +66,34 @@ namespace Best.Tests.P110_teldetorDroid
         }
 
         [Fact]
+        public void Card_HidesTheDatalogArea_WhileNoLogIsDownloaded()
+        {
+            ConnectDemo();
+            Assert.Equal(Android.Views.ViewStates.Gone, ById(R.Id.rlDeviceConnectedDatalog, Row(Demo1)).Visibility);
+            Disconnect();
+        }
+
+        [Fact]
+        public void ConfigurationEdit_DropsAMistypedCharacter_WhereItWasTyped()
+        {
+            ConnectDemo();
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            Tab(R.Id.AppMenuConfig);
+            Tap("Main.Setp", R.Id.llConfigurationEnumItem);
+            var value = (EditText)Dialog.FindViewById(R.Id.etValue);
+            Type(value, "20");
+            // an "x" typed between the digits, the cursor behind it
+            teldetor.Droid.Host.AppHost.OnUiThread(() => value.SetSelection(2));
+            Type(value, "2x0");
+            Assert.Equal("20", value.Text);
+            Tap(Dialog.FindViewById(R.Id.btnCancel));
+
+            Home();
+            Tap("CONNECT TO DEVICE");
+            Disconnect();
+        }
+
+        [Fact]
         public void BluetoothPin_IsChangedFromTheConfiguration()
         {
             ConnectDemo();
