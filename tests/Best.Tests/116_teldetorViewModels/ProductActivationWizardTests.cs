@@ -38,6 +38,25 @@ namespace Best.Tests.teldetorViewModels
         }
 
         [Fact]
+        public async Task ScanAfterACancelledValidation_IsValidatedAgain()
+        {
+            using (var host = new TeldetorHost())
+            {
+                host.Routes["/api/soldetix/validateqr/"] = r => (200, "{\"IsValid\":true,\"Product\":{\"Type\":\"ZR-40\",\"SerialNumber\":\"1234567890\"}}");
+                var wizard = new ProductActivationWizardViewModel(host.Factory);
+                var qrStep = (ScanCompressorQRViewModel)wizard.ActiveStepModel;
+                var statuses = new List<ValidationStatus>();
+                qrStep.ValidationStatusObserver.Subscribe(statuses.Add);
+
+                qrStep.CancelValidation();
+                await qrStep.ValidateProductQRCode(VendorQr);
+
+                Assert.Equal(ValidationStatus.Successful, statuses.Last());
+                Assert.Single(wizard.Data.Compressors);
+            }
+        }
+
+        [Fact]
         public async Task StepsCollectControllersAndSystem_FinishStoresTheActivation()
         {
             using (var host = new TeldetorHost())
