@@ -74,6 +74,24 @@ namespace Best.Tests.SeldelioCommunication
         }
 
         [Fact]
+        public async Task UpgradeReportsTheDrivesRefusalInsteadOfOK()
+        {
+            byte[] program = new byte[1000];
+            using (SeldelioDevicePeer peer = new SeldelioDevicePeer())
+            {
+                Task upgradeTaken = peer.AcceptUpgrade(program.Length, 0x82);
+                FirmwareUpgrade upgrade = new FirmwareUpgrade(null);
+
+                FirmwareUpgradeStatus result = await upgrade.StartFirmwareUpgrade(
+                    new MemoryStream(SeldelioDevicePeer.FirmwareFile((uint)program.Length, "2.05", program)),
+                    DeviceInfo(SeldelioDevicePeer.Reply('D')), CancellationToken.None);
+                await upgradeTaken;
+
+                Assert.Equal(FirmwareUpgradeStatus.ClientNotRecognised, result);
+            }
+        }
+
+        [Fact]
         public async Task UpgradeIsRefusedForALockedRunningOrOldDriveWithoutContactingIt()
         {
             FirmwareUpgrade upgrade = new FirmwareUpgrade(null);

@@ -75,8 +75,9 @@ namespace Best.Tests.SeldelioCommunication
             }
         }
 
-        /// <summary>Takes one firmware upgrade on 127.0.0.2:1000 (the upgrader's port).</summary>
-        public Task AcceptUpgrade(int programLength)
+        /// <summary>Takes one firmware upgrade on 127.0.0.2:1000 (the upgrader's port); a
+        /// headerAnswer other than 2 (ClientHeaderReceived) refuses the request with that state.</summary>
+        public Task AcceptUpgrade(int programLength, byte headerAnswer = 2)
         {
             TcpListener listener = new TcpListener(Address, 1000);
             listener.Start();
@@ -96,15 +97,16 @@ namespace Best.Tests.SeldelioCommunication
                         {
                             return;
                         }
+                        if (headerAnswer != 2)
+                        {
+                            Repeat(stream, headerAnswer);
+                            return;
+                        }
                         stream.WriteByte(2);
                         ReadExactly(stream, 128);
                         stream.WriteByte(3);
                         ReceivedProgram = ReadExactly(stream, programLength);
-                        for (int i = 0; i < 20 && !_stop.IsCancellationRequested; i++)
-                        {
-                            stream.WriteByte(4);
-                            Thread.Sleep(50);
-                        }
+                        Repeat(stream, 4);
                     }
                 }
                 catch (IOException)
@@ -115,6 +117,16 @@ namespace Best.Tests.SeldelioCommunication
                     listener.Stop();
                 }
             });
+        }
+
+        // A final state is sent 20 times, 50 ms apart, each in a read of its own.
+        private void Repeat(Stream stream, byte state)
+        {
+            for (int i = 0; i < 20 && !_stop.IsCancellationRequested; i++)
+            {
+                stream.WriteByte(state);
+                Thread.Sleep(50);
+            }
         }
 
         private static byte[] ReadExactly(Stream stream, int count)
