@@ -113,7 +113,19 @@ namespace Best.Tests.P110_teldetorDroid
         }
 
         [Fact]
-        public void Datalog_IsDownloaded_AndListedInTheFileManager()
+        public async System.Threading.Tasks.Task PinChange_ToANumberTooLongForAPin_IsRefusedAsOutOfRange()
+        {
+            ConnectDemo();
+            var device = CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.ViewModels.DeviceListViewModel>().First(d => d.Name == Demo1).IxnemexDevice;
+
+            Assert.Equal(teldetor.Services.PinChangeStatus.InvalidRange, await device.ChangePin("1234", "12345678901"));
+            // a PIN change no longer running lets a later drop reconnect
+            Assert.False(device.IsChangingPin);
+            Disconnect();
+        }
+
+        [Fact]
+        public void Datalog_IsDownloaded_ListedInTheFileManager_AndItsGraphIsLeftWithTheBackKey()
         {
             ConnectDemo();
             // the app downloads a device log once the product has read all parameters (else it asks to wait)
@@ -128,7 +140,17 @@ namespace Best.Tests.P110_teldetorDroid
             Home();
             Tap("HISTORICAL DATA");
             Assert.IsType<teldetor.Droid.DatalogManagerScreen>(Screen);
-            Assert.True(WaitFor(() => Find<TextView>(t => System.Text.RegularExpressions.Regex.IsMatch(t.Text, @"^\d{8}-\d{6}$")) != null));
+            TextView log = null;
+            Assert.True(WaitFor(() => (log = Find<TextView>(t => System.Text.RegularExpressions.Regex.IsMatch(t.Text, @"^\d{8}-\d{6}$"))) != null));
+
+            // its graph, opened from the item's menu, is left with Back
+            Tap(ById(R.Id.ibDatalogManagerItem, (Android.Views.View)log.Parent));
+            var popup = Android.Support.V7.View.Menu.MenuPopupHelper.Showing;
+            teldetor.Droid.Host.AppHost.OnUiThread(() => popup.PerformItemClick(popup.Menu.FindItem(R.Id.graphDatalogItem)));
+            teldetor.Droid.Host.AppHost.Settle();
+            Assert.IsType<teldetor.Droid.GraphScreen>(Screen);
+            Back();
+            Assert.IsType<teldetor.Droid.DatalogManagerScreen>(Screen);
             Home();
             Tap("CONNECT TO DEVICE");
             Disconnect();

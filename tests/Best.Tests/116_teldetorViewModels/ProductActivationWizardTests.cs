@@ -15,7 +15,7 @@ namespace Best.Tests.teldetorViewModels
         private const string VendorQr = "https://www.compressor-vendor.example/webservices/gc.aspx?id=77";
 
         [Fact]
-        public async Task QrOfAnotherVendorIsRefused_VendorQrAddsTheValidatedCompressor()
+        public async Task QrOfAnotherVendorIsRefused_VendorQrAddsTheValidatedCompressor_AlsoAfterACancel()
         {
             using (var host = new TeldetorHost())
             {
@@ -30,29 +30,12 @@ namespace Best.Tests.teldetorViewModels
                 Assert.Empty(wizard.Data.Compressors);
                 Assert.Empty(host.Requests);
 
+                // a cancelled validation leaves the next scan to be validated again
+                qrStep.CancelValidation();
                 await qrStep.ValidateProductQRCode(VendorQr);
                 Assert.Equal(ValidationStatus.Successful, statuses.Last());
                 var compressor = wizard.Data.Compressors.Single();
                 Assert.Equal(("1234567890", "ZR-40", VendorQr), (compressor.SerialNumber, compressor.Type, compressor.QR));
-            }
-        }
-
-        [Fact]
-        public async Task ScanAfterACancelledValidation_IsValidatedAgain()
-        {
-            using (var host = new TeldetorHost())
-            {
-                host.Routes["/api/soldetix/validateqr/"] = r => (200, "{\"IsValid\":true,\"Product\":{\"Type\":\"ZR-40\",\"SerialNumber\":\"1234567890\"}}");
-                var wizard = new ProductActivationWizardViewModel(host.Factory);
-                var qrStep = (ScanCompressorQRViewModel)wizard.ActiveStepModel;
-                var statuses = new List<ValidationStatus>();
-                qrStep.ValidationStatusObserver.Subscribe(statuses.Add);
-
-                qrStep.CancelValidation();
-                await qrStep.ValidateProductQRCode(VendorQr);
-
-                Assert.Equal(ValidationStatus.Successful, statuses.Last());
-                Assert.Single(wizard.Data.Compressors);
             }
         }
 
