@@ -5,23 +5,23 @@ namespace Ixnemex.Common.Functional
 {
     /// <summary>
     /// The name callers import statically (using static ...F) to get Some, None, Ok, Error and
-    /// Nothing as bare names; each member is the one of Nothing2.
+    /// Nothing as bare names; each member is the one of Prelude.
     /// </summary>
     public static class F
     {
-        public static Nothing Nothing => Nothing2.Nothing;
+        public static Nothing Nothing => Prelude.Nothing;
 
-        public static Option<T> Some<T>(T value) => Nothing2.Some(value);
+        public static Option<T> Some<T>(T value) => Prelude.Some(value);
 
-        public static OptionNone None => Nothing2.None;
+        public static OptionNone None => Prelude.None;
 
-        public static Result<T> Ok<T>(T value) => Nothing2.Ok(value);
+        public static Result<T> Ok<T>(T value) => Prelude.Ok(value);
 
-        public static Result<Nothing> Ok() => Nothing2.Ok(Nothing2.Nothing);
+        public static Result<Nothing> Ok() => Prelude.Ok(Prelude.Nothing);
 
-        public static ErrorResult Error(string error) => Nothing2.Error(error);
+        public static ErrorResult Error(string error) => Prelude.Error(error);
 
-        public static ErrorResult Error(Exception exception) => Nothing2.Error(exception);
+        public static ErrorResult Error(Exception exception) => Prelude.Error(exception);
 
         public static Result<T> Error<T>(string error) => Result<T>.Error(error);
 

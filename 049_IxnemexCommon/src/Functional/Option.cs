@@ -16,14 +16,14 @@ namespace Ixnemex.Common.Functional
 			this Option<T> @this,
 			Func<T, Task<Option<U>>> f)
 		{
-			return @this.Match(() => Task.FromResult<Option<U>>(Nothing2.None), f);
+			return @this.Match(() => Task.FromResult<Option<U>>(Prelude.None), f);
 		}
 
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
 		public static Task<Option<U>> MapAsync<T, U>(this Option<T> @this, Func<T, Task<U>> f)
 		{
 			return @this.Match(
-				() => Task.FromResult<Option<U>>(Nothing2.None),
+				() => Task.FromResult<Option<U>>(Prelude.None),
 				async value =>
 				{
 					var result = await f(value);

@@ -17,7 +17,7 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Task<Result<U>> BindAsync<T, U>(this Result<T> result, Func<T, Task<Result<U>>> f)
-            => result.Match(t => f(t), ex => Task.FromResult((Result<U>)Nothing2.Error(ex)));
+            => result.Match(t => f(t), ex => Task.FromResult((Result<U>)Prelude.Error(ex)));
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
@@ -27,7 +27,7 @@ namespace Ixnemex.Common.Functional
             // turned into an error result.
             var r = await @this;
 
-            return await r.Match(t => task(t), ex => Task.FromResult((Result<U>)Nothing2.Error(ex)));
+            return await r.Match(t => task(t), ex => Task.FromResult((Result<U>)Prelude.Error(ex)));
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -38,12 +38,12 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<U> Map<T, U>(this Result<T> @this, Func<T, U> f)
-            => @this.Match(t => Ok(f(t)), ex => (Result<U>)Nothing2.Error(ex));
+            => @this.Match(t => Ok(f(t)), ex => (Result<U>)Prelude.Error(ex));
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<U> Bind<T, U>(this Result<T> @this, Func<T, Result<U>> f)
-            => @this.Match(t => f(t), ex => (Result<U>)Nothing2.Error(ex));
+            => @this.Match(t => f(t), ex => (Result<U>)Prelude.Error(ex));
 
         /// <summary>
         /// The function result is checked before the argument, so when both are errors the
@@ -52,7 +52,7 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<U> Apply<T, U>(this Result<Func<T, U>> f, Result<T> arg)
-            => f.Match(fn => arg.Match(t => Ok(fn(t)), ex => (Result<U>)Nothing2.Error(ex)), ex => (Result<U>)Nothing2.Error(ex));
+            => f.Match(fn => arg.Match(t => Ok(fn(t)), ex => (Result<U>)Prelude.Error(ex)), ex => (Result<U>)Prelude.Error(ex));
 
         /// <summary>
         /// Partially applies a two-argument function: an error in either the function or the first
@@ -61,7 +61,7 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<Func<T2, U>> Apply<T1, T2, U>(this Result<Func<T1, T2, U>> f, Result<T1> arg1)
-            => f.Match(fn => arg1.Match<Result<Func<T2, U>>>(a => Ok<Func<T2, U>>(LambdaHelpers.Func<T2, U>(a2 => fn(a, a2))), ex => (Result<Func<T2, U>>)Nothing2.Error(ex)), ex => (Result<Func<T2, U>>)Nothing2.Error(ex));
+            => f.Match(fn => arg1.Match<Result<Func<T2, U>>>(a => Ok<Func<T2, U>>(LambdaHelpers.Func<T2, U>(a2 => fn(a, a2))), ex => (Result<Func<T2, U>>)Prelude.Error(ex)), ex => (Result<Func<T2, U>>)Prelude.Error(ex));
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
@@ -75,7 +75,7 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<T> ToResult<T>(this Option<T> option, Exception withError = null)
-            => option.Match(() => (Result<T>)Nothing2.Error(withError ?? new Exception(string.Empty)), t => Ok(t));
+            => option.Match(() => (Result<T>)Prelude.Error(withError ?? new Exception(string.Empty)), t => Ok(t));
 
         /// <summary>
         /// A null message is treated as empty, so an empty option always yields an error here.
@@ -88,7 +88,7 @@ namespace Ixnemex.Common.Functional
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
         public static Result<T> MapError<T>(this Result<T> result, Func<Exception, Exception> f)
-            => result.Match(t => Ok(t), ex => (Result<T>)Nothing2.Error(f(ex)));
+            => result.Match(t => Ok(t), ex => (Result<T>)Prelude.Error(f(ex)));
 
         /// <summary>
         /// The original exception is discarded, not wrapped; use the delegate overload to keep it

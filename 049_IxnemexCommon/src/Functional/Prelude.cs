@@ -4,7 +4,7 @@ using Ixnemex.Common.Functional.Internal;
 
 namespace Ixnemex.Common.Functional
 {
-    public static class Nothing2
+    public static class Prelude
     {
         /// <summary>
         /// A static import of this class brings Some, None, Ok and Error into scope as bare names.
