@@ -39,7 +39,7 @@ namespace Ixnemex.Common.Functional
                 throw new NullReferenceException("The exception was null.");
             }
 
-            this.exception2 = exception;
+            this.exception = exception;
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Ixnemex.Common.Functional
         public U Match<U>(
            Func<T, U> Ok,
            Func<Exception, U> Error)
-            => !hasValue ? Error(exception2) : Ok(value);
+            => !hasValue ? Error(exception) : Ok(value);
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DebuggerStepThrough]
@@ -64,7 +64,7 @@ namespace Ixnemex.Common.Functional
             }
             else
             {
-                Error(exception2);
+                Error(exception);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Ixnemex.Common.Functional
         {
             return other.hasValue == hasValue &&
                    Equals(other.value, value) &&
-                   Equals(other.exception2, exception2);
+                   Equals(other.exception, exception);
         }
 
         public override bool Equals(object obj)
@@ -98,7 +98,7 @@ namespace Ixnemex.Common.Functional
                 result *= -1521134295;
                 result += hasValue
                     ? value.GetHashCode()
-                    : exception2.GetHashCode();
+                    : exception.GetHashCode();
                 return result;
             }
         }
@@ -137,7 +137,7 @@ namespace Ixnemex.Common.Functional
 
         private readonly T value;
 
-        private readonly Exception exception2;
+        private readonly Exception exception;
 
         private bool hasValue;
     }
