@@ -5,11 +5,11 @@ namespace Ixnemex.Best.Graphs.Model
     /// </summary>
     public class LegendColumnInfo
     {
-        public SeriesInfoEx2 LegendColumn { get; private set; }
+        public AnnotationSeriesInfo LegendColumn { get; private set; }
 
         public string LegendColumnProperty => LegendColumn?.SeriesName;
 
-        public void LegendColumnCustomSet(SeriesInfoEx2 column)
+        public void LegendColumnCustomSet(AnnotationSeriesInfo column)
         {
             LegendColumn = column;
         }

@@ -63,7 +63,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
             // for the top-right legend.
             if (container.Legends == legends && container._series.SeriesInfo.UnitType is not 0)
             {
-                container.SeriesInfo.LegendInfo.LegendColumnCustomSet(new SeriesInfoEx2(key, unitLabels[container.SeriesInfo.UnitType]));
+                container.SeriesInfo.LegendInfo.LegendColumnCustomSet(new AnnotationSeriesInfo(key, unitLabels[container.SeriesInfo.UnitType]));
                 legends.SeriesInfo.Add(container.SeriesInfo);
             }
 
@@ -72,7 +72,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
                 (container.SeriesInfo.LegendInfo.LegendColumnProperty?.Contains("static") ?? false) == additionalCondition
                )
             {
-                container.SeriesInfo.LegendInfo.LegendColumnCustomSet(new SeriesInfoEx2(key, unitLabels[container.SeriesInfo.UnitType]));
+                container.SeriesInfo.LegendInfo.LegendColumnCustomSet(new AnnotationSeriesInfo(key, unitLabels[container.SeriesInfo.UnitType]));
                 legends.SeriesInfo.Add(container.SeriesInfo);
             }
         }
@@ -91,7 +91,7 @@ public partial class OperationalBehaviorGraphView : GraphViewBase, INotifyProper
         // key.
         foreach (var sInfo in BottomRightLegends.SeriesInfo)
         {
-            var keyx2 = (sInfo as SeriesInfoEx2);
+            var keyx2 = (sInfo as AnnotationSeriesInfo);
             if (keyx2 is null) continue;
             sInfo.SeriesName = LocalizeSeriesName(keyx2.SeriesNameKey);
         }

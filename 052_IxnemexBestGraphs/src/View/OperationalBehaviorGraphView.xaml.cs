@@ -124,7 +124,7 @@ namespace Ixnemex.Best.Graphs.View
                 BoxAnnotationContainer dataSeries = BoxAnnotationContainer.InstanceFromAnnotationModel(item, item.Position);
 
                 AnnotationContainerCapacity.Add(item.Name, dataSeries);
-                BottomRightLegends.SeriesInfo.Add(new SeriesInfoEx2(dataSeries, LegendVisibility.None)
+                BottomRightLegends.SeriesInfo.Add(new AnnotationSeriesInfo(dataSeries, LegendVisibility.None)
                 {
                     SeriesNameKey = item.Name
                 });

@@ -6,13 +6,13 @@ using System.Collections.Specialized;
 
 namespace Ixnemex.Best.Graphs.Model
 {
-    public class SeriesInfoEx2 : SeriesInfo
+    public class AnnotationSeriesInfo : SeriesInfo
     {
         private bool _hasDataValues;
         private LegendVisibility _visibility;
         private string _seriesName;
 
-        internal SeriesInfoEx2(AnnotationContainer series, LegendVisibility visibility)
+        internal AnnotationSeriesInfo(AnnotationContainer series, LegendVisibility visibility)
             : base(series)
         {
             _visibility = visibility;
@@ -27,7 +27,7 @@ namespace Ixnemex.Best.Graphs.Model
         /// <summary>
         /// A legend column entry: its name key and the text shown for it.
         /// </summary>
-        internal SeriesInfoEx2(string seriesNameKey, string seriesName)
+        internal AnnotationSeriesInfo(string seriesNameKey, string seriesName)
             : base(null)
         {
             _seriesName = seriesNameKey;
