@@ -457,7 +457,7 @@ namespace Ixnemex.Leloc.DataProvider
             }
         }
 
-        private sealed class ViewBuilder2
+        private sealed class GroupedViewBuilder
         {
             public LelocDataProvider Provider;
             public IEnumerable<Parameter> parameters;
