@@ -1,7 +1,7 @@
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Resources;
-using A;
+using Ixnemex.LMC311;
 
 // Information about this assembly is defined by the following attributes. 
 // Change them to the values specific to your project.

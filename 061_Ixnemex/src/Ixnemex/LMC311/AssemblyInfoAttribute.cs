@@ -1,4 +1,4 @@
-namespace A
+namespace Ixnemex.LMC311
 {
     /// <summary>
     /// Carries the build configuration string into the assembly metadata; the argument is not
