@@ -18,16 +18,16 @@ namespace Ixnemex.Best.Lanvozo.Device
     {
         public IDeviceHandling Create(IContextRegistry contextRegistry)
         {
-            return new DeviceHandling2(contextRegistry);
+            return new LanvozoDeviceHandling(contextRegistry);
         }
     }
 }
 
 namespace LanvozoExtensions
 {
-    internal class DeviceHandling2 : DeviceHandlingBase
+    internal class LanvozoDeviceHandling : DeviceHandlingBase
     {
-        public DeviceHandling2(IContextRegistry contextRegistry)
+        public LanvozoDeviceHandling(IContextRegistry contextRegistry)
             : base(
                 (string)null,
                 (string)null,
