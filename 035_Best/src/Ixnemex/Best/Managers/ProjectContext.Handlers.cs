@@ -8,7 +8,7 @@ namespace Ixnemex.Best.Managers
 {
     public sealed partial class ProjectContext
     {
-        // The handler fields behind the events with custom accessors (ProjectContext.2.cs).
+        // The handler fields behind the events with custom accessors (ProjectContext.EventsAndProperties.cs).
         private EventHandler<UpdateFirmwareEventArgs> updateFirmwareEventHandlers;
         private EventHandler<ProgressChangedEventArgs> firmwareUpdateProgressHandlers;
         private EventHandler<DeviceManagerBusyChangedEventArgs> deviceManagerBusyChangedHandler;

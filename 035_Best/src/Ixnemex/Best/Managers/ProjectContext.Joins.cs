@@ -18,7 +18,7 @@ namespace Ixnemex.Best.Managers
 {
     /// <summary>
     /// The methods whose bodies the other ProjectContext files call and which stand only in their compiled
-    /// form (closures and state machines, ProjectContext.6.cs), written out here.
+    /// form (closures and state machines, ProjectContext.Closures.cs), written out here.
     /// </summary>
     public sealed partial class ProjectContext
     {

@@ -417,7 +417,7 @@ public sealed partial class ProjectContext : IProjectContext, INotifyPropertyCha
 
     public async Task<bool> TransferDefaultValuesAsync(TransferHiddenOption transferHidden = TransferHiddenOption.VisibleOnly, IEnumerable<string> registerList = null)
     {
-        // The default values are written through the device handling's write sets (ProjectContext.7.cs).
+        // The default values are written through the device handling's write sets (ProjectContext.SetupVariantTransfer.cs).
         return await TransferDefaultValues(transferHidden, registerList);
     }
 
