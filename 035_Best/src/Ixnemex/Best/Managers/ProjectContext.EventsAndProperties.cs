@@ -123,8 +123,8 @@ namespace Ixnemex.Best.Managers
 
         public IEnumerable<Choice<SetupItemDescription, Guid>> ChoiceChain
         {
-            get => choiceChain2;
-            private set => choiceChain2 = value;
+            get => choiceChain;
+            private set => choiceChain = value;
         }
 
         public ObservableCollection<Parameter> DifferingHiddenParameters

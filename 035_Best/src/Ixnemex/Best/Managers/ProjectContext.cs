@@ -111,7 +111,7 @@ namespace Ixnemex.Best.Managers
         /// <summary>
         /// Filled once a setup variant choice is made; may stay null until then.
         /// </summary>
-        private IEnumerable<Choice<SetupItemDescription, Guid>> choiceChain2;
+        private IEnumerable<Choice<SetupItemDescription, Guid>> choiceChain;
         private ObservableCollection<Parameter> differingHiddenParameters;
         private IAlarmManager alarmManager;
         private IParameterManager parameterManager;

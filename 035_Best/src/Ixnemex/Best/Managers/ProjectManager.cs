@@ -53,7 +53,7 @@ namespace Ixnemex.Best.Managers
         // The current project context (unless currently creating a child project).
         private IProjectContext _projectContext;
         // While creating a child project, this field holds the new project context.
-        private IProjectContext _projectContext2;
+        private IProjectContext _childProjectContext;
         public event EventHandler<ProjectChangedEventArgs> ProjectStatusChanged;
         private ILogger logger = ApplicationLogging.LoggerFactory.CreateLogger(typeof(ProjectManager));
 
@@ -85,7 +85,7 @@ namespace Ixnemex.Best.Managers
         {
             // While a child project is being built, callers see the child context instead of the
             // current project.
-            get { return _projectContext2 ?? _projectContext; }
+            get { return _childProjectContext ?? _projectContext; }
             // Swapping the context disposes the old one, then runs CloseProject while
             // _projectContext still refers to it, so its temp directory is deleted and listeners
             // get a Closing event before the new value is stored. Assigning the same instance
@@ -196,10 +196,10 @@ namespace Ixnemex.Best.Managers
                     deviceManager, this.TimeZoneManager, this._extensionManager, this._errorSvc,
                     this._viewSvc, this._unitSystemService, this._languageService, this._application,
                     this._generationService, product);
-                // The child is held only in _projectContext2, so the current project is not
+                // The child is held only in _childProjectContext, so the current project is not
                 // disposed or closed. Code run during initialization that reads ProjectContext
                 // sees the child.
-                this._projectContext2 = projectContext;
+                this._childProjectContext = projectContext;
 
                 try
                 {
@@ -218,7 +218,7 @@ namespace Ixnemex.Best.Managers
                 {
                     // Clearing the field makes ProjectContext return the parent again, also when
                     // a step above throws.
-                    this._projectContext2 = null;
+                    this._childProjectContext = null;
                 }
             }
 
