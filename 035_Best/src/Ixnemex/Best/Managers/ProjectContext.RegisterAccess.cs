@@ -91,7 +91,7 @@ namespace Ixnemex.Best.Managers
 
             if (sourceSelector.CurrentSource is IDisposable)
                 ((IDisposable)sourceSelector.CurrentSource)?.Dispose();
-            ((IDisposable)Livelog).Dispose();
+            Livelog.Dispose();
         }
 
         #region IDeviceRegisterAccessQuery
@@ -315,7 +315,7 @@ namespace Ixnemex.Best.Managers
             {
                 get
                 {
-                    return ((IDictionary<string, bool>)valuesById).GetNullableValue(id).GetValueOrDefault();
+                    return valuesById.GetNullableValue(id).GetValueOrDefault();
                 }
                 set
                 {

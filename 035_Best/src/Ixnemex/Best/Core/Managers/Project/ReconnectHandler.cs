@@ -8,7 +8,7 @@ namespace Ixnemex.Best.Core.Managers.Project
         /// Auto-reconnect window in seconds: 10 * 60 / 5 = 120, which gives the two minutes checked
         /// in HandleConnectionLost and ReconnectTimeLeft.
         /// </summary>
-        private const int AutoReconnectTimeout = (int)10 * 60 / 5;
+        private const int AutoReconnectTimeout = 10 * 60 / 5;
 
         private enum ConnectionState
         {
