@@ -129,7 +129,7 @@ public sealed class BusinessRuleService
 
         if (string.IsNullOrWhiteSpace(rulesJson)) return "The rules are required.";
         // Length is in characters, so the limit is 65536 characters rather than bytes.
-        if (rulesJson.Length > 65536)
+        if (rulesJson.Length > BusinessRuleLimits.MaxRulesJsonLength)
             return $"The rules may be at most {64} KB.";
 
         List<Rule>? rules;
@@ -139,7 +139,7 @@ public sealed class BusinessRuleService
         catch (JsonException ex) { return $"The rules are not valid JSON: {ex.Message}"; }
         if (rules == null || rules.Count == 0)
             return "Give at least one rule: [ { \"RuleName\": \"...\", \"Expression\": \"input1.amount > 1000\" } ].";
-        if (rules.Count > 100) return $"A rule set may have at most {100} rules.";
+        if (rules.Count > BusinessRuleLimits.MaxRules) return $"A rule set may have at most {BusinessRuleLimits.MaxRules} rules.";
 
         HashSet<string> seen = new(StringComparer.OrdinalIgnoreCase);
         // Flatten walks nested Rules too, so names must be unique across the whole tree and every
@@ -165,8 +165,8 @@ public sealed class BusinessRuleService
 
             foreach (string expression in expressions.Where(e => !string.IsNullOrEmpty(e)))
             {
-                if (expression!.Length > 2000)
-                    return $"Rule \"{rule.RuleName}\": an expression may be at most {2000} characters.";
+                if (expression!.Length > BusinessRuleLimits.MaxExpressionLength)
+                    return $"Rule \"{rule.RuleName}\": an expression may be at most {BusinessRuleLimits.MaxExpressionLength} characters.";
 
                 // Only the first forbidden word is reported. Because of the word boundaries,
                 // "Filed" passes while "file" does not.
@@ -232,7 +232,7 @@ public sealed class BusinessRuleService
     public async Task<BusinessRuleResult> TryAsync(string name, string inputJson)
     {
         // The length is checked before parsing, so oversized text is never parsed.
-        if (string.IsNullOrWhiteSpace(inputJson) || inputJson.Length > 32768)
+        if (string.IsNullOrWhiteSpace(inputJson) || inputJson.Length > BusinessRuleLimits.MaxInputBytes)
             throw new BusinessRuleException($"Type a JSON object of at most {32} KB, e.g. {{ \"totalSpend\": 75000 }}.");
         try
         {
@@ -293,7 +293,7 @@ public sealed class BusinessRuleService
         if (element.ValueKind != JsonValueKind.Object)
             throw new BusinessRuleException("The input must be a JSON object, e.g. { \"totalSpend\": 75000 }.");
         // GetRawText counts characters, not UTF-8 bytes, so "32 KB" means 32768 characters.
-        if (element.GetRawText().Length > 32768)
+        if (element.GetRawText().Length > BusinessRuleLimits.MaxInputBytes)
             throw new BusinessRuleException($"The input may be at most {32} KB.");
         return ToExpando(element, 1);
     }
@@ -302,8 +302,8 @@ public sealed class BusinessRuleService
     {
         // The top object is depth 1, and every nested object or array adds one level. { "a": {
         // "b": [ { } ] } } reaches depth 4 at the innermost object.
-        if (depth > 8)
-            throw new BusinessRuleException($"The input may be at most {8} levels deep.");
+        if (depth > BusinessRuleLimits.MaxInputDepth)
+            throw new BusinessRuleException($"The input may be at most {BusinessRuleLimits.MaxInputDepth} levels deep.");
 
         var expando = new ExpandoObject();
         IDictionary<string, object?> bag = expando;

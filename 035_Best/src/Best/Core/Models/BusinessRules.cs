@@ -34,7 +34,7 @@ public class BusinessRuleSet
     /// <summary>
     /// The rule-set JSON.
     /// </summary>
-    [Required(ErrorMessage = "The rules are required."), StringLength(65536)]
+    [Required(ErrorMessage = "The rules are required."), StringLength(BusinessRuleLimits.MaxRulesJsonLength)]
     public string RulesJson { get; set; } = string.Empty;
 
     /// <summary>
