@@ -85,8 +85,8 @@ public class AppearanceSettings : ComponentBase, IDisposable
         new("office-white", "Office White", "#fe7109")
     }.Concat(ThemeSkins.All.Select(s => new ThemeOption(s.Key, s.Label, s.Swatch))).ToList();
     private string selectedTheme = "blazing-berry";
-    private int fontScale = 100;
-    private int pageSize = 10;
+    private int fontScale = DefaultFontScale;
+    private int pageSize = UserGridSettings.BuiltInPageSize;
     private readonly string pageSizeInputId = $"pageSizeInput-{Guid.NewGuid():N}";
     private readonly string layoutInputId = $"entryLayoutInput-{Guid.NewGuid():N}";
     private EntryLayout entryLayout = EntryLayout.FormAndGrid;
@@ -643,7 +643,7 @@ public class AppearanceSettings : ComponentBase, IDisposable
         {
             Theme = selectedTheme,
             FontScale = fontScale,
-            PageSize = pageSize == 10 ? null : pageSize,
+            PageSize = pageSize == UserGridSettings.BuiltInPageSize ? null : pageSize,
             // Default values are stored as empty.
             EntryLayout = entryLayout == EntryLayout.FormAndGrid ? null : entryLayout,
             SideMenuFilter = sideMenuFilter ? null : false,

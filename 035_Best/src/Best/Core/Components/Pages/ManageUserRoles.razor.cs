@@ -28,7 +28,7 @@ public class ManageUserRoles : ComponentBase
     [Inject] private IToastNotificationService ToastService { get; set; } = default!;
     [Inject] private UserManager<ApplicationUser> UserManager { get; set; } = default!;
     [CascadingParameter] private Task<AuthenticationState>? AuthenticationStateTask { get; set; }
-    private int gridPageSize = 10;
+    private int gridPageSize = UserGridSettings.BuiltInPageSize;
 	/// <summary>
 	/// Called by GridPageSizeSync; the new size reaches the grid's PageSize on the re-render.
 	/// </summary>
