@@ -31,7 +31,7 @@ public static class SyncLoader
     {
         // Sums the uncompressed lengths the archive declares for its entries, so an oversized copy
         // is refused before any entry is opened or hashed. The limit is 4 GiB (4 × 1024³ bytes).
-        if (zip.Entries.Sum(e => e.Length) > 4L * 1024 * 1024 * 1024)
+        if (zip.Entries.Sum(e => e.Length) > SyncRules.MaxUnpackedBytes)
         {
             throw new InvalidDataException("The copy is larger than is accepted; nothing was changed.");
         }

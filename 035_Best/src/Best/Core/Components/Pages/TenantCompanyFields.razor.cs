@@ -76,7 +76,7 @@ public class TenantCompanyFields : ComponentBase
             builder.AddComponentParameter(21, "Label", label);
             // Only the icon accepts .ico; the logo and the band take PNG or JPEG only.
             builder.AddComponentParameter(22, "AllowedExtensions", kind == "icon" ? iconTypes : pictureTypes);
-            builder.AddComponentParameter(23, "MaxBytes", 2 * 1024 * 1024);
+            builder.AddComponentParameter(23, "MaxBytes", TenantBrand.MaxBytes);
             builder.AddComponentParameter(24, "SelectButtonText", "Choose picture");
             builder.AddComponentParameter(25, "ResetKey", ResetKey);
             builder.AddComponentParameter(26, "CssClass", "tenant-picture-" + kind);
@@ -127,7 +127,7 @@ public class TenantCompanyFields : ComponentBase
         // The read limit is one byte over the 2 MiB picker limit, so an oversized file still
         // reaches TenantBrand.Problem and comes back as a reported problem instead of stopping the
         // read; the picker's MaxBytes and this limit must move together.
-        await using (var input = file.OpenReadStream(2 * 1024 * 1024 + 1))
+        await using (var input = file.OpenReadStream(TenantBrand.MaxBytes + 1))
             await input.CopyToAsync(memory);
         var bytes = memory.ToArray();
 
