@@ -234,8 +234,7 @@ namespace Ixnemex.Best.Managers
         /// <returns>List of hint text ids that relate to the specified Parameter property</returns>
         public IEnumerable<string> GetCurrentParameterHintTextIds(string parameterId, ItemProperty property)
         {
-            var parameter = ParameterManager.GetCurrentParameterHintTextIds(parameterId, property) ?? Enumerable.Empty<string>();
-            return parameter;
+            return ParameterManager.GetCurrentParameterHintTextIds(parameterId, property) ?? Enumerable.Empty<string>();
         }
 
         public IEnumerable<string> GetCurrentParameterHintTexts(string parameterId, ItemProperty property)
