@@ -91,7 +91,7 @@ namespace Ixnemex.Best.Managers
 
             if (sourceSelector.CurrentSource is IDisposable)
                 ((IDisposable)sourceSelector.CurrentSource)?.Dispose();
-            ((IDisposable)Livelog).Dispose();
+            Livelog.Dispose();
         }
 
         #region IDeviceRegisterAccessQuery
@@ -234,8 +234,7 @@ namespace Ixnemex.Best.Managers
         /// <returns>List of hint text ids that relate to the specified Parameter property</returns>
         public IEnumerable<string> GetCurrentParameterHintTextIds(string parameterId, ItemProperty property)
         {
-            var parameter = ParameterManager.GetCurrentParameterHintTextIds(parameterId, property) ?? Enumerable.Empty<string>();
-            return parameter;
+            return ParameterManager.GetCurrentParameterHintTextIds(parameterId, property) ?? Enumerable.Empty<string>();
         }
 
         public IEnumerable<string> GetCurrentParameterHintTexts(string parameterId, ItemProperty property)
@@ -315,7 +314,7 @@ namespace Ixnemex.Best.Managers
             {
                 get
                 {
-                    return ((IDictionary<string, bool>)valuesById).GetNullableValue(id).GetValueOrDefault();
+                    return valuesById.GetNullableValue(id).GetValueOrDefault();
                 }
                 set
                 {
