@@ -117,7 +117,7 @@ namespace teldetor.Droid
         {
             if (actionId == ImeAction.Done)
             {
-                kq.HideSoftInputFromWindow(EtCompressorName.WindowToken, 0);
+                inputMethodManager.HideSoftInputFromWindow(EtCompressorName.WindowToken, 0);
                 EtCompressorName.ClearFocus();
             }
 

@@ -16,8 +16,8 @@ namespace teldetor.Droid
     public class WizardStepFragment : ModelEnabledFragment<IBaseWizardStepViewModel>
     {
         public IWizardAppCompatActivity Parent { get; set; }
-        protected InputMethodManager kq;
-        protected InputMethodManager InputManager => kq;
+        protected InputMethodManager inputMethodManager;
+        protected InputMethodManager InputManager => inputMethodManager;
         private CompositeDisposable disposables = new CompositeDisposable();
         private bool rightButtonClicked;
 
@@ -41,7 +41,7 @@ namespace teldetor.Droid
         {
             // Kept for subclasses that hide the soft keyboard; the activity must be attached by
             // this point.
-            kq = (InputMethodManager) Activity.GetSystemService(Android.Content.Context.InputMethodService);
+            inputMethodManager = (InputMethodManager) Activity.GetSystemService(Android.Content.Context.InputMethodService);
             return base.OnCreateView(inflater, container, savedInstanceState);
         }
 
