@@ -130,7 +130,7 @@ namespace teldetor.Droid
                                                           wizardVm.ActivateStep(3);
                                                           var navItem = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.WIZARD_ACTIVATION_PRODUCT,
                                                                                                     wizardVm);
-                                                          ((CALMENO.Mobile.Routing.Router)AppRouter).GoTo(navItem, false, this);
+                                                          AppRouter.GoTo(navItem, false, this);
                                                       })
                                                   );
         }
@@ -161,7 +161,7 @@ namespace teldetor.Droid
             if (item.ItemId == Resource.Id.menu_confirm)
             {
                 var goTo = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.HELP_ACTIVATION_PRODUCT);
-                ((CALMENO.Mobile.Routing.Router)AppRouter).GoTo(goTo, false, this);
+                AppRouter.GoTo(goTo, false, this);
             }
 
             return base.OnOptionsItemSelected(item);
@@ -171,7 +171,7 @@ namespace teldetor.Droid
         {
             ProductActivationWizardViewModel wizardVm = Resolve<ProductActivationWizardViewModel>();
             var navItem = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.WIZARD_ACTIVATION_PRODUCT, wizardVm);
-            ((CALMENO.Mobile.Routing.Router)AppRouter).GoTo(navItem, false, this);
+            AppRouter.GoTo(navItem, false, this);
         }
 
         /// <summary>

@@ -440,7 +440,7 @@ namespace teldetor.Droid
                 // The arrow colour comes from the theme's navbar_icons hex string and is applied
                 // with Multiply, so the drawable's own colours are tinted, not replaced. An
                 // unparseable theme string makes Color.ParseColor throw.
-                up.SetColorFilter(Color.ParseColor(((IBasicServiceFactory<AppConfiguration>)Factory).Config.Theme.navbar_icons), PorterDuff.Mode.Multiply);
+                up.SetColorFilter(Color.ParseColor(Factory.Config.Theme.navbar_icons), PorterDuff.Mode.Multiply);
                 SupportActionBar.SetDisplayHomeAsUpEnabled(true);
                 SupportActionBar.SetHomeAsUpIndicator(up);
             }
@@ -464,8 +464,8 @@ namespace teldetor.Droid
 
             if (Toolbar.IsNotNull())
             {
-                Toolbar.SetBackgroundColor(Color.ParseColor(((IBasicServiceFactory<AppConfiguration>)Factory).Config.Theme.navbar));
-                Toolbar.SetTitleTextColor(Color.ParseColor(((IBasicServiceFactory<AppConfiguration>)Factory).Config.Theme.navbar_text));
+                Toolbar.SetBackgroundColor(Color.ParseColor(Factory.Config.Theme.navbar));
+                Toolbar.SetTitleTextColor(Color.ParseColor(Factory.Config.Theme.navbar_text));
                 SetSupportActionBar(Toolbar);
             }
         }
@@ -687,10 +687,10 @@ namespace teldetor.Droid
         public async void SetAuthToken()
         {
             var idp
-                = ((IBasicServiceFactory<AppConfiguration>)Factory)
+                = Factory
                 .Config.AuthConfiguration.StagingIdentityProvider;
             var tokenEndpoint
-                = ((IBasicServiceFactory<AppConfiguration>)Factory)
+                = Factory
                 .Config.AuthConfiguration.TokenEndpoint;
             try
             {
@@ -708,9 +708,8 @@ namespace teldetor.Droid
                 })
                 .ReceiveJson<CC.OAuth.Authentication.OAuthToken>();
 
-                var authtoken = token as CC.OAuth.Authentication.OAuthToken;
-                Factory.Users.AuthToken = authtoken.AccessToken;
-                Factory.Users.RefreshToken = authtoken.RefreshToken;
+                Factory.Users.AuthToken = token.AccessToken;
+                Factory.Users.RefreshToken = token.RefreshToken;
                 // Tokens are stored before the user info fetch, so the fetch runs with the new
                 // credentials. Passing true is used for this call.
                 await Factory.Users.FetchUserInfo(true);

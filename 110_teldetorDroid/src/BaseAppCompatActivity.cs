@@ -32,7 +32,7 @@ namespace teldetor.Droid
         {
             // Read before base.OnCreate so the model is available to anything the base runs during
             // creation; null when the current view model is not a T.
-            Model = ((Router)AppRouter).Current.ViewModel as T;
+            Model = AppRouter.Current.ViewModel as T;
             base.OnCreate(savedInstanceState);
         }
     }

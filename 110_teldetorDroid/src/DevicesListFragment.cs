@@ -50,7 +50,7 @@ namespace teldetor.Droid
 			// The view model is taken from the current route only once and kept across reattach.
 			if (_deviceListViewModel == null)
 			{
-				_deviceListViewModel = (((Router)AppRouter).Current.ViewModel as DeviceConnectionViewModel)?.Devices;
+				_deviceListViewModel = (AppRouter.Current.ViewModel as DeviceConnectionViewModel)?.Devices;
 			}
 
 			// Unsubscribed in OnDetach; attaching again without detaching would add a second

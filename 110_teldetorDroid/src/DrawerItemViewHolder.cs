@@ -45,7 +45,7 @@ namespace teldetor.Droid
 		public void SetColors(bool isSelected)
 		{
 			// Selected rows are drawn white, others in the theme's connect button text colour.
-			var color = isSelected ? "#FFFFFF" : ((IBasicServiceFactory<AppConfiguration>)Factory).Config.Theme.connect_button_text;
+			var color = isSelected ? "#FFFFFF" : Factory.Config.Theme.connect_button_text;
 			IvItemIcon.SetColorFilter(Color.ParseColor(color));
 			TvItemLabel.SetTextColor(Color.ParseColor(color));
 		}

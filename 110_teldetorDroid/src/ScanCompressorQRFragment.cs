@@ -364,7 +364,7 @@ namespace teldetor.Droid
             Model.WizardModel.SaveState();
             var scannerModel = new ScanCompressorWizardViewModel(Factory, ViewModel.ParentCast);
             var navItem = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.WIZARD_SCANNER, scannerModel);
-            ((CALMENO.Mobile.Routing.Router)AppRouter).GoTo(navItem, false, Activity);
+            AppRouter.GoTo(navItem, false, Activity);
             // The step is activated after navigation, on the model already passed to the new
             // screen.
             scannerModel.ActivateStep(Constants.COMPRESSOR_BARCODE_STEP_INDEX);
@@ -375,7 +375,7 @@ namespace teldetor.Droid
             Model.WizardModel.SaveState();
             var scannerModel = new ScanCompressorWizardViewModel(Factory, ViewModel.ParentCast);
             var navItem = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.WIZARD_SCANNER, scannerModel);
-            ((CALMENO.Mobile.Routing.Router)AppRouter).GoTo(navItem, false, Activity);
+            AppRouter.GoTo(navItem, false, Activity);
             scannerModel.ActivateStep(Constants.COMPRESSOR_SERIAL_NUMBER_STEP_INDEX);
         }
 

@@ -69,7 +69,7 @@ namespace teldetor.Droid {
         /// </summary>
         public override void OnBackPressed() {
             base.OnBackPressed();
-            if(((Router)AppRouter).Current.ViewModel is BaseWizardViewModel model && model.IsStateSaved) model.DiscardState();
+            if(AppRouter.Current.ViewModel is BaseWizardViewModel model && model.IsStateSaved) model.DiscardState();
         }
     }
 }

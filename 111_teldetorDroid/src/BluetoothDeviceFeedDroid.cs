@@ -137,7 +137,7 @@ namespace teldetor.Droid.Services
                 this.BleScanCallback = new BleScanCallback(factory, this);
                 // The service UUIDs are read only when LE is supported, since they are used only
                 // to filter the LE scan.
-                this.javaServiceUUIDs = ((IBasicServiceFactory<AppConfiguration>)factory).Config.Bluetooth.ServiceUUIDs.ToJavaUUID();
+                this.javaServiceUUIDs = factory.Config.Bluetooth.ServiceUUIDs.ToJavaUUID();
             }
         }
 
@@ -319,7 +319,7 @@ namespace teldetor.Droid.Services
                     // shown.
                     if (ex.GetType() == typeof(CommunicationException))
                     {
-                        ((IBasicServiceFactory<AppConfiguration>)factory).Messages.ShowError(ex.Message, 3000);
+                        factory.Messages.ShowError(ex.Message, 3000);
                         ixnemexDevice.Status = ConnectionStatus.Disconnected;
                     }
                 }

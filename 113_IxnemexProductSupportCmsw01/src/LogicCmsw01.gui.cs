@@ -102,7 +102,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
                 // the compressor status widget shows an icon and a text that follow the compressor state
                 if (kv.Key == "_INT_CompressorStatus" && kv.Value.Item1 is RxStatusIconWidget widget)
                 {
-                    ((ModelBase) Parameters[kv.Key]).PropertyChanged += OnComponentStatusChanged;
+                    Parameters[kv.Key].PropertyChanged += OnComponentStatusChanged;
 
                     // The numeric value is truncated to int before being mapped to a state, so the
                     // icon and text are correct even before the first change event.
@@ -130,7 +130,7 @@ namespace Ixnemex.ProductSupport.Cmsw01
                 // related to the register and its dimension group
                 if (kv.Value.Item1 is MeasureWidget)
                 {
-                    ((ModelBase) Parameters[kv.Key]).PropertyChanged += (s, e) =>
+                    Parameters[kv.Key].PropertyChanged += (s, e) =>
                     {
                         // These handlers are never detached, so they live as long as the parameter
                         // models.

@@ -29,7 +29,7 @@ namespace Ixnemex.ProductSupport.Zalmefen
 			{
 				// First() throws if the wrapped device has no keep-alive feature, so such a device
 				// cannot be decorated.
-				var keepAliveFeature = ((Device) Decoratee).Features.OfType<IDeviceKeepAliveFeature>().First();
+				var keepAliveFeature = Decoratee.Features.OfType<IDeviceKeepAliveFeature>().First();
 
 				// Created once and reused, so repeated reads of Features hand out the same unlock
 				// instance.
@@ -39,7 +39,7 @@ namespace Ixnemex.ProductSupport.Zalmefen
 
 				// The parameter feature's wrapper is cached, so only one wrapped parameter feature
 				// exists however many times Features is read.
-				return ((Device) Decoratee).Features.Select(f =>
+				return Decoratee.Features.Select(f =>
 				{
 					switch (f)
 					{
@@ -50,7 +50,7 @@ namespace Ixnemex.ProductSupport.Zalmefen
 						default:
 							return f;
 					}
-				}).Union(((Device) Decoratee).Features.Any(f => f is IBluetoothUnlockFeature)
+				}).Union(Decoratee.Features.Any(f => f is IBluetoothUnlockFeature)
 					? new IBluetoothUnlockFeature[] {}
 					: new IBluetoothUnlockFeature[] {_bluetoothUnlockFeature});
 			}

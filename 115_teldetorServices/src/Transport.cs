@@ -64,7 +64,7 @@ namespace teldetor.Services
                 await dataStream.OpenAsync();
 
                 activeConnection = new DeviceConnection(this, "1", device.ProductGuid?.Apply(g => new ProductInfo(g)));
-                deviceConnectionChangeSubject.OnNext((TransportStatus.Open, (IDataStream)dataStream));
+                deviceConnectionChangeSubject.OnNext((TransportStatus.Open, dataStream));
 
                 return activeConnection;
             }
@@ -80,7 +80,7 @@ namespace teldetor.Services
         {
             dataStream?.Dispose();
             // Still emits Closed when no stream was ever opened; the stream value is then null.
-            deviceConnectionChangeSubject.OnNext((TransportStatus.Closed, (IDataStream)dataStream));
+            deviceConnectionChangeSubject.OnNext((TransportStatus.Closed, dataStream));
             return Task.CompletedTask;
         }
 
