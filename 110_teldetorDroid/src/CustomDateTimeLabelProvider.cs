@@ -112,16 +112,12 @@ public class CustomDateTimeLabelProvider : DateLabelProvider {
     DateTime ConvertToDateTime (Java.Lang.IComparable data) {
         var temp = Convert.ToDouble (data);
         Java.Util.Date javaDate = new Java.Util.Date ((long) temp);
-        var nnn = new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds (temp);
-		
-        return nnn;
+        return new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds (temp);
     }
     DateTime ConvertToDateTime (long data) {
         var temp = Convert.ToDouble (data);
         Java.Util.Date javaDate = new Java.Util.Date ((long) temp);
-        var nnn = new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds (temp);
-		
-        return nnn;
+        return new DateTime (1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddMilliseconds (temp);
     }
 
     public override void Update () {
