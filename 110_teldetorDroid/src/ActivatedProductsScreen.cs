@@ -127,7 +127,7 @@ namespace teldetor.Droid
                                                           ProductActivationWizardViewModel wizardVm = Resolve<ProductActivationWizardViewModel>();
                                                           wizardVm.Data = Model.Products[productPosition];
                                                           wizardVm.Data.State = ProductActivationState.PendingAdd;
-                                                          wizardVm.ActivateStep(3);
+                                                          wizardVm.ActivateStep(Constants.SYSTEM_INFORMATION_INDEX);
                                                           var navItem = new CALMENO.Mobile.Routing.NavItem(RoutesFacades.WIZARD_ACTIVATION_PRODUCT,
                                                                                                     wizardVm);
                                                           AppRouter.GoTo(navItem, false, this);

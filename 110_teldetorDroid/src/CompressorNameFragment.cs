@@ -9,6 +9,7 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using CALMENO.Mobile.Services;
+using teldetor.Domain;
 using teldetor.ViewModels;
 
 
@@ -88,7 +89,7 @@ namespace teldetor.Droid
         private void OnAddIqModuleClicked(object sender, EventArgs e)
         {
             // Jumps directly to step index 1, so the step order in the wizard is assumed here.
-            Model.WizardModel.ActivateStep(1);
+            Model.WizardModel.ActivateStep(Constants.IQ_PRODUCT_SERIAL_NUMBER_QR_STEP_INDEX);
         }
 
         protected override bool RightButtonClickCondition()

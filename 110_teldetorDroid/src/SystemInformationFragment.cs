@@ -166,7 +166,7 @@ namespace teldetor.Droid
             ViewModel.SetLocation(EtLocation.Text);
             ViewModel.SetSystemType(EtSystemDescription.Text);
             ViewModel.SetRefrigerant(AcTvRefrigerant.Text);
-            Model.WizardModel.ActivateStep(0);
+            Model.WizardModel.ActivateStep(Constants.COMPRESSOR_SERIAL_NUMBER_QR_STEP_INDEX);
         }
 
         void InitAutocomplete()

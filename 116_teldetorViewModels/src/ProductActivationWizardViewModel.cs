@@ -34,7 +34,7 @@ namespace teldetor.ViewModels
             WizardList.Add(new SystemInformationViewModel(factory, this));
             // SetData is not awaited, so Data is set at once, but NumberOfProducts may still be 0
             // while the count loads.
-            ActivateStep(0);
+            ActivateStep(Constants.COMPRESSOR_SERIAL_NUMBER_QR_STEP_INDEX);
             SetData(new ProductActivationEntity()
                             {
                                 System = new ProductActivationSystem(),
