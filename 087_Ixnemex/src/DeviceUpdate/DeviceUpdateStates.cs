@@ -54,7 +54,7 @@ namespace DeviceUpdate
                     if (fileIdsToUpdate.Count() == 0)
                     {
                         this.Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Information, ProgressSeverity.Critical, Properties.Resources.DeviceConfigAlreadyUpToDateString));
-                        Context.ChangeState(new FirmwareUpdateState2(Context));
+                        Context.ChangeState(new SetDefaultValuesState(Context));
                         return;
                     }
                     else if (this.Context.DeviceUpdateInfo.PrepareConfigFilesForTransfer(fileIdsToUpdate, tempSubFolder))
@@ -251,7 +251,7 @@ namespace DeviceUpdate
             if (Context.DeviceUpdateInfo.SkipConfigUpdate)
             {
                 this.Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Status, ProgressSeverity.Status, string.Format(Properties.Resources.SkipConfigUpdateFormatStr, StepName)));
-                Context.ChangeState(new FirmwareUpdateState2(Context));
+                Context.ChangeState(new SetDefaultValuesState(Context));
                 return;
             }
             this.Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Status, ProgressSeverity.Critical, String.Format(Properties.Resources.DeviceUpdateStateProgressFormatString, StepName)));
@@ -335,7 +335,7 @@ namespace DeviceUpdate
             // VerifyDeviceConfigFiles.
             if (VerifyEnvelopeInstall() || VerifyDeviceConfigFiles())
             {
-                Context.ChangeState(new FirmwareUpdateState2(Context));
+                Context.ChangeState(new SetDefaultValuesState(Context));
             }
             else
             {

@@ -159,7 +159,7 @@ internal class FirmwareUpdateState: UpdateStepBase {
       }
 }
 /// <summary>
-/// Decides whether config files must be generated before FirmwareUpdateState2.
+/// Decides whether config files must be generated before SetDefaultValuesState.
 /// </summary>
 internal class AnalyzeDeviceConfigState: UpdateStepBase {
       internal AnalyzeDeviceConfigState(DeviceUpdateRunner Context): base(Context) {
@@ -173,7 +173,7 @@ internal class AnalyzeDeviceConfigState: UpdateStepBase {
             Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Informational,
               string.Format(Resources.DeviceUpdateStateProgressSkipFormatString, StepName)
             ));
-            Context.ChangeState(new FirmwareUpdateState2(Context));
+            Context.ChangeState(new SetDefaultValuesState(Context));
             return;
         }
         Context.ProgressReporter?.Report(new ProgressInfo(ProgressLevel.Stage, ProgressSeverity.Progress,
@@ -190,6 +190,6 @@ internal class AnalyzeDeviceConfigState: UpdateStepBase {
           Context.ChangeState(new GenerateConfigFilesStep(Context));
           return;
         }
-        Context.ChangeState(new FirmwareUpdateState2(Context));
+        Context.ChangeState(new SetDefaultValuesState(Context));
       }
 }

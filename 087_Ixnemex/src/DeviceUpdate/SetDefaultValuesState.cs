@@ -9,9 +9,9 @@ namespace DeviceUpdate
 	/// resets the device to defaults and then moves on to SetDateAndTimeState; any failure ends the
 	/// run without setting a result.
 	/// </summary>
-	internal class FirmwareUpdateState2 : UpdateStepBase
+	internal class SetDefaultValuesState : UpdateStepBase
 	{
-		internal FirmwareUpdateState2(DeviceUpdateRunner p) : base(p)
+		internal SetDefaultValuesState(DeviceUpdateRunner p) : base(p)
 		{ }
 
 		internal override String StepName
