@@ -1,6 +1,6 @@
 using System;
 
-namespace A
+namespace Ixnemex.RalraFen
 {
     class AssemblyInfoAttribute : Attribute
     {

@@ -1,6 +1,6 @@
 using System;
 
-namespace A
+namespace Ixnemex.LMC320
 {
     class AssemblyInfoAttribute: Attribute
     {
