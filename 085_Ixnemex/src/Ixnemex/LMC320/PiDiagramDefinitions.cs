@@ -14,7 +14,7 @@ namespace Ixnemex.LMC320
 	/// <summary>
 	/// Widget ids and widget templates of the process diagram.
 	/// </summary>
-	internal static class W
+	internal static class WidgetIds
 	{
 		public const string ALARM = "ALARM";
 		public const string BATTERY_MODE_POWER = "BATTERY_MODE_POWER";
@@ -75,7 +75,7 @@ namespace Ixnemex.LMC320
 	/// <summary>
 	/// Text resource ids of the process diagram.
 	/// </summary>
-	internal static class R
+	internal static class TextResourceIds
 	{
 		public const string S_BATTERY_MODE_POWER_TXT = "S_BATTERY_MODE_POWER_TXT";
 		public const string S_INVERTER_BYPASS_TXT = "S_INVERTER_BYPASS_TXT";
@@ -100,7 +100,7 @@ namespace Ixnemex.LMC320
 	/// <summary>
 	/// Notification keys a widget is refreshed on.
 	/// </summary>
-	internal static class Types
+	internal static class NotificationKeys
 	{
 		public const string Key01 = "Key01";
 		public const string Key02 = "Key02";
