@@ -356,7 +356,7 @@ namespace Ixnemex.Best.ViewModel
             {
                 // Decide if we have to show the port selection dialog or the custom connection 
                 // dialog first created for the ventilator.
-                cloudLoginEnabled = false;
+                progressCancelRequested = false;
                 if (CurrentProject != null)
                 {
                     // The custom connect dialog is used only when the project has exactly one

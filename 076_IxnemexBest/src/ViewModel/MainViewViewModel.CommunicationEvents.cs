@@ -34,13 +34,13 @@ namespace Ixnemex.Best.ViewModel
         private bool CanCancelProgress()
         {
             // A cancel callback registered with ShowProgress always allows cancelling. Without
-            // one, the generic cancel needs CanCancel and a cleared cloudLoginEnabled flag.
+            // one, the generic cancel needs CanCancel and a cleared progressCancelRequested flag.
             if (cancelAction != null)
             {
                 return true;
             }
 
-            return (ProjectContext?.DeviceManager?.CanCancelAsync ?? false) && !cloudLoginEnabled;
+            return (ProjectContext?.DeviceManager?.CanCancelAsync ?? false) && !progressCancelRequested;
         }
 
         private void CancelProgress()
@@ -48,7 +48,7 @@ namespace Ixnemex.Best.ViewModel
             // Setting this flag makes CanCancelProgress rely on cancelAction alone. After one
             // cancel, the fallback cancel stays disabled until a reset-alarms or data-log download
             // clears the flag again.
-            cloudLoginEnabled = true;
+            progressCancelRequested = true;
             if (cancelAction != null)
             {
                 // An operation that registered its own cancel handles it. Otherwise the connection
@@ -152,10 +152,10 @@ namespace Ixnemex.Best.ViewModel
             switch (connectionStatus)
             {
                 case ConnectionStatus.Connecting:
-                    // cloudLoginEnabled is set only by CancelProgress. After a cancel, Connecting
+                    // progressCancelRequested is set only by CancelProgress. After a cancel, Connecting
                     // updates leave the overlay's text and visibility unchanged until a new
                     // connect, a reset-alarms or data-log download or a firmware update clears it.
-                    if (!cloudLoginEnabled)
+                    if (!progressCancelRequested)
                     {
                         if (ProjectContext.IsReconnecting)
                         {
@@ -420,7 +420,7 @@ namespace Ixnemex.Best.ViewModel
             if (e.SubState == ResetAlarmsState.ResetAllAlarmsStarted)
             {
                 // Clearing the flag enables the generic cancel again after an earlier cancel.
-                cloudLoginEnabled = false;
+                progressCancelRequested = false;
                 ProgressText = Properties.Resources.ResetAllAlarmsProgressText;
                 ShowProgress(true, true, null);
             }
@@ -448,7 +448,7 @@ namespace Ixnemex.Best.ViewModel
             }
             else if (e.SubState == SaveDataLogState.SaveDataLogStarted)
             {
-                cloudLoginEnabled = false;
+                progressCancelRequested = false;
                 ProgressText = Properties.Resources.DownloadingDataLog;
                 // Only the download registers its own cancel callback. CancelProgress calls it
                 // instead of cancelling the device connection.

@@ -26,18 +26,18 @@ namespace Ixnemex.Best.ViewModel
 					// The ??= keeps at most one gray-out scope for the firmware update, so
 					// repeated state events do not stack the count. ShowProgress then takes its
 					// own scope, giving two while the update runs.
-					cloudSubscription ??= GrayOutScope();
+					firmwareUpdateGrayOutScope ??= GrayOutScope();
 					ShowProgress(true, true);
 					break;
 
 				case UpdateFirmwareState.UpdateFirmwareFinishedSendingDeviceBootloaderCommand:
-					cloudSubscription ??= GrayOutScope();
+					firmwareUpdateGrayOutScope ??= GrayOutScope();
 					ShowProgress(true, true);
 					break;
 
 				case UpdateFirmwareState.UpdateFirmwareStarted:
-					cloudLoginEnabled = false;
-					cloudSubscription ??= GrayOutScope();
+					progressCancelRequested = false;
+					firmwareUpdateGrayOutScope ??= GrayOutScope();
 					ShowProgress(true, true);
 					ProgressText = Common.Properties.Resources.TextTransferringFirmwareFile;
 					break;
@@ -48,16 +48,16 @@ namespace Ixnemex.Best.ViewModel
 					// Setting the field to null after Dispose lets the next update create a fresh
 					// scope. The same pair appears in every terminal state so the count returns to
 					// its earlier value.
-					cloudSubscription?.Dispose();
-					cloudSubscription = null;
+					firmwareUpdateGrayOutScope?.Dispose();
+					firmwareUpdateGrayOutScope = null;
 
 					break;
 
 				case UpdateFirmwareState.UpdateFirmwareFailed:
 					ShowProgress(false, false);
 					var notificationMessage = Messenger.Send<Common.Models.NotificationMessage, string>(new Common.Models.NotificationMessage(Common.Properties.Resources.TextFirmwareUpgradeFail), Common.Models.NotificationMessage.DefaultToken);
-					cloudSubscription?.Dispose();
-					cloudSubscription = null;
+					firmwareUpdateGrayOutScope?.Dispose();
+					firmwareUpdateGrayOutScope = null;
 
 					break;
 
@@ -65,14 +65,14 @@ namespace Ixnemex.Best.ViewModel
 				// is sent.
 				case UpdateFirmwareState.UpdateFirmwareDoneNoResult:
 					ShowProgress(false, false);
-					cloudSubscription?.Dispose();
-					cloudSubscription = null;
+					firmwareUpdateGrayOutScope?.Dispose();
+					firmwareUpdateGrayOutScope = null;
 
 					break;
 
 				case UpdateFirmwareState.UpdateFirmwareWaitForProgramming:
-					cloudLoginEnabled = false;
-					cloudSubscription ??= GrayOutScope();
+					progressCancelRequested = false;
+					firmwareUpdateGrayOutScope ??= GrayOutScope();
 					ShowProgress(true, true);
 					ProgressText = Common.Properties.Resources.TextFirmwareUpgradeProgramming;
 					break;
@@ -123,9 +123,9 @@ namespace Ixnemex.Best.ViewModel
 			get => new Version(App.ApplicationVersion).Revision >= 64 ? !forceNormalVersionValue : false;
 			set
 			{
-				if (value != isProjectOpen)
+				if (value != testVersionValue)
 				{
-					isProjectOpen = value;
+					testVersionValue = value;
 					RaisePropertyChanged(nameof(ForceNormalVersion));
 				}
 			}
@@ -170,11 +170,11 @@ namespace Ixnemex.Best.ViewModel
 
 			if (visible != ProgressVisible)
 			{
-				if (visible && iqbusSubscription == null) iqbusSubscription = GrayOutScope();
+				if (visible && progressGrayOutScope == null) progressGrayOutScope = GrayOutScope();
 				if (!visible)
 				{
-					iqbusSubscription?.Dispose();
-					iqbusSubscription = null;
+					progressGrayOutScope?.Dispose();
+					progressGrayOutScope = null;
 				}
 
 				cancelAction = cancelDelegate;
@@ -191,8 +191,8 @@ namespace Ixnemex.Best.ViewModel
 			incrementalUpdateSubscription?.Dispose();
 			incrementalUpdateSubscription = null;
 
-			projectChangedSubscription?.Dispose();
-			projectChangedSubscription = null;
+			windowTrackerSubscription?.Dispose();
+			windowTrackerSubscription = null;
 
 			cursorSubscription?.Dispose();
 			cursorSubscription = null;
@@ -274,8 +274,8 @@ namespace Ixnemex.Best.ViewModel
 			incrementalUpdateSubscription?.Dispose();
 			incrementalUpdateSubscription = null;
 
-			projectChangedSubscription?.Dispose();
-			projectChangedSubscription = null;
+			windowTrackerSubscription?.Dispose();
+			windowTrackerSubscription = null;
 
 			cursorSubscription?.Dispose();
 			cursorSubscription = null;
@@ -286,7 +286,7 @@ namespace Ixnemex.Best.ViewModel
 			if (msg.ViewPortService == null) return;
 
 			incrementalUpdateSubscription = msg.Source.IncrementalUpdateObservable.Subscribe(Observer.Create<DatalogUpdateInfo>(OnDatalogUpdated));
-			projectChangedSubscription = viewPortService.WindowTracker.Subscribe(Observer.Create<ViewPortWindowMessage>(OnViewPortWindowChanged));
+			windowTrackerSubscription = viewPortService.WindowTracker.Subscribe(Observer.Create<ViewPortWindowMessage>(OnViewPortWindowChanged));
 		}
 
 		private void OnDatalogUpdated(DatalogUpdateInfo msg)
@@ -352,7 +352,7 @@ namespace Ixnemex.Best.ViewModel
 		}
 
 		/// <summary>
-		/// Reference-counted gray-out: each live scope adds one to the owner's lastErrorCode, and
+		/// Reference-counted gray-out: each live scope adds one to the owner's grayOutCount, and
 		/// IsGrayedOut is raised only when the count goes from 0 to 1 and when a dispose brings it
 		/// to 0 or below. Disposing the same scope twice subtracts twice.
 		/// </summary>
@@ -367,8 +367,8 @@ namespace Ixnemex.Best.ViewModel
 					throw new ArgumentNullException(nameof(owner));
 				}
 				viewModel = owner;
-				viewModel.lastErrorCode += 1;
-				if (viewModel.lastErrorCode == 1)
+				viewModel.grayOutCount += 1;
+				if (viewModel.grayOutCount == 1)
 				{
 					viewModel.RaisePropertyChanged("IsGrayedOut");
 				}
@@ -376,8 +376,8 @@ namespace Ixnemex.Best.ViewModel
 
 			public void Dispose()
 			{
-				viewModel.lastErrorCode -= 1;
-				if (viewModel.lastErrorCode <= 0)
+				viewModel.grayOutCount -= 1;
+				if (viewModel.grayOutCount <= 0)
 				{
 					viewModel.RaisePropertyChanged("IsGrayedOut");
 				}

@@ -39,17 +39,17 @@ namespace Ixnemex.Best.ViewModel {
         public bool HasServicePack => !string.IsNullOrWhiteSpace(ServicePackVersion);
 
         public string ProgressText {
-            get => selectedProjectPath;
+            get => progressText;
             set {
-                selectedProjectPath = value;
+                progressText = value;
                 RaisePropertyChanged(nameof(ProgressText));
             }
         }
 
         public int ProgressPercentage {
-            get => selectedIndex;
+            get => progressPercentage;
             set {
-                selectedIndex = value;
+                progressPercentage = value;
                 RaisePropertyChanged(nameof(ProgressPercentage));
             }
         }
@@ -61,14 +61,14 @@ namespace Ixnemex.Best.ViewModel {
         /// by zero.
         /// </summary>
         public long ProgressNumeric {
-            get => lastUpdateTicks;
+            get => progressNumeric;
             set {
-                if (value != lastUpdateTicks) {
-                    lastUpdateTicks = value;
+                if (value != progressNumeric) {
+                    progressNumeric = value;
                     RaisePropertyChanged(nameof(ProgressNumeric));
                     RaisePropertyChanged(nameof(ProgressNumericText));
-                    if (lastCheckTicks > 0)
-                        ProgressPercentage = (int)(lastUpdateTicks * 100 / lastCheckTicks);
+                    if (progressNumericMax > 0)
+                        ProgressPercentage = (int)(progressNumeric * 100 / progressNumericMax);
                 }
             }
         }
@@ -90,14 +90,14 @@ namespace Ixnemex.Best.ViewModel {
         /// untouched.
         /// </summary>
         public long ProgressNumericMax {
-            get => lastCheckTicks;
+            get => progressNumericMax;
             set {
-                if (value != lastCheckTicks) {
-                    lastCheckTicks = value;
+                if (value != progressNumericMax) {
+                    progressNumericMax = value;
                     RaisePropertyChanged(nameof(ProgressNumeric));
                     RaisePropertyChanged(nameof(ProgressNumericText));
-                    if (lastCheckTicks > 0)
-                        ProgressPercentage = (int)(lastUpdateTicks * 100 / lastCheckTicks);
+                    if (progressNumericMax > 0)
+                        ProgressPercentage = (int)(progressNumeric * 100 / progressNumericMax);
                 }
             }
         }
@@ -111,12 +111,12 @@ namespace Ixnemex.Best.ViewModel {
         /// <summary>
         /// Verify whether the window is grayed out
         /// </summary>
-        public bool GrayOut => lastErrorCode > 0;
+        public bool GrayOut => grayOutCount > 0;
 
         public bool WindowButtonsEnabled {
-            get => transferEnabled;
+            get => windowButtonsEnabled;
             set {
-                transferEnabled = value;
+                windowButtonsEnabled = value;
                 RaisePropertyChanged(nameof(WindowButtonsEnabled));
             }
         }
@@ -126,9 +126,9 @@ namespace Ixnemex.Best.ViewModel {
         /// refreshed together with the visibility.
         /// </summary>
         public bool ProgressVisible {
-            get => dataLogEnabled;
+            get => progressVisible;
             set {
-                dataLogEnabled = value;
+                progressVisible = value;
                 CancelCommand.NotifyCanExecuteChanged();
                 RaisePropertyChanged(nameof(ProgressVisible));
                 RaisePropertyChanged(nameof(ProgressNumericTextVisible));
@@ -156,10 +156,10 @@ namespace Ixnemex.Best.ViewModel {
         #region Device Performance Evaluation
 
         public bool UsingCustomLeLoc {
-            get => isBusy;
+            get => usingCustomLeLoc;
             set {
-                if (value != isBusy) {
-                    isBusy = value;
+                if (value != usingCustomLeLoc) {
+                    usingCustomLeLoc = value;
                     RaisePropertyChanged(nameof(UsingCustomLeLoc));
                 }
             }
@@ -175,11 +175,11 @@ namespace Ixnemex.Best.ViewModel {
         public double SliderValue {
             // Moving the slider onto the maximum turns following on, and moving it anywhere else
             // turns it off. SliderFollow then requests the matching cursor position.
-            get => progressValue;
+            get => sliderValue;
             set {
-                if (progressValue != value) {
-                    progressValue = value;
-                    SliderFollow = progressValue == SliderMaximum;
+                if (sliderValue != value) {
+                    sliderValue = value;
+                    SliderFollow = sliderValue == SliderMaximum;
                     RaisePropertyChanged(nameof(SliderValue));
                 }
             }
@@ -189,10 +189,10 @@ namespace Ixnemex.Best.ViewModel {
         /// Gets or sets time-axis slider minimum value.
         /// </summary>
         public double SliderMinimum {
-            get => progressMaximum;
+            get => sliderMinimum;
             set {
-                if (progressMaximum != value) {
-                    progressMaximum = value;
+                if (sliderMinimum != value) {
+                    sliderMinimum = value;
                     RaisePropertyChanged(nameof(SliderMinimum));
                     // The slider stays enabled when minimum and maximum are equal. It is disabled
                     // only when the range is inverted.
@@ -205,10 +205,10 @@ namespace Ixnemex.Best.ViewModel {
         /// Gets or sets time-axis slider maximum value.
         /// </summary>
         public double SliderMaximum {
-            get => progressMinimum;
+            get => sliderMaximum;
             set {
-                if (progressMinimum != value) {
-                    progressMinimum = value;
+                if (sliderMaximum != value) {
+                    sliderMaximum = value;
                     RaisePropertyChanged(nameof(SliderMaximum));
                     // This check repeats the one in SliderMinimum so the enabled state follows
                     // whichever bound changes last.
@@ -221,10 +221,10 @@ namespace Ixnemex.Best.ViewModel {
         /// Gets or sets whether time-axis slider is enabled or not.
         /// </summary>
         public bool SliderEnabled {
-            get => showDataLogWarning;
+            get => sliderEnabled;
             set {
-                if (showDataLogWarning != value) {
-                    showDataLogWarning = value;
+                if (sliderEnabled != value) {
+                    sliderEnabled = value;
                     RaisePropertyChanged(nameof(SliderEnabled));
                 }
             }
@@ -238,11 +238,11 @@ namespace Ixnemex.Best.ViewModel {
             // value read as an OLE Automation date. The request is not awaited, so the setter
             // returns before the cursor has moved; with no view port yet (the first project
             // change runs in the base constructor) there is nothing to ask.
-            get => autoLookForUpdates;
+            get => sliderFollow;
             set {
-                if (autoLookForUpdates != value) {
-                    autoLookForUpdates = value;
-                    var viewPortTimeMarker = autoLookForUpdates ? Datalog.DataSource.ViewPortTimeMarker.Latest() : Datalog.DataSource.ViewPortTimeMarker.Fixed(DateTime.FromOADate(progressValue));
+                if (sliderFollow != value) {
+                    sliderFollow = value;
+                    var viewPortTimeMarker = sliderFollow ? Datalog.DataSource.ViewPortTimeMarker.Latest() : Datalog.DataSource.ViewPortTimeMarker.Fixed(DateTime.FromOADate(sliderValue));
                     _ = viewPortService?.RequestCursorTrackerUpdateAsync(viewPortTimeMarker);
                     RaisePropertyChanged(nameof(SliderFollow));
                 }
@@ -257,16 +257,16 @@ namespace Ixnemex.Best.ViewModel {
         /// </summary>
         public RelayCommand<RoutedPropertyChangedEventArgs<double>> SliderValueChangedCommand {
             get {
-                if (viewPortRangeCommand == null) {
+                if (sliderValueChangedCommand == null) {
                     ThrottleExtensions.ThrottleWithMaxWindow(
                             timeMarkerSubject,
                             TimeSpan.FromMilliseconds(IntConstants.GetDouble(1876)),
                             TimeSpan.FromMilliseconds(IntConstants.GetDouble(1884)),
                             SchedulerHolder.Value)
                         .Subscribe(RequestCursorUpdate);
-                    viewPortRangeCommand = new RelayCommand<RoutedPropertyChangedEventArgs<double>>(OnSliderValueChanged);
+                    sliderValueChangedCommand = new RelayCommand<RoutedPropertyChangedEventArgs<double>>(OnSliderValueChanged);
                 }
-                return viewPortRangeCommand;
+                return sliderValueChangedCommand;
             }
         }
 
@@ -275,9 +275,9 @@ namespace Ixnemex.Best.ViewModel {
         /// <summary>
         /// Both slider button commands are created lazily on first access and reused after that.
         /// </summary>
-        public RelayCommand SliderButtenNextRelayCommand => saveProjectMenuCommand ??= new RelayCommand(ExecuteNext, CanExecuteNext);
+        public RelayCommand SliderButtenNextRelayCommand => sliderNextCommand ??= new RelayCommand(ExecuteNext, CanExecuteNext);
 
-        public RelayCommand SliderButtenPreviousRelayCommand => newProjectMenuCommand ??= new RelayCommand(ExecutePrevious, CanExecutePrevious);
+        public RelayCommand SliderButtenPreviousRelayCommand => sliderPreviousCommand ??= new RelayCommand(ExecutePrevious, CanExecutePrevious);
 
         private bool CanExecuteNext() => true;
 
@@ -319,9 +319,9 @@ namespace Ixnemex.Best.ViewModel {
         }
 
         public bool ProgressIndeterminate {
-            get => autoUpdateEnabled;
+            get => progressIndeterminate;
             set {
-                autoUpdateEnabled = value;
+                progressIndeterminate = value;
                 RaisePropertyChanged(nameof(ProgressIndeterminate));
             }
         }
@@ -331,13 +331,13 @@ namespace Ixnemex.Best.ViewModel {
         /// selected. Every other tab hides it.
         /// </summary>
         public int SelectedTabIndex {
-            get => connectionTimeout;
+            get => selectedTabIndex;
             set {
-                if (value != connectionTimeout) {
-                    connectionTimeout = value;
+                if (value != selectedTabIndex) {
+                    selectedTabIndex = value;
                     RaisePropertyChanged(nameof(SelectedTabIndex));
-                    if (connectionTimeout == (int)TabType.MONITORING) {
-                        if (dataLogCount != 0)
+                    if (selectedTabIndex == (int)TabType.MONITORING) {
+                        if (selectedMonitoringTabIndex != 0)
                             IsSliderVisible = false;
                         else IsSliderVisible = true;
                     }
@@ -353,11 +353,11 @@ namespace Ixnemex.Best.ViewModel {
         /// monitoring tab is selected. Leaving that tab hides the slider regardless of this value.
         /// </summary>
         public int SelectedMonitoringTabIndex {
-            get => dataLogCount;
+            get => selectedMonitoringTabIndex;
             set {
-                dataLogCount = value;
-                if (connectionTimeout == (int)TabType.MONITORING) {
-                    if (dataLogCount != 0)
+                selectedMonitoringTabIndex = value;
+                if (selectedTabIndex == (int)TabType.MONITORING) {
+                    if (selectedMonitoringTabIndex != 0)
                         IsSliderVisible = false;
                     else IsSliderVisible = true;
                 }
@@ -440,9 +440,9 @@ namespace Ixnemex.Best.ViewModel {
             }
         }
 
-        public bool IsTransferButtonVisible => connectionTimeout == (int)TabType.TRANSFER;
+        public bool IsTransferButtonVisible => selectedTabIndex == (int)TabType.TRANSFER;
 
-        public bool IsResetButtonVisible => connectionTimeout == (int)TabType.RESET;
+        public bool IsResetButtonVisible => selectedTabIndex == (int)TabType.RESET;
 
         public bool IsDiagnosticsViewVisible => App.IsDiagnostics;
 
@@ -452,8 +452,8 @@ namespace Ixnemex.Best.ViewModel {
         public bool IsBestExpertMode => App.UserLevel < 2;
 
         public bool IsIQBusViewVisible {
-            get => isDataLogLoaded;
-            set => SetProperty(ref isDataLogLoaded, value);
+            get => isIQBusViewVisible;
+            set => SetProperty(ref isIQBusViewVisible, value);
         }
 
         /// <summary>
@@ -475,58 +475,58 @@ namespace Ixnemex.Best.ViewModel {
         public string CloudProfileState => cloudService.IsLoggedIn ? cloudService.LoggedInUser : Best.Properties.Resources.TextCloudSignIn;
 
         public ObservableCollection<string> DataLogIds {
-            get => dataLogIdList;
-            private set => dataLogIdList = value;
+            get => dataLogIds;
+            private set => dataLogIds = value;
         }
 
         public RelayCommand NewProjectCommand {
-            get => dataLogMenuCommandField;
-            private set => dataLogMenuCommandField = value;
+            get => newProjectCommandField;
+            private set => newProjectCommandField = value;
         }
 
         public RelayCommand OpenProjectMenuCommand {
-            get => manageDataLogsCommandField;
-            set => manageDataLogsCommandField = value;
+            get => openProjectMenuCommandField;
+            set => openProjectMenuCommandField = value;
         }
 
         public RelayCommand OpenProjectCommand {
-            get => downloadDataLogCommandField;
-            private set => downloadDataLogCommandField = value;
+            get => openProjectCommandField;
+            private set => openProjectCommandField = value;
         }
 
         public RelayCommand OpenProjectFromCloudCommand {
-            get => connectDisconnectCommandField;
-            set => connectDisconnectCommandField = value;
+            get => openProjectFromCloudCommandField;
+            set => openProjectFromCloudCommandField = value;
         }
 
         public RelayCommand SaveProjectMenuCommand {
-            get => transferCommandField;
-            private set => transferCommandField = value;
+            get => saveProjectMenuCommandField;
+            private set => saveProjectMenuCommandField = value;
         }
 
         public RelayCommand SaveProjectCommand {
-            get => resetAlarmsCommandField;
-            private set => resetAlarmsCommandField = value;
+            get => saveProjectCommandField;
+            private set => saveProjectCommandField = value;
         }
 
         public RelayCommand SaveProjectToCloudCommand {
-            get => selfTestCommandField;
-            private set => selfTestCommandField = value;
+            get => saveProjectToCloudCommandField;
+            private set => saveProjectToCloudCommandField = value;
         }
 
         public RelayCommand MyTordalioCommand {
-            get => deviceAccessCommandField;
-            private set => deviceAccessCommandField = value;
+            get => myTordalioCommandField;
+            private set => myTordalioCommandField = value;
         }
 
         public RelayCommand ConnectDisconnectCommand {
-            get => updateFirmwareCommandField;
-            private set => updateFirmwareCommandField = value;
+            get => connectDisconnectCommandField;
+            private set => connectDisconnectCommandField = value;
         }
 
         public RelayCommand DataLogMenuCommand {
-            get => aboutCommandField;
-            private set => aboutCommandField = value;
+            get => dataLogMenuCommandField;
+            private set => dataLogMenuCommandField = value;
         }
 
         /// <summary>
@@ -536,38 +536,38 @@ namespace Ixnemex.Best.ViewModel {
             selectedItemCommand ??= new RelayCommand<string>(ActivateDatalogAsync);
 
         public RelayCommand DownloadDataLogCommand {
-            get => cloudProfileCommandField;
-            private set => cloudProfileCommandField = value;
+            get => downloadDataLogCommandField;
+            private set => downloadDataLogCommandField = value;
         }
 
         public RelayCommand ManageDataLogsCommand {
-            get => cloudLogoutCommandField;
-            private set => cloudLogoutCommandField = value;
+            get => manageDataLogsCommandField;
+            private set => manageDataLogsCommandField = value;
         }
 
         public RelayCommand UpdateFirmwareCommand {
-            get => loadedCommandField;
-            private set => loadedCommandField = value;
+            get => updateFirmwareCommandField;
+            private set => updateFirmwareCommandField = value;
         }
 
         public RelayCommand SettingsCommand {
-            get => closeCommandField;
-            private set => closeCommandField = value;
+            get => settingsCommandField;
+            private set => settingsCommandField = value;
         }
 
         public RelayCommand TransferCommand {
-            get => cancelCommandField;
-            private set => cancelCommandField = value;
+            get => transferCommandField;
+            private set => transferCommandField = value;
         }
 
         public RelayCommand ResetAlarmsCommand {
-            get => exportCommandField;
-            private set => exportCommandField = value;
+            get => resetAlarmsCommandField;
+            private set => resetAlarmsCommandField = value;
         }
 
         public RelayCommand SelfTestCommand {
-            get => settingsCommandField;
-            private set => settingsCommandField = value;
+            get => selfTestCommandField;
+            private set => selfTestCommandField = value;
         }
     }
 }

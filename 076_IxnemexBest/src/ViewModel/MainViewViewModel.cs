@@ -149,14 +149,14 @@ namespace Ixnemex.Best.ViewModel
         static int maxRetryCount;
         static string titleSuffix;
 
-        private string selectedProjectPath;
-        private int selectedIndex;
-        private int lastErrorCode;
-        private bool dataLogEnabled;
-        private bool transferEnabled;
-        private bool autoUpdateEnabled;
-        private bool cloudLoginEnabled;
-        private int connectionTimeout;
+        private string progressText;
+        private int progressPercentage;
+        private int grayOutCount;
+        private bool progressVisible;
+        private bool windowButtonsEnabled;
+        private bool progressIndeterminate;
+        private bool progressCancelRequested;
+        private int selectedTabIndex;
         private ConnectionStatus connectionStatus;
         private string connectionMessage;
 
@@ -167,60 +167,60 @@ namespace Ixnemex.Best.ViewModel
         readonly IDevicePasswordChangeService passwordChangeService;
         readonly IProjectContextProvider projectContextProvider;
 
-        IDisposable projectChangedSubscription;
+        IDisposable windowTrackerSubscription;
         IDisposable cursorSubscription;
         IDisposable sourceTrackerSubscription;
         IDisposable incrementalUpdateSubscription;
-        IDisposable cloudSubscription;
-        IDisposable iqbusSubscription;
+        IDisposable firmwareUpdateGrayOutScope;
+        IDisposable progressGrayOutScope;
 
         IViewPortService viewPortService;
         Action cancelAction;
         Timer elapsedTimer;
         string servicePackLabel;
-        long lastUpdateTicks;
-        long lastCheckTicks;
+        long progressNumeric;
+        long progressNumericMax;
         ProgressIndication progressState;
-        bool isBusy;
-        double progressValue;
-        double progressMaximum;
-        double progressMinimum;
-        bool showDataLogWarning;
-        bool autoLookForUpdates;
+        bool usingCustomLeLoc;
+        double sliderValue;
+        double sliderMinimum;
+        double sliderMaximum;
+        bool sliderEnabled;
+        bool sliderFollow;
         Subject<ViewPortTimeMarker> timeMarkerSubject;
-        private int dataLogCount;
-        private bool isDataLogLoaded;
-        private ObservableCollection<string> dataLogIdList;
+        private int selectedMonitoringTabIndex;
+        private bool isIQBusViewVisible;
+        private ObservableCollection<string> dataLogIds;
         private bool hasLiveLog;
         private string selectedDataLogId;
         private bool isSliderVisible;
-        private bool isProjectOpen;
+        private bool testVersionValue;
         private bool forceNormalVersionValue;
         private bool developmentVersionValue;
 
         #region Commands
 
-        private RelayCommand<RoutedPropertyChangedEventArgs<double>> viewPortRangeCommand;
-        private RelayCommand saveProjectMenuCommand;
-        private RelayCommand newProjectMenuCommand;
-        private RelayCommand dataLogMenuCommandField;
-        private RelayCommand manageDataLogsCommandField;
-        private RelayCommand downloadDataLogCommandField;
+        private RelayCommand<RoutedPropertyChangedEventArgs<double>> sliderValueChangedCommand;
+        private RelayCommand sliderNextCommand;
+        private RelayCommand sliderPreviousCommand;
+        private RelayCommand newProjectCommandField;
+        private RelayCommand openProjectMenuCommandField;
+        private RelayCommand openProjectCommandField;
+        private RelayCommand openProjectFromCloudCommandField;
+        private RelayCommand saveProjectMenuCommandField;
+        private RelayCommand saveProjectCommandField;
+        private RelayCommand saveProjectToCloudCommandField;
+        private RelayCommand myTordalioCommandField;
         private RelayCommand connectDisconnectCommandField;
+        private RelayCommand dataLogMenuCommandField;
+        private RelayCommand<string> selectedItemCommand;
+        private RelayCommand downloadDataLogCommandField;
+        private RelayCommand manageDataLogsCommandField;
+        private RelayCommand updateFirmwareCommandField;
+        private RelayCommand settingsCommandField;
         private RelayCommand transferCommandField;
         private RelayCommand resetAlarmsCommandField;
         private RelayCommand selfTestCommandField;
-        private RelayCommand deviceAccessCommandField;
-        private RelayCommand updateFirmwareCommandField;
-        private RelayCommand aboutCommandField;
-        private RelayCommand<string> selectedItemCommand;
-        private RelayCommand cloudProfileCommandField;
-        private RelayCommand cloudLogoutCommandField;
-        private RelayCommand loadedCommandField;
-        private RelayCommand closeCommandField;
-        private RelayCommand cancelCommandField;
-        private RelayCommand exportCommandField;
-        private RelayCommand settingsCommandField;
         private RelayCommand deviceAccessCommand;
         private RelayCommand aboutCommand;
         private RelayCommand cloudProfileCommand;
@@ -252,7 +252,7 @@ namespace Ixnemex.Best.ViewModel
                 Interval = 2000
             };
             // Automatic update lookup starts enabled for each new instance.
-            autoLookForUpdates = true;
+            sliderFollow = true;
             timeMarkerSubject = new Subject<ViewPortTimeMarker>();
             isSliderVisible = false;
             // Argument checks are interleaved with field assignments; cloudService,
@@ -299,9 +299,9 @@ namespace Ixnemex.Best.ViewModel
             iQBUSService.PropertyChanged += OnIqBusPropertyChanged;
 
             DataLogIds = new ObservableCollection<string>();
-            dataLogEnabled = false;
-            transferEnabled = false;
-            connectionTimeout = 0;
+            progressVisible = false;
+            windowButtonsEnabled = false;
+            selectedTabIndex = 0;
             connectionStatus = ConnectionStatus.Disconnected;
             connectionMessage = string.Empty;
 
@@ -368,7 +368,7 @@ namespace Ixnemex.Best.ViewModel
 
             // Assigned after command creation, so nothing in the constructor sees auto update
             // enabled.
-            autoUpdateEnabled = false;
+            progressIndeterminate = false;
 
             #endregion
 
