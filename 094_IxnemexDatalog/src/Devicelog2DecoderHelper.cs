@@ -7,7 +7,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
-using App.Obfuscated;
 using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog.Core;
 using Ixnemex.DeviceLog.Consumers;
@@ -334,7 +333,7 @@ namespace Ixnemex.Datalog
         public string UnitToText(int unit) => string.Empty;
     }
 }
-namespace App.Obfuscated
+namespace Ixnemex.Datalog
 {
     /// <summary>
     /// Buffers every row and writes them only in WriteEntireOutput, so output is ordered by the Id

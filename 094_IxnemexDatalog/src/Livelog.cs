@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using System.Linq;
-using App.Obfuscated;
 using Ixnemex.Common;
 
 namespace Ixnemex.Datalog

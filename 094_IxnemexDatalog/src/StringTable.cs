@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Obfuscated
+namespace Ixnemex.Datalog
 {
     /// <summary>
     /// The string table of this assembly. The table and its reader were not part of the source,

@@ -1,6 +1,6 @@
 using Ixnemex.Core.Models.Units;
 
-namespace App.Obfuscated
+namespace Ixnemex.Datalog
 {
     internal static class ValueExtensions
     {

@@ -3,7 +3,6 @@ using System.Collections.Immutable;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using App.Obfuscated;
 using Ixnemex.Core.Models.Units;
 
 namespace Ixnemex.Datalog.Csv

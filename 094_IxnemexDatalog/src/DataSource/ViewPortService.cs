@@ -3,7 +3,6 @@ using System.Collections.Immutable;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
-using App.Obfuscated;
 using Ixnemex.Common;
 // using Ixnemex.Common.AssemblyTools; (namespace declared nowhere in the suite; nothing from it is used)
 using Ixnemex.Common.Observe;

@@ -5,7 +5,7 @@ using pb = global::Google.ProtocolBuffers;
 using pbc = global::Google.ProtocolBuffers.Collections;
 using pbd = global::Google.ProtocolBuffers.Descriptors;
 using scg = global::System.Collections.Generic;
-using obf = global::App.Obfuscated;
+using obf = global::Ixnemex.Datalog;
 namespace Ixnemex.Datalog.Protobuf {
   #region Messages
 
