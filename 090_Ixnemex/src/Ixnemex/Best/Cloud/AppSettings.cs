@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     internal class AppSettings
     {

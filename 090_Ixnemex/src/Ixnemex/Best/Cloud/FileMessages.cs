@@ -1,4 +1,4 @@
-namespace App
+namespace Ixnemex.Best.Cloud
 {
   internal class FileEmailMessage : global::Ixnemex.Best.Common.Models.MessageBase
   {

@@ -5,7 +5,7 @@ using System;
 using Ixnemex.Best.Cloud.Dialogs;
 using Ixnemex.Best.Cloud.ViewModel;
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     internal static class ViewTypes
     {

@@ -4,7 +4,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels;
 
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     /// <summary>
     /// Defines the data for the dialog with Key and Value settings for a Cloud project info.

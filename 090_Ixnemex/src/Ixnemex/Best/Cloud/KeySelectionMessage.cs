@@ -6,7 +6,7 @@ using Ixnemex.Best.Common.UI.ViewModels;
 using System.Collections.Generic;
 
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     /// <summary>
     /// Defines the data for the dialog with Key and Value settings for a Cloud project info.

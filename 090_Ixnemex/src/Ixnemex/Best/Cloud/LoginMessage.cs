@@ -1,7 +1,7 @@
 #nullable enable
 using Ixnemex.Best.Common.Models;
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     /// <summary>
     /// Filled in by the login dialog and read back by the caller once the dialog closes.

@@ -1,5 +1,5 @@
 using Ixnemex.Best.Common.Models;
-namespace App;
+namespace Ixnemex.Best.Cloud;
 
 internal class LogoutMessage : MessageBase
 {

@@ -1,6 +1,6 @@
 using Ixnemex.Best.Common.Models;
 
-namespace App {
+namespace Ixnemex.Best.Cloud {
     /// <summary>
     /// Carries the address entered in the add-share dialog back to the caller.
     /// </summary>

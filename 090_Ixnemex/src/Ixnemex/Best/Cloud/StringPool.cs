@@ -1,6 +1,6 @@
 using System;
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     /// <summary>
     /// The string pool of this assembly. The pool and its reader were not part of the source, and

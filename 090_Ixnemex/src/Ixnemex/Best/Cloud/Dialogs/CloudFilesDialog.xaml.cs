@@ -1,4 +1,3 @@
-using App;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common.Models;

@@ -5,7 +5,6 @@ using System.Net;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
 using System.Windows;
-using App;
 using ProtoBuf;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Dialogs;

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Threading.Tasks;
-using App;
 using Ixnemex.Best.Cloud.Model;
 using Microsoft.Extensions.Logging;
 

@@ -1,13 +1,12 @@
 using IdentityModel.OidcClient;
 using Ixnemex.Best.Cloud.Model;
-using Ixnemex.Best.Cloud.Services;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 
-namespace App
+namespace Ixnemex.Best.Cloud.Services
 {
     /// <summary>
     /// Every call builds a fresh OidcClient from the shared options; no client state is kept

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using System.Collections.Generic;
 using System;
-using App;
 using Ixnemex.Best.Cloud.Model;
 using System.Linq;
 using Ixnemex.Best.Common.Models;

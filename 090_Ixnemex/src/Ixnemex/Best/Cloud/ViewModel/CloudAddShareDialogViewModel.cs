@@ -65,7 +65,7 @@ public class CloudAddShareDialogViewModel : MessageInitiatedViewModel
     private void OK()
     {
         var result = Messenger.Send(new NotificationMessage("Add Sharing"), "OK");
-        var info = Message as App.ShareRequestMessage;
+        var info = Message as ShareRequestMessage;
         // The address is written after the OK notification is sent.
         info.Email = Email;
     }

@@ -13,7 +13,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using App;
 
 namespace Ixnemex.Best.Cloud.ViewModel;
 

@@ -2,7 +2,6 @@ using System;
 using System.Net;
 using System.Threading;
 using System.Threading.Tasks;
-using App;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;

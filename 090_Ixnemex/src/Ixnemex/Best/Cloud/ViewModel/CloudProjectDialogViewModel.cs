@@ -4,7 +4,6 @@ using System.Linq;
 using CommunityToolkit.Mvvm.Input;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Services;
@@ -17,7 +16,7 @@ using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Views;
 using Microsoft.Extensions.Logging;
 
-namespace App
+namespace Ixnemex.Best.Cloud.ViewModel
 {
     /// <summary>
     /// Dialog view model listing the user's own and shared cloud project files; it also receives

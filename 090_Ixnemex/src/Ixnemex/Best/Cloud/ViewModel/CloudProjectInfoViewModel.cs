@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Properties;
@@ -14,7 +13,7 @@ using System.Collections.Generic;
 using Ixnemex.Best.Common.UI;
 using System.Linq;
 
-namespace App
+namespace Ixnemex.Best.Cloud.ViewModel
 {
     using Resources = Ixnemex.Best.Cloud.Properties.Resources;
     /// <summary>

@@ -1,8 +1,7 @@
 using System.Collections;
 using System.ComponentModel;
-using Ixnemex.Best.Cloud.ViewModel;
 
-namespace App {
+namespace Ixnemex.Best.Cloud.ViewModel {
 	internal class ListItemComparer : IComparer {
 		private string _prop2Compare;
 		private ListSortDirection _direction;

@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Services;
@@ -10,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace App {
+namespace Ixnemex.Best.Cloud.ViewModel {
     /// <summary>
     /// Edits the sharing list of one project file; the request message arrives through
     /// MessageChanged and receives the final address list on OK.
