@@ -52,20 +52,19 @@ namespace Ixnemex.Comm.LeProt.Features
             {
                 try
                 {
-                    var foo =
+                    var readOperation =
                         OperationDelegate.FromResult(infos)
                         .Map(x =>
                          {
-                             var foo2 = _readFunc(x.Cast<LeProtParameterInfo>(), progress);
+                             var readValues = _readFunc(x.Cast<LeProtParameterInfo>(), progress);
                              // Each read value is keyed by its own Information, so callers look
                              // results up by the ValueInfo objects they passed in; two values with
                              // the same Information make ToDictionary throw, which the catch turns
                              // into an error result.
-                             IDictionary<ValueInfo, Value> foo3 = foo2.ToDictionary(v => v.Information as ValueInfo, v => v as Value);
-                             return foo3;
+                             IDictionary<ValueInfo, Value> valuesByInfo = readValues.ToDictionary(v => v.Information as ValueInfo, v => v as Value);
+                             return valuesByInfo;
                          });
-                    var fooo = foo(stream, progress);
-                    return fooo;
+                    return readOperation(stream, progress);
                 }
                 catch (Exception e)
                 {
