@@ -57,14 +57,14 @@ namespace Ixnemex.ProductSupport.Lanvozo
             // mock. First throws when no parameter feature is present.
             var logicDeviceParameterFeature = features
                 .OfType<IDeviceParametersFeature<LeProtParameterInfo>>()
-                .Select(pf =>(ILogicParameterFeature)LanvozoMoqFeatures.MoqParameterFeature())
+                .Select(pf =>LanvozoMoqFeatures.MoqParameterFeature())
                 .First();
 
             // First throws when the device offers no file-operations feature. The real feature is
             // replaced by a mock here as well.
             var logicFileTransferFeature = features
                 .OfType<IDeviceFileOperationsFeature>()
-                .Select(fof =>(ILogicFileTransferFeature)LanvozoMoqFeatures.MoqFileTransferFeature())
+                .Select(fof =>LanvozoMoqFeatures.MoqFileTransferFeature())
                 .First();
 
             FeatureRegistry<ILogicFeature> logicFeatures = new Dictionary<Type, ILogicFeature>()
