@@ -7,7 +7,7 @@ using Ixnemex.Best.Cloud.ViewModel;
 
 namespace Ixnemex.Best.Cloud
 {
-    internal static class ViewTypes
+    internal static class CloudAddInfoDialogTypeHandleProvider
     {
         internal static RuntimeTypeHandle GetTypeHandle() => typeof(CloudAddInfoDialog).TypeHandle;
     }
@@ -22,7 +22,7 @@ namespace Ixnemex.Best.Cloud
         internal static RuntimeTypeHandle GetTypeHandle() => typeof(CloudAddShareDialog).TypeHandle;
     }
 
-    internal static class ShareDialogDataType
+    internal static class CloudAddShareDialogViewModelTypeHandleProvider
     {
         internal static RuntimeTypeHandle GetTypeHandle() => typeof(CloudAddShareDialogViewModel).TypeHandle;
     }

@@ -123,7 +123,7 @@ namespace Ixnemex.Best.Cloud.ViewModel
                     Value = this.infos[t]
                 };
                
-                if (viewService.ShowDialog(Type.GetTypeFromHandle(ViewTypes.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
+                if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddInfoDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
                 {
                     // Writes both the dictionary and the row so the list shows the edited value
                     // without rebuilding.
@@ -139,7 +139,7 @@ namespace Ixnemex.Best.Cloud.ViewModel
             {
                 ValidKeys = CloudProjectFile.GetInfoKeys().Where(k => !this.infos.Keys.Contains(k))
             };
-            if (viewService.ShowDialog(Type.GetTypeFromHandle(ViewTypes.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
+            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddInfoDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
             {
                 AddInfo(data.Key, data.Value);
                 this.Items.Add(new CloudInfoItemViewModel(this.viewService, this.cloudService, data.Key, data.Value));

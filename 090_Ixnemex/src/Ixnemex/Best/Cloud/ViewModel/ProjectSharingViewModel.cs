@@ -81,7 +81,7 @@ namespace Ixnemex.Best.Cloud.ViewModel {
         private void AddShare() {
             ShareRequestMessage e = new ShareRequestMessage();
             // The dialog fills e.Email; only a true result adds it.
-            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddShareDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(ShareDialogDataType.GetTypeHandle()), e).Value) {
+            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddShareDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddShareDialogViewModelTypeHandleProvider.GetTypeHandle()), e).Value) {
                 // Duplicate addresses are dropped, so each address appears once in both lists.
                 if (!emails.Contains(e.Email)) {
                     AddEmail(e.Email);
