@@ -1,6 +1,6 @@
 using System;
 
-namespace Support {
+namespace Ixnemex.Lanvozo {
    /// <summary>
    /// Carries build information only; the constructor keeps nothing, so the string is never read at
    /// runtime.
