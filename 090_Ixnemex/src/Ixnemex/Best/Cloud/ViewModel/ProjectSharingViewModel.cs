@@ -1,7 +1,6 @@
 using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Services;
@@ -10,7 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 
-namespace App {
+namespace Ixnemex.Best.Cloud.ViewModel {
     /// <summary>
     /// Edits the sharing list of one project file; the request message arrives through
     /// MessageChanged and receives the final address list on OK.
@@ -82,7 +81,7 @@ namespace App {
         private void AddShare() {
             ShareRequestMessage e = new ShareRequestMessage();
             // The dialog fills e.Email; only a true result adds it.
-            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddShareDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(ShareDialogDataType.GetTypeHandle()), e).Value) {
+            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddShareDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddShareDialogViewModelTypeHandleProvider.GetTypeHandle()), e).Value) {
                 // Duplicate addresses are dropped, so each address appears once in both lists.
                 if (!emails.Contains(e.Email)) {
                     AddEmail(e.Email);

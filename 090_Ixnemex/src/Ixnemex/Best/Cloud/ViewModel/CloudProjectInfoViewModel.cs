@@ -2,7 +2,6 @@ using CommunityToolkit.Mvvm.Input;
 using CommunityToolkit.Mvvm.Messaging;
 using Ixnemex.Best.Cloud.Model;
 using Ixnemex.Best.Cloud.Properties;
-using Ixnemex.Best.Cloud.ViewModel;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Properties;
@@ -14,7 +13,7 @@ using System.Collections.Generic;
 using Ixnemex.Best.Common.UI;
 using System.Linq;
 
-namespace App
+namespace Ixnemex.Best.Cloud.ViewModel
 {
     using Resources = Ixnemex.Best.Cloud.Properties.Resources;
     /// <summary>
@@ -124,7 +123,7 @@ namespace App
                     Value = this.infos[t]
                 };
                
-                if (viewService.ShowDialog(Type.GetTypeFromHandle(ViewTypes.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
+                if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddInfoDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
                 {
                     // Writes both the dictionary and the row so the list shows the edited value
                     // without rebuilding.
@@ -140,7 +139,7 @@ namespace App
             {
                 ValidKeys = CloudProjectFile.GetInfoKeys().Where(k => !this.infos.Keys.Contains(k))
             };
-            if (viewService.ShowDialog(Type.GetTypeFromHandle(ViewTypes.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
+            if (viewService.ShowDialog(Type.GetTypeFromHandle(CloudAddInfoDialogTypeHandleProvider.GetTypeHandle()), Type.GetTypeFromHandle(CloudAddInfoDialogViewModelTypeHandleProvider.GetTypeHandle()), data).Value)
             {
                 AddInfo(data.Key, data.Value);
                 this.Items.Add(new CloudInfoItemViewModel(this.viewService, this.cloudService, data.Key, data.Value));

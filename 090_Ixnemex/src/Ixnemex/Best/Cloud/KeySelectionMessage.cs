@@ -1,21 +1,29 @@
 using CommunityToolkit.Mvvm.Input;
-using CommunityToolkit.Mvvm.Messaging;
+using Ixnemex.Best.Cloud.Model;
+using Ixnemex.Best.Cloud.Properties;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.ViewModels;
+using System.Collections.Generic;
 
 
-namespace App
+namespace Ixnemex.Best.Cloud
 {
     /// <summary>
     /// Defines the data for the dialog with Key and Value settings for a Cloud project info.
     /// </summary>
-    internal class InfoEditMessage : MessageBase
+    internal class KeySelectionMessage : MessageBase
     {
         /// <summary>
-        /// Key identifies the entry being edited; only Value is written back on confirm.
+        /// Filled in by the add dialog; read back by the caller only when the dialog returns true.
         /// </summary>
         private string key;
         private string value;
+
+        /// <summary>
+        /// Keys the dialog may offer; lazily evaluated, so it reflects the working copy at the time
+        /// it is enumerated.
+        /// </summary>
+        public IEnumerable<string> ValidKeys;
 
         public string Key
         {
@@ -30,6 +38,4 @@ namespace App
         }
 
     }
-
-
 }
