@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using App.Extensions;
 using Ixnemex.CM_SW_01.Properties;
 using Ixnemex.DataFoundation;
 using Ixnemex.Shared.TORDALIO.CompressorSelection;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using App.Extensions;
 using Ixnemex.DataFoundation;
 
 namespace Ixnemex.CM_SW_01

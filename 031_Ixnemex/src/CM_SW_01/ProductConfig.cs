@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
-using App.Extensions;
 using Ixnemex.Common;
 using Ixnemex.Common.Collections;
 using Ixnemex.Common.Functional;

@@ -1,6 +1,6 @@
 using Ixnemex.Core.Models;
 
-namespace App.Extensions
+namespace Ixnemex.CM_SW_01
 {
     internal static class RegisterExtensions
     {

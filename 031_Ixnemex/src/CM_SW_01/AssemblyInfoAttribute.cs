@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Extensions
+namespace Ixnemex.CM_SW_01
 {
     /// <summary>
     /// The constructor discards its argument, so the attribute stores no data.

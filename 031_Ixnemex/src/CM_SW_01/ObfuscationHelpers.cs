@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace App.Extensions
+namespace Ixnemex.CM_SW_01
 {
     // Small helpers the protected code of this assembly calls in place of plain casts, type
     // handles and constants.

@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Extensions
+namespace Ixnemex.CM_SW_01
 {
     /// <summary>
     /// The protected string table of this assembly. The hidden table itself is not part of the

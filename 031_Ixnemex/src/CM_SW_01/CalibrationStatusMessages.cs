@@ -1,7 +1,7 @@
 using Ixnemex.Core.Models.CalibrationData;
 using System.Collections.Generic;
 
-namespace App.Extensions
+namespace Ixnemex.CM_SW_01
 {
     /// <summary>
     /// Chooses the header and message texts for slider calibration warnings, with separate desktop
