@@ -1,4 +1,3 @@
-using App.Annotations;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping;

@@ -1,6 +1,5 @@
 using System.ComponentModel.Composition;
 using System.Reflection;
-using App.Annotations;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 

@@ -1,6 +1,5 @@
 namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
-    using App.Annotations;
     using BEST.Alarms.Properties;
     using Ixnemex.Best.Common;
     using Ixnemex.Best.Common.Extension;

@@ -4,7 +4,6 @@ using System.Windows.Threading;
 using Ixnemex.Alarms.Core;
 using Ixnemex.Best.Common.TimeZone;
 using Ixnemex.Core.Models;
-using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 {

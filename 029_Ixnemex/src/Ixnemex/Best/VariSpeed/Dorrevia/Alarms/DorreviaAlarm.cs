@@ -3,7 +3,6 @@ using System.Globalization;
 using Ixnemex.Alarms.Models;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
-using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 {

@@ -7,7 +7,6 @@ using Ixnemex.Datalog.Decorators;
 // using Ixnemex.Datalog.Extensions; (no such namespace in this version)
 // using Ixnemex.Datalog.Util; (no such namespace in this version)
 using Ixnemex.Best.VariSpeed.Datalog;
-using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 {

@@ -2,7 +2,6 @@ using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;
-using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Device
 {

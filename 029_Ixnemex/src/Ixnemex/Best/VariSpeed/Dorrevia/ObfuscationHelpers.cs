@@ -3,7 +3,7 @@ using System.Globalization;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping.Mapping;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
     /// <summary>
     /// The strings of this assembly are kept in a hidden embedded table that is not shipped with

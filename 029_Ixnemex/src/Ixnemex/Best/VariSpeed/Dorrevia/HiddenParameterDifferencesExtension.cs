@@ -8,7 +8,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.VariSpeed.Properties;
 using Ixnemex.Core.Models;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
     [Export(typeof(IHiddenParameterDifferencesExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "597B1BDD-1DF9-420B-AD6A-0FFB713D8131")]

@@ -3,7 +3,7 @@ using System.ComponentModel.Composition;
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia.Device
 {
 	internal class DorreviaDeviceHandling : DeviceHandlingStandard
 	{

@@ -8,7 +8,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.VariSpeed.Dorrevia.Alarms;
 using Ixnemex.Core.Models;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 {
     /// <summary>
     /// Builds ten limit alarms from the drive inputs and their thresholds, and refreshes them on

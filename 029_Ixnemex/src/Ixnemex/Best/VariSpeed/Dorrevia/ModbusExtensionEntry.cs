@@ -1,4 +1,4 @@
-namespace App.Annotations;
+namespace Ixnemex.Best.VariSpeed.Dorrevia;
 
 /// <summary>
 /// Exported under the same extension GUID as the version extension point, so the host can match the

@@ -15,7 +15,7 @@ using Ixnemex.Core.Models;
 using static Ixnemex.Communication.Device;
 using System.Threading;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
     /// <summary>
     /// Extension that declares a implementation of the MEF Export interface 

@@ -14,7 +14,7 @@ using Ixnemex.Core.Models.Units;
 using Ixnemex.Datalog.DataSource;
 using Ixnemex.Leloc.DataProvider;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia.Graphs
 {
 	/// <summary>
 	/// The ExtensionGuid and WindowId must match the workbench window export so the two exports are

@@ -2,7 +2,7 @@ using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Documentation;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
 	/// <summary>
 	/// Shares the extension GUID with the device and alarm exports of this plug-in.

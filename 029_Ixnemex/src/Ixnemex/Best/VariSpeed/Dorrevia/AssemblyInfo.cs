@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field | AttributeTargets.Parameter | AttributeTargets.ReturnValue, Inherited = false)]
     internal sealed class MemberMarkerAttribute : Attribute

@@ -1,4 +1,4 @@
-namespace App.Annotations
+namespace Ixnemex.Best.VariSpeed.Dorrevia
 {
     internal static class DorreviaConstants
     {
