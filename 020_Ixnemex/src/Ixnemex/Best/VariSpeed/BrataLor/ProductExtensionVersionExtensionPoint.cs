@@ -42,9 +42,9 @@ namespace Ixnemex.Best.VariSpeed.BrataLor
 		private static Version GetExtensionVersion()
 		{
 			AssemblyName assemblyName = Assembly.GetExecutingAssembly()?.GetName();
-			// Falls back to AlarmSupport.VersionHolder.Version only when no assembly name can be
+			// Falls back to VersionHolder.Version only when no assembly name can be
 			// read; otherwise the executing assembly's own version is reported.
-			return assemblyName == null ? AlarmSupport.VersionHolder.Version : assemblyName.Version;
+			return assemblyName == null ? VersionHolder.Version : assemblyName.Version;
 		}
 	}
 }

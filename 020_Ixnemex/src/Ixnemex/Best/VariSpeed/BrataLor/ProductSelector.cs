@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 
-using AlarmSupport;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Product;
 using Ixnemex.Best.VariSpeed.DataProvider.Database;

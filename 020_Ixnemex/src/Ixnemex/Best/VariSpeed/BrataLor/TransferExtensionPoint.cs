@@ -1,4 +1,3 @@
-using AlarmSupport;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using AlarmSupport;
 using Ixnemex.Best.Common.Extension;
 using System;
 using System.ComponentModel.Composition;

@@ -6,7 +6,7 @@ using System.Windows;
 using Ixnemex.Best.VariSpeed.BrataLor;
 using Ixnemex.Best.Common.Models;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
     internal class AutoTuneTransferDialogViewModel : TransferDialogViewModel
     {

@@ -17,7 +17,7 @@ using System.Windows;
 using System.Threading;
 using System.Linq;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
     #region Device helper extension points
     /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using System.Runtime.CompilerServices;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
 	internal class StringTable
 	{

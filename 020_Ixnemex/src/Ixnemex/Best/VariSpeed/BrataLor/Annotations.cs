@@ -1,6 +1,6 @@
 using System;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
     /// <summary>
     /// Marks a property, field, parameter or return value.

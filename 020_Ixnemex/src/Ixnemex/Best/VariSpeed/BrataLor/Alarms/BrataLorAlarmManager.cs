@@ -11,7 +11,7 @@ using System.Windows.Threading;
 
 using Ixnemex.Best.VariSpeed.BrataLor.Alarms;
 
-namespace AlarmSupport;
+namespace Ixnemex.Best.VariSpeed.BrataLor.Alarms;
 
 internal class BrataLorAlarmManager : AlarmManagerBase
 {

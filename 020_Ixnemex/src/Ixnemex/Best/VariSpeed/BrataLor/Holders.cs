@@ -6,7 +6,7 @@ using Ixnemex.Best.Common.UI.Dialogs;
 using Ixnemex.Datalog;
 using Ixnemex.Datalog.Decorators;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
     /// <summary>
     /// The text passed as output key of the setup items; none unless one is set.

@@ -1,6 +1,6 @@
 using System;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
     /// <summary>
     /// Carries build information of the assembly.

@@ -1,4 +1,4 @@
-namespace AlarmSupport;
+namespace Ixnemex.Best.VariSpeed.BrataLor;
 internal static class ExtensionInfo
 {
     /// <summary>

@@ -1,6 +1,6 @@
 using Ixnemex.Best.Common.Extension;
 
-namespace AlarmSupport
+namespace Ixnemex.Best.VariSpeed.BrataLor
 {
 	/// <summary>
 	/// Exported through MEF under the same ExtensionGuid as the version export, so the host can
