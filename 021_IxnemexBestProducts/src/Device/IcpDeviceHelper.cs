@@ -5,7 +5,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using EmbeddedResources;
 using Ixnemex.Best.Common.Device;
 using Ixnemex.Best.Products.Decorator;
 using Ixnemex.Communication;

@@ -1,6 +1,6 @@
 using System;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.Products.Device
 {
 	/// <summary>
 	/// The string table of this assembly. The table and its reader were not part of the source,
