@@ -1,6 +1,5 @@
 using System.ComponentModel.Composition;
 using System.Linq;
-using EmbeddedResources;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Media.Imaging;
 using System.Xml;
-using EmbeddedResources;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
@@ -139,7 +138,7 @@ namespace Ixnemex.Best.SE_i1
     }
 }
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     internal static class SetupChoices
     {

@@ -13,7 +13,7 @@ using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Utils;
 using Ixnemex.SE_i1.Mapping;
 
-namespace EmbeddedResources;
+namespace Ixnemex.Best.SE_i1;
 
 [Export(typeof(IMappingLibraryProvisioning))]
 [ExportMetadata("ExtensionGuid", "F43BE6C4-A705-4E57-BAFF-F9998801DC5D")]

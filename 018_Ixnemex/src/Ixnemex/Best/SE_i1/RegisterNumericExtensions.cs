@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     internal static class RegisterNumericExtensions
     {

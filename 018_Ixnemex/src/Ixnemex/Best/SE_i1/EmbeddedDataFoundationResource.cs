@@ -2,7 +2,7 @@ using System;
 using System.Reflection;
 using Ixnemex.DataFoundation;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <summary>
     /// Wrapper class for the data foundation resource.

@@ -14,7 +14,7 @@ using Ixnemex.SE_i1;
 using Ixnemex.SE_i1.Devicelog;
 using DeviceLogBase = Ixnemex.Best.SE_i1.DeviceLog.DeviceLogBase;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1.DeviceLog
 {
     /// <summary>
     /// The datalog extension for the BEST software.

@@ -6,7 +6,7 @@ using Ixnemex.Best.Graphs.Model;
 using Ixnemex.Best.Graphs.Provider;
 using Ixnemex.Common;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1.Graphs
 {
     // Extension for the graph of the counters and statistics
     internal class CountersAndStatisticsGraphProviderFactory : ICountersAndStatisticsGraphProviderFactory

@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Graphs.Factory;
 // using Ixnemex.Best.Graphs.ViewModels; (namespace declared nowhere in the suite)
 
-namespace EmbeddedResources;
+namespace Ixnemex.Best.SE_i1.Graphs;
 
 /// <summary>
 /// The WindowId metadata has to match the id of the workbench window export that controls when this

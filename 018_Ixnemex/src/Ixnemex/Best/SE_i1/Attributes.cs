@@ -1,6 +1,6 @@
 using System;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <summary>
     /// Marker attribute for properties, fields, parameters and return values.

@@ -7,7 +7,7 @@ using Ixnemex.Best.Common.Modbus;
 using Ixnemex.Communication;
 using Ixnemex.DataFoundation;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <inheritdoc cref="IModbusExtensionPoint" />
     [Export(typeof(IModbusExtensionPoint))]

@@ -7,7 +7,7 @@ using Ixnemex.Best.Graphs.Factory;
 using System.Windows;
 using Ixnemex.Core.Models.Units;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1.Graphs
 {
     /// <summary>
     /// The GUID and WindowId metadata must match the workbench window export, since the two are

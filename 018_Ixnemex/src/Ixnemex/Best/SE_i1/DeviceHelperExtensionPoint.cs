@@ -12,7 +12,7 @@ using Ixnemex.ICP.Device;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <inheritdoc cref="IDeviceHelperExtensionPoint" />
     [ExportMetadata("ExtensionGuid", "F43BE6C4-A705-4E57-BAFF-F9998801DC5D")]

@@ -3,7 +3,7 @@ using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.UI.Dialogs;
 using Ixnemex.DataFoundation;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <summary>
     /// The strings of this assembly are kept in a hidden embedded table that is not shipped with

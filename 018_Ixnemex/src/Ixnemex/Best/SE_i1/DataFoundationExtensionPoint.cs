@@ -18,7 +18,7 @@ using Ixnemex.Leloc.DataProvider;
 using Ixnemex.DataFoundation;
 using Ixnemex.LePack;
 
-namespace EmbeddedResources
+namespace Ixnemex.Best.SE_i1
 {
     /// <summary>
     /// Carries the GUID that DeviceLogExtensionPoint passes to the preload function for its
