@@ -1,6 +1,6 @@
 using System;
 
-namespace Embedded.Support
+namespace Ixnemex.Best.Shared
 {
     #pragma warning disable 414
     class AssemblyInfoAttribute : Attribute
