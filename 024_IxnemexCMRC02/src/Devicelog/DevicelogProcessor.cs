@@ -1,4 +1,4 @@
-namespace Resources
+namespace Ixnemex.CM_RC_02.Devicelog
 {
     using Ixnemex.Datalog;
 
@@ -22,7 +22,6 @@ namespace Ixnemex.CM_RC_02.Devicelog
     using System;
     using System.IO;
     using Ixnemex.Datalog;
-    using Resources;
 
     public class DevicelogBase : DeviceLogExtensionPointBase
     {
