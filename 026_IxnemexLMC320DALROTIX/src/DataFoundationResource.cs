@@ -22,7 +22,7 @@ namespace Ixnemex.LMC320DALROTIX
     public static DataFoundationResource CreateFromInternalResource()
     {
       return new DataFoundationResource(
-          new DataFoundationZippedResource(typeof(DeviceLogSupport.AssemblyInfoAttribute).Assembly,
+          new DataFoundationZippedResource(typeof(Ixnemex.LMC320DALROTIX.DeviceLog.AssemblyInfoAttribute).Assembly,
               Firmware320Id,
               Constants.ExtensionGuid));
     }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog;
-using DeviceLogSupport;
 
 namespace Ixnemex.LMC320DALROTIX.DeviceLog
 {

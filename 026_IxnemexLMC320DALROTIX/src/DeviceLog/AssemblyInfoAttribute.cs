@@ -1,6 +1,6 @@
 using System;
 
-namespace DeviceLogSupport
+namespace Ixnemex.LMC320DALROTIX.DeviceLog
 {
     class AssemblyInfoAttribute : Attribute
     {

@@ -1,7 +1,7 @@
 using Ixnemex.Datalog;
 using Ixnemex.Core.Models;
 
-namespace DeviceLogSupport
+namespace Ixnemex.LMC320DALROTIX.DeviceLog
 {
   class DeviceLogProcessorFactory : IDeviceLogProcessorFactory
   {

@@ -7,7 +7,7 @@ using Ixnemex.Core.Models;
 using Ixnemex.LMC320DALROTIX;
 using ValueType = Ixnemex.DeviceLog.Domains.ValueType;
 
-namespace DeviceLogSupport
+namespace Ixnemex.LMC320DALROTIX.DeviceLog
 {
   class DeviceLogProcessor : IDeviceLogProcessor
   {
