@@ -123,7 +123,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
 
 				// Dorrevia FC is always address 1.
 				Device = Communicator.CreateDevice(1, GetRegisterList());
-                ((DorreviaFcDevice)Device).PropertyChanged += Foobar;
+                ((DorreviaFcDevice)Device).PropertyChanged += OnDevicePropertyChanged;
             }
 
             public override void DisconnectDevice()
@@ -148,8 +148,8 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
                         // Raising the change events by hand posts the current control word and
                         // reference to the datalog once, so the log has a starting point before
                         // the first real read changes them.
-                        Foobar(this.Device, new PropertyChangedEventArgs("ControlWord"));
-                        Foobar(this.Device, new PropertyChangedEventArgs("ReferenceValuePercent"));
+                        OnDevicePropertyChanged(this.Device, new PropertyChangedEventArgs("ControlWord"));
+                        OnDevicePropertyChanged(this.Device, new PropertyChangedEventArgs("ReferenceValuePercent"));
                         _isConnected = true;
                     }
                     return base.ReadAllValues(forceRead, progressCallback);
@@ -334,7 +334,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
             /// speed to the datalog. The returned tasks are not awaited, so any failure when
             /// posting is not seen here.
             /// </summary>
-            private void Foobar(object sender, PropertyChangedEventArgs e)
+            private void OnDevicePropertyChanged(object sender, PropertyChangedEventArgs e)
             {
                 DorreviaFcDevice device1 = sender as DorreviaFcDevice;
 
