@@ -141,26 +141,26 @@ public partial class IcpDeviceHelper : DeviceHelper
 		{
 			return new DeviceInformationResult(false, DeviceModel, "", ExceptionHolder.Error);
 		}
-		var text = (string)o;
+		var versionText = (string)o;
 		// The version text is a semicolon-separated list of entries; only entries starting with
 		// "M:" carry a model. Empty entries are dropped, so ";;" adds nothing.
-		var strings = text.Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
-		var text2 = "";
-		foreach (var text3 in strings)
+		var entries = versionText.Split(new string[1] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+		var model = "";
+		foreach (var entry in entries)
 		{
-			if (text3.StartsWith("M:"))
+			if (entry.StartsWith("M:"))
 			{
 				// Skips three characters, one more than the "M:" prefix, so a text like "M: X"
 				// yields "X". An entry shorter than three characters throws here.
-				text2 = text3.Substring(3);
-				if (text2 == DeviceModel)
+				model = entry.Substring(3);
+				if (model == DeviceModel)
 				{
-					return new DeviceInformationResult(true, DeviceModel, text2, ExceptionHolder.Error);
+					return new DeviceInformationResult(true, DeviceModel, model, ExceptionHolder.Error);
 				}
 			}
 		}
 		// When no entry matches, the last "M:" model seen is reported, or "" if there was none.
-		return new DeviceInformationResult(false, DeviceModel, text2, ExceptionHolder.Error);
+		return new DeviceInformationResult(false, DeviceModel, model, ExceptionHolder.Error);
 	}
 
 	public override bool ResetAllAlarms()
@@ -227,8 +227,7 @@ public partial class IcpDeviceHelper : DeviceHelper
 			flag = array.FirstOrDefault()?.Content?.Equals(2.0);
 			return flag.GetValueOrDefault();
 		}
-		var array2 = values;
-		foreach (var modelValue in array2)
+		foreach (var modelValue in values)
 		{
 			if (modelValue.Information.Id.Equals("Control.Password"))
 			{
