@@ -112,9 +112,8 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 		/// </summary>
 		public double MapAlarmValue_Dorrevia_13(double alarmValue)
 		{
-			bool flag = alarmValue > 0.1;
 			double result;
-			if (flag)
+			if (alarmValue > 0.1)
 			{
 				result = alarmValue;
 			}

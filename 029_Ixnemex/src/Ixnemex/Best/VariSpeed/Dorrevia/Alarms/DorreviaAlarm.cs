@@ -14,14 +14,12 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 		/// </summary>
 		public override void Update()
 		{
-			bool flag = this._timeStampParameter != null;
-			if (flag)
+			if (this._timeStampParameter != null)
 			{
 				DateTime dateTime;
 				// Text that parses as a date is taken as UTC and shown in local time; no date part
 				// means no current-date default.
-				bool flag2 = DateTime.TryParse(this._timeStampParameter.ActualValueAsString, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault | DateTimeStyles.AssumeUniversal, out dateTime);
-				if (flag2)
+				if (DateTime.TryParse(this._timeStampParameter.ActualValueAsString, CultureInfo.InvariantCulture, DateTimeStyles.NoCurrentDateDefault | DateTimeStyles.AssumeUniversal, out dateTime))
 				{
 					base.TimeStamp = new TimeStampDateTimeValue(dateTime.ToLocalTime());
 				}
@@ -30,11 +28,9 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 					// Text that is not a date is read as a number, such as operating hours, and
 					// kept as an operational timestamp.
 					ParameterNumeric parameterNumeric = ParameterNumericAs.TryCast(this._timeStampParameter);
-					bool flag3 = parameterNumeric != null;
-					if (flag3)
+					if (parameterNumeric != null)
 					{
-						bool flag4 = parameterNumeric.ActualValue != null;
-						if (flag4)
+						if (parameterNumeric.ActualValue != null)
 						{
 							base.TimeStamp = new TimeStampOperationalValue(parameterNumeric.ActualValue.Value);
 						}
@@ -46,27 +42,23 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 				// Without a timestamp parameter the timestamp is cleared.
 				base.TimeStamp = null;
 			}
-			ParameterNumeric parameterNumeric2 = ParameterNumericAs.TryCast(this._alarmValueParameter);
-			ParameterNumeric parameterNumeric3 = ParameterNumericAs.TryCast(this._alarmCodeParameter);
-			bool flag5 = parameterNumeric2 != null && parameterNumeric3 != null;
-			if (flag5)
+			ParameterNumeric valueParameter = ParameterNumericAs.TryCast(this._alarmValueParameter);
+			ParameterNumeric codeParameter = ParameterNumericAs.TryCast(this._alarmCodeParameter);
+			if (valueParameter != null && codeParameter != null)
 			{
-				bool flag6 = this._alarmMapping != null;
-				if (flag6)
+				if (this._alarmMapping != null)
 				{
-					bool flag7 = parameterNumeric3.ActualValue != null;
-					if (flag7)
+					if (codeParameter.ActualValue != null)
 					{
 						// A missing actual value gives code 0, which maps to NaN.
-						int num = parameterNumeric3.HasActualValue ? Convert.ToInt32(parameterNumeric3.ActualValue.Value) : 0;
-						bool flag8 = parameterNumeric2.ActualValue != null;
-						if (flag8)
+						int alarmCode = codeParameter.HasActualValue ? Convert.ToInt32(codeParameter.ActualValue.Value) : 0;
+						if (valueParameter.ActualValue != null)
 						{
-							double num2 = parameterNumeric2.HasActualValue ? parameterNumeric2.ActualValue.Value : double.NaN;
+							double alarmValue = valueParameter.HasActualValue ? valueParameter.ActualValue.Value : double.NaN;
 							// Code and value both have to be numeric; the mapping decides what is
 							// shown for that code.
-							double num3 = this._alarmMapping.MapAlarmValue(num, num2);
-							base.Value = ValueFormConverter.ValueToString(new double?(num3), parameterNumeric2.DisplayFormat, parameterNumeric2.DisplayMask, null, parameterNumeric2.ZeroAsOff);
+							double mappedValue = this._alarmMapping.MapAlarmValue(alarmCode, alarmValue);
+							base.Value = ValueFormConverter.ValueToString(new double?(mappedValue), valueParameter.DisplayFormat, valueParameter.DisplayMask, null, valueParameter.ZeroAsOff);
 						}
 					}
 				}
@@ -76,19 +68,17 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 				// Missing or non-numeric code or value parameters give an empty value.
 				base.Value = string.Empty;
 			}
-			bool flag9 = this._alarmCodeParameter != null;
-			if (flag9)
+			if (this._alarmCodeParameter != null)
 			{
 				base.Id = this._alarmCodeParameter.ActualValueAsString;
 				// Starts from the cached type so non-numeric code text still yields a type.
 				AlarmType alarmType = AlarmTypeHolder.CachedAlarmType;
-				int num4;
-				bool flag10 = int.TryParse(this._alarmCodeParameter.ActualValueAsString, out num4);
-				if (flag10)
+				int code;
+				if (int.TryParse(this._alarmCodeParameter.ActualValueAsString, out code))
 				{
 					// Numeric code text replaces the cached type with the type found for that
 					// code.
-					alarmType = this.LookupAlarm[num4];
+					alarmType = this.LookupAlarm[code];
 				}
 				base.AlarmType = alarmType;
 			}

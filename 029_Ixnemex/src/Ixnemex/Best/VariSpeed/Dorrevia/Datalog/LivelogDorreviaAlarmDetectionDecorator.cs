@@ -35,9 +35,8 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 		protected override bool GetDriveTrippedStatusFromValue(TemporalNamedValue value, out bool isTripped)
 		{
 			isTripped = false;
-			bool flag2 = StringInequality.AreNotEqual(((value != null) ? value.Id : null), StringTable.GetString(17289));
 			bool result;
-			if (flag2)
+			if (StringInequality.AreNotEqual(((value != null) ? value.Id : null), StringTable.GetString(17289)))
 			{
 				result = false;
 			}
@@ -77,8 +76,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 			public Factory(IEnumerable<AlarmType> alarmTypes)
 			{
 				// Rejects null at construction so decorators never get a null alarm-type list.
-				bool flag = alarmTypes == null;
-				if (flag)
+				if (alarmTypes == null)
 				{
 					throw new ArgumentNullException(StringTable.GetString(17315));
 				}
