@@ -217,24 +217,24 @@ public partial class IcpDeviceHelper : DeviceHelper
 		{
 			return base.IsConnectPasswordCorrect(values, null, out allowConnection);
 		}
-		bool? flag = null;
+		bool? isUnlocked = null;
 		// In unlock mode, the connection is treated as correct when "ClassApplication" reads back
 		// as 2.0. A missing value counts as not correct.
 		if (UsePasswordUnlock)
 		{
-			var array = base.ReadValues(new string[1] { "ClassApplication" }, true);
+			var classApplicationValues = base.ReadValues(new string[1] { "ClassApplication" }, true);
 			allowConnection = IsPasswordUnlock;
-			flag = array.FirstOrDefault()?.Content?.Equals(2.0);
-			return flag.GetValueOrDefault();
+			isUnlocked = classApplicationValues.FirstOrDefault()?.Content?.Equals(2.0);
+			return isUnlocked.GetValueOrDefault();
 		}
 		foreach (var modelValue in values)
 		{
 			if (modelValue.Information.Id.Equals("Control.Password"))
 			{
 				var value = ((object)modelValue).ToString();
-				var flag3 = password.Equals(value);
-				allowConnection = flag3;
-				return flag3;
+				var passwordMatches = password.Equals(value);
+				allowConnection = passwordMatches;
+				return passwordMatches;
 			}
 		}
 		allowConnection = false;
