@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Singletons
+namespace Ixnemex.Best.TestUtils
 {
 	/// <summary>
 	/// Attribute for marking code; it keeps no state at all.
