@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 
-namespace A
+namespace Ixnemex.CM_RC_01
 {
     class StringTable
     {

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace A
+namespace Ixnemex.CM_RC_01
 {
     /// <summary>
     /// Reader of the protected string table of this assembly. The hidden table itself is not part
