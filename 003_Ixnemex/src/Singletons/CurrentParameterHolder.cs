@@ -2,7 +2,7 @@ using Ixnemex.Core.Models;
 
 namespace Singletons
 {
-    internal sealed class CapabilityMarker074
+    internal sealed class CurrentParameterHolder
     {
         /// <summary>
         /// Holds one parameter for all callers; null until set, and each assignment replaces it.

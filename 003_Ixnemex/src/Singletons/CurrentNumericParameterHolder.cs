@@ -2,7 +2,7 @@ using Ixnemex.Core.Models;
 
 namespace Singletons
 {
-    internal sealed class CapabilityMarker144
+    internal sealed class CurrentNumericParameterHolder
     {
         /// <summary>
         /// Single shared numeric parameter slot, null until assigned; each assignment replaces it.

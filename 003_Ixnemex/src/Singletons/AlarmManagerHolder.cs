@@ -2,7 +2,7 @@ using Ixnemex.Alarms.Core;
 
 namespace Singletons
 {
-    internal sealed class CapabilityMarker034
+    internal sealed class AlarmManagerHolder
     {
         /// <summary>
         /// Shared static slot, null until assigned; every reader sees the same alarm manager.
