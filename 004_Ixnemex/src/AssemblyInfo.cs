@@ -1,4 +1,4 @@
-using App.Firmware;
+using Ixnemex.Best.LFC201;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 

@@ -6,7 +6,6 @@ using System.Linq;
 using System.IO;
 using System.Text;
 using System.Xml.XPath;
-using App.Firmware;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Communication.LeProt.Extension;

@@ -1,4 +1,3 @@
-using App.Firmware;
 using Ixnemex.Best.Common.Extension;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     internal class ResourceDecryptor
     {

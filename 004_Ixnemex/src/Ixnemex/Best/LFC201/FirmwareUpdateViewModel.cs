@@ -1,6 +1,6 @@
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
 	/// <summary>
 	/// View model of the LFC201 firmware update window (042's firmware update dialog), created by the host's

@@ -2,7 +2,7 @@ using Ixnemex.Best.Common.Extension;
 using System.ComponentModel.Composition;
 using System.Collections.Concurrent;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
 	[Export(typeof(IFirmwareUpdateExtensionPoint)), ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
 	internal class FirmwareUpdateExtension : FirmwareUpdateExtensionPointBase

@@ -5,7 +5,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Graphs.Factory;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
 	/// <summary>
 	/// WindowId matches OperationalBehaviorGraphWorkbenchWindow.WindowId, and the ExtensionGuid is

@@ -8,7 +8,7 @@ using System.Windows.Media.Imaging;
 using Ixnemex.Best.Common.UI.Models;
 using Ixnemex.Leloc.Details;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// Builds the single reset-nightly-save-data setup choice once, when the type is first used,

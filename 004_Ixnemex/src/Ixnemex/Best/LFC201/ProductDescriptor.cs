@@ -1,4 +1,4 @@
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// The product descriptor the assembly's AssemblyInfo attribute is given (the attribute keeps nothing).

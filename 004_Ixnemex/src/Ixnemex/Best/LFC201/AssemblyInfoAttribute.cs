@@ -1,6 +1,6 @@
 using System;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// Accepts a descriptor string for the assembly and does not store it.

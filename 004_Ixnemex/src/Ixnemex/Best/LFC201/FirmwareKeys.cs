@@ -1,4 +1,4 @@
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// Shared identifiers; changing any value breaks lookups that match these exact strings.

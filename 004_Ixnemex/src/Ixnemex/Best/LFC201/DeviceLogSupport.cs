@@ -1,7 +1,7 @@
 using System.Globalization;
 using Ixnemex.DeviceLog.Domains;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// A record item read as a number or as text (the device log processor's view of an item).

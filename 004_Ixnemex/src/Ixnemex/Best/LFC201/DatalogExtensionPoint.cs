@@ -6,7 +6,7 @@ using Ixnemex.Best.Common.UI.Dialogs;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Datalog;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     [Export(typeof(IDeviceLogExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]

@@ -6,7 +6,7 @@ using Ixnemex.Core.Models;
 using Ixnemex.DeviceLog.Domains;
 using Ixnemex.Datalog;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     internal class DeviceLogProcessor : IDeviceLogProcessor
     {

@@ -11,7 +11,7 @@ using Ixnemex.Communication;
 using Ixnemex.Core.Models;
 using System;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     /// <summary>
     /// MEF discovers the plug-in through this export. The metadata GUID identifies the extension.

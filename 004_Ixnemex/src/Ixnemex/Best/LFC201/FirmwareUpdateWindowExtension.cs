@@ -3,7 +3,7 @@ using System;
 using Ixnemex.Best.Common.Extension;
 
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
 	/// <summary>
 	/// WindowId and ExtensionGuid match FirmwareUpdateExtension; change them together.

@@ -8,7 +8,7 @@ using Ixnemex.Best.Common.Datalog;
 using Ixnemex.Best.Common.DataSource;
 using Ixnemex.Best.Graphs.Provider;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
 	internal class OperationalBehaviorGraphProviderFactory : IOperationalBehaviorGraphProviderFactory
 	{

@@ -1,6 +1,6 @@
 using Ixnemex.Datalog;
 
-namespace App.Firmware
+namespace Ixnemex.Best.LFC201
 {
     internal class DeviceLogProcessorFactory : IDeviceLogProcessorFactory
     {
