@@ -4,7 +4,6 @@ using Ixnemex.Alarms.Core;
 using Ixnemex.Alarms.Manager;
 using Ixnemex.Core.Models;
 using System.ComponentModel.Composition;
-using App.OperationalBehaviorGraphs;
 
 namespace Ixnemex.Best.CM_RC_01
 {

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.Composition;
 using System.Linq;
-using App.OperationalBehaviorGraphs;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;

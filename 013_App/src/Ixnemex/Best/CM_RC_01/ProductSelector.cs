@@ -4,7 +4,6 @@ using System.ComponentModel.Composition;
 using System.IO;
 using System.Threading.Tasks;
 using System.Xml;
-using App.OperationalBehaviorGraphs;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Best.Common.Product;

@@ -1,7 +1,6 @@
 namespace Ixnemex.Best.CM_RC_01.Device;
 
 using System.ComponentModel.Composition;
-using App.OperationalBehaviorGraphs;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Core.Models;
 using Ixnemex.Device.DeviceHandling;

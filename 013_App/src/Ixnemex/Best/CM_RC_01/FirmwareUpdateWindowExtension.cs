@@ -3,7 +3,7 @@ using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.UI.Dialogs;
 
-namespace App.OperationalBehaviorGraphs;
+namespace Ixnemex.Best.CM_RC_01;
 
 [ExportMetadata("ExtensionGuid", "74B3A48E-6145-4AD4-87F4-E6321A5076BB")]
 [ExportMetadata("WindowId", "CMRC01FirmwareUpdate")]

@@ -9,7 +9,7 @@ using Ixnemex.DataFoundation;
 // using Ixnemex.LePack.Extension; (namespace declared nowhere in the suite)
 // using Ixnemex.LePack.Utility; (namespace declared nowhere in the suite)
 
-namespace App.OperationalBehaviorGraphs;
+namespace Ixnemex.Best.CM_RC_01;
 
 [ExportMetadata("ExtensionGuid", "74B3A48E-6145-4AD4-87F4-E6321A5076BB")]
 [Export(typeof(IFirmwareUpdateExtensionPoint))]

@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     class ResourceStringTable
     {

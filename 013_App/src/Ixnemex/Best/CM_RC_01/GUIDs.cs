@@ -1,4 +1,4 @@
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     internal static class GUIDs
     {

@@ -3,7 +3,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Documentation;
 using Ixnemex.Best.Shared.Resources;
 
-namespace App.OperationalBehaviorGraphs;
+namespace Ixnemex.Best.CM_RC_01;
 
 [ExportMetadata("ExtensionGuid", "74B3A48E-6145-4AD4-87F4-E6321A5076BB")]
 [Export(typeof(IDocumentationExtensionPoint))]

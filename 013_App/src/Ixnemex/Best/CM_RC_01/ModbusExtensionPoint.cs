@@ -6,7 +6,7 @@ using Ixnemex.Best.Common.Modbus;
 using Ixnemex.CM_RC_01;
 // using Ixnemex.CM_RC_01.Documents; (namespace declared nowhere in the suite)
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
 	using System;
 	using System.Collections.Generic;

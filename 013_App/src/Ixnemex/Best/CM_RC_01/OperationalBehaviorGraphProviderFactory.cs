@@ -11,7 +11,7 @@ using System.Windows.Media;
 using Ixnemex.Common;
 using Ixnemex.Data.Refrigerant;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     class OperationalBehaviorGraphProviderFactory : IOperationalBehaviorGraphProviderFactory
     {

@@ -1,4 +1,4 @@
-namespace App.OperationalBehaviorGraphs;
+namespace Ixnemex.Best.CM_RC_01;
 
 // using Ixnemex.Best.CM_RC_01.Properties; (namespace declared nowhere in the suite)
 using Ixnemex.Best.Common.Extension;

@@ -1,7 +1,7 @@
 using System;
 using Ixnemex.DataFoundation;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     class InternalDataFoundationResource : DataFoundationResourceDecoratorBase
     {

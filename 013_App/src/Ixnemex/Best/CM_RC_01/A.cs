@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Properties;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     /// <summary>
     /// MEF export for the password change dialog; the extension GUID ties it to the window and

@@ -16,7 +16,7 @@ using Ixnemex.Datalog;
 using Ixnemex.IO;
 using Microsoft.Extensions.Logging;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     [Export(typeof(IDeviceHelperExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "74B3A48E-6145-4AD4-87F4-E6321A5076BB")]

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Ixnemex.Core.Models;
 using SetupItemDescription = Ixnemex.Core.Models.SetupItemDescription;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     /// <summary>
     /// Built once in the static constructor and shared; the Guid must match the one returned by

@@ -1,6 +1,6 @@
 using System;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     /// <summary>
     /// Applies only to properties, fields, parameters and return values, once per member, and is

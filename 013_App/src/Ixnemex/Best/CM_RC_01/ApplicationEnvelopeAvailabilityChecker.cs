@@ -4,7 +4,7 @@ using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
 using Ixnemex.Core.Models;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     static class RegisterValueExtensions
     {

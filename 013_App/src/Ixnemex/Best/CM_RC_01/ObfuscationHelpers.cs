@@ -3,7 +3,7 @@ using Ixnemex.Best.Common.UI.Dialogs;
 using Ixnemex.Best.Common.UI.ViewModels.Dialogs;
 using Ixnemex.Leloc.DataProvider;
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     /// <summary>
     /// Small helpers the CM-RC-01 plug-in's files call by these names, written from their callers.
@@ -87,7 +87,7 @@ namespace App.OperationalBehaviorGraphs
     }
 }
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     /// <summary>
     /// The device the setup choice describes (SetupChoiceCatalog passes it in the item's image slot).
@@ -109,7 +109,7 @@ namespace App.OperationalBehaviorGraphs
     }
 }
 
-namespace App.OperationalBehaviorGraphs
+namespace Ixnemex.Best.CM_RC_01
 {
     internal static class NewProjectDialogTypeHandle
     {

@@ -1,4 +1,4 @@
-namespace App.OperationalBehaviorGraphs;
+namespace Ixnemex.Best.CM_RC_01;
 
 using System.ComponentModel.Composition;
 using Ixnemex.Best.Common.Extension;
