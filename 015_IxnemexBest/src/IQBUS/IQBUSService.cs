@@ -1,4 +1,3 @@
-using Ixnemex.Best.Accessors;
 using Ixnemex.Best.Common;
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;

@@ -10,7 +10,7 @@ using Ixnemex.Communication;
 using Ixnemex.Core.Models;
 using Ixnemex.Datalog.DataSource;
 
-namespace Ixnemex.Best.Accessors
+namespace Ixnemex.Best.IQBUS
 {
     /// <summary>
     /// Owns one child project for a single satellite module. ConnectAsync and Disconnect pair up,
