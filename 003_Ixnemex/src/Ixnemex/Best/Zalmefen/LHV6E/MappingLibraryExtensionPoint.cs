@@ -4,7 +4,6 @@ using Ixnemex.Core.Models;
 using Ixnemex.Mapping;
 using Ixnemex.Mapping.Mapping;
 using Ixnemex.Mapping.Models;
-using Singletons;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Ixnemex.Best.Common.Extension;
 using Ixnemex.Best.Common.Models;
-using Singletons;
 using System;
 using System.ComponentModel.Composition;
 using System.Reflection;

@@ -19,7 +19,6 @@ namespace Ixnemex.Best.Zalmefen.LHV6E
     using System.Xml.XPath;
     using Ixnemex.Common.Collections;
     using Core.Models.DescriptionHelpers;
-    using Singletons;
 
     [Export(typeof(IProductSelectorExtensionPoint))]
     [ExportMetadata("ExtensionGuid", "18292FF0-2312-48C1-9F26-758F6FAF965A")]

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.ComponentModel.Composition;
 using System.Resources;
-using Singletons;
 
 using Ixnemex.Core.Extensions;
 namespace Ixnemex.Best.Zalmefen.LHV6E

@@ -2,7 +2,6 @@ using Ixnemex.Best.Common.Extension;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System;
-using Singletons;
 
 using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Models;

@@ -1,7 +1,6 @@
 using System;
 using Ixnemex.Best.Common.Extension;
 using System.ComponentModel.Composition;
-using Singletons;
 
 using Ixnemex.Core.Extensions;
 using Ixnemex.Core.Models;

@@ -23,7 +23,6 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.SelfTest
    using System.Text;
    using System.Threading.Tasks;
    using System.Windows.Forms;
-   using Singletons;
 
    public class SelfTestDialogViewModel : ViewModelBase
    {

@@ -1,7 +1,6 @@
 using System.Collections.Immutable;
 using System.ComponentModel.Composition;
 using BEST.Common.UI.Extensions;
-using Singletons;
 
 
 using Ixnemex.Best.Common;
