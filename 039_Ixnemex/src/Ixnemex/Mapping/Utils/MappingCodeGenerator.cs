@@ -1,4 +1,3 @@
-using App.Helpers;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Core.Models;
 using Ixnemex.Mapping.Mapping;

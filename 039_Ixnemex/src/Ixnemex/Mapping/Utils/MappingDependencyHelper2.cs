@@ -4,7 +4,7 @@ using System.Linq;
 using Ixnemex.Core.Mapping;
 using Ixnemex.Mapping.Mapping;
 
-namespace App.Helpers
+namespace Ixnemex.Mapping.Utils
 {
     internal static class MappingDependencyHelper2
     {
