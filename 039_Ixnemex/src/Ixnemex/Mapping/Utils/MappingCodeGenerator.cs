@@ -80,7 +80,7 @@ namespace Ixnemex.Mapping.Utils
                     // The expression is analyzed when it is non-blank, otherwise the code. This is
                     // the same precedence the method body uses, so the dependency attributes
                     // describe the text that is emitted.
-                    var mappingDependencies = MappingDependencyAnalyzer.GetMappingDependencies(string.IsNullOrWhiteSpace(pm.First().Expression) ? pm.First().Code : pm.First().Expression, StringEnumerableHolder.Value);
+                    var mappingDependencies = MappingDependencyAnalyzer.GetMappingDependencies(string.IsNullOrWhiteSpace(pm.First().Expression) ? pm.First().Code : pm.First().Expression, GeneratorHelperMethodNames.Value);
                     sb.AppendLine(GetParameterFunctionString(pm.First().Parameter, pm.Select(x => x.Property), pm.First().Expression, pm.First().Code, pm.First().ImplicitRdbMapping, pm.First().HintTextId, mappingDependencies, out var functionName));
                     // The function name stays null when the group yields no properties and nothing
                     // is emitted. Such groups get no entry in the dependency map.
@@ -102,7 +102,7 @@ namespace Ixnemex.Mapping.Utils
 
             foreach (var registerMapping in registerMappings)
             {
-                var mappingDependencies = MappingDependencyAnalyzer.GetMappingDependencies(string.IsNullOrWhiteSpace(registerMapping.Expression) ? registerMapping.Code : registerMapping.Expression, StringEnumerableHolder.Value);
+                var mappingDependencies = MappingDependencyAnalyzer.GetMappingDependencies(string.IsNullOrWhiteSpace(registerMapping.Expression) ? registerMapping.Code : registerMapping.Expression, GeneratorHelperMethodNames.Value);
                 sb.AppendLine(GetRegisterFunctionString(registerMapping.Register, registerMapping.Expression, registerMapping.Code, registerMapping.ImplicitRdbMapping, mappingDependencies, out var functionName));
                 if (!string.IsNullOrWhiteSpace(functionName))
                 {
@@ -337,7 +337,7 @@ namespace Ixnemex.Mapping.Utils
             }
 
             //sort by priority and write dependencies attributes
-            foreach (var mappingDependency in mappingDependencies.OrderBy(x => MappingDependencyHelper2.DependencyAttrOrder[x.GetType()]))
+            foreach (var mappingDependency in mappingDependencies.OrderBy(x => MappingDependencyAnalysisHelper.DependencyAttrOrder[x.GetType()]))
             {
                 // Dependency types not matched below produce no output.
                 switch (mappingDependency)

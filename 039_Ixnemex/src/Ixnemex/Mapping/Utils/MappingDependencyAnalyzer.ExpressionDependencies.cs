@@ -35,17 +35,17 @@ namespace Ixnemex.Mapping.Utils
                         var firstArgument = invocation.ArgumentList.Arguments.FirstOrDefault()?.Expression as LiteralExpressionSyntax;
                         var id = firstArgument?.Token.ValueText;
 
-                        if (MappingDependencyHelper2.IsConnectionDependency(source, accessor))
+                        if (MappingDependencyAnalysisHelper.IsConnectionDependency(source, accessor))
                         {
                             dependencies.Add(new MappingConnectionDependencyAttribute());
                         }
-                        else if (id != null && source is MappingDependencyHelper2.ParameterStr or MappingDependencyHelper2.IParameterStr)
+                        else if (id != null && source is MappingDependencyAnalysisHelper.ParameterStr or MappingDependencyAnalysisHelper.IParameterStr)
                         {
-                            dependencies.Add(new MappingParameterDependencyAttribute(id, MappingDependencyHelper2.GetSourceItemProperties(source, accessor).ToArray()));
+                            dependencies.Add(new MappingParameterDependencyAttribute(id, MappingDependencyAnalysisHelper.GetSourceItemProperties(source, accessor).ToArray()));
                         }
-                        else if (id != null && source is MappingDependencyHelper2.RegisterStr or MappingDependencyHelper2.IRegisterStr)
+                        else if (id != null && source is MappingDependencyAnalysisHelper.RegisterStr or MappingDependencyAnalysisHelper.IRegisterStr)
                         {
-                            dependencies.Add(new MappingRegisterDependencyAttribute(id, MappingDependencyHelper2.GetSourceItemProperties(source, accessor).ToArray()));
+                            dependencies.Add(new MappingRegisterDependencyAttribute(id, MappingDependencyAnalysisHelper.GetSourceItemProperties(source, accessor).ToArray()));
                         }
                         break;
 
@@ -62,7 +62,7 @@ namespace Ixnemex.Mapping.Utils
     /// <summary>
     /// The helper method names the code generator passes to the dependency analysis: none.
     /// </summary>
-    internal static class StringEnumerableHolder
+    internal static class GeneratorHelperMethodNames
     {
         public static readonly IEnumerable<string> Value = Array.Empty<string>();
     }

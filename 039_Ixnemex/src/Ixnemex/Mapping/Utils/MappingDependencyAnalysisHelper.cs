@@ -6,7 +6,7 @@ using Ixnemex.Mapping.Mapping;
 
 namespace Ixnemex.Mapping.Utils
 {
-    internal static class MappingDependencyHelper2
+    internal static class MappingDependencyAnalysisHelper
     {
         public const string ParameterStr = "Parameter";
         public const string RegisterStr = "Register";
@@ -39,7 +39,7 @@ namespace Ixnemex.Mapping.Utils
 
             // Only parameter and register sources, with or without the leading I, are mapped;
             // property sources and any other name give an empty list.
-            if (sourceInterfaceName is MappingDependencyHelper2.ParameterStr or MappingDependencyHelper2.IParameterStr or MappingDependencyHelper2.RegisterStr or MappingDependencyHelper2.IRegisterStr)
+            if (sourceInterfaceName is MappingDependencyAnalysisHelper.ParameterStr or MappingDependencyAnalysisHelper.IParameterStr or MappingDependencyAnalysisHelper.RegisterStr or MappingDependencyAnalysisHelper.IRegisterStr)
             {
                 // An identifier that matches no case adds nothing, so the caller gets an empty
                 // sequence rather than an error.
