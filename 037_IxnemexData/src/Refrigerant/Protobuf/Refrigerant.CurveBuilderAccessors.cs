@@ -7,8 +7,8 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
                 // argument throws and leaves the builder unchanged.
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
                 // Every mutator calls this before touching a flag or a value; keep it first when
-                // adding a field. The returned local is never read.
-                Refrigerant mayBeBuilding999 = EnsureOwnMessage();
+                // adding a field.
+                EnsureOwnMessage();
                 message.tDewPIsSet = true;
                 // Build() checks required fields and throws if any are missing. MergeTDewP uses
                 // BuildPartial and does not, so the two paths differ on incomplete input.
@@ -21,7 +21,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeTDewP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 // When the field is unset or still the shared default instance, the value is
                 // stored as-is and nothing is merged into the default. The (object) casts force a
                 // reference comparison, so any == overload on PolyData is bypassed.
@@ -41,7 +41,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearTDewP() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 // The flag and the value are cleared together. A later Merge then sees the flag
                 // false and stores its argument directly instead of merging.
                 message.tDewPIsSet = false;
@@ -72,7 +72,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder SetPDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.pDewTIsSet = true;
                 message.pDewTValue = value;
                 return this;
@@ -84,7 +84,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder SetPDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.pDewTIsSet = true;
                 message.pDewTValue = builderForValue.Build();
                 return this; }
@@ -95,7 +95,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergePDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.pDewTIsSet
                     && (object)message.pDewTValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.pDewTValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.pDewTValue).MergeFrom(value).BuildPartial();
@@ -110,7 +110,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// After this, HasPDewT is false and MergePDewT replaces instead of merging.
             /// </summary>
             public Builder ClearPDewT() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.pDewTIsSet = false;
                 message.pDewTValue = null;
                 return this;
@@ -130,7 +130,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoBubP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubPIsSet = true;
                 message.rhoBubPValue = value;
                 return this;
@@ -138,7 +138,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoBubP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubPIsSet = true;
                 message.rhoBubPValue = builderForValue.Build();
                 return this; }
@@ -149,7 +149,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeRhoBubP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.rhoBubPIsSet
                     && (object)message.rhoBubPValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.rhoBubPValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.rhoBubPValue).MergeFrom(value).BuildPartial();
@@ -161,7 +161,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearRhoBubP() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubPIsSet = false;
                 message.rhoBubPValue = null;
                 return this;
@@ -180,7 +180,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoDewP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewPIsSet = true;
                 message.rhoDewPValue = value;
                 return this;
@@ -188,7 +188,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoDewP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewPIsSet = true;
                 message.rhoDewPValue = builderForValue.Build();
                 return this; }
@@ -199,7 +199,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeRhoDewP(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.rhoDewPIsSet
                     && (object)message.rhoDewPValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.rhoDewPValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.rhoDewPValue).MergeFrom(value).BuildPartial();
@@ -211,7 +211,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearRhoDewP() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewPIsSet = false;
                 message.rhoDewPValue = null;
                 return this;
@@ -230,7 +230,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubTIsSet = true;
                 message.rhoBubTValue = value;
                 return this;
@@ -238,7 +238,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubTIsSet = true;
                 message.rhoBubTValue = builderForValue.Build();
                 return this; }
@@ -248,7 +248,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeRhoBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.rhoBubTIsSet
                     && (object)message.rhoBubTValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.rhoBubTValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.rhoBubTValue).MergeFrom(value).BuildPartial();
@@ -260,7 +260,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearRhoBubT() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoBubTIsSet = false;
                 message.rhoBubTValue = null;
                 return this;
@@ -279,7 +279,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewTIsSet = true;
                 message.rhoDewTValue = value;
                 return this;
@@ -287,7 +287,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetRhoDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewTIsSet = true;
                 message.rhoDewTValue = builderForValue.Build();
                 return this; }
@@ -297,7 +297,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeRhoDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.rhoDewTIsSet
                     && (object)message.rhoDewTValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.rhoDewTValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.rhoDewTValue).MergeFrom(value).BuildPartial();
@@ -309,7 +309,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearRhoDewT() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.rhoDewTIsSet = false;
                 message.rhoDewTValue = null;
                 return this;
@@ -328,7 +328,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetHBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hBubTIsSet = true;
                 message.hBubTValue = value;
                 return this;
@@ -336,7 +336,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetHBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hBubTIsSet = true;
                 message.hBubTValue = builderForValue.Build();
                 return this; }
@@ -346,7 +346,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeHBubT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.hBubTIsSet
                     && (object)message.hBubTValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.hBubTValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.hBubTValue).MergeFrom(value).BuildPartial();
@@ -358,7 +358,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearHBubT() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hBubTIsSet = false;
                 message.hBubTValue = null;
                 return this;
@@ -377,7 +377,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetHDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding667 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hDewTIsSet = true;
                 message.hDewTValue = value;
                 return this;
@@ -385,7 +385,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
 
             public Builder SetHDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.Builder builderForValue) {
                 pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
-                Refrigerant mayBeBuilding998 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hDewTIsSet = true;
                 message.hDewTValue = builderForValue.Build();
                 return this; }
@@ -395,7 +395,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             /// </summary>
             public Builder MergeHDewT(global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData value) {
                 pb::ThrowHelper.ThrowIfNull(value, "value");
-                Refrigerant mayBeBuilding668 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 if (message.hDewTIsSet
                     && (object)message.hDewTValue != (object)global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.DefaultInstance) {
                     message.hDewTValue = global::Ixnemex.Data.Refrigerant.Protobuf.Refrigerant.Types.PolyData.CreateBuilder(message.hDewTValue).MergeFrom(value).BuildPartial();
@@ -407,7 +407,7 @@ namespace Ixnemex.Data.Refrigerant.Protobuf {
             }
 
             public Builder ClearHDewT() {
-                Refrigerant mayBeBuilding1083 = EnsureOwnMessage();
+                EnsureOwnMessage();
                 message.hDewTIsSet = false;
                 message.hDewTValue = null;
                 return this;
