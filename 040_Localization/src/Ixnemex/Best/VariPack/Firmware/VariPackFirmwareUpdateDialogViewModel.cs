@@ -123,7 +123,7 @@ namespace Ixnemex.Best.VariPack.Firmware
         else
         {
           // This means that defualt firmware has been selected in the browse dialog
-          NewFirmwareVersion = (string)"1_28_0";
+          NewFirmwareVersion = "1_28_0";
         }
         // Release notes follow the UI language, with the neutral note as fallback.
         ReleaseNotesRtf = _extensionManager.LoadReleaseNote(_projectContext.ExtensionGuid, NewFirmwareVersion, _languageService.UiCulture.TwoLetterISOLanguageName);
