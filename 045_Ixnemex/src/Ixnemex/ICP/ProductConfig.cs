@@ -35,7 +35,7 @@ namespace Ixnemex.ICP {
 				}
 				var productName = (ParameterText) parameters.FirstOrDefault(p => p.Id == "System.ProductName");
 				if (!string.IsNullOrEmpty(productName?.ActualValue)) {
-					builder.AppendFormat($"-{((ParameterText) productName).ActualValue}");
+					builder.AppendFormat($"-{productName.ActualValue}");
 				}
 			}
 			return builder.ToString();
