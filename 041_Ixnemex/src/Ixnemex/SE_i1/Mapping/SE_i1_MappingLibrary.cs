@@ -97,7 +97,7 @@ namespace Ixnemex.SE_i1.Mapping
             // range, or an infinity, makes it throw OverflowException.
             var result = Convert.ToInt32(value);
 
-            if (result == (Int32)CprTypeC1Replacement || result == (Int32)CprTypeC2Replacement)
+            if (result == CprTypeC1Replacement || result == CprTypeC2Replacement)
             {
                 return true;
             }
