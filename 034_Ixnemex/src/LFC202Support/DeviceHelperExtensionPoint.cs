@@ -18,7 +18,7 @@ namespace LFC202Support
     /// product.
     /// </summary>
     [Export(typeof(IDeviceHelperExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+    [ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
     internal class DeviceHelperExtensionPoint : IDeviceHelperExtensionPoint
     {
         private readonly Ixnemex.Best.Common.IConfigurationManager _configManager;

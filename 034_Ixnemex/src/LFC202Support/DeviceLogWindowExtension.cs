@@ -12,7 +12,7 @@ namespace LFC202Support
 	/// A extension point for managing accessing the event log.
 	/// </summary>
 	[Export(typeof(IDeviceLogExtensionPoint))]
-	[ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+	[ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
 	internal class DeviceLogWindowExtension : DeviceLogBase, IWindowExtensionPoint
 	{
 		/// <summary>

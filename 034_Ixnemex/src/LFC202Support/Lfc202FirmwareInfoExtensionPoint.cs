@@ -9,7 +9,7 @@ using Ixnemex.LFC202.DeviceUpdate;
 using Ixnemex.LFC202.Mapping;
 
     [Export(typeof(IFirmwareInfoExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+    [ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
     internal class Lfc202FirmwareInfoExtensionPoint : LfcFirmwareInfoExtensionPoint
 	{
         /// <summary>

@@ -21,7 +21,7 @@ using Ixnemex.LFC202;
 namespace Ixnemex.Best.LFC202
 {
     [Export(typeof(IProductSelectorExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+    [ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
     public class LFC202ProductSelectorExtensionPoint : ProductSelectorBase
     {
         private const string PRODUCT_SERIAL_NUMBER = "CompInfo.Product_SN";

@@ -11,7 +11,7 @@ using System.ComponentModel.Composition;
     /// for matching projects.
     /// </summary>
     [Export(typeof(IDeviceHandlingFactoryExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+    [ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
     public class DeviceHandlingFactory : IDeviceHandlingFactoryExtensionPoint
 	{
          public DeviceHandlingFactory()

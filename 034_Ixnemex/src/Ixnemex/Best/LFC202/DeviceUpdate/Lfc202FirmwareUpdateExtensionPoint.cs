@@ -14,7 +14,7 @@ using Ixnemex.LFC.DeviceUpdate.DeviceUpdating;
 namespace Ixnemex.Best.LFC202.DeviceUpdate
 {
 	[Export(typeof(IFirmwareUpdateExtensionPoint))]
-	[ExportMetadata("ExtensionGuid", "7EF5415E-9739-4BB0-8EBE-C6C5E63AD9B5")]
+	[ExportMetadata("ExtensionGuid", LfcConstants.ExtensionGuid)]
 	public class Lfc202FirmwareUpdateExtensionPoint : LfcFirmwareUpdateExtensionPoint
 	{
 		protected override LfcDeviceUpdate CreateDeviceUpdateObject(
