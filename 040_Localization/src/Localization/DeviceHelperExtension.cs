@@ -35,7 +35,7 @@ namespace Localization
     #region DeviceHelperExtension
 
     [Export(typeof(IDeviceHelperExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+    [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
     internal class DeviceHelperExtension : IDeviceHelperExtensionPoint
     {
         ILanguageService langService;

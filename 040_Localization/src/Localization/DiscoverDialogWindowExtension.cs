@@ -10,7 +10,7 @@ namespace Localization
     /// </summary>
     [Export(typeof(IWindowExtensionPoint))]
     [ExportMetadata("WindowId", "VariPackDiscoverDialog")]
-    [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+    [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
     class DiscoverDialogWindowExtension : IWindowExtensionPoint
     {
         private string _name;

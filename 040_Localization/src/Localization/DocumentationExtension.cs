@@ -5,7 +5,7 @@ using Ixnemex.VARIPACK;
 
 namespace Localization
 {
-  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
   [Export(typeof(IDocumentationExtensionPoint))]
   internal class DocumentationExtension : IDocumentationExtensionPoint
   {

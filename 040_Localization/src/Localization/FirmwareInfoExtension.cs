@@ -13,7 +13,7 @@ namespace Localization
   /// Exported under the same extension GUID as the other VariPack extensions, which ties them to
   /// one device type.
   /// </summary>
-  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
   [Export(typeof(IFirmwareInfoExtensionPoint))]
   internal class FirmwareInfoExtension : FirmwareInfoExtensionBase, IFirmwareInfoExtensionPoint
   {

@@ -7,7 +7,7 @@ using Ixnemex.Common.Collections;
 
 namespace Localization
 {
-  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
   [Export(typeof(IFirmwareUpdateExtensionPoint))]
   internal class FirmwareUpdateExtension : FirmwareUpdateExtensionPointBase
   {

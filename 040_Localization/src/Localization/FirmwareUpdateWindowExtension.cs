@@ -11,7 +11,7 @@ namespace Localization
   /// extension GUID tying it to this device.
   /// </summary>
   [ExportMetadata("WindowId", "VariPackFirmwareUpdate")]
-  [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+  [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
   [Export(typeof(IWindowExtensionPoint))]
   internal class FirmwareUpdateWindowExtension : IWindowExtensionPoint
   {

@@ -11,7 +11,7 @@ namespace Ixnemex.Best.VariPack.Device
     /// MEF export; this class creates the device handling object for this product.
     /// </summary>
     [Export(typeof(IDeviceHandlingFactoryExtensionPoint))]
-    [ExportMetadata("ExtensionGuid", "64D123C1-4034-4AEA-8BC7-6D8DE553F93B")]
+    [ExportMetadata("ExtensionGuid", VariPackConstants.ExtensionGuid)]
     public class DeviceHandlingFactory : IDeviceHandlingFactoryExtensionPoint
     {
         public IDeviceHandling Create(IContextRegistry contextRegistry)
