@@ -3,7 +3,7 @@ using System.Reflection;
 
 namespace Ixnemex.Best.Zalmefen
 {
-    // Small helpers that StaticFieldDelegateBinder (B.cs) calls by these names, written from its calls.
+    // Small helpers that StaticFieldDelegateBinder (DelegateBinders.cs) calls by these names, written from its calls.
     internal sealed class MulticastDelegateTypeHandle
     {
         internal static RuntimeTypeHandle TypeHandleOf()
