@@ -7,7 +7,6 @@ using Ixnemex.Datalog.Decorators;
 // using Ixnemex.Datalog.Extensions; (no such namespace in this version)
 // using Ixnemex.Datalog.Util; (no such namespace in this version)
 using Ixnemex.Best.VariSpeed.Datalog;
-using App.Annotations;
 
 namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 {
@@ -36,9 +35,8 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 		protected override bool GetDriveTrippedStatusFromValue(TemporalNamedValue value, out bool isTripped)
 		{
 			isTripped = false;
-			bool flag2 = StringInequality.AreNotEqual(((value != null) ? value.Id : null), StringTable.GetString(17289));
 			bool result;
-			if (flag2)
+			if (StringInequality.AreNotEqual(((value != null) ? value.Id : null), StringTable.GetString(17289)))
 			{
 				result = false;
 			}
@@ -78,8 +76,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Datalog
 			public Factory(IEnumerable<AlarmType> alarmTypes)
 			{
 				// Rejects null at construction so decorators never get a null alarm-type list.
-				bool flag = alarmTypes == null;
-				if (flag)
+				if (alarmTypes == null)
 				{
 					throw new ArgumentNullException(StringTable.GetString(17315));
 				}

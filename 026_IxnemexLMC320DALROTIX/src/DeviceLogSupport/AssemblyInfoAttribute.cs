@@ -1,9 +1,0 @@
-using System;
-
-namespace DeviceLogSupport
-{
-    class AssemblyInfoAttribute : Attribute
-    {
-        public AssemblyInfoAttribute(string str) { }
-    }
-}

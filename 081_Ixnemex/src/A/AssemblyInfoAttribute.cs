@@ -1,9 +1,0 @@
-using System;
-
-namespace A
-{
-    class AssemblyInfoAttribute : Attribute
-    {
-        public AssemblyInfoAttribute(String str) { }
-    }
-}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Ixnemex.RalraFen
+{
+    class AssemblyInfoAttribute : Attribute
+    {
+        public AssemblyInfoAttribute(String str) { }
+    }
+}
