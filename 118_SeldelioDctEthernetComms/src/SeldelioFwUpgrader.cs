@@ -230,7 +230,8 @@ namespace Seldelio.DctEthernetComms
             try
             {
                 tcpClient.EndConnect(result);
-                if (result == asynResult)
+                // A quick connect calls back before BeginConnect's result is stored in asynResult.
+                if (asynResult == null || result == asynResult)
                 {
                     if (tcpClient.Connected)
                     {
