@@ -25,7 +25,7 @@ namespace Best.Tests.SeldelioCommunication
         public async Task ScanFindsTheDriveThatAnswersTheBroadcast()
         {
             using (SeldelioDevicePeer peer = new SeldelioDevicePeer())
-            using (ScanSeldelioDevice scanner = new ScanSeldelioDevice(null) { ScanInterval = 1 })
+            using (ScanSeldelioDevice scanner = new ScanSeldelioDevice(null))
             {
                 bool done = await scanner.Scan(Adapter, IPAddress.Parse("255.0.0.0"));
 
@@ -58,9 +58,9 @@ namespace Best.Tests.SeldelioCommunication
                 FirmwareUpgradeStatus result = await upgrade.StartFirmwareUpgrade(
                     new MemoryStream(SeldelioDevicePeer.FirmwareFile((uint)program.Length, "2.05", program)),
                     DeviceInfo(SeldelioDevicePeer.Reply('D')), CancellationToken.None);
+                Assert.Equal(FirmwareUpgradeStatus.OK, result);
                 await upgradeTaken;
 
-                Assert.Equal(FirmwareUpgradeStatus.OK, result);
                 Assert.Equal(program, peer.ReceivedProgram);
                 RequestDeviceDetailsChange bootRequest = new RequestDeviceDetailsChange(null, IPAddress.None, false);
                 bootRequest.InitializeDetailFromResponseByteArray(peer.Requests.First());
@@ -85,9 +85,8 @@ namespace Best.Tests.SeldelioCommunication
                 FirmwareUpgradeStatus result = await upgrade.StartFirmwareUpgrade(
                     new MemoryStream(SeldelioDevicePeer.FirmwareFile((uint)program.Length, "2.05", program)),
                     DeviceInfo(SeldelioDevicePeer.Reply('D')), CancellationToken.None);
-                await upgradeTaken;
-
                 Assert.Equal(FirmwareUpgradeStatus.ClientNotRecognised, result);
+                await upgradeTaken;
             }
         }
 

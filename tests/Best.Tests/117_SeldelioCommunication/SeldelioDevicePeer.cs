@@ -72,6 +72,27 @@ namespace Best.Tests.SeldelioCommunication
                 MessageHeader header = new MessageHeader(received.Buffer);
                 byte[] answer = Reply(header.MsgType == "REQ Details" ? 'D' : 'S').ToByteArray();
                 _unicast.Send(answer, answer.Length, received.RemoteEndPoint);
+                if (header.MsgType != "REQ Details")
+                {
+                    _ = RepeatAnswer(answer, received.RemoteEndPoint);
+                }
+            }
+        }
+
+        // The upgrader keeps the boot mode and the result of the ping that follows its request in one state:
+        // a ping answered before the upgrader looks hides the boot mode, so the drive answers again while it waits.
+        private async Task RepeatAnswer(byte[] answer, IPEndPoint to)
+        {
+            try
+            {
+                for (int i = 0; i < 20; i++)
+                {
+                    await Task.Delay(500, _stop.Token);
+                    _unicast.Send(answer, answer.Length, to);
+                }
+            }
+            catch (Exception)
+            {
             }
         }
 
