@@ -184,11 +184,11 @@ namespace Ixnemex.Common.Functional
 				while (enumerator.MoveNext())
 				{
 					var e = enumerator.Current;
-					// Unlike the overload without a predicate, a null element that satisfies the
-					// predicate is wrapped with Some rather than turned into None.
+					// A null element that satisfies the predicate gives None, as in the overload
+					// without a predicate, since a present Option never holds null.
 					if (predicate(e))
 					{
-						return Some(e);
+						return e == null ? None : Some(e);
 					}
 				}
 			}

@@ -41,7 +41,7 @@ namespace Ixnemex.Common.Functional
         }
 
         /// <summary>
-        /// Unlike the overload without a predicate, a matching null element is wrapped in Some.
+        /// A matching null element is reported as None, as in the overload without a predicate.
         /// </summary>
         public static Option<T> FirstOrNone<T>(this IEnumerable<T> source, Func<T, bool> predicate)
         {
@@ -49,7 +49,7 @@ namespace Ixnemex.Common.Functional
             {
                 if (predicate(element))
                 {
-                    return Option.Some(element);
+                    return element == null ? Option.None : Option.Some(element);
                 }
             }
 

@@ -66,6 +66,13 @@ namespace Best.Tests.P049_IxnemexCommon
             Assert.Equal("not a number", parsed.Map(n => n * 2).Match(n => n.ToString(), ex => ex.Message));
             Assert.True(Option<int>.None.ToResult("missing").IsError());
         }
+
+        [Fact]
+        public void FirstOrNone_WithAPredicateThatAcceptsNull_GivesNoneForANullMatch()
+        {
+            Assert.Equal("None", new[] { "a", null, "b" }.FirstOrNone(s => s != "a").ToString());
+            Assert.Equal("Some(b)", new[] { "a", null, "b" }.FirstOrNone(s => s == "b").ToString());
+        }
     }
 
     public class CachingStrategyTests
