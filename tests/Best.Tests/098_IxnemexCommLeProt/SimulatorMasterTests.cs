@@ -59,5 +59,24 @@ namespace Best.Tests.IxnemexCommLeProtSimulator
 
             Assert.Equal("Device with id=1 did not respond.", result.Match(_ => "ok", e => e.Message));
         }
+
+        [Fact]
+        public void A_telegram_type_the_simulator_does_not_handle_is_ignored_and_the_next_call_answered()
+        {
+            var (master, transport, _) = Connected();
+
+            transport.Write(LaBussProtocol.EncodeRxd(1, LaBussTelegramType.UnitId, 0, 0, true));
+
+            Assert.Equal("ok", master.KeepAlive("1")(transport, null).Match(_ => "ok", e => e.Message));
+        }
+
+        [Fact]
+        public void A_call_to_another_address_leaves_the_simulator_answering_its_own()
+        {
+            var (master, transport, _) = Connected();
+
+            Assert.Equal("Device with id=2 did not respond.", master.KeepAlive("2")(transport, null).Match(_ => "ok", e => e.Message));
+            Assert.Equal("ok", master.KeepAlive("1")(transport, null).Match(_ => "ok", e => e.Message));
+        }
     }
 }

@@ -24,7 +24,9 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
         public override void DecodeTelegram(IStateContext context, List<byte> response)
         {
             var type = LaBussProtocol.DecodeTelegramType(response);
-            // Telegrams for another address are ignored and leave the state unchanged.
+            // Telegrams for another address, unhandled types and undefined log or transfer
+            // commands are ignored: the simulator waits for the next break.
+            context.State = new BreakState(_laBuss);
             if (LaBussProtocol.DecodeAddress(response) == context.Fumo.SlaveAddress)
             {
                 if (type == LaBussTelegramType.Call)
@@ -42,8 +44,6 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                 else if (type == LaBussTelegramType.Log)
                 {
                     var laBussTelegram = _laBuss.DecodeAnswer(response.ToArray(), LaBussTelegramType.Call);
-                    // Undefined log or transfer commands leave the current state, which then
-                    // decodes the telegram itself.
                     if (Enum.IsDefined(typeof(LogCommand), laBussTelegram.Offset))
                     {
                         switch ((LogCommand)laBussTelegram.Offset)
@@ -92,7 +92,7 @@ namespace Ixnemex.Comm.LeProt.Simulator.State
                 }
 
                 // The chosen state decodes the same telegram immediately, so the reply goes out
-                // without waiting for more bytes.
+                // without waiting for more bytes; the break state's decode does nothing.
                 context.State.DecodeTelegram(context, response);
             }
         }
