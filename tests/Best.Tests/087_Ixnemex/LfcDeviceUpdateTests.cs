@@ -115,6 +115,26 @@ namespace Best.Tests.P087_Ixnemex
         }
 
         [Fact]
+        public void Help_ShowsTheHelpText_AndUpdatesNothing()
+        {
+            var device = Lfc202(30);
+            var user = new User();
+            var progress = new Progress();
+            var updateInfo = new LFC202DeviceUpdateInfo(new LFC202FirmwareData(F.None, () => new Dictionary<string, FirmwareVersion>()), device, "en");
+            var updater = new DeviceUpdater("en", progress, updateInfo, user, null, device);
+
+            var (result, tempFolder) = updater.ExecuteAsync(() => "usage: update", "COM1", "LFC202-11", null, null, null, "C0001", null, null,
+                null, null, skipFirmwareUpdate: true, skipFetchConfigFiles: true, skipConfigUpdate: true,
+                forceConfigGeneration: false, version: false, help: true).GetAwaiter().GetResult();
+
+            Assert.Equal(DeviceUpdateResult.Success, result);
+            Assert.Null(tempFolder);
+            Assert.Contains("usage: update", progress.Texts);
+            Assert.Null(user.ConfirmedDeviceType);
+            Assert.Null(device.SerialPortName);
+        }
+
+        [Fact]
         public void FirmwareVersionText_FollowsTheLfcRules()
         {
             // One register value: whole part major, two decimals minor; or major and minor apart.

@@ -151,6 +151,20 @@ namespace Ixnemex.LFC.DeviceUpdate.DeviceUpdating
             bool version,
             bool help)
         {
+            // Help is checked before version; both are shown and return before the port is
+            // opened or anything is updated.
+            if (help)
+            {
+                ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Application, ProgressSeverity.Info, helpTextFunc(), null));
+                return (DeviceUpdateResult.Success, null);
+            }
+
+            if (version)
+            {
+                ProgressHandler?.Report(new ProgressInfo(ProgressLevel.Application, ProgressSeverity.Info, typeof(DeviceUpdater).Assembly.GetName().Name + " " + typeof(DeviceUpdater).Assembly.GetName().Version, null));
+                return (DeviceUpdateResult.Success, null);
+            }
+
             if (!string.IsNullOrEmpty(existingConfigFilesSaveFolder))
             {
                 // Only a non-empty folder is checked, and only for invalid path characters. Null
