@@ -316,7 +316,7 @@ namespace Ixnemex.Mapping.CodeGen.Mapping
                 return null;
             }
 
-            if (!methodCall.DeclaringType.GetType().GetTypeInfo().IsSubclassOf(typeof(MappingLibrary)))
+            if (!IsMappingLibrarySubclass(methodCall.DeclaringType))
             {
                 return null;
             }
@@ -331,6 +331,28 @@ namespace Ixnemex.Mapping.CodeGen.Mapping
             // type wins.
             return methodDefType.Methods.FirstOrDefault(m => m.Name == methodCall.Name) ??
                 ResolveMappingMethodCallRecursive(methodCall, methodDefType.BaseType.Resolve());
+        }
+
+        /// <summary>
+        /// Cecil exposes metadata, not runtime types, so the base types are followed and matched by
+        /// full name. A type the resolver does not give (outside the mapping libraries' assemblies)
+        /// is no mapping library.
+        /// </summary>
+        private static bool IsMappingLibrarySubclass(TypeReference type)
+        {
+            try
+            {
+                for (var baseType = type.Resolve()?.BaseType; baseType != null; baseType = baseType.Resolve()?.BaseType)
+                {
+                    if (baseType.FullName == typeof(MappingLibrary).FullName)
+                    {
+                        return true;
+                    }
+                }
+            }
+            catch (AssemblyResolutionException) { }
+
+            return false;
         }
 
         private static List<SourceItemProperty> GetMethodCallDependencies(ItemPropertyMapping propertyMapping, string methodName, string itemId)
