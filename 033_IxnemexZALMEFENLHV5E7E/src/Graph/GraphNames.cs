@@ -6,6 +6,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Graph
     internal static class Datalogs
     {
         internal const string Alarms = "Alarms";
+        internal const string EvaporationPressure = "Evaporation pressure";
         internal const string SuctionPressure = "Suction pressure";
         internal const string ExternControl = "Extern control";
         internal const string InverterSpeed = "Inverter speed";

@@ -39,7 +39,7 @@ namespace Ixnemex.ZALMEFEN.LHV5E7E.Graph
             // colour, each drawn on the fourth pane at every-minute event points.
             _graphElements.AddRange(new GraphElement[]
             {
-                new GraphSeries(Datalogs.Alarms, LineType.Dash, Color.FromArgb(0, 112, 192), temperaturesGraph, UnitType.Percentage, Units.EVAPORATIONPRESS, true),
+                new GraphSeries(Datalogs.EvaporationPressure, LineType.Dash, Color.FromArgb(0, 112, 192), temperaturesGraph, UnitType.Percentage, Units.EVAPORATIONPRESS, true),
                 new GraphSeries(Datalogs.SuctionPressure, LineType.Solid, Color.FromArgb(48, 84, 150), temperaturesGraph, UnitType.Percentage, Units.SUCTIONPRESS, true),
                 new GraphSeries(Datalogs.ExternControl, LineType.Solid, Color.FromArgb(180, 198, 231), temperaturesGraph, UnitType.Percentage, Units.EXTERNCONTROL, true),
                 new GraphSeries(Datalogs.InverterSpeed, LineType.Solid, Color.FromArgb(255, 165, 0), temperaturesGraph, UnitType.Percentage, Units.MAS2VENTFREQ, true),

@@ -107,6 +107,16 @@ namespace Best.Tests.P033_IxnemexZALMEFENLHV5E7E
         }
 
         [Fact]
+        public void Lhv5e7e_OperationalBehaviourChart_EvaporationPressureIsNotDrawnFromTheAlarmLog()
+        {
+            var graph = new Ixnemex.ZALMEFEN.LHV5E7E.Graph.OperationalBehaviorGraph();
+
+            var evaporationPressure = Assert.Single(graph.GraphElements, e => e.TextId == "EVAPORATIONPRESS");
+            var alarms = Assert.Single(graph.GraphElements.OfType<Ixnemex.Graph.Model.GraphSeries>(), e => e.TextId == "REFRIGERATING_VALUE");
+            Assert.NotEqual(alarms.ParameterId, evaporationPressure.ParameterId);
+        }
+
+        [Fact]
         public void Lhv5e7e_CompressorAlarmGroupFollowsItsOwnLimit()
         {
             // A limit set before the manager starts shows its compressor group at once.
