@@ -112,9 +112,8 @@ namespace Ixnemex.RalraFen
                 contextRegistry.SetValue(Leloc.DataProvider.Constants.AllowedApplications, applications.ToArray());
             }
 
-            // This value is written and then replaced under the same key on the next line, so only
-            // the mapping list stays.
-            contextRegistry.SetValue(Constants.ParameterMappings, productConfig.DeviceFunctions);
+            // The device functions go under the name the mapping configuration reads them by.
+            contextRegistry.SetValue(Ixnemex.Mapping.Mapping.ContextValueNames.DeviceFunctions, productConfig.DeviceFunctions);
             // Needs the finished productConfig, so it has to follow its construction.
             contextRegistry.SetValue(Constants.ParameterMappings, lDataProvider.GetParameterMappings(productConfig.Parameters, productConfig.DeviceFunctions));
             contextRegistry.SetValue(Constants.RegisterMappings, lDataProvider.GetRegisterMappings(productConfig.Registers));
