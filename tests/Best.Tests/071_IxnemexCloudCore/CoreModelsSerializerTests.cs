@@ -1,5 +1,6 @@
 using System;
 using Ixnemex.Cloud.Core.Models;
+using Ixnemex.Cloud.Core.Models.Widgets;
 using Ixnemex.Cloud.Core.Protobuf;
 using Ixnemex.Core.Models;
 using Xunit;
@@ -51,6 +52,31 @@ namespace Best.Tests.CloudCore
             Assert.Equal(("G1", "Settings", "help"), (copy.Id, copy.Name, copy.HelpText));
             Assert.Equal(new[] { "P1", "P2" }, copy.ParameterIds);
             Assert.True(copy.DefaultCollapsed);
+        }
+
+        [Fact]
+        public void Condition_metas_keep_their_conditions_through_their_surrogates()
+        {
+            var condition = new ConditionMetaVisible { ParamProperty = "P1", VisibleProperty = true };
+            var image = new ImageMeta { ImageName = "fan", InitialRotation = 90 };
+            image.Conditions.Add(condition);
+            var visibility = new VisibilityMeta();
+            visibility.Conditions.Add(condition);
+            var check = new CheckedMeta();
+            check.Conditions.Add(condition);
+            var text = new TextMeta { TextKey = "T1" };
+            text.Conditions.Add(condition);
+
+            ImageMeta imageCopy = (ImageMeta)(ItemMetaSurrogate)image;
+            VisibilityMeta visibilityCopy = (VisibilityMeta)(ItemMetaSurrogate)visibility;
+            CheckedMeta checkCopy = (CheckedMeta)(ItemMetaSurrogate)check;
+            TextMeta textCopy = (TextMeta)(ItemMetaSurrogate)text;
+
+            Assert.Equal(("fan", 90f), (imageCopy.ImageName, imageCopy.InitialRotation));
+            Assert.Same(condition, Assert.Single(imageCopy.Conditions));
+            Assert.Same(condition, Assert.Single(visibilityCopy.Conditions));
+            Assert.Same(condition, Assert.Single(checkCopy.Conditions));
+            Assert.Same(condition, Assert.Single(textCopy.Conditions));
         }
     }
 }

@@ -1,12 +1,16 @@
 using ProtoBuf;
+using System.Collections.Generic;
 
 namespace Ixnemex.Cloud.Core.Models.Widgets
 {
     /// <summary>
-    /// Has no fields of its own, so Conditions are not passed through this surrogate.
+    /// Carries Conditions, shared with the source rather than copied; base fields pass through
+    /// Copy.
     /// </summary>
     public class CheckedMetaSurrogate : ItemMetaSurrogate
     {
+        public List<ConditionMeta> Conditions = new List<ConditionMeta>();
+
         /// <summary>
         /// Null source yields null.
         /// </summary>
@@ -15,7 +19,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
             if (source != null)
             {
 
-                CheckedMetaSurrogate dest = new CheckedMetaSurrogate();
+                CheckedMetaSurrogate dest = new CheckedMetaSurrogate
+                {
+                    Conditions = source.Conditions
+                };
                 dest.Copy(source);
                 return dest;
             }
@@ -27,7 +34,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
         /// </summary>
         public static implicit operator CheckedMeta(CheckedMetaSurrogate surrogate)
         {
-            CheckedMeta dest = new CheckedMeta();
+            CheckedMeta dest = new CheckedMeta
+            {
+                Conditions = surrogate.Conditions
+            };
             dest.Copy(surrogate);
             return dest;
         }

@@ -1,12 +1,14 @@
 using ProtoBuf;
+using System.Collections.Generic;
 
 namespace Ixnemex.Cloud.Core.Models.Widgets
 {
     /// <summary>
-    /// Copies ImageName and InitialRotation here; Copy handles the base ItemMeta fields.
+    /// Copies Conditions, ImageName and InitialRotation here; Copy handles the base ItemMeta fields.
     /// </summary>
     public class ImageMetaSurrogate : ItemMetaSurrogate
     {
+        public List<ConditionMeta> Conditions { get; set; } = new List<ConditionMeta>();
         public string ImageName { get; set; }
         public float InitialRotation { get; set; }
 
@@ -20,6 +22,7 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
 
                 ImageMetaSurrogate dest = new ImageMetaSurrogate
                 {
+                    Conditions = source.Conditions,
                     ImageName = source.ImageName,
                     InitialRotation = source.InitialRotation
                 };
@@ -30,13 +33,14 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
         }
 
         /// <summary>
-        /// Conditions is not carried over; the result keeps its fresh empty list. A null surrogate
+        /// Conditions is the same list instance as the surrogate's, not a copy. A null surrogate
         /// throws.
         /// </summary>
         public static implicit operator ImageMeta(ImageMetaSurrogate surrogate)
         {
             ImageMeta dest = new ImageMeta
             {
+                Conditions = surrogate.Conditions,
                 ImageName = surrogate.ImageName,
                 InitialRotation = surrogate.InitialRotation
             };

@@ -216,6 +216,7 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
     {
         public TextMeta.FromValue ParamProperty;
         public string TextKey;
+        public List<ConditionMeta> Conditions = new List<ConditionMeta>();
 
         /// <summary>
         /// Child ItemMetas are not carried across, so a text meta loses its nested items when
@@ -228,7 +229,8 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
                 var target = new TextMetaSurrogate
                 {
                     TextKey = source.TextKey, 
-                    ParamProperty = source.ParamProperty
+                    ParamProperty = source.ParamProperty,
+                    Conditions = source.Conditions
                 };
 
                 target.Copy(source);
@@ -248,7 +250,8 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
             var target = new TextMeta
             {
                 ParamProperty = surrogate.ParamProperty,
-                TextKey = surrogate.TextKey
+                TextKey = surrogate.TextKey,
+                Conditions = surrogate.Conditions
             };
 
             target.Copy(surrogate);

@@ -1,13 +1,16 @@
 using ProtoBuf;
+using System.Collections.Generic;
 
 namespace Ixnemex.Cloud.Core.Models.Widgets
 {
     /// <summary>
-    /// Has no fields of its own; only base fields pass through Copy, so Conditions do not survive
-    /// this conversion.
+    /// Carries Conditions, shared with the source rather than copied; base fields pass through
+    /// Copy.
     /// </summary>
     public class VisibilityMetaSurrogate : ItemMetaSurrogate
     {
+        public List<ConditionMeta> Conditions = new List<ConditionMeta>();
+
         /// <summary>
         /// Null source yields null.
         /// </summary>
@@ -16,7 +19,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
             if (source != null)
             {
 
-                VisibilityMetaSurrogate dest = new VisibilityMetaSurrogate();
+                VisibilityMetaSurrogate dest = new VisibilityMetaSurrogate
+                {
+                    Conditions = source.Conditions
+                };
                 dest.Copy(source);
                 return dest;
             }
@@ -28,7 +34,10 @@ namespace Ixnemex.Cloud.Core.Models.Widgets
         /// </summary>
         public static implicit operator VisibilityMeta(VisibilityMetaSurrogate surrogate)
         {
-            VisibilityMeta dest = new VisibilityMeta();
+            VisibilityMeta dest = new VisibilityMeta
+            {
+                Conditions = surrogate.Conditions
+            };
             dest.Copy(surrogate);
             return dest;
         }
