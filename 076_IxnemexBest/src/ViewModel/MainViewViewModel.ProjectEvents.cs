@@ -126,7 +126,7 @@ namespace Ixnemex.Best.ViewModel
 				if (value != testVersionValue)
 				{
 					testVersionValue = value;
-					RaisePropertyChanged(nameof(ForceNormalVersion));
+					RaisePropertyChanged(nameof(TestVersion));
 				}
 			}
 		}
