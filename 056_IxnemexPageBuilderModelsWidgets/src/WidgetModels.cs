@@ -316,6 +316,8 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 	public class ImageMetaSurrogate : ItemMetaSurrogate
 	{
+		public List<ConditionMeta> Conditions { get; set; } = new List<ConditionMeta>();
+
 		public string ImageName { get; set; }
 
 		public float InitialRotation { get; set; }
@@ -333,6 +335,7 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 			var surrogate = new ImageMetaSurrogate
 				{
+					Conditions = source.Conditions,
 					ImageName = source.ImageName,
 					InitialRotation = source.InitialRotation,
 					VerticalOrientation = source.VerticalOrientation
@@ -346,6 +349,7 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 		{
 			var meta = new ImageMeta
 				{
+					Conditions = surrogate.Conditions,
 					ImageName = surrogate.ImageName,
 					InitialRotation = surrogate.InitialRotation,
 					VerticalOrientation = surrogate.VerticalOrientation
@@ -375,16 +379,17 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 	public class VisibilityMetaSurrogate : ItemMetaSurrogate
 	{
+		public List<ConditionMeta> Conditions { get; set; } = new List<ConditionMeta>();
+
 		/// <summary>
-		/// Only base members are copied here, through Copy, because this surrogate declares no
-		/// members of its own.
+		/// Conditions is set here; the base members are copied through Copy.
 		/// </summary>
 		public static implicit operator VisibilityMetaSurrogate(VisibilityMeta source)
 		{
 			if (source == null)
 				return null;
 
-			var surrogate = new VisibilityMetaSurrogate();
+			var surrogate = new VisibilityMetaSurrogate { Conditions = source.Conditions };
 			surrogate.Copy(source);
 
 			return surrogate;
@@ -392,7 +397,7 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 		public static implicit operator VisibilityMeta(VisibilityMetaSurrogate surrogate)
 		{
-			var meta = new VisibilityMeta();
+			var meta = new VisibilityMeta { Conditions = surrogate.Conditions };
 			meta.Copy(surrogate);
 
 			return meta;
@@ -673,15 +678,17 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 	public class CheckedMetaSurrogate : ItemMetaSurrogate
 	{
+		public List<ConditionMeta> Conditions { get; set; } = new List<ConditionMeta>();
+
 		/// <summary>
-		/// As with visibility, only base members are copied here, through Copy.
+		/// As with visibility, Conditions is set here and the base members are copied through Copy.
 		/// </summary>
 		public static implicit operator CheckedMetaSurrogate(CheckedMeta source)
 		{
 			if (source == null)
 				return null;
 
-			var surrogate = new CheckedMetaSurrogate();
+			var surrogate = new CheckedMetaSurrogate { Conditions = source.Conditions };
 			surrogate.Copy(source);
 
 			return surrogate;
@@ -689,7 +696,7 @@ namespace Ixnemex.PageBuilder.Models.Widgets
 
 		public static implicit operator CheckedMeta(CheckedMetaSurrogate surrogate)
 		{
-			var meta = new CheckedMeta();
+			var meta = new CheckedMeta { Conditions = surrogate.Conditions };
 			meta.Copy(surrogate);
 
 			return meta;

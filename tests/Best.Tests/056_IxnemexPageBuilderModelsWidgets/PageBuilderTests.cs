@@ -55,5 +55,24 @@ namespace Best.Tests.PageBuilder
 
             page.AddWidget("bg", "icon", "").WithBackgroundImage("sky").Build().Build();
         }
+
+        [Fact]
+        public void Condition_metas_keep_their_conditions_through_their_surrogates()
+        {
+            var condition = new ConditionMetaVisible { ParamProperty = "P1", VisibleProperty = true };
+            var image = new ImageMeta { ImageName = "fan" };
+            image.Conditions.Add(condition);
+            var visibility = new VisibilityMeta();
+            visibility.Conditions.Add(condition);
+            var check = new CheckedMeta();
+            check.Conditions.Add(condition);
+            var background = new BackgroundSourceMeta { SourceName = "sky" };
+            background.Conditions.Add(condition);
+
+            Assert.Same(condition, Assert.Single(((ImageMeta)(ItemMetaSurrogate)image).Conditions));
+            Assert.Same(condition, Assert.Single(((VisibilityMeta)(ItemMetaSurrogate)visibility).Conditions));
+            Assert.Same(condition, Assert.Single(((CheckedMeta)(ItemMetaSurrogate)check).Conditions));
+            Assert.Same(condition, Assert.Single(((BackgroundSourceMeta)(ItemMetaSurrogate)background).Conditions));
+        }
     }
 }
