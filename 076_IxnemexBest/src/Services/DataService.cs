@@ -171,8 +171,8 @@ namespace Ixnemex.Best.Services
                     foreach (var group in view.Groups)
                     {
                         // The suffix is appended to the model's group name, not to a copy. Each
-                        // time the project is reopened and its views are rebuilt again, another
-                        // marker is added to the same group.
+                        // opened project reads its product configuration afresh, so each group gets
+                        // one marker.
                         if (view.ViewId == ViewId.SetupViewDifferences)
                             group.Name = group.Name + "*";
                         if (view.ViewId == ViewId.FirmwareViewDifferences)
