@@ -60,6 +60,18 @@
       var root = byId(rootId);
       var field = root && root.querySelector("input:not([type=hidden]):not([disabled]), textarea:not([disabled]), select:not([disabled])");
       if (field) field.focus();
+    },
+    // Rows that handle Up, Down (also with Ctrl), Ctrl+Delete and Ctrl+S themselves: the browser's
+    // own action for those keys is kept back; other keys, such as Tab, keep theirs.
+    rowKeys: function (rootSelector, rowSelector) {
+      var root = document.querySelector(rootSelector);
+      if (!root || root.dataset.rowKeys) return;
+      root.dataset.rowKeys = "1";
+      root.addEventListener("keydown", function (event) {
+        if (!event.target.closest || !event.target.closest(rowSelector)) return;
+        if (event.key === "ArrowUp" || event.key === "ArrowDown"
+          || (event.ctrlKey && (event.key === "Delete" || event.key === "s" || event.key === "S"))) event.preventDefault();
+      });
     }
   };
 

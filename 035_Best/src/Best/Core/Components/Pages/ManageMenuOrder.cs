@@ -33,10 +33,6 @@ public class ManageMenuOrder : ComponentBase
     private List<Entry> entries = [];
     private int current;
 
-    // Set while a key press is handled by this page, so the browser's default action
-    // for it is suppressed (e.g. Ctrl+S opening the browser's "save page" dialog).
-    private bool preventKey;
-
     // The row to focus once the next render has finished.
     private int? focusRow;
     private int separatorCount;
@@ -95,9 +91,6 @@ public class ManageMenuOrder : ComponentBase
                 // shared by every handler.
                 builder.AddAttribute(31, "onfocus", EventCallback.Factory.Create<FocusEventArgs>(this, () => current = index));
                 builder.AddAttribute(32, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, e => OnRowKeyDown(e, index)));
-                // The flag is read at render time, so it takes effect on the render that follows a
-                // handled key press.
-                builder.AddEventPreventDefaultAttribute(33, "onkeydown", preventKey);
 
                 builder.OpenElement(34, "td");
                 if (c.IsSeparator)
@@ -256,9 +249,8 @@ public class ManageMenuOrder : ComponentBase
 
     private async Task OnRowKeyDown(KeyboardEventArgs e, int index)
     {
-        // This is set before the switch so that any handled key has its browser default
-        // suppressed. It is cleared in the default case, so normal keys like Tab still work.
-        preventKey = true;
+        // The browser's default for the keys handled here is kept back by formKeyboard.rowKeys
+        // (bound after the first render); other keys, like Tab, keep theirs.
         switch (e.Key)
         {
             case "ArrowUp":
@@ -283,13 +275,16 @@ public class ManageMenuOrder : ComponentBase
                 await Save();
                 break;
             default:
-                preventKey = false;
                 break;
         }
     }
 
     protected override async Task OnAfterRenderAsync(bool firstRender)
     {
+        // The browser's own action for the keys OnRowKeyDown handles (Up, Down, Ctrl+Delete,
+        // Ctrl+S) is kept back in the browser as the key goes down; a render comes too late.
+        if (firstRender)
+            await JS.InvokeVoidAsync("formKeyboard.rowKeys", ".menu-order-page", ".menu-order-table tr");
         // The focus request is cleared before the interop call so that a later render does not
         // focus the same row again.
         if (focusRow is int row)
