@@ -85,9 +85,8 @@ namespace Ixnemex.Best.Managers {
                 }
             });
 
-            // Returns true even when every retry pass failed, so callers cannot use this result to
-            // detect a failed write.
-            return true;
+            // False when the final write pass failed.
+            return successful;
         }
 
         /// <summary>
@@ -160,14 +159,15 @@ namespace Ixnemex.Best.Managers {
 
                 // Success is reported only for commissioning data; the other change kinds return
                 // true without a commissioning event.
-                if (pending == PendingSetupVariantChange.PendingCommissionChange) {
+                if (successful && pending == PendingSetupVariantChange.PendingCommissionChange) {
                     CommissioningChanged.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Success));
                     return true;
                 }
 
-                // The result does not reflect whether the final write pass succeeded; only an
-                // exception leads to false.
-                return true;
+                // When the final write pass failed, the shared failure path below reports it.
+                if (successful) {
+                    return true;
+                }
             }
             catch (AggregateException ex) {
                 // Nested aggregates are skipped when reporting inner exceptions; only
@@ -189,8 +189,9 @@ namespace Ixnemex.Best.Managers {
                 }
             }
 
-            // Shared failure path for both catch blocks: hides progress, raises Fail even when the
-            // change was not commissioning data, and informs the user.
+            // Shared failure path for both catch blocks and a failed final write pass: hides
+            // progress, raises Fail even when the change was not commissioning data, and informs
+            // the user.
             viewService.ShowProgress(false);
             CommissioningChanged.Raise(this, new CommissioningChangedEventArgs(CommissioningChangedResult.Failed));
             viewService.InfoDialog(Resources.TextErrorDialogHeaderString, Resources.TextTransferUserValuesError);
