@@ -35,7 +35,7 @@ namespace Ixnemex.SE_i1.ProjectInfo
                 { "//Refrigerant[Name='R407H']/Aeff", "0.3" },
                 { "//Refrigerant[Name='R407H']/Unnumbers", "3337" },
                 { "//Refrigerant[Name='R513A']/ClassIndication", "High Temp" },
-                { "//Refrigerant[Name='R513A']/Weeeca", "R1234ze" },
+                { "//Refrigerant[Name='R513A']/Weeeca", "R513A" },
                 { "//Refrigerant[Name='R600']/MOP1reeval", "True" },
                 { "//Refrigerant[Name='R600']/PArray", "[0.90,0.80]" },
                 { "//Refrigerant[Name='R600']/TArray", "[-50,0]" },
