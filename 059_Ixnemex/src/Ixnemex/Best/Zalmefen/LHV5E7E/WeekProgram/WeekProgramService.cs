@@ -210,7 +210,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
         #region Incoming Calls
         /// <summary>
         /// Only actual and default changes trigger a reload. In user mode, edits live in the models
-        /// until SaveToParameters, so user-value changes from outside are not pulled back in.
+        /// until SaveToParameters, so user-value changes from outside are not pulled back in. The
+        /// active profiles are then recomputed from the new days.
         /// </summary>
         private void _PropertyChanged_2F(object? sender, PropertyChangedEventArgs e)
         {
@@ -218,6 +219,8 @@ namespace Ixnemex.Best.Zalmefen.LHV5E7E.WeekProgram
                 || (CurrentItemValue == ItemValue.DefaultValue) && e.PropertyName == nameof(ParameterNumeric.DefaultValue))
             {
                 UpdateDayProgramModels(CurrentItemValue);
+                UpdateActiveProfileModels();
+                OnPropertyChanged(PROFILEMODELS);
             }
         }
 
