@@ -127,12 +127,13 @@ namespace Ixnemex.Datalog
 
 		/// <summary>
 		/// Drops every value before the one in effect at the time, then moves that value's Time up
-		/// to the cut. The channel still has a value at the new start instead of a gap.
+		/// to the cut. The channel still has a value at the new start instead of a gap. A channel
+		/// whose values all come after the cut is left as it is.
 		/// </summary>
 		public void RemoveValueBeforeTimeWithPreservation(DateTime time)
 		{
 			var index = IndexAt(time);
-			if (index == -1)
+			if (index == -1 || Values[index].Time > time)
 			{
 				return;
 			}
