@@ -99,7 +99,7 @@ namespace Ixnemex.Datalog
 		public LoggedValue ValueAt(DateTime time)
 		{
 			var index = IndexAt(time);
-			if (index == -1)
+			if (index == -1 || Values[index].Time > time)
 			{
 				return LoggedValue.None;
 			}

@@ -21,5 +21,18 @@ namespace Best.Tests.P094_IxnemexDatalog
             Assert.Equal(Ten.AddMinutes(30), log.Channels["Temp"][0].Time);
             Assert.Equal(Ten.AddHours(5), log.Channels["Door"][0].Time);
         }
+
+        [Fact]
+        public void BeforeAChannelsFirstValueOnlyTheOrFirstLookupGivesIt()
+        {
+            var log = new MemoryLoggedData(0, 1);
+            log.LogValue("Temp", 5.0, Ten);
+            log.LogValue("Door", 1.0, Ten.AddHours(5));
+
+            Assert.Null(log.GetValueAtTime("Door", Ten.AddHours(2)));
+            Assert.Null(log.GetValuesAtTime(Ten.AddHours(2))["Door"]);
+            Assert.Equal(5.0, log.GetValueAtTime("Temp", Ten.AddHours(2)));
+            Assert.Equal(1.0, log.GetValueAtTimeOrFirst("Door", Ten.AddHours(2)));
+        }
     }
 }
