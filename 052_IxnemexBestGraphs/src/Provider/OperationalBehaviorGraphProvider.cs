@@ -330,7 +330,8 @@ public sealed class OperationalBehaviorGraphProvider : IOperationalBehaviorGraph
                                 if (param == controlValue || param == DatalogConstants.ALARM)
                                 {
                                     // Stop data by double registration on previous value with NA and starting value with NA after that such that graph data is not interpolated
-                                    foreach (var model in CachedValues.Where(x=>x.Key is "Warning" or "Critical" or "Fault"))
+                                    // A series with no point yet has nothing to stop.
+                                    foreach (var model in CachedValues.Where(x=>x.Key is "Warning" or "Critical" or "Fault" && x.Value.Count > 0))
                                     {
                                         var last = model.Value.Last();
 
