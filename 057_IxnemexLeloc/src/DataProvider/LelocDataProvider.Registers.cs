@@ -348,9 +348,9 @@ namespace Ixnemex.Leloc.DataProvider
                 // such as an unsupported DefType.
                 _ = DefTypeToNumRegisters(registerElement);
                 // The Name of the Parameter child takes precedence over the Name of the register
-                // element.
+                // element; a missing attribute reads as an empty string.
                 var name = registerElement.SelectSingleNode("Parameter")
-                               .GetAttribute("Name", string.Empty) ??
+                               .GetAttribute("Name", string.Empty) is { Length: > 0 } parameterName ? parameterName :
                            registerElement.GetAttribute("Name", string.Empty);
                 List<ModbusInfo> modbusInfoList = ParseModbusInfos(registerElement);
                 string? encoding = registerElement.GetAttribute("Encoding", string.Empty);

@@ -91,6 +91,11 @@ namespace Best.Tests.P057_IxnemexLeloc
             Assert.Equal("Speed", speed.Id);
             Assert.Equal(new double?[] { 5, 80, 20 }, new[] { speed.MinValue, speed.MaxValue, speed.DeviceDefaultValue });
             Assert.Empty(Load(RegisterDatabase).Registers(2, new Dictionary<string, Unit>()));
+
+            // A Parameter child without a Name leaves the register the Name of its DefType.
+            var unnamed = RegisterDatabase.Replace("<DefType DefType=\"Value\" Min=\"0\" Max=\"100\" Default=\"20\"><Parameter RegNr=\"40\" Name=\"Speed\" />",
+                "<DefType DefType=\"Value\" Name=\"Speed\" Min=\"0\" Max=\"100\" Default=\"20\"><Parameter RegNr=\"40\" />");
+            Assert.Equal("Speed", Assert.Single(Load(unnamed).Registers(1, new Dictionary<string, Unit>())).Id);
         }
 
         [Theory]
