@@ -29,5 +29,16 @@ namespace Best.Tests.P087_Ixnemex
             Assert.EndsWith("LFC_TMDX470M06_F28_v3_12_45.zip", firmwareData.GetMainModuleFirmwareFile(3, 12, "F28"));
             Assert.Null(firmwareData.GetMainModuleFirmwareFile(4, 0, "F28"));
         }
+
+        [Fact]
+        public void VersionFoldersInTheProductFolderAreListed()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(_root, "LFC", "v3_13")).FullName;
+            File.WriteAllBytes(Path.Combine(folder, "LFC_TMDX470M06_F28_v3_13_2.zip"), new byte[1]);
+            var firmwareData = new LFC202FirmwareData(F.Some(_root), () => new Dictionary<string, FirmwareVersion>());
+
+            Assert.Equal(new[] { "3.13.2" }, firmwareData.GetAllMainModuleFirmwareVersions(true));
+            Assert.EndsWith("LFC_TMDX470M06_F28_v3_13_2.zip", firmwareData.GetMainModuleFirmwareFile(3, 13, "F28"));
+        }
     }
 }

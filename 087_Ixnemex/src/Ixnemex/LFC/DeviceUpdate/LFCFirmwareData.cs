@@ -249,16 +249,17 @@ namespace Ixnemex.LFC.DeviceUpdate
         {
             var versions = new List<(int major, int minor, int? buildNumber)>();
 
-            // The first search is for "<prefix>v*" folders. The second search, for
-            // "<prefix>_v<digits>*" folders, uses a different form. A folder that matches both
-            // searches is added twice.
+            // The first search is for the flat "<prefix>v*" folders, the second for the nested
+            // "<prefix>\v*" ones, the two layouts GetFirmwareVersionFolder accepts. A version
+            // with a folder in both layouts is added twice.
             var firmwareVersionFolders = Directory.EnumerateDirectories(FirmwareDataRootFolder, String.Format(@"{0}v*", SystemInfo.LFCProductPrefix)).ToArray() ?? new string[0];
             foreach (var folder in firmwareVersionFolders)
             {
                 TryAdd(folder);
             }
 
-            var firmwareVersionFolders2 = Directory.EnumerateDirectories(FirmwareDataRootFolder, $@"{SystemInfo.LFCProductPrefix}_v[0-9]*").ToArray() ?? new string[0];
+            var productFolder = Path.Combine(FirmwareDataRootFolder, SystemInfo.LFCProductPrefix);
+            var firmwareVersionFolders2 = Directory.Exists(productFolder) ? Directory.EnumerateDirectories(productFolder, "v*").ToArray() : new string[0];
             foreach (var folder in firmwareVersionFolders2)
             {
                 TryAdd(folder);
