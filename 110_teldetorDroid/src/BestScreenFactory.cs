@@ -88,7 +88,7 @@ namespace teldetor.Droid
 				[typeof(MarkdownViewModel)] = Screens.MarkdownView,
 				[typeof(FeedbackViewModel)] = Screens.Feedback,
 				[typeof(DatalogManagerViewModel)] = Screens.DatalogManagement,
-				[typeof(GraphScreen)] = Screens.Graphs,
+				[typeof(GraphViewModel)] = Screens.Graphs,
 				[typeof(ActivatedProductsViewModel)] = Screens.ActivatedProducts,
 				[typeof(ProductActivationWizardViewModel)] = Screens.ProductActivationWizzard,
 				[typeof(ScanCompressorWizardViewModel)] = Screens.ScanCompressorWizard

@@ -149,6 +149,9 @@ namespace Best.Tests.P110_teldetorDroid
             teldetor.Droid.Host.AppHost.OnUiThread(() => popup.PerformItemClick(popup.Menu.FindItem(R.Id.graphDatalogItem)));
             teldetor.Droid.Host.AppHost.Settle();
             Assert.IsType<teldetor.Droid.GraphScreen>(Screen);
+            // its view model maps back to the graph screen
+            var graphModel = CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.Droid.Services.Routing.XRouter>().Current.ViewModel;
+            Assert.Equal(teldetor.ViewModels.Screens.Graphs, teldetor.Droid.Utils.Extensions.RouterExtensions.GetScreen(graphModel));
             Back();
             Assert.IsType<teldetor.Droid.DatalogManagerScreen>(Screen);
             Home();
