@@ -265,11 +265,11 @@ namespace teldetor.Droid
 				await _deviceListViewModel.ConnectToDevice(deviceVm, pin);
 			}
 			catch (OperationCanceledException) { }
-			catch (Exception)
+			catch (Exception ex)
 			{
-				// Any other failure resets the card to disconnected before rethrowing.
+				// Any other failure resets the card to disconnected and shows the error.
 				deviceVm.Status = ConnectionStatus.Disconnected;
-				throw;
+				Factory.Messages.ShowError(ex.Message, 3000);
 			}
 		}
 
