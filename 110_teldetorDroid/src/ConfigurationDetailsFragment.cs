@@ -328,8 +328,7 @@ namespace teldetor.Droid
         }
 
         /// <summary>
-        /// If the view is torn down while data is ready, setup is cancelled. Listeners are cleared
-        /// so that callbacks stop reaching this fragment.
+        /// If the view is torn down while data is ready, setup is cancelled.
         /// </summary>
         public override void OnDestroyView()
         {
@@ -337,8 +336,17 @@ namespace teldetor.Droid
             {
                 ConfigurationModel.CancelSetup();
             }
-            this.propertyListeners.Clear();
             base.OnDestroyView();
+        }
+
+        /// <summary>
+        /// The listeners made in OnCreate are cleared so that callbacks stop reaching this fragment
+        /// once it is destroyed (a view created again keeps them).
+        /// </summary>
+        public override void OnDestroy()
+        {
+            this.propertyListeners.Clear();
+            base.OnDestroy();
         }
 
         /// <summary>

@@ -117,12 +117,12 @@ namespace teldetor.Droid
         {
             base.OnPrepareOptionsMenu(menu);
         }
-        public override void OnDestroyView()
+        public override void OnDestroy()
         {
-            // Clearing disposes the subscriptions, so help and PIN events stop reaching this
-            // fragment once its view is gone.
+            // Clearing disposes the subscriptions made in OnCreate, so help and PIN events stop
+            // reaching this fragment once it is destroyed (a view created again keeps them).
             this.propertyListeners.Clear();
-            base.OnDestroyView();
+            base.OnDestroy();
         }
     }
 }
