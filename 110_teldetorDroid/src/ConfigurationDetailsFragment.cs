@@ -83,12 +83,12 @@ namespace teldetor.Droid
             // State updates are delivered on the UI thread's synchronization context, because
             // InvalidateOptionsMenu and HasBackButton touch views. Each new state rebuilds the
             // menu through OnCreateOptionsMenu.
-            ConfigurationModel.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(state =>
+            propertyListeners.Add(ConfigurationModel.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(state =>
             {
                 State = state;
                 HasBackButton = (state == ConfigurationState.Associated);
                 activity.InvalidateOptionsMenu();
-            });
+            }));
 
             optionsMenuNotificationIcon = ContextCompat.GetDrawable(activity, Resource.Drawable.round_error_24px);
             optionsMenuNotificationIcon.SetColorFilter(Android.Graphics.Color.ParseColor("#EBBC0E"), PorterDuff.Mode.Multiply);

@@ -66,6 +66,21 @@ namespace Best.Tests.P110_teldetorDroid
         }
 
         [Fact]
+        public void Configuration_FollowsTheStateNoLonger_OnceItsScreenIsClosed()
+        {
+            ConnectDemo();
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            var config = CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.ViewModels.DeviceListViewModel>().First(d => d.Name == Demo1)
+                .SettingsModel.SettingsList.OfType<teldetor.ViewModels.ConfigurationViewModel>().First();
+            Tab(R.Id.AppMenuConfig);
+            Home();
+            Assert.False(((System.Reactive.Subjects.BehaviorSubject<teldetor.ViewModels.ConfigurationState>)config.StateChanged).HasObservers);
+
+            Tap("CONNECT TO DEVICE");
+            Disconnect();
+        }
+
+        [Fact]
         public void Card_HidesTheDatalogArea_WhileNoLogIsDownloaded()
         {
             ConnectDemo();
