@@ -157,7 +157,8 @@ namespace teldetor.Droid
 				.Subscribe(data =>
 				{
 					_listAdapter.RefreshDataSet(false);
-				});
+				})
+				.DisposeWith(_subscriptions);
 
 			_deviceListViewModel.DeviceUpdateChannel.ObserveOn(Factory.Scheduler.UIThread)
 								  .SubscribeOn(Factory.Scheduler.UIThread)
@@ -177,7 +178,8 @@ namespace teldetor.Droid
 								  .DisposeWith(_subscriptions);
 
 			_deviceListViewModel.DeviceIndexUpdated
-						          .Subscribe(OnDevicePositionUpdate);
+						          .Subscribe(OnDevicePositionUpdate)
+						          .DisposeWith(_subscriptions);
 
 			_deviceListViewModel.PropertyChanged += Model_PropertyChanged;
 		}
