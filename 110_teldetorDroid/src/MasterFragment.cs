@@ -22,8 +22,8 @@ namespace teldetor.Droid
         LinearLayoutManager linearManager;
         ApplicationSettingsViewModel Model;
         /// <summary>
-        /// Model is set only here, not restored from a bundle, so a fragment recreated by the
-        /// system has no model.
+        /// Model is set here, not restored from a bundle; a fragment recreated by the system takes
+        /// the model of the settings screen's route when its view is created.
         /// </summary>
         public static MasterFragment Create(ApplicationSettingsViewModel model)
         {
@@ -37,6 +37,7 @@ namespace teldetor.Droid
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             View view = inflater.Inflate(teldetor.Droid.Resource.Layout.FragmentSettingsMaster, container, false);
+            this.Model = this.Model ?? AppRouter.Current?.ViewModel as ApplicationSettingsViewModel;
             PhoneMode = (this.Activity as SettingsScreen).PhoneMode;
             this.adapter = new MasterApplicationSettingsAdapter(this.Factory, this.Context, this.Model, PhoneMode, (this.Activity as SettingsScreen).OnPageSelect);
             this.linearManager = new LinearLayoutManager(this.Context);

@@ -62,5 +62,18 @@ namespace Best.Tests.P110_teldetorDroid
             Tap("CONNECT TO DEVICE");
             Assert.True(WaitFor(() => Text(Demo1) != null));
         }
+
+        [Fact]
+        public void AppSettings_ListMadeAgainByTheSystem_ShowsItsRows()
+        {
+            Home();
+            Tap("APP SETTINGS");
+            // as Android restores the list after a configuration change: made with no arguments and added to the screen
+            var restored = new teldetor.Droid.MasterFragment();
+            var screen = (Android.Support.V4.App.FragmentActivity)Screen;
+            AppHost.OnUiThread(() => screen.SupportFragmentManager.BeginTransaction().Replace(R.Id.MainFragment, restored, "CurrentFragment").Commit());
+            Assert.NotNull(Find<TextView>(t => t.Text == "Vibrations", restored.View));
+            Home();
+        }
     }
 }
