@@ -83,12 +83,12 @@ namespace teldetor.Droid
             // State updates are delivered on the UI thread's synchronization context, because
             // InvalidateOptionsMenu and HasBackButton touch views. Each new state rebuilds the
             // menu through OnCreateOptionsMenu.
-            ConfigurationModel.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(state =>
+            propertyListeners.Add(ConfigurationModel.StateChanged.ObserveOn(System.Threading.SynchronizationContext.Current).Subscribe(state =>
             {
                 State = state;
                 HasBackButton = (state == ConfigurationState.Associated);
                 activity.InvalidateOptionsMenu();
-            });
+            }));
 
             optionsMenuNotificationIcon = ContextCompat.GetDrawable(activity, Resource.Drawable.round_error_24px);
             optionsMenuNotificationIcon.SetColorFilter(Android.Graphics.Color.ParseColor("#EBBC0E"), PorterDuff.Mode.Multiply);
@@ -328,8 +328,7 @@ namespace teldetor.Droid
         }
 
         /// <summary>
-        /// If the view is torn down while data is ready, setup is cancelled. Listeners are cleared
-        /// so that callbacks stop reaching this fragment.
+        /// If the view is torn down while data is ready, setup is cancelled.
         /// </summary>
         public override void OnDestroyView()
         {
@@ -337,8 +336,17 @@ namespace teldetor.Droid
             {
                 ConfigurationModel.CancelSetup();
             }
-            this.propertyListeners.Clear();
             base.OnDestroyView();
+        }
+
+        /// <summary>
+        /// The listeners made in OnCreate are cleared so that callbacks stop reaching this fragment
+        /// once it is destroyed (a view created again keeps them).
+        /// </summary>
+        public override void OnDestroy()
+        {
+            this.propertyListeners.Clear();
+            base.OnDestroy();
         }
 
         /// <summary>

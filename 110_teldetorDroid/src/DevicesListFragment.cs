@@ -157,7 +157,8 @@ namespace teldetor.Droid
 				.Subscribe(data =>
 				{
 					_listAdapter.RefreshDataSet(false);
-				});
+				})
+				.DisposeWith(_subscriptions);
 
 			_deviceListViewModel.DeviceUpdateChannel.ObserveOn(Factory.Scheduler.UIThread)
 								  .SubscribeOn(Factory.Scheduler.UIThread)
@@ -177,7 +178,8 @@ namespace teldetor.Droid
 								  .DisposeWith(_subscriptions);
 
 			_deviceListViewModel.DeviceIndexUpdated
-						          .Subscribe(OnDevicePositionUpdate);
+						          .Subscribe(OnDevicePositionUpdate)
+						          .DisposeWith(_subscriptions);
 
 			_deviceListViewModel.PropertyChanged += Model_PropertyChanged;
 		}
@@ -265,11 +267,11 @@ namespace teldetor.Droid
 				await _deviceListViewModel.ConnectToDevice(deviceVm, pin);
 			}
 			catch (OperationCanceledException) { }
-			catch (Exception)
+			catch (Exception ex)
 			{
-				// Any other failure resets the card to disconnected before rethrowing.
+				// Any other failure resets the card to disconnected and shows the error.
 				deviceVm.Status = ConnectionStatus.Disconnected;
-				throw;
+				Factory.Messages.ShowError(ex.Message, 3000);
 			}
 		}
 
