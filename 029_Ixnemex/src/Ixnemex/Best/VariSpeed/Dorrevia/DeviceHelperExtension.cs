@@ -154,12 +154,6 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
                     }
                     return base.ReadAllValues(forceRead, progressCallback);
                 }
-                catch (Exception)
-                {
-                    // A failed read returns an empty array rather than throwing, so callers cannot
-                    // tell a communication error from a device that has no values.
-                    return new Value[] { };
-                }
                 finally
                 {
                     // Runs even when the read throws, so the manual events above fire only on the
