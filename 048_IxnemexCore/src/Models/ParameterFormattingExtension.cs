@@ -84,10 +84,10 @@ namespace Ixnemex.Core.Models
             else
             {
                 var pText = p as ParameterText;
-                // A numeric parameter with no value or no bound unit also lands here and shows as
-                // an empty string, not as its raw number.
+                // A numeric parameter with no value or no bound unit also lands here and shows its
+                // number unconverted, or an empty string when it has no value.
                 if (pText == null)
-                    return string.Empty;
+                    return (p as ParameterNumeric)?.GetSimpleFormattedValueByEntry(entry) ?? string.Empty;
 
                 return pText.GetValueByEntry(entry);
             }
@@ -205,9 +205,9 @@ namespace Ixnemex.Core.Models
                 var boundUnit = unit.GetBoundUnit();
                 
                 // The value is converted back from the display unit before it is compared or
-                // stored. With no bound unit the result is null, so even plain numeric input is
-                // dropped.
-                var convertedValue = !value.HasValue || !boundUnit.HasValue ? default(double?) : unitConverter.ConvertBack(boundUnit.Value, value.Value);
+                // stored. With no bound unit there is nothing to convert, so the parsed number is
+                // kept as it is.
+                var convertedValue = !value.HasValue || !boundUnit.HasValue ? value : unitConverter.ConvertBack(boundUnit.Value, value.Value);
 
                 if (clearUserValueIfSameAsActual)
                 {

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using Ixnemex.Core.Models;
+using Ixnemex.Core.Models.Units;
 using Xunit;
 
 namespace Best.Tests.IxnemexCore
@@ -50,6 +51,18 @@ namespace Best.Tests.IxnemexCore
         {
             Assert.Equal("01.01.500", ValueFormConverter.ValueToString(61500, "DateTime_ms", null, null, false, CultureInfo.InvariantCulture));
             Assert.Equal(61500.0, ValueFormConverter.EncodeRegister(61500, "DateTime_ms"));
+        }
+
+        [Fact]
+        public void NumericParameterWithoutABoundUnit_KeepsAndShowsTheTypedNumber()
+        {
+            var parameter = new ParameterNumeric("P3", "Count", null, null, "Dec_0", null, null, null, 0, 0, false);
+            var converter = new UnitConverter(UnitSystems.Imperial, PressureRelationType.Undefined);
+
+            parameter.SetFormattedValue("12", converter);
+
+            Assert.Equal(12.0, parameter.UserValue);
+            Assert.Equal("12", parameter.GetFormattedValue(ParameterFormattingExtension.ValueEntry.User, converter));
         }
 
         [Fact]
