@@ -185,7 +185,7 @@ namespace Ixnemex.Common
             parsers.Concat(new List<ParserFunc<TInput, TResult>> { input => Failure<TInput, TResult>(false, input, "Choose", "No match in choices") }).Aggregate(OrElse<TInput, TResult>);
 
         /// <summary>
-        /// Returns a parser that matches the given parser zero or more times. This never fails (and results in empty lists).
+        /// Returns a parser that matches the given parser zero or more times. This fails only when the parser fails after being accepted (otherwise it results in possibly empty lists).
         /// </summary>
         public static ParserFunc<TInput, List<TResult>> Many<TInput, TResult>(this ParserFunc<TInput, TResult> parser) =>
             input =>
@@ -193,48 +193,50 @@ namespace Ixnemex.Common
                 // The loop stops at the first failure; if the parser can succeed without consuming
                 // input it never stops.
                 var result = new List<TResult>();
+                var remaining = input;
 
                 var parseResult = Run(parser, input);
 
                 while (parseResult.IsValid)
                 {
                     result.Add(parseResult.Result);
-                    parseResult = Run(parser, parseResult.Remaining);
+                    remaining = parseResult.Remaining;
+                    parseResult = Run(parser, remaining);
                 }
 
-                // The failing attempt's Remaining is used; this matches where the last success
-                // ended only when failures leave input untouched, as Satisfy and Label do.
-                return Success(result, parseResult.Remaining, "unknown");
+                // The list ends where the last success ended; an accepted failure is passed on, as
+                // OrElse does.
+                return parseResult.Accepted ? parseResult.ReplicateFailure<List<TResult>>() : Success(result, remaining, "unknown");
             };
 
         /// <summary>
-        /// Returns a parser that wraps matches from the given parser in an Option. Returns an empty Option on failure.
+        /// Returns a parser that wraps matches from the given parser in an Option. Returns an empty Option on a failure that was not accepted.
         /// </summary>
         public static ParserFunc<TInput, Option<TResult>> Option<TInput, TResult>(this ParserFunc<TInput, TResult> parser)
             where TResult : class =>
             input =>
             {
-                // Failure is turned into success with an empty Option and the failure's Remaining,
-                // so even an accepted failure is swallowed here.
+                // A failure that was not accepted becomes success with an empty Option at the
+                // original input; an accepted failure is passed on, as OrElse does.
                 var result = Run(parser, input);
 
                 return !result.IsValid
-                    ? Success<TInput, Option<TResult>>(default, result.Remaining, result.Label)
+                    ? result.Accepted ? result.ReplicateFailure<Option<TResult>>() : Success<TInput, Option<TResult>>(default, input, result.Label)
                     : Success<TInput, Option<TResult>>(Functional.Option.Some(result.Result), result.Remaining, result.Label);
             };
 
         /// <summary>
-        /// Returns a parser that wraps matches from the given parser in a Nullable. Returns null on failure.
+        /// Returns a parser that wraps matches from the given parser in a Nullable. Returns null on a failure that was not accepted.
         /// </summary>
         public static ParserFunc<TInput, TResult?> Nullable<TInput, TResult>(this ParserFunc<TInput, TResult> parser)
             where TResult : struct =>
             input =>
             {
-                // As with Option, any failure becomes a success carrying null.
+                // As with Option, a failure that was not accepted becomes a success carrying null.
                 var result = Run(parser, input);
 
                 return !result.IsValid
-                    ? Success<TInput, TResult?>(null, result.Remaining, result.Label)
+                    ? result.Accepted ? result.ReplicateFailure<TResult?>() : Success<TInput, TResult?>(null, input, result.Label)
                     : Success((TResult?)result.Result, result.Remaining, result.Label);
             };
 

@@ -102,4 +102,32 @@ namespace Best.Tests.P049_IxnemexCommon
             }
         }
     }
+
+    public class ParserCombinatorTests
+    {
+        private static ParserCombinators.ParserFunc<char, char> Letter(char c) =>
+            ParserCombinators.Satisfy<char>(x => x == c, c.ToString(), "expected " + c);
+
+        private static string Rest<TResult>(ParserCombinators.ParseResult<char, TResult> result) => new string(result.Remaining.ToArray());
+
+        [Fact]
+        public void OptionalAndRepeatedParsers_PassOnAFailureAfterAnAcceptedPart_AndElseResumeWhereTheyMatched()
+        {
+            var committed = Letter('a').Accept(Letter('b')).Map(t => "" + t.Item1 + t.Item2);
+            var uncommitted = Letter('a').AndThen(Letter('b')).Map(t => "" + t.Item1 + t.Item2);
+
+            var option = committed.Option()("ax");
+            Assert.False(option.IsValid);
+            Assert.True(option.Accepted);
+            Assert.False(Letter('a').Accept(Letter('b')).Nullable()("ax").IsValid);
+            Assert.False(committed.Many()("abax").IsValid);
+
+            var none = uncommitted.Option()("ax");
+            Assert.True(none.IsValid);
+            Assert.Equal("ax", Rest(none));
+            var many = uncommitted.Many()("abax");
+            Assert.Equal(new[] { "ab" }, many.Result);
+            Assert.Equal("ax", Rest(many));
+        }
+    }
 }
