@@ -102,7 +102,7 @@ public class ProductConfig
 		}
 		if (applications != null)
 		{
-			contextRegistry.SetValue(Constants.ParameterMappings, applications.ToArray());
+			contextRegistry.SetValue(Ixnemex.Mapping.Mapping.ContextValueNames.ApplicationIds, applications.ToArray());
 		}
 		// These registry keys are read by other components, such as device handling, so their
 		// names and value types must stay the same.
