@@ -6,8 +6,8 @@ using ProtoBuf;
 namespace Ixnemex.Core.Models
 {
     /// <summary>
-    /// Only the four ProtoInclude subtypes round-trip through protobuf; a ValueParam built by
-    /// CreateDynamic for any other type has no tag here.
+    /// Only the four ProtoInclude subtypes round-trip through protobuf; CreateDynamic carries any
+    /// other primitive value as a double.
     /// </summary>
     [ProtoContract]
     [ProtoInclude(10, typeof(ValueParam<string>))]
@@ -116,14 +116,11 @@ namespace Ixnemex.Core.Models
 						}
 					}
 					throw new ArgumentException("Type not supported: ");
-				// Value types not covered above, such as Int32, get a ValueParam of their exact
-				// runtime type built by reflection.
+				// Value types not covered above, such as Int32, are carried as the double they
+				// convert to, and a DateTime as its ticks (the numeric form of a date), since only
+				// the four ProtoInclude subtypes serialize.
 				default:
-					var genericType = typeof(ValueParam<>);
-					var objType = new[] { type };
-					var valueParam = (ValueParam)Activator.CreateInstance(genericType.MakeGenericType(objType));
-					valueParam.UntypedValue = value;
-					return valueParam;
+					return Create<Double>(value is DateTime dateTime ? dateTime.Ticks : Convert.ToDouble(value));
 			}
         }
 

@@ -119,14 +119,10 @@ namespace Ixnemex.Cloud.Core.Models
                         // rejected.
                         throw new ArgumentException("Not supported type");
                     default:
-                        // Other primitive values, such as int, long, decimal or DateTime, get a
-                        // wrapper of their own runtime type. That type is not one of the
-                        // ProtoInclude subtypes listed above.
-                        var param = (ValueParam)Activator.CreateInstance(
-                            typeof(ValueParam<>).MakeGenericType(value.GetType())
-                            );
-                        param.UntypedValue = value;
-                        return param;
+                        // Other primitive values, such as int, long or decimal, are carried as the
+                        // double they convert to, and a DateTime as its ticks (the numeric form of
+                        // a date), since only the ProtoInclude subtypes listed above serialize.
+                        return Create<double>(value is DateTime dateTime ? dateTime.Ticks : Convert.ToDouble(value));
                 }
 
             // A null value yields no wrapper, never an empty one.

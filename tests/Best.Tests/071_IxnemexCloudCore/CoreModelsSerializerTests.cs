@@ -24,6 +24,20 @@ namespace Best.Tests.CloudCore
         }
 
         [Fact]
+        public void Cloud_values_of_whole_numbers_and_dates_round_trip_as_numbers()
+        {
+            var serializer = new CoreModelsSerializer();
+            var stamp = new DateTimeOffset(2020, 5, 1, 12, 0, 0, TimeSpan.Zero);
+            var day = new DateTime(2020, 5, 1);
+
+            Value RoundTrip(object content) => Assert.IsType<Value>(serializer.Deserialize(serializer.Serialize(new Value("V", content, stamp))));
+
+            Assert.Equal(7.0, (double)RoundTrip(7).Content);
+            Assert.Equal(5000000000.0, (double)RoundTrip(5000000000L).Content);
+            Assert.Equal(day.Ticks, (double)RoundTrip(day).Content);
+        }
+
+        [Fact]
         public void Models_round_trip_through_their_surrogates()
         {
             var serializer = new CoreModelsSerializer();
