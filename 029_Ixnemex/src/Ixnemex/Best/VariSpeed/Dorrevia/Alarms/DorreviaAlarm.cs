@@ -71,7 +71,7 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia.Alarms
 			if (this._alarmCodeParameter != null)
 			{
 				base.Id = this._alarmCodeParameter.ActualValueAsString;
-				// Starts from the cached type so non-numeric code text still yields a type.
+				// Starts from the holder's type, which is none, so non-numeric code text yields no type.
 				AlarmType alarmType = AlarmTypeHolder.CachedAlarmType;
 				int code;
 				if (int.TryParse(this._alarmCodeParameter.ActualValueAsString, out code))
