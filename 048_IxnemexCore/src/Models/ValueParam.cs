@@ -6,14 +6,17 @@ using ProtoBuf;
 namespace Ixnemex.Core.Models
 {
     /// <summary>
-    /// Only the four ProtoInclude subtypes round-trip through protobuf; CreateDynamic carries any
-    /// other primitive value as a double.
+    /// Only the ProtoInclude subtypes round-trip through protobuf; a ValueParam built by
+    /// CreateDynamic for a type other than these has no tag here.
     /// </summary>
     [ProtoContract]
     [ProtoInclude(10, typeof(ValueParam<string>))]
     [ProtoInclude(11, typeof(ValueParam<Double>))]
     [ProtoInclude(12, typeof(ValueParam<Boolean>))]
     [ProtoInclude(13, typeof(ValueParam<Byte[]>))]
+    [ProtoInclude(14, typeof(ValueParam<Int32>))]
+    [ProtoInclude(15, typeof(ValueParam<Int64>))]
+    [ProtoInclude(16, typeof(ValueParam<DateTime>))]
     public abstract class ValueParam
     {
         public abstract object UntypedValue { get; set; }
@@ -116,11 +119,15 @@ namespace Ixnemex.Core.Models
 						}
 					}
 					throw new ArgumentException("Type not supported: ");
-				// Value types not covered above, such as Int32, are carried as the double they
-				// convert to, and a DateTime as its ticks (the numeric form of a date), since only
-				// the four ProtoInclude subtypes serialize.
+				// Value types not covered above, such as Int32, get a ValueParam of their exact
+				// runtime type built by reflection; of these only Int32, Int64 and DateTime have a
+				// ProtoInclude tag.
 				default:
-					return Create<Double>(value is DateTime dateTime ? dateTime.Ticks : Convert.ToDouble(value));
+					var genericType = typeof(ValueParam<>);
+					var objType = new[] { type };
+					var valueParam = (ValueParam)Activator.CreateInstance(genericType.MakeGenericType(objType));
+					valueParam.UntypedValue = value;
+					return valueParam;
 			}
         }
 

@@ -12,6 +12,9 @@ namespace Ixnemex.Cloud.Core.Models
     [ProtoInclude(11, typeof(ValueParam<double>))]
     [ProtoInclude(12, typeof(ValueParam<bool>))]
     [ProtoInclude(13, typeof(ValueParam<byte[]>))]
+    [ProtoInclude(14, typeof(ValueParam<int>))]
+    [ProtoInclude(15, typeof(ValueParam<long>))]
+    [ProtoInclude(16, typeof(ValueParam<DateTime>))]
     public abstract class ValueParam
     {
         /// <summary>
@@ -119,10 +122,14 @@ namespace Ixnemex.Cloud.Core.Models
                         // rejected.
                         throw new ArgumentException("Not supported type");
                     default:
-                        // Other primitive values, such as int, long or decimal, are carried as the
-                        // double they convert to, and a DateTime as its ticks (the numeric form of
-                        // a date), since only the ProtoInclude subtypes listed above serialize.
-                        return Create<double>(value is DateTime dateTime ? dateTime.Ticks : Convert.ToDouble(value));
+                        // Other primitive values, such as int, long, decimal or DateTime, get a
+                        // wrapper of their own runtime type. Only int, long and DateTime of these
+                        // are ProtoInclude subtypes listed above.
+                        var param = (ValueParam)Activator.CreateInstance(
+                            typeof(ValueParam<>).MakeGenericType(value.GetType())
+                            );
+                        param.UntypedValue = value;
+                        return param;
                 }
 
             // A null value yields no wrapper, never an empty one.

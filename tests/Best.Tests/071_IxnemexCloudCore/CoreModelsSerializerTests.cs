@@ -24,17 +24,16 @@ namespace Best.Tests.CloudCore
         }
 
         [Fact]
-        public void Cloud_values_of_whole_numbers_and_dates_round_trip_as_numbers()
+        public void Cloud_values_of_whole_numbers_and_dates_round_trip()
         {
             var serializer = new CoreModelsSerializer();
             var stamp = new DateTimeOffset(2020, 5, 1, 12, 0, 0, TimeSpan.Zero);
-            var day = new DateTime(2020, 5, 1);
 
-            Value RoundTrip(object content) => Assert.IsType<Value>(serializer.Deserialize(serializer.Serialize(new Value("V", content, stamp))));
+            object RoundTrip(object content) => Assert.IsType<Value>(serializer.Deserialize(serializer.Serialize(new Value("V", content, stamp)))).Content.UntypedValue;
 
-            Assert.Equal(7.0, (double)RoundTrip(7).Content);
-            Assert.Equal(5000000000.0, (double)RoundTrip(5000000000L).Content);
-            Assert.Equal(day.Ticks, (double)RoundTrip(day).Content);
+            Assert.Equal(7, RoundTrip(7));
+            Assert.Equal(5000000000L, RoundTrip(5000000000L));
+            Assert.Equal(new DateTime(2020, 5, 1), RoundTrip(new DateTime(2020, 5, 1)));
         }
 
         [Fact]

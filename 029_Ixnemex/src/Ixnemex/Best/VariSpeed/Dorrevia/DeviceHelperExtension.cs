@@ -154,6 +154,12 @@ namespace Ixnemex.Best.VariSpeed.Dorrevia
                     }
                     return base.ReadAllValues(forceRead, progressCallback);
                 }
+                catch (Exception)
+                {
+                    // A failed read passes its error on, so callers can tell a communication error
+                    // from a device that has no values.
+                    throw;
+                }
                 finally
                 {
                     // Runs even when the read throws, so the manual events above fire only on the
