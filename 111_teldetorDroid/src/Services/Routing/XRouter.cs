@@ -147,7 +147,7 @@ namespace teldetor.Droid.Services.Routing
       var poppedScreenItems = new List<NavItem>();
 
       // Modals are popped until the first non-modal item is on top.
-      while (screenStack.Peek().PresentationStyle == PresentationStyle.Modal)
+      while (screenStack.Count > 0 && screenStack.Peek().PresentationStyle == PresentationStyle.Modal)
       {
         var poppedScreenItem = screenStack.Pop();
         if (poppedScreenItem.ViewModel != null && poppedScreenItem.ViewModel is IDisposable)
@@ -158,9 +158,10 @@ namespace teldetor.Droid.Services.Routing
         poppedScreenItems.Add(poppedScreenItem);
       }
       
-      // The screen below is only sent a handle when at least one modal was actually removed.
+      // The screen below is only sent a handle when at least one modal was actually removed; with
+      // nothing left below, the null item closes the activity as Pop does.
       if (poppedScreenItems.Count > 0)
-        SendHandle(NavigationType.Pop, screenStack.Peek(), context);
+        SendHandle(NavigationType.Pop, screenStack.Count > 0 ? screenStack.Peek() : null, context);
 
       return poppedScreenItems;
     }
