@@ -235,7 +235,7 @@ namespace teldetor.Services
 
         private void DiscoveryFinished(object sender, EventArgs e)
         {
-            OnDiscoveryFinished?.Invoke(sender, new DeviceFeedDiscoveryEventArgs(IsScanning));
+            OnDiscoveryFinished?.Invoke(sender, new DeviceFeedDiscoveryEventArgs(!IsScanning));
         }
 
         public event EventHandler<DeviceFeedDiscoveryEventArgs> OnDiscoveryFinished;

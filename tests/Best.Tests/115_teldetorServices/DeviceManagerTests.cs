@@ -5,6 +5,9 @@ using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading;
 using System.Threading.Tasks;
+using Ixnemex.ProductSupport.Demo;
+using Ixnemex.ProductSupport.Product;
+using teldetor.Mock;
 using teldetor.Domain;
 using teldetor.Services;
 using Xunit;
@@ -33,7 +36,7 @@ namespace Best.Tests.teldetorServices
             public DeviceFeedType FeedType => DeviceFeedType.Mock;
             public bool IsSupported => true;
             public bool IsEnabled { get; set; } = true;
-            public bool IsScanning => false;
+            public bool IsScanning { get; set; }
             public DeviceFeedState State => DeviceFeedState.SCANNING;
             public event EventHandler<DeviceEventArgs> OnDeviceDiscovered { add { } remove { } }
             public event EventHandler<DeviceEventArgs> OnDeviceRemoved { add { } remove { } }
@@ -67,6 +70,26 @@ namespace Best.Tests.teldetorServices
                     Assert.True(SpinWait.SpinUntil(() => { lock (threads) return threads.Count == 1; }, 5000));
                 }
                 Assert.Equal(new[] { "ui" }, threads);
+            }
+        }
+
+        [Fact]
+        public async Task DiscoveryFinished_TellsWhetherEveryFeedHasCompleted()
+        {
+            using (var host = new TeldetorHost())
+            {
+                var manager = new DeviceManager(host.Factory);
+                var other = new BackgroundFeed { IsScanning = true };
+                var mock = new MockDeviceFeed(host.Factory, new (string, Guid, string, IProductBinder, DemoDataStream.Config)[0]) { IsEnabled = true };
+                manager.RegisterFeed(other);
+                manager.RegisterFeed(mock);
+                var completed = new List<bool>();
+                manager.OnDiscoveryFinished += (s, e) => completed.Add(e.AllFeedsCompleted);
+
+                await mock.Start();
+                other.IsScanning = false;
+                await mock.Start();
+                Assert.Equal(new[] { false, true }, completed);
             }
         }
     }
