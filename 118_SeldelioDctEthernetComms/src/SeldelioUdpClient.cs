@@ -187,8 +187,11 @@ namespace Seldelio.DctEthernetComms
         {
             if (udp != null)
             {
-                udp.Close();
+                // Cleared before closing, so the listening loop sees it gone when the close wakes
+                // its Receive, and ends instead of reading the closed socket again.
+                UdpClient closing = udp;
                 udp = null;
+                closing.Close();
                 Thread.Sleep(500);
             }
             if (listeningThread != null)

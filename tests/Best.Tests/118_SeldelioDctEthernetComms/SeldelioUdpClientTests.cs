@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Threading;
+using Seldelio.DctEthernetComms;
+using Xunit;
+
+namespace Best.Tests.P118_SeldelioDctEthernetComms
+{
+    public class SeldelioUdpClientTests
+    {
+        [Fact]
+        public void Dispose_WhileListening_EndsTheLoopWithoutAFloodOfErrors()
+        {
+            var messages = new List<string>();
+            var client = new SeldelioUdpClient(IPAddress.Loopback, IPAddress.Parse("255.0.0.0"), 0);
+            client.UdpReceivedMessage += (s, e) => { lock (messages) messages.Add(e.Message); };
+            Thread.Sleep(200);
+
+            client.Dispose();
+            Thread.Sleep(200);
+            lock (messages)
+                Assert.True(messages.Count <= 1, messages.Count + " messages after Dispose");
+        }
+    }
+}
