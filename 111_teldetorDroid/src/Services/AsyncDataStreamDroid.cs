@@ -39,14 +39,15 @@ namespace teldetor.Droid.Services
         #region Synchronous Methods
 
         /// <summary>
-        /// A single Read call may fill fewer than numBytes; the rest of the buffer stays zero and
-        /// the count read is not returned.
+        /// Reads until numBytes have come or the stream ends; only the bytes read are returned.
         /// </summary>
         public IEnumerable<byte> Read(int numBytes)
         {
             byte[] buffer = new byte[numBytes];
-            inputStream.Read(buffer, 0, numBytes);
-            return buffer.AsEnumerable();
+            int count = 0, read;
+            while (count < numBytes && (read = inputStream.Read(buffer, count, numBytes - count)) > 0)
+                count += read;
+            return buffer.Take(count);
         }
 
         /// <summary>
@@ -67,8 +68,10 @@ namespace teldetor.Droid.Services
         public async Task<IEnumerable<byte>> ReadAsync(int numBytes)
         {
             byte[] buffer = new byte[numBytes];
-            await inputStream.ReadAsync(buffer, 0, numBytes);
-            return buffer.AsEnumerable();
+            int count = 0, read;
+            while (count < numBytes && (read = await inputStream.ReadAsync(buffer, count, numBytes - count)) > 0)
+                count += read;
+            return buffer.Take(count);
         }
 
         public Task WriteAsync(IEnumerable<byte> bytes, int? numBytes = null)
