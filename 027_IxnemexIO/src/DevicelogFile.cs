@@ -126,6 +126,8 @@ namespace Ixnemex.IO
             }
             catch (Exception)
             {
+                // A file that cannot be read is reported to the caller, not returned half loaded.
+                throw;
             }
             return (DevicelogFile);
         }

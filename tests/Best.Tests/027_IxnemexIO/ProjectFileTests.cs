@@ -138,5 +138,17 @@ namespace Best.Tests.IxnemexIO
             }
             Assert.False(DevicelogFile.Create(new MemoryStream()).IsValid);
         }
+
+        [Fact]
+        public void DeviceLogFileCutInItsHeaderOrWithANegativeChunkSize_FailsToLoad()
+        {
+            var log = new DevicelogFile("LFC100");
+            log.AddSubStream(new MemoryStream(new byte[] { 1, 2, 3 }));
+            byte[] bytes = ((MemoryStream)log.Generate()).ToArray();
+
+            Assert.Throws<EndOfStreamException>(() => DevicelogFile.Create(new MemoryStream(bytes, 0, 1024)));
+            BitConverter.GetBytes(-1).CopyTo(bytes, 1025);
+            Assert.Throws<InvalidDataException>(() => DevicelogFile.Create(new MemoryStream(bytes)));
+        }
     }
 }
