@@ -8,6 +8,7 @@ namespace Extensions
             Ixnemex.Best.Common.Extension.IExtensionManager extensionManager, Ixnemex.Best.Common.ILanguageService languageService)
             : base(dataService, projectManager, extensionManager, languageService)
         {
+            FirmwareDirectory = FirmwareTargetDir;
         }
 
         /// <summary>

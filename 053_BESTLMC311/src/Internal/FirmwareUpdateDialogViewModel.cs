@@ -33,6 +33,7 @@ namespace BEST.LMC311.Internal
         public FirmwareUpdateDialogViewModel(Ixnemex.Best.Common.UI.Services.IDataService dataService, Ixnemex.Best.Common.Models.IProjectContextProvider projectContextProvider, IExtensionManager extensionManager, ILanguageService languageService)
             : base(dataService, projectContextProvider, extensionManager, languageService)
         {
+            FirmwareDirectory = FirmwareTargetDir;
         }
 
         /// <summary>

@@ -66,6 +66,7 @@ namespace Ixnemex.Best.Zalmefen
             }
 
             _isInitializing = false;
+            UpdateTimeSpanWithDayProgram();
 
             // These guards stop the checkbox setters from copying Monday or Saturday over the days
             // just loaded.

@@ -236,7 +236,7 @@ namespace Ixnemex.Best.Managers
 
         public string TempProjectDir => tempProjectDirPath;
         public string TempDatalogDir => tempDatalogDirPath;
-        public string TempRefrigerantDir => tempProjectFilePath;
+        public string TempRefrigerantDir => System.IO.Path.Combine(tempProjectDirPath, RefrigerantsDirectoryName);
 
         public IDeviceManager DeviceManager
         {
