@@ -51,7 +51,7 @@ namespace Ixnemex.Best.ViewModel
 			});
 
 			// The continuation runs whether the task succeeds or faults. An exception from
-			// executeAction is not observed here.
+			// executeAction is shown as an error once the dialog is closed.
 			Task.Factory.StartNew(() => executeAction(this)).ContinueWith(d =>
 				{
 					// While Blocking is set, the close waits, checking every 500 ms on a pool
@@ -63,6 +63,7 @@ namespace Ixnemex.Best.ViewModel
 
 					//Hide dialog
 					Common.ApplicationHelper.BeginInvokeOnDispatcher(()=> Messenger.Send(new NotificationMessage(ParentViewModel.CloseDialog), ParentViewModel.CloseDialogToken));
+					if (d.IsFaulted) Messages.ShowError(d.Exception.InnerException.Message);
 				});
 		}
 

@@ -193,8 +193,8 @@ namespace Ixnemex.Communication.BT
 			}
 
 			var cmd = new ServiceDiscoveryCommand(this);
-			// Service discovery and subscription run through _so before Opened is raised, so
-			// Opened follows setup even when setup failed and disposed the provider.
+			// Service discovery and subscription run through _so; Opened waits for them and reports
+			// a setup that did not complete as failed.
 			BTCommand result = _so.ExecuteCmd(cmd);
 
 			if (log.IsEnabled(LogLevel.Debug))
@@ -204,7 +204,8 @@ namespace Ixnemex.Communication.BT
 
 			Task.Run(() =>
 			{
-				Opened?.Invoke(this, new EventArgs());
+				result.Wait();
+				Opened?.Invoke(this, cmd.Success ? new EventArgs() : new BTOpenFailedEventArgs(RetryConditionError));
 			});
 		}
 
@@ -372,6 +373,7 @@ namespace Ixnemex.Communication.BT
                             };
 
                             err = Retry(() => provider.fClient.WriteDescriptorValue(provider.fDescriptor, descValue, wclGattProtectionLevel.plNone));
+                            Success = err == 0;
                             break;
                         }
                     }

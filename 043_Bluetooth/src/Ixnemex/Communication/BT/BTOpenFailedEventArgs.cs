@@ -5,7 +5,8 @@ namespace Ixnemex.Communication.BT
 	public class BTOpenFailedEventArgs : EventArgs
 	{
 		/// <summary>
-		/// Nonzero error code that the client reported when the connect failed.
+		/// Nonzero error code that the client reported when the connect failed; the BLE provider
+		/// gives 0x10000 when its service setup after the connect did not complete.
 		/// </summary>
 		public readonly int ErrorCode;
 
