@@ -7,8 +7,9 @@ namespace Ixnemex.Core.Models
 {
     /// <summary>
     /// Converts parameter values between numbers and text, and between numbers and packed register
-    /// words. The numeric form of a date is DateTime ticks, and of a time of day or duration is
-    /// TimeSpan ticks. An IPv4 address is a uint with the first octet in the high byte.
+    /// words. The numeric form of a date is DateTime ticks, and of a time of day is TimeSpan ticks.
+    /// A run time (DateTime_hm_1) is in hours, and a DateTime_ms duration in milliseconds. An IPv4
+    /// address is a uint with the first octet in the high byte.
     /// </summary>
     public static class ValueFormConverter
     {
@@ -27,9 +28,13 @@ namespace Ixnemex.Core.Models
                         return new DateTime((long)value).ToString("yyyy-MM-dd HH:mm:ss.fff");
                     break;
                 case "DateTime_hms_1":
-                case "DateTime_hm_1":
                     if ((value >= 0) && (value < DateTime.MaxValue.Ticks))
                         return new DateTime((long)value).TimeOfDay.ToString(@"hh\:mm\:ss\.fff");
+                    break;
+                case "DateTime_hm_1":
+                    // A run time in hours is written as a whole duration, days included.
+                    if ((value >= 0) && (value < TimeSpan.MaxValue.TotalHours))
+                        return TimeSpan.FromHours(value).ToString("c");
                     break;
                 case "DateTime_ipv4_1":
                     // BitConverter gives the bytes low byte first on little-endian hosts, so
@@ -61,7 +66,7 @@ namespace Ixnemex.Core.Models
                 case "DateTime_hms_1":
                 case "DateTime_hm_1":
                     if (TimeSpan.TryParse(value, out TimeSpan valueTimeSpan))
-                        return valueTimeSpan.Ticks;
+                        return displayFormat == "DateTime_hm_1" ? valueTimeSpan.TotalHours : valueTimeSpan.Ticks;
                     break;
                 case "DateTime_ipv4_1":
                     if (IPAddress.TryParse(value, out IPAddress valueIP))
@@ -233,13 +238,13 @@ namespace Ixnemex.Core.Models
                     case "DateTime_hm_1":
                     case "DateTime_hms_1":
                         // The expected text is days.hours.minutes, so "1.02.30" means 1 day, 2
-                        // hours and 30 minutes.
+                        // hours and 30 minutes. A run time (DateTime_hm_1) is stored in hours.
                         if (TimeSpan.TryParseExact(value.Trim(), @"d\.hh\.mm", CultureInfo.CurrentCulture, out TimeSpan timeSpan))
-                            return timeSpan.Ticks;
+                            return displayFormat == "DateTime_hm_1" ? timeSpan.TotalHours : timeSpan.Ticks;
                         if (TimeSpan.TryParseExact(value.Trim(), @"d\.hh\.mm", CultureInfo.CurrentUICulture, out timeSpan))
-                            return timeSpan.Ticks;
+                            return displayFormat == "DateTime_hm_1" ? timeSpan.TotalHours : timeSpan.Ticks;
                         if (TimeSpan.TryParseExact(value.Trim(), @"d\.hh\.mm", CultureInfo.InvariantCulture, out timeSpan))
-                            return timeSpan.Ticks;
+                            return displayFormat == "DateTime_hm_1" ? timeSpan.TotalHours : timeSpan.Ticks;
                         break;
                     case "DateTime_ms":
                         // Text that does not match gives 0 here rather than null or an exception.

@@ -177,8 +177,8 @@ namespace Ixnemex.Core.Models
 		
 		public override String ToString()
 		{
-			// Throws when Value is null, unlike the base ToString, which returns null.
-			return this.Value.ToString();
+			// A null Value gives null, as the base ToString does.
+			return this.Value?.ToString();
 		}
     }
 }

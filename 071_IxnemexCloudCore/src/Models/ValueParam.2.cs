@@ -21,9 +21,9 @@ namespace Ixnemex.Cloud.Core.Models
 
         public override string ToString()
         {
-            // Throws NullReferenceException when Value is null, for example a ValueParam<string>
-            // never assigned.
-            return Value.ToString();
+            // A null Value, for example a ValueParam<string> never assigned, gives null, as the
+            // base ToString does.
+            return Value?.ToString();
         }
     }
 }

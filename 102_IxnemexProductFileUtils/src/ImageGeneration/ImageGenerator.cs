@@ -198,10 +198,17 @@ namespace Ixnemex.ProductFileUtils.ImageGeneration
                 BinFileConfigDef = ProductFileDefinitions.BinFileConfigDef;
 
                 var hasFailures = false;
+                // Files of one package share one package, so its image and report hold every
+                // file named, not only the last.
+                var packages = new Dictionary<string, PackageAndProduct>();
                 foreach (var fileName in binFileNames)
                 {
                     bool useCrc;
                     var pkg = GetFilePackage(deviceName, compressorName, fileName, out useCrc);
+                    if (pkg != null && packages.TryGetValue(pkg.PackageName, out var knownPkg))
+                        pkg = knownPkg;
+                    else if (pkg != null)
+                        packages.Add(pkg.PackageName, pkg);
 
                     if (!GenerateBinFile(ProductFileDefinitions.DataDefinitionsXml, pkg, fileName, outputImageFiles))
                     {
@@ -341,20 +348,19 @@ namespace Ixnemex.ProductFileUtils.ImageGeneration
                     throw new InvalidDataException(string.Format(Resources.NoDefinitionFoundForFileString, binFileWriter.Name));
                 }
 
-                // The FileData block is only looked up when some element is taken from production
-                // data.
-                var hasElementsWithProdDataSource = false;
+                // The FileData block is only looked up when some element is taken from it.
+                var hasElementsWithFileDataSource = false;
 
                 foreach (var fileDefElement in fileDef.Elements)
                 {
-                    if (fileDefElement.Source == BinFileConfigDef.FileDefElement.DataSource.ProdData)
+                    if (fileDefElement.Source == BinFileConfigDef.FileDefElement.DataSource.FileData)
                     {
-                        hasElementsWithProdDataSource = true;
+                        hasElementsWithFileDataSource = true;
                         break;
                     }
                 }
 
-                if (hasElementsWithProdDataSource)
+                if (hasElementsWithFileDataSource)
                 {
                     // FileData is searched in this order: primary product, then secondary product,
                     // then "General". Names are compared without regard to case. The list keeps
@@ -404,9 +410,6 @@ namespace Ixnemex.ProductFileUtils.ImageGeneration
                     switch (fileDefElement.Source)
                     {
                         case BinFileConfigDef.FileDefElement.DataSource.FileData:
-                            // When no element comes from production data, defXmlFileElement stays
-                            // null. A FileData element would then throw here, and the file fails
-                            // through the catch.
                             var paramValueElement = defXmlFileElement.Elements("ParamValue").FirstOrDefault(element => element.Attribute("Name").Value == valueName);
                             if (paramValueElement == null)
                             {

@@ -31,6 +31,18 @@ namespace Best.Tests.IxnemexCore
         }
 
         [Fact]
+        public void RunTimeInHours_ShowsTheSameWhenTypedOrReadBackFromTheProjectFile()
+        {
+            var parameter = new ParameterNumeric("P4", "Run time", null, null, "DateTime_hm_1", null, null, null, 0, 0, false) { ActualValue = 9000 };
+
+            parameter.UserValueAsString = "1.02.30";
+            parameter.ActualValueFileString = parameter.ActualValueFileString;
+
+            Assert.Equal("1 d 2 h", parameter.UserValueAsString);
+            Assert.Equal("1 y 10 d", parameter.ActualValueAsString);
+        }
+
+        [Fact]
         public void NumericParameter_FormatsThroughItsEnumeration()
         {
             var parameter = new ParameterNumeric("P1", "Mode", null, Modes, null, null, null, null, 0, 0, false) { ActualValue = 0 };

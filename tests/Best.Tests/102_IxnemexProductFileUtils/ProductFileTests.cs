@@ -83,6 +83,45 @@ namespace Best.Tests.P102_IxnemexProductFileUtils
             Assert.Contains("Config file report - Name: Motor", File.ReadAllText(Path.Combine(archive, "AB123.txt")));
         }
 
+        private int GenerateSingleFiles(bool outputImageFiles, params string[] fileNames)
+        {
+            // two files whose values all come from the definitions' FileData, built without production XML
+            File.WriteAllText(Path.Combine(dir, "defs.xml"), Defs.Replace("</Defs>", @"  <FileDefinition name='Fan' DataID='8'>
+    <Element Name='Speed' Function='Fan' DataType='U16' datasource='FileData' offset='0' ParamNr='1' Resolution='0.1' Min='0' Max='100' Unit='Hz' Description='speed' />
+  </FileDefinition>
+  <FileDefinition name='Pump' DataID='9'>
+    <Element Name='Speed' Function='Pump' DataType='U16' datasource='FileData' offset='0' ParamNr='1' Resolution='0.1' Min='0' Max='100' Unit='Hz' Description='speed' />
+  </FileDefinition>
+  <FileData FileName='Fan' Product='Comp1'>
+    <ParamValue Name='Fan.Speed'>20</ParamValue>
+  </FileData>
+  <FileData FileName='Pump' Product='Comp1'>
+    <ParamValue Name='Pump.Speed'>30</ParamValue>
+  </FileData>
+</Defs>"));
+            var generator = new ImageGenerator("gen", "1.0", "en", new Progress(reports), definitions, new HeaderFactory());
+            return generator.GenerateSingleFiles("Dev", "Comp1", null, fileNames, true, outputImageFiles, false, dir, null, Path.Combine(dir, "defs.xml"), false, false);
+        }
+
+        [Fact]
+        public void SingleFile_TakesItsValuesFromTheDefinitionsFileData()
+        {
+            Assert.Equal(0, GenerateSingleFiles(false, "Fan"));
+
+            var reader = new BinFileReader("Fan", Path.Combine(dir, "Fan.bin"), definitions.BinFileConfigDef, new HeaderFactory());
+            reader.ReadFile();
+            Assert.Equal(20m, reader.GetDataElement("Fan", "Speed").Value);
+        }
+
+        [Fact]
+        public void SingleFiles_OfOnePackage_AllGoIntoItsImage()
+        {
+            Assert.Equal(0, GenerateSingleFiles(true, "Fan", "Pump"));
+
+            var expected = File.ReadAllBytes(Path.Combine(dir, "Fan.bin")).Concat(File.ReadAllBytes(Path.Combine(dir, "Pump.bin")));
+            Assert.Equal(expected, File.ReadAllBytes(Path.Combine(dir, "P1.img")));
+        }
+
         [Fact]
         public void RejectsMissingProductionValueAndForeignHeaderVersion()
         {
