@@ -29,6 +29,10 @@ namespace teldetor.Droid
         private AlarmsViewModel CastedViewModel => this.Model as AlarmsViewModel;
         CompositeDisposable propertyListeners = new CompositeDisposable();
 
+        public AlarmDetailsFragment()
+        {
+        }
+
         public AlarmDetailsFragment(IDeviceSettingsDetailViewModel Model)
         {
             this.SetModel(Model);

@@ -62,6 +62,10 @@ namespace teldetor.Droid
         private bool HasDifferingParameters { get; set; }
         private bool IsClicked_OptionsMenu { get; set; }
 
+        public ConfigurationDetailsFragment()
+        {
+        }
+
         public ConfigurationDetailsFragment(IDeviceSettingsDetailViewModel Model)
         {
             this.SetModel(Model);

@@ -29,6 +29,19 @@ namespace teldetor.Droid
         public View.IOnTouchListener RecyclerViewTouchListener { get; set; }
         public bool HasBackButton { get; set; }
 
+        /// <summary>
+        /// A page made again by the system (with no arguments) takes its model from the device
+        /// settings route: the pager's tag of the page ends with its position, which is the page's
+        /// index in SettingsList.
+        /// </summary>
+        public override void OnAttach(Context context)
+        {
+            if (Model == null && Tag != null)
+            {
+                Model = (AppRouter.Current?.ViewModel as DeviceSettingsViewModel)?.SettingsList[int.Parse(Tag.Substring(Tag.LastIndexOf(':') + 1))];
+            }
+            base.OnAttach(context);
+        }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {

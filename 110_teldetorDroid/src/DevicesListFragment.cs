@@ -298,8 +298,8 @@ namespace teldetor.Droid
 			// Width in dp: 1440 px at density 4 gives 360 dp, which fits 1 column of 300 dp.
 			var itemTotalWidth = _displayMetrics.WidthPixels / density;
 
-			// Narrower than one column this yields 0.
-			return (int)(itemTotalWidth / _minItemWidthDp);
+			// Narrower than one column this still gives 1 column, the fewest a grid can have.
+			return Math.Max(1, (int)(itemTotalWidth / _minItemWidthDp));
 		}
 
 		private void InitFirmwareMessageAlert(bool notKnown)

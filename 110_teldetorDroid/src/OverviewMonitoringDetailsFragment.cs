@@ -31,6 +31,10 @@ namespace teldetor.Droid
 
         System.Reactive.Disposables.CompositeDisposable propertyListeners = new System.Reactive.Disposables.CompositeDisposable();
 
+        public OverviewMonitoringDetailsFragment()
+        {
+        }
+
         public OverviewMonitoringDetailsFragment(IDeviceSettingsDetailViewModel Model)
         {
             this.SetModel(Model);

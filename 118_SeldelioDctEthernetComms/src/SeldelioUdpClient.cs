@@ -50,9 +50,11 @@ namespace Seldelio.DctEthernetComms
                 GetLocalIpAddress();
                 StartListeningThread();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                RaiseStringMessage(ex.Message);
+                // Nobody can have subscribed yet: the caller gets the failure, the socket is released.
+                udp?.Close();
+                throw;
             }
         }
         /// <summary>

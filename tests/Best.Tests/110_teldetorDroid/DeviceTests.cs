@@ -81,6 +81,49 @@ namespace Best.Tests.P110_teldetorDroid
         }
 
         [Fact]
+        public void DeviceList_InGridMode_OnAWindowNarrowerThanAColumn_ShowsOneColumn()
+        {
+            DemoModeOn();
+            Tap("CONNECT TO DEVICE");
+            Assert.True(WaitFor(() => Text(Demo1) != null));
+            var devices = ((teldetor.ViewModels.DeviceConnectionViewModel)CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.Droid.Services.Routing.XRouter>().Current.ViewModel).Devices;
+            var metrics = Screen.Resources.DisplayMetrics;
+            var width = metrics.WidthPixels;
+            try
+            {
+                // a split screen 250 dp wide (500 px at density 2), the list switched to its grid
+                teldetor.Droid.Host.AppHost.OnUiThread(() => { metrics.WidthPixels = 500; devices.UsingGridView = true; });
+                var grid = (Android.Support.V7.Widget.GridLayoutManager)Find<Android.Support.V7.Widget.RecyclerView>(r => r.Id == R.Id.rvDevicesList).GetLayoutManager();
+                Assert.Equal(1, grid.SpanCount);
+            }
+            finally
+            {
+                teldetor.Droid.Host.AppHost.OnUiThread(() => { metrics.WidthPixels = width; devices.UsingGridView = false; });
+            }
+            Home();
+        }
+
+        [Fact]
+        public void DeviceSettings_PageMadeAgainByTheSystem_ShowsItsOwnPage()
+        {
+            ConnectDemo();
+            Tap(Demo1, R.Id.cvDeviceConnectedDetailsButton);
+            var settings = (teldetor.ViewModels.DeviceSettingsViewModel)CALMENO.Infrastructure.Injector.Container.Resolve<teldetor.Droid.Services.Routing.XRouter>().Current.ViewModel;
+            var screen = (Android.Support.V4.App.FragmentActivity)Screen;
+            // as Android restores the pager's monitoring page (position 1): made with no arguments, under the pager's tag
+            var restored = (teldetor.Droid.OverviewMonitoringDetailsFragment)System.Activator.CreateInstance(typeof(teldetor.Droid.OverviewMonitoringDetailsFragment));
+            teldetor.Droid.Host.AppHost.OnUiThread(() => screen.SupportFragmentManager.BeginTransaction()
+                .Add(R.Id.vpDeviceSettingsMenu, restored, "android:switcher:" + R.Id.vpDeviceSettingsMenu + ":1").Commit());
+            Assert.Same(settings.SettingsList.OfType<teldetor.ViewModels.MonitoringViewModel>().First(), restored.Model);
+            Assert.NotNull(restored.View);
+            teldetor.Droid.Host.AppHost.OnUiThread(() => screen.SupportFragmentManager.BeginTransaction().Remove(restored).Commit());
+
+            Home();
+            Tap("CONNECT TO DEVICE");
+            Disconnect();
+        }
+
+        [Fact]
         public void Card_HidesTheDatalogArea_WhileNoLogIsDownloaded()
         {
             ConnectDemo();

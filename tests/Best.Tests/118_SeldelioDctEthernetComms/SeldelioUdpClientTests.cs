@@ -21,5 +21,15 @@ namespace Best.Tests.P118_SeldelioDctEthernetComms
             lock (messages)
                 Assert.True(messages.Count <= 1, messages.Count + " messages after Dispose");
         }
+
+        [Fact]
+        public void Construction_OnAPortAlreadyInUse_FailsToTheCaller()
+        {
+            using (var taken = new System.Net.Sockets.UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                int port = ((IPEndPoint)taken.Client.LocalEndPoint).Port;
+                Assert.Throws<System.Net.Sockets.SocketException>(() => new SeldelioUdpClient(IPAddress.Loopback, IPAddress.Parse("255.0.0.0"), port));
+            }
+        }
     }
 }
