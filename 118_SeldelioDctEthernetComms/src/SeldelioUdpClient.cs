@@ -50,8 +50,9 @@ namespace Seldelio.DctEthernetComms
                 GetLocalIpAddress();
                 StartListeningThread();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RaiseStringMessage(ex.Message);
                 // Nobody can have subscribed yet: the caller gets the failure, the socket is released.
                 udp?.Close();
                 throw;
