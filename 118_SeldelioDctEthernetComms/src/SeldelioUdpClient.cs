@@ -53,6 +53,9 @@ namespace Seldelio.DctEthernetComms
             catch (Exception ex)
             {
                 RaiseStringMessage(ex.Message);
+                // Nobody can have subscribed yet: the caller gets the failure, the socket is released.
+                udp?.Close();
+                throw;
             }
         }
         /// <summary>
